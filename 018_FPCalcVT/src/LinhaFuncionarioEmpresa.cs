@@ -1,0 +1,75 @@
+using System;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Folha.Objetos;
+
+namespace FPCalcVT
+{
+    /// <summary>
+    /// Par de Empresa/Linha
+    /// </summary>
+    internal class LinhaFuncionarioEmpresa:ICloneable
+    {
+        public AbreEmpresaResult Empresa { get; set; }
+        public LinhaTransporteCalculada Linha { get; set; }
+
+        /// <summary>
+        /// Without a line there is no discount.
+        /// </summary>
+        public Boolean Desconto
+        {
+            get
+            {
+                return null != Linha ? Linha.Desconto : false;
+            }
+        }
+        public LinhaFuncionarioEmpresa()
+        {
+        }
+
+        public LinhaFuncionarioEmpresa(AbreEmpresaResult empresa, LinhaTransporteCalculada linha)
+        {
+            this.Empresa = empresa;
+            this.Linha = linha;
+        }
+
+
+        public LinhaFuncionarioEmpresa(LinhaFuncionarioEmpresa src)
+        {
+            this.Empresa = src.Empresa;
+            // Linha is cloned so the copy can be changed without touching the source; Empresa is
+            // shared by reference.
+            this.Linha = (LinhaTransporteCalculada)((ICloneable)src.Linha).Clone();
+        }
+
+        public object Clone()
+        {
+            return new LinhaFuncionarioEmpresa(this);
+        }
+
+        public override int GetHashCode()
+        {
+            // Empresa must be set; null throws here.
+            int hashCode = Empresa.GetHashCode();
+            if (null != Linha)
+                hashCode ^= Linha.GetHashCode();
+
+            return hashCode;
+        }
+
+        public override bool Equals(object obj)
+        {
+            LinhaFuncionarioEmpresa other = obj as LinhaFuncionarioEmpresa;
+            if (null == other)
+                return false;
+            
+            // Two pairs are equal when their companies match and, if this pair has a line, the
+            // lines match too. With a null Linha only Empresa is compared, consistent with the
+            // hash.
+            Boolean result = Empresa.Equals(other.Empresa);
+            if (result && null != Linha)
+                result = Linha.Equals(other.Linha);
+            return result;
+        }
+
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Windows;
+
+namespace FPRecBruta {
+    public sealed class EntryPoint {
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment on the UI thread for COM-based controls
+        /// and dialogs.
+        /// </summary>
+        [STAThread]
+        public static void Main() {
+            RadarWinApp app = new RadarWinApp { Nome = "Simples Nacional - Receita Bruta Atividades Anexo IV" };
+            // Set the module before Run so the main form sees the payroll module as active.
+            RadarInstance.Modulo = Modulo.FP;
+            app.Run(typeof(MainForm));
+        }
+    }  // class EntryPoint
+}  // namespace FPRecBruta

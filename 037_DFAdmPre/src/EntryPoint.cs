@@ -1,0 +1,23 @@
+using System;
+
+using ELDETEC.Radar;
+using ELDETEC.Radar.Windows;
+
+namespace DFAdmPre
+{
+    static class EntryPoint
+	{
+
+        [STAThread()]
+        public static void Main()
+        {
+            RadarWinApp app = new RadarWinApp();
+            app.Titulo = "Admissões Preliminares";
+            app.Nome = "Admissões Preliminares";
+			// The module is set before Run so the main form and editors see the eSocial module
+			// when they start.
+			RadarInstance.Modulo = Modulo.eSocial;
+			app.Run(typeof(MainForm));
+        }
+    }
+}
