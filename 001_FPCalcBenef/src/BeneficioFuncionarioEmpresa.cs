@@ -1,6 +1,6 @@
 using System;
-using ELDETEC.Radar.Folha.Objetos.Beneficios;
-using ELDETEC.Radar.Objetos;
+using WK.Radar.Folha.Objetos.Beneficios;
+using WK.Radar.Objetos;
 
 namespace FPCalcBenef
 {
@@ -9,11 +9,11 @@ namespace FPCalcBenef
         public uint IdFuncionario { get; set; }
         public uint IdDependente { get; set; }
         public TipoFolha TipoFolha { get; set; }
-        public ELDETEC.MesAno MesAno { get; set; }
-        public ELDETEC.Radar.AbreEmpresaResult Empresa { get; set; }
+        public WK.MesAno MesAno { get; set; }
+        public WK.Radar.AbreEmpresaResult Empresa { get; set; }
         public BeneficioCalculadoFuncionario Beneficio { get; set; }
 
-        public BeneficioFuncionarioEmpresa(ELDETEC.Radar.AbreEmpresaResult empresa, ELDETEC.MesAno mesAno, BeneficioCalculadoValores beneficio, BeneficioCalculadoFuncionario beneficioCalculado)
+        public BeneficioFuncionarioEmpresa(WK.Radar.AbreEmpresaResult empresa, WK.MesAno mesAno, BeneficioCalculadoValores beneficio, BeneficioCalculadoFuncionario beneficioCalculado)
         {
             Empresa = empresa;
             MesAno = mesAno;

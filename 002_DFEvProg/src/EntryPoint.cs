@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC.Radar.Windows.Forms;
+using WK.Radar.Windows.Forms;
 
 namespace DFEvProg
 {
@@ -10,10 +10,10 @@ namespace DFEvProg
 		public static void Main()
 		{
 			// Sets the module identity before the form starts, since Run opens MainForm under it.
-			var app = new ELDETEC.Radar.Windows.RadarWinApp();
+			var app = new WK.Radar.Windows.RadarWinApp();
 			app.Titulo = "Rubricas Programadas";
 			app.Nome = "Rubricas Programadas";
-			ELDETEC.Radar.RadarInstance.Modulo = ELDETEC.Radar.Modulo.RubricasProgramadas;
+			WK.Radar.RadarInstance.Modulo = WK.Radar.Modulo.RubricasProgramadas;
 			app.Run(typeof(MainForm));
 		}
 	}

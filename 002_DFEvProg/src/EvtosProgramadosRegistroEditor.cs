@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.UserInterface;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Forms;
-using ELDETEC.Radar.Biz;
+using WK;
+using WK.Windows.Filtro;
+using WK.Windows.Forms;
+using WK.Windows.UserInterface;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Radar.Windows.Forms;
+using WK.Radar.Biz;
 
 namespace DFEvProg
 {

@@ -7,13 +7,13 @@ namespace DFEvProg
     using System.Globalization;
     using System.Windows.Forms;
     using Syncfusion.Windows.Forms.Grid;
-    using ELDETEC;
-    using ELDETEC.Radar;
-    using ELDETEC.Radar.Biz;
-    using ELDETEC.Radar.Objetos;
-    using ELDETEC.Radar.Windows;
-    using ELDETEC.Windows.Forms;
-    using ELDETEC.Windows.Forms.Validators;
+    using WK;
+    using WK.Radar;
+    using WK.Radar.Biz;
+    using WK.Radar.Objetos;
+    using WK.Radar.Windows;
+    using WK.Windows.Forms;
+    using WK.Windows.Forms.Validators;
 
     public class LancamentoEmpregadoPorNEventosUserControl : DataUserControl
     {
@@ -115,7 +115,7 @@ namespace DFEvProg
             RadarInstance.InicializouEmpresa += this.OnInicializouEmpresa;
             RadarInstance.FechouEmpresa += this.OnFechouEmpresa;
 
-            this.formValidator.Modulo = default(ELDETEC.Radar.Modulo);
+            this.formValidator.Modulo = default(WK.Radar.Modulo);
         }
 
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
@@ -158,7 +158,7 @@ namespace DFEvProg
                 this.compFinalTextBox.Competencia = new Competencia(DateTimeHelper.Now);
                 this.eventoTextBox.Competencia = new Competencia(DateTimeHelper.Now);
                 this.tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.FolhaMensal;
-                this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = ELDETEC.Radar.Objetos.TipoTratamentoRedundancia.Nenhum;
+                this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = WK.Radar.Objetos.TipoTratamentoRedundancia.Nenhum;
             }
             else
             {
@@ -187,7 +187,7 @@ namespace DFEvProg
 
             // Records created by an integration open read-only, except for the per-employee
             // rubricas locked by AtualizaStatusEvtosProgramados.
-            this.AtualizaStatusEvtosProgramados(registro.TipoOrigemRegistro == ELDETEC.TipoOrigemRegistro.Integracao);
+            this.AtualizaStatusEvtosProgramados(registro.TipoOrigemRegistro == WK.TipoOrigemRegistro.Integracao);
 
             this.editandoRegistro = false;
         }
@@ -218,7 +218,7 @@ namespace DFEvProg
                 // items are swapped for the local list, and the others stay untouched.
                 EvtosProgramados registro = (EvtosProgramados)e.Registros[0].Editado;
                 // Saving through this screen marks the record as manual, whatever its origin was.
-                registro.TipoOrigemRegistro = ELDETEC.TipoOrigemRegistro.Manual;
+                registro.TipoOrigemRegistro = WK.TipoOrigemRegistro.Manual;
 
                 registro.RemoveEventoProgramadoFuncionario(this.funcionarioTextBox.IdFuncionario);
                 registro.AdicionaEventoProgramado(this.evtosProgsFunc.ToArray());
@@ -257,7 +257,7 @@ namespace DFEvProg
 
             this.funcionarioRequiredFieldValidator.ControlToValidate = this.funcionarioTextBox;
             this.funcionarioRequiredFieldValidator.Enabled = true;
-            this.funcionarioRequiredFieldValidator.ErrorMessage = string.Format(CultureInfo.CurrentCulture, "Campo \"{0}\" deve ser informado.", ELDETEC.StringHelper.FirstCharToUpper(Funcionario.DescricaoTela));
+            this.funcionarioRequiredFieldValidator.ErrorMessage = string.Format(CultureInfo.CurrentCulture, "Campo \"{0}\" deve ser informado.", WK.StringHelper.FirstCharToUpper(Funcionario.DescricaoTela));
 
             this.competenciaInicialCustomValidator.ControlToValidate = this.compInicialTextBox;
             this.competenciaInicialCustomValidator.Enabled = true;
@@ -433,7 +433,7 @@ namespace DFEvProg
         {
             // Caso o Tipo da Folha seja Folha AdHoc e a Referência não tenha sido informada,
             // deve ser emitido uma mensagem de erro.
-            if (this.tipoFolhaComboBox.TipoFolhaSelecionado == ELDETEC.Radar.Objetos.TipoFolha.FolhaAdHoc && this.referenciaTextBox.Competencia == ELDETEC.Competencia.MinValue)
+            if (this.tipoFolhaComboBox.TipoFolhaSelecionado == WK.Radar.Objetos.TipoFolha.FolhaAdHoc && this.referenciaTextBox.Competencia == WK.Competencia.MinValue)
             {
                 e.IsValid = false;
             }
@@ -690,7 +690,7 @@ namespace DFEvProg
 
         private void tipoFolhaComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.tipoFolhaComboBox.TipoFolhaSelecionado == ELDETEC.Radar.Objetos.TipoFolha.FolhaAdHoc)
+            if (this.tipoFolhaComboBox.TipoFolhaSelecionado == WK.Radar.Objetos.TipoFolha.FolhaAdHoc)
             {
                 this.referenciaTextBox.Enabled = true;
             }
@@ -699,7 +699,7 @@ namespace DFEvProg
                 this.referenciaTextBox.Enabled = false;
                 // Clearing referência when leaving ad hoc keeps a stale month from being bound
                 // back into the record.
-                this.referenciaTextBox.Competencia = ELDETEC.Competencia.MinValue;
+                this.referenciaTextBox.Competencia = WK.Competencia.MinValue;
             }
 
             this.HabilitaSaldoRescisao();
@@ -800,13 +800,13 @@ namespace DFEvProg
             }
 
             // Validar se o tipo da folha
-            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != ELDETEC.Radar.Objetos.TipoFolha.FolhaMensal)
+            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != WK.Radar.Objetos.TipoFolha.FolhaMensal)
             {
                 return false;
             }
 
             // Validar se o evento é do tipo verba lançada
-            ELDETEC.Radar.Objetos.Evento evento = (ELDETEC.Radar.Objetos.Evento)this.eventoTextBox.EventoSelecionado;
+            WK.Radar.Objetos.Evento evento = (WK.Radar.Objetos.Evento)this.eventoTextBox.EventoSelecionado;
             // Also null when the selected rubrica is not an Evento, which the cast would reject
             // first.
             if (evento == null)
@@ -814,7 +814,7 @@ namespace DFEvProg
                 return false;
             }
 
-            return evento.Regra.Equals("ELDETEC.Radar.Folha.Regras.RegraVerbaLancada, ELDETEC.Radar.Folha.Regras");
+            return evento.Regra.Equals("WK.Radar.Folha.Regras.RegraVerbaLancada, WK.Radar.Folha.Regras");
         }
 
         private void HabilitaSaldoRescisao()
@@ -880,19 +880,19 @@ namespace DFEvProg
             }
 
             // só permite editar em modo de inclusao/alteracao de rubricas programadas (nao deixa editar quando queremos negar as rubricas de uma origem de integracao)
-            if ((this.Editor.Selecionados[0].Inicial as EvtosProgramados)?.TipoOrigemRegistro == ELDETEC.TipoOrigemRegistro.Integracao)
+            if ((this.Editor.Selecionados[0].Inicial as EvtosProgramados)?.TipoOrigemRegistro == WK.TipoOrigemRegistro.Integracao)
             {
                 return false;
             }
 
             // validar se o evento é de horas extras
-            ELDETEC.Radar.Objetos.Evento evento = (ELDETEC.Radar.Objetos.Evento)this.eventoTextBox.EventoSelecionado;
+            WK.Radar.Objetos.Evento evento = (WK.Radar.Objetos.Evento)this.eventoTextBox.EventoSelecionado;
             if (evento == null)
             {
                 return false;
             }
 
-            return evento.Regra.Contains("ELDETEC.Radar.Folha.Regras.RegraHorasExtras");
+            return evento.Regra.Contains("WK.Radar.Folha.Regras.RegraHorasExtras");
         }
 
         /// <summary>
@@ -914,7 +914,7 @@ namespace DFEvProg
                 var evtoProgsRescisao = this.Editor.Selecionados[0].Inicial as EvtosProgramados;
                 EvtoProgramadoData[] evtoProgTemp = evtoProg.GetValores() ?? new EvtoProgramadoData[0];
                 // Marks the dialog as read-only for integration records.
-                horaExtraForm.SetValores(evtoProgTemp, true, false, this.Editor.LancarHorasCentesimais, evtoProgsRescisao?.TipoOrigemRegistro == ELDETEC.TipoOrigemRegistro.Integracao);
+                horaExtraForm.SetValores(evtoProgTemp, true, false, this.Editor.LancarHorasCentesimais, evtoProgsRescisao?.TipoOrigemRegistro == WK.TipoOrigemRegistro.Integracao);
                 if (horaExtraForm.ShowDialog() == DialogResult.OK)
                 {
                     evtoProg.SetValores(horaExtraForm.GetValores());

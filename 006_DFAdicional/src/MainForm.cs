@@ -1,13 +1,13 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Biz;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace DFAdicional
 {

@@ -6,21 +6,21 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Ponto.Biz;
-using ELDETEC.Radar.Ponto.Biz.Exportacao;
-using ELDETEC.Radar.Ponto.Biz.IntegRep;
-using ELDETEC.Radar.Ponto.Biz.IntegRep.Digicon;
-using ELDETEC.Radar.Ponto.Objetos;
-using ELDETEC.Radar.Ponto.Objetos.REPs;
-using ELDETEC.Radar.Ponto.Windows;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Relatorio;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Grid;
+using WK;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Ponto.Biz;
+using WK.Radar.Ponto.Biz.Exportacao;
+using WK.Radar.Ponto.Biz.IntegRep;
+using WK.Radar.Ponto.Biz.IntegRep.Digicon;
+using WK.Radar.Ponto.Objetos;
+using WK.Radar.Ponto.Objetos.REPs;
+using WK.Radar.Ponto.Windows;
+using WK.Radar.Windows;
+using WK.Radar.Windows.Relatorio;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Grid;
 
 namespace PNRepSinc {
     public partial class MainForm : RadarMainForm {

@@ -1,14 +1,14 @@
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows.Importacao;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows.Importacao;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Filtro;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 using Syncfusion.Windows.Forms.Grid;
 using System;
@@ -26,11 +26,11 @@ namespace FPVlrCon
 			get { return base.Editor as ValorContabilRegistroEditor; }
 		}
 
-		private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
-		private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
-		private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
-		private ELDETEC.Radar.Windows.HistoricoAtivacaoGrid wkGrid;
-		private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+		private WK.Radar.Windows.RadarStatusBar radarStatusBar;
+		private WK.Radar.Windows.RadarCommandList radarCommandList;
+		private WK.Radar.Windows.RadarToolBar radarToolBar;
+		private WK.Radar.Windows.HistoricoAtivacaoGrid wkGrid;
+		private WK.Windows.Forms.WKSplitter horzSplitter;
 		private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
 		private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
 		private System.Windows.Forms.Panel dataPanel;
@@ -55,38 +55,38 @@ namespace FPVlrCon
 		private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
 		private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
 		private System.Windows.Forms.MenuItem menuItem2;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
 		private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
-		private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-		private ELDETEC.Windows.Forms.WKTextBox codigoTextBox;
+		private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+		private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+		private WK.Windows.Forms.WKTextBox codigoTextBox;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private ELDETEC.Windows.Forms.WKTextBox novoCodigoTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox descricaoTextBox;
+		private WK.Windows.Forms.WKTextBox novoCodigoTextBox;
+		private WK.Windows.Forms.WKTextBox descricaoTextBox;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.GroupBox eventosGroupBox;
-		private ELDETEC.Windows.Forms.WKGrid eventosGrid;
-		private ELDETEC.Windows.Forms.WKGridColumn codigoEventoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn tipoEventoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn descricaoEventoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn operacaoEventoGridColumn;
+		private WK.Windows.Forms.WKGrid eventosGrid;
+		private WK.Windows.Forms.WKGridColumn codigoEventoGridColumn;
+		private WK.Windows.Forms.WKGridColumn tipoEventoGridColumn;
+		private WK.Windows.Forms.WKGridColumn descricaoEventoGridColumn;
+		private WK.Windows.Forms.WKGridColumn operacaoEventoGridColumn;
 		private System.Windows.Forms.Label label4;
-		private ELDETEC.Radar.Windows.EventoTextBoxSelecaoMultipla eventoTextBox;
+		private WK.Radar.Windows.EventoTextBoxSelecaoMultipla eventoTextBox;
 		private System.Windows.Forms.Label descEventoLabel;
 		private System.Windows.Forms.Label label5;
-		private ELDETEC.Radar.Windows.TipoOperacaoComboBox tipoOperacaoComboBox;
+		private WK.Radar.Windows.TipoOperacaoComboBox tipoOperacaoComboBox;
 		private System.Windows.Forms.Button removerButton;
 		private System.Windows.Forms.Button alterarButton;
 		private System.Windows.Forms.Button adicionarButton;
-		private ELDETEC.Windows.Forms.ItensEditor eventosItemEditor;
+		private WK.Windows.Forms.ItensEditor eventosItemEditor;
 		private System.Windows.Forms.MenuItem menuItem1;
 		private System.Windows.Forms.MenuItem importarMenuItem;
 		private System.Windows.Forms.MenuItem exportarMenuItem;
-		private ELDETEC.Windows.Forms.Command importacaoCommand;
-		private ELDETEC.Windows.Forms.Command exportacaoCommand;
+		private WK.Windows.Forms.Command importacaoCommand;
+		private WK.Windows.Forms.Command exportacaoCommand;
 
 		private System.ComponentModel.IContainer components;
 		private MenuItem filtroMenuItem;
@@ -168,7 +168,7 @@ namespace FPVlrCon
 		/// Wraps the reload in BeginUpdate/EndUpdate so the grid repaints once. The status bar
 		/// shows that a filter is active only when some field was filled in.
 		/// </summary>
-		private void FiltroHelper_OnFiltrar(object sender, ELDETEC.Windows.Filtro.Objetos.OnFiltrarEventArgs<ELDETEC.Radar.Folha.Objetos.ValorContabil> args)
+		private void FiltroHelper_OnFiltrar(object sender, WK.Windows.Filtro.Objetos.OnFiltrarEventArgs<WK.Radar.Folha.Objetos.ValorContabil> args)
 		{
 			this.wkGrid.GridControl.BeginUpdate();
 			var dataSource = new System.Collections.ArrayList(args.ListaFiltrada.ToArray());
@@ -196,14 +196,14 @@ namespace FPVlrCon
 			 this.FiltroHelper
 				.AdicionaCampo(x => x.Codigo)
 				.ComDescricao("Código: ")
-				.ParaFiltragem(ELDETEC.Windows.Filtro.Enums.TipoFiltro.Igual)
+				.ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Igual)
 				.ComControl("vlr_cod")
 				.NumericTextBox<System.UInt16>();
 
 			this.FiltroHelper
 				.AdicionaCampo(x => x.Descricao)
 				.ComDescricao("Descrição: ")
-				.ParaFiltragem(ELDETEC.Windows.Filtro.Enums.TipoFiltro.Contem)
+				.ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Contem)
 				.ComControl("vlr_desc")
 				.WKTextBox();
 
@@ -217,12 +217,12 @@ namespace FPVlrCon
             	.F4TextBoxSelecaoMultipla<EventoSistema, EventoTextBoxSelecaoMultipla>(x => x.Id)
             	.SetaPropriedadeControl<EventoTextBoxSelecaoMultipla, bool>(x => x.IncluirEventosSistema, true);
 
-			this.filtroForm = FiltroHelper.MontarForm("Filtro de Valores Contábeis", RadarInstalacao.DiretorioAjuda, RadarInstance.Modulo.ToString() + ".ContextHelp", ELDETEC.Windows.Filtro.Enums.TamanhoTelaFiltro.Medio);
+			this.filtroForm = FiltroHelper.MontarForm("Filtro de Valores Contábeis", RadarInstalacao.DiretorioAjuda, RadarInstance.Modulo.ToString() + ".ContextHelp", WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Medio);
 		}
         /// <summary>
         /// Keeps the values whose pay item ids satisfy Contem against the ids chosen in the filter.
         /// </summary>
-        private static IEnumerable<ValorContabil> OnFiltrarEvtos(object sender, ELDETEC.Windows.Filtro.Objetos.OnFiltrarCustomEventArgs<ValorContabil> args)
+        private static IEnumerable<ValorContabil> OnFiltrarEvtos(object sender, WK.Windows.Filtro.Objetos.OnFiltrarCustomEventArgs<ValorContabil> args)
         {
             var ids = args.CampoFiltro.Valores.OfType<EventoSistema>().Select(x => x.Id).ToArray();
             return args.ListaFiltrada.Where(valor => valor.GetItemsComposicao().Select(x => x.IdEvento).ToArray().Contem(ids));
@@ -254,18 +254,18 @@ namespace FPVlrCon
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.wkGrid = new ELDETEC.Radar.Windows.HistoricoAtivacaoGrid();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.inativoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.wkGrid = new WK.Radar.Windows.HistoricoAtivacaoGrid();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.inativoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.importacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.importacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
             this.filtroMenuItem = new System.Windows.Forms.MenuItem();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
@@ -293,31 +293,31 @@ namespace FPVlrCon
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
             this.label1 = new System.Windows.Forms.Label();
-            this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.novoCodigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.novoCodigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.descricaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.descricaoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.eventosGroupBox = new System.Windows.Forms.GroupBox();
             this.removerButton = new System.Windows.Forms.Button();
             this.alterarButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.tipoOperacaoComboBox = new ELDETEC.Radar.Windows.TipoOperacaoComboBox();
+            this.tipoOperacaoComboBox = new WK.Radar.Windows.TipoOperacaoComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.descEventoLabel = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.eventoTextBox = new ELDETEC.Radar.Windows.EventoTextBoxSelecaoMultipla();
-            this.eventosGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.operacaoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.historicoAtivacaoUserControl = new ELDETEC.Radar.Windows.HistoricoAtivacaoUserControl();
+            this.eventoTextBox = new WK.Radar.Windows.EventoTextBoxSelecaoMultipla();
+            this.eventosGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.operacaoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.historicoAtivacaoUserControl = new WK.Radar.Windows.HistoricoAtivacaoUserControl();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.eventosItemEditor = new ELDETEC.Windows.Forms.ItensEditor();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.eventosItemEditor = new WK.Windows.Forms.ItensEditor();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.eventosGroupBox.SuspendLayout();
@@ -327,13 +327,13 @@ namespace FPVlrCon
             // 
             // formDataBinder
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
             // 
             // wkGrid
             // 
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.descricaoGridColumn,
             this.inativoGridColumn});
@@ -380,8 +380,8 @@ namespace FPVlrCon
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -394,8 +394,8 @@ namespace FPVlrCon
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -408,7 +408,7 @@ namespace FPVlrCon
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.importacaoCommand,
             this.exportacaoCommand});
             this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -430,8 +430,8 @@ namespace FPVlrCon
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -451,8 +451,8 @@ namespace FPVlrCon
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(601, 437);
@@ -465,8 +465,8 @@ namespace FPVlrCon
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -480,8 +480,8 @@ namespace FPVlrCon
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -651,8 +651,8 @@ namespace FPVlrCon
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(12, 39);
@@ -663,8 +663,8 @@ namespace FPVlrCon
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(104, 32);
@@ -677,8 +677,8 @@ namespace FPVlrCon
             // 
             // novoCodigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.novoCodigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.novoCodigoTextBox, null);
             this.novoCodigoTextBox.Location = new System.Drawing.Point(290, 32);
@@ -691,8 +691,8 @@ namespace FPVlrCon
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(188, 39);
@@ -705,8 +705,8 @@ namespace FPVlrCon
             // 
             this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.descricaoTextBox, "Descricao");
             this.radarCommandList.SetCommand(this.descricaoTextBox, null);
             this.descricaoTextBox.Location = new System.Drawing.Point(104, 58);
@@ -717,8 +717,8 @@ namespace FPVlrCon
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(12, 61);
@@ -732,8 +732,8 @@ namespace FPVlrCon
             this.eventosGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.eventosGroupBox, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.eventosGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.eventosGroupBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.eventosGroupBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.eventosGroupBox, null);
             this.radarCommandList.SetCommand(this.eventosGroupBox, null);
             this.eventosGroupBox.Controls.Add(this.removerButton);
@@ -755,8 +755,8 @@ namespace FPVlrCon
             // removerButton
             // 
             this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.removerButton, null);
             this.radarCommandList.SetCommand(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(665, 289);
@@ -769,8 +769,8 @@ namespace FPVlrCon
             // alterarButton
             // 
             this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.alterarButton, null);
             this.radarCommandList.SetCommand(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(584, 289);
@@ -783,8 +783,8 @@ namespace FPVlrCon
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.adicionarButton, null);
             this.radarCommandList.SetCommand(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(503, 289);
@@ -799,8 +799,8 @@ namespace FPVlrCon
             this.tipoOperacaoComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.tipoOperacaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoOperacaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoOperacaoComboBox, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.tipoOperacaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.tipoOperacaoComboBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.tipoOperacaoComboBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.tipoOperacaoComboBox, null);
             this.radarCommandList.SetCommand(this.tipoOperacaoComboBox, null);
             this.tipoOperacaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -816,8 +816,8 @@ namespace FPVlrCon
             // 
             this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(597, 269);
@@ -830,8 +830,8 @@ namespace FPVlrCon
             // 
             this.descEventoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descEventoLabel, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.descEventoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.descEventoLabel, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.descEventoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.descEventoLabel, null);
             this.radarCommandList.SetCommand(this.descEventoLabel, null);
             this.descEventoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -844,8 +844,8 @@ namespace FPVlrCon
             // 
             this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(7, 269);
@@ -857,8 +857,8 @@ namespace FPVlrCon
             // eventoTextBox
             // 
             this.eventoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.eventoTextBox, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.eventoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.eventoTextBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.eventoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.eventoTextBox, "");
             this.radarCommandList.SetCommand(this.eventoTextBox, null);
             this.eventoTextBox.DescricaoLabel = this.descEventoLabel;
@@ -877,10 +877,10 @@ namespace FPVlrCon
             this.eventosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.eventosGrid, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.eventosGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.eventosGrid, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.eventosGrid, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.eventosGrid, null);
-            this.eventosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.eventosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoEventoGridColumn,
             this.tipoEventoGridColumn,
             this.descricaoEventoGridColumn,
@@ -890,7 +890,7 @@ namespace FPVlrCon
             this.eventosGrid.Name = "eventosGrid";
             this.eventosGrid.Size = new System.Drawing.Size(733, 237);
             this.eventosGrid.TabIndex = 0;
-            this.eventosGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.eventosGrid_LoadCellStyle);
+            this.eventosGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.eventosGrid_LoadCellStyle);
             // 
             // codigoEventoGridColumn
             // 
@@ -917,8 +917,8 @@ namespace FPVlrCon
             this.historicoAtivacaoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.historicoAtivacaoUserControl.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.historicoAtivacaoUserControl, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this.historicoAtivacaoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.historicoAtivacaoUserControl, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this.historicoAtivacaoUserControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.historicoAtivacaoUserControl, null);
             this.radarCommandList.SetCommand(this.historicoAtivacaoUserControl, null);
             this.historicoAtivacaoUserControl.Location = new System.Drawing.Point(9, 411);
@@ -964,13 +964,13 @@ namespace FPVlrCon
             this.eventosItemEditor.Grid = this.eventosGrid;
             this.eventosItemEditor.RemoverButton = this.removerButton;
             this.eventosItemEditor.TipoDadoEdicao = null;
-            this.eventosItemEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.eventosItemEditor_Acao);
+            this.eventosItemEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.eventosItemEditor_Acao);
             // 
             // MainForm
             // 
             this.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(769, 657);
@@ -1269,7 +1269,7 @@ namespace FPVlrCon
 
         System.Collections.Generic.List<ItemValorContabil> listEventos = new System.Collections.Generic.List<ItemValorContabil>();
 
-        private void eventosItemEditor_Acao(object source, ELDETEC.Windows.Forms.ItensEditorEventArgs e)
+        private void eventosItemEditor_Acao(object source, WK.Windows.Forms.ItensEditorEventArgs e)
         {
             var itemEditado = (ItemValorContabil)e.ObjetoEmEdicao;
 
@@ -1331,7 +1331,7 @@ namespace FPVlrCon
                             {
                                 this.listEventos.Add(itemEditado);
                             }
-                            else if (e.Acao == ELDETEC.Windows.Forms.TipoAcaoItensEditor.Atualizado)
+                            else if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Atualizado)
                             {
                                 this.listEventos[indice] = itemEditado;
                             }
@@ -1342,7 +1342,7 @@ namespace FPVlrCon
                         // Scrolls to the last row so a newly added item is visible.
                         this.eventosGrid.GridControl.ScrollCellInView(this.eventosGrid.RowCount, 1);
                     }
-                    catch (ELDETEC.WKConsistenciaException exRe)
+                    catch (WK.WKConsistenciaException exRe)
                     {
                         ((BaseForm)this.FindForm()).MessageBox(exRe.Message);
                     }
@@ -1356,7 +1356,7 @@ namespace FPVlrCon
                         listEventos.RemoveAt(e.ItemIndex);
                         this.OnListaEventosAlterada();
                     }
-                    catch (ELDETEC.WKConsistenciaException exRe)
+                    catch (WK.WKConsistenciaException exRe)
                     {
                         ((BaseForm)this.FindForm()).MessageBox(exRe.Message);
                     }
@@ -1383,7 +1383,7 @@ namespace FPVlrCon
             this.eventosItemEditor.OnInclusao();
         }
 
-        private void eventosGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+        private void eventosGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
         {
             // Cell painting can happen before any company is open, when the pay item lookups would
             // have no source.

@@ -1,6 +1,6 @@
 using System;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
 
 namespace FPCalcVT
 {

@@ -4,16 +4,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPCalcVT
 {
@@ -219,7 +219,7 @@ namespace FPCalcVT
             filtro.TipoDadosTerceiro = TipoDadosTerceiro.Apenas;
             empresaTransporteTextBox.Filtro = filtro;
             funcLabel.Text = string.Format("{0}:",
-                 StringHelper.FirstCharToUpper(ELDETEC.Radar.Objetos.Funcionario.DescricaoTela));
+                 StringHelper.FirstCharToUpper(WK.Radar.Objetos.Funcionario.DescricaoTela));
             itensEditor.TipoDadoEdicao = typeof(LinhaFuncionarioEmpresa);
             itensEditor.OnInclusao();
         }

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Windows;
 
 namespace ObveVex
 {
@@ -15,7 +15,7 @@ namespace ObveVex
 			// with both in place.
 			RadarWinApp app = new RadarWinApp();
 			app.Nome = "Horários";
-			RadarInstance.Modulo = ELDETEC.Radar.Modulo.Horario;
+			RadarInstance.Modulo = WK.Radar.Modulo.Horario;
 			app.Run(typeof(MainForm));
 		}
 	}

@@ -4,15 +4,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Threading.Tasks;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Biz.Comparers;
-using ELDETEC.Radar.Exceptions;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Biz.Comparers;
+using WK.Radar.Exceptions;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace ObveVex
 {

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Biz.Comparers;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Biz;
+using WK.Radar.Biz.Comparers;
+using WK.Windows.Forms;
 
 namespace ObveVex
 {

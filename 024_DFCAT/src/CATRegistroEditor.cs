@@ -3,21 +3,21 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Collections;
-using ELDETEC.Exceptions;
-using ELDETEC.Helpers;
-using ELDETEC.Management.IO;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.eSocial.Biz;
-using ELDETEC.Radar.Exceptions;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.UserManager;
-using ELDETEC.Radar.UserManager.AccessControl;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Collections;
+using WK.Exceptions;
+using WK.Helpers;
+using WK.Management.IO;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.eSocial.Biz;
+using WK.Radar.Exceptions;
+using WK.Radar.Objetos;
+using WK.Radar.UserManager;
+using WK.Radar.UserManager.AccessControl;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace DFCAT
 {

@@ -1,6 +1,6 @@
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Windows;
 
 namespace DFCAT
 {

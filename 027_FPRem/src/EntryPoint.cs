@@ -1,5 +1,5 @@
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
+using WK.Radar;
+using WK.Radar.Windows;
 
 namespace FPRem
 {

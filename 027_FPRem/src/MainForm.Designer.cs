@@ -49,60 +49,60 @@ namespace FPRem {
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.toolStripMenuItem5 = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
-            this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.nomeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
+            this.wkGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.nomeGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.horzSplitter = new System.Windows.Forms.Splitter();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
+            this.terceiroTextBox = new WK.Radar.Windows.TerceiroTextBox();
             this.terceiroLabel = new System.Windows.Forms.Label();
-            this.okButton = new ELDETEC.Windows.Forms.WKButton();
-            this.cancelarButton = new ELDETEC.Windows.Forms.WKButton();
+            this.okButton = new WK.Windows.Forms.WKButton();
+            this.cancelarButton = new WK.Windows.Forms.WKButton();
             this.remuneracoesGroupBox = new System.Windows.Forms.GroupBox();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.competenciaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.valorRecolherTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.valorDeducaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.valorContribuicaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.salarioContribuicaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.valorRemuneracaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.competenciaTextBox = new WK.Windows.Forms.DataTextBox();
+            this.valorRecolherTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.valorDeducaoTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.valorContribuicaoTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.salarioContribuicaoTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.valorRemuneracaoTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.competenciasGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.competenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.vlrRemuneracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.salContribuicaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.vlrContribuicaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.vlrDeducaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.vlrRecolherGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.competenciasGrid = new WK.Windows.Forms.WKGrid();
+            this.competenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.vlrRemuneracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.salContribuicaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.vlrContribuicaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.vlrDeducaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.vlrRecolherGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.dataPanel = new System.Windows.Forms.Panel();
-            this.competenciasItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.formDataBinderRemuneracao = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidatorRemuneracao = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.competenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.competenciaIgualCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.vlrRemuneracaoValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.salContribuicaoValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.vlrContribuicaoValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.vlrRecolherValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.terceiroRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.remuneracoesCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.competenciasItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.formDataBinderRemuneracao = new WK.Windows.Forms.FormDataBinder();
+            this.formValidatorRemuneracao = new WK.Windows.Forms.Validators.FormValidator();
+            this.competenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.competenciaIgualCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.vlrRemuneracaoValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.salContribuicaoValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.vlrContribuicaoValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.vlrRecolherValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.terceiroRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.remuneracoesCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.menuItem1 = new System.Windows.Forms.MenuItem();
             this.arquivoExportarMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoImportarMenuItem = new System.Windows.Forms.MenuItem();
-            this.arquivoImportarCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.arquivoExportarCommand = new ELDETEC.Windows.Forms.Command(this.components);
+            this.arquivoImportarCommand = new WK.Windows.Forms.Command(this.components);
+            this.arquivoExportarCommand = new WK.Windows.Forms.Command(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             this.remuneracoesGroupBox.SuspendLayout();
@@ -288,8 +288,8 @@ namespace FPRem {
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinderRemuneracao.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -302,7 +302,7 @@ namespace FPRem {
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.arquivoImportarCommand,
             this.arquivoExportarCommand});
             this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -310,8 +310,8 @@ namespace FPRem {
             // 
             // radarStatusBar
             // 
-            this.formDataBinderRemuneracao.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -324,10 +324,10 @@ namespace FPRem {
             // 
             // wkGrid
             // 
-            this.formDataBinderRemuneracao.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.nomeGridColumn});
             this.radarCommandList.SetCommand(this.wkGrid, null);
@@ -336,7 +336,7 @@ namespace FPRem {
             this.wkGrid.Name = "wkGrid";
             this.wkGrid.Size = new System.Drawing.Size(896, 150);
             this.wkGrid.TabIndex = 1;
-            this.wkGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+            this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             // 
             // codigoGridColumn
             // 
@@ -350,8 +350,8 @@ namespace FPRem {
             // 
             // horzSplitter
             // 
-            this.formDataBinderRemuneracao.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -364,8 +364,8 @@ namespace FPRem {
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 3);
@@ -377,8 +377,8 @@ namespace FPRem {
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(12, 35);
@@ -389,8 +389,8 @@ namespace FPRem {
             // 
             // terceiroTextBox
             // 
-            this.formDataBinderRemuneracao.SetBindActions(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.terceiroTextBox, null);
             this.radarCommandList.SetCommand(this.terceiroTextBox, null);
             this.terceiroTextBox.DescricaoLabel = this.terceiroLabel;
@@ -403,8 +403,8 @@ namespace FPRem {
             // 
             // terceiroLabel
             // 
-            this.formDataBinderRemuneracao.SetBindActions(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.terceiroLabel, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.terceiroLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.terceiroLabel, null);
             this.radarCommandList.SetCommand(this.terceiroLabel, null);
             this.terceiroLabel.Location = new System.Drawing.Point(174, 31);
@@ -415,8 +415,8 @@ namespace FPRem {
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(728, 354);
@@ -430,8 +430,8 @@ namespace FPRem {
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.cancelarButton, null);
             this.radarCommandList.SetCommand(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -448,8 +448,8 @@ namespace FPRem {
             this.remuneracoesGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.remuneracoesGroupBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.remuneracoesGroupBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.remuneracoesGroupBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.remuneracoesGroupBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.remuneracoesGroupBox, null);
             this.radarCommandList.SetCommand(this.remuneracoesGroupBox, null);
             this.remuneracoesGroupBox.Controls.Add(this.alterarButton);
@@ -478,8 +478,8 @@ namespace FPRem {
             // alterarButton
             // 
             this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.alterarButton, null);
             this.radarCommandList.SetCommand(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(704, 257);
@@ -492,8 +492,8 @@ namespace FPRem {
             // removerButton
             // 
             this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.removerButton, null);
             this.radarCommandList.SetCommand(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(785, 257);
@@ -506,8 +506,8 @@ namespace FPRem {
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.adicionarButton, null);
             this.radarCommandList.SetCommand(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(623, 257);
@@ -520,8 +520,8 @@ namespace FPRem {
             // competenciaTextBox
             // 
             this.competenciaTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRemuneracao.SetBindActions(this.competenciaTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.competenciaTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.competenciaTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.competenciaTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.competenciaTextBox, "Competencia");
             this.radarCommandList.SetCommand(this.competenciaTextBox, null);
             this.competenciaTextBox.Location = new System.Drawing.Point(129, 177);
@@ -529,13 +529,13 @@ namespace FPRem {
             this.competenciaTextBox.Size = new System.Drawing.Size(100, 20);
             this.competenciaTextBox.TabIndex = 2;
             this.competenciaTextBox.Text = "00/00/0000";
-            this.competenciaTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.competenciaTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // valorRecolherTextBox
             // 
             this.valorRecolherTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRemuneracao.SetBindActions(this.valorRecolherTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.valorRecolherTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.valorRecolherTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.valorRecolherTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.valorRecolherTextBox, "ValorRecolher");
             this.valorRecolherTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorRecolherTextBox, null);
@@ -551,8 +551,8 @@ namespace FPRem {
             // valorDeducaoTextBox
             // 
             this.valorDeducaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRemuneracao.SetBindActions(this.valorDeducaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.valorDeducaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.valorDeducaoTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.valorDeducaoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.valorDeducaoTextBox, "ValorDeducao");
             this.valorDeducaoTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorDeducaoTextBox, null);
@@ -568,8 +568,8 @@ namespace FPRem {
             // valorContribuicaoTextBox
             // 
             this.valorContribuicaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRemuneracao.SetBindActions(this.valorContribuicaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.valorContribuicaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.valorContribuicaoTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.valorContribuicaoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.valorContribuicaoTextBox, "ValorContribuicao");
             this.valorContribuicaoTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorContribuicaoTextBox, null);
@@ -585,8 +585,8 @@ namespace FPRem {
             // salarioContribuicaoTextBox
             // 
             this.salarioContribuicaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRemuneracao.SetBindActions(this.salarioContribuicaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.salarioContribuicaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.salarioContribuicaoTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.salarioContribuicaoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.salarioContribuicaoTextBox, "SalarioContribuicao");
             this.salarioContribuicaoTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.salarioContribuicaoTextBox, null);
@@ -602,8 +602,8 @@ namespace FPRem {
             // valorRemuneracaoTextBox
             // 
             this.valorRemuneracaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRemuneracao.SetBindActions(this.valorRemuneracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.valorRemuneracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.valorRemuneracaoTextBox, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.valorRemuneracaoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.valorRemuneracaoTextBox, "ValorRemuneracao");
             this.valorRemuneracaoTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorRemuneracaoTextBox, null);
@@ -620,8 +620,8 @@ namespace FPRem {
             // 
             this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label7.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label7, null);
             this.radarCommandList.SetCommand(this.label7, null);
             this.label7.Location = new System.Drawing.Point(562, 210);
@@ -634,8 +634,8 @@ namespace FPRem {
             // 
             this.label6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label6.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(284, 210);
@@ -648,8 +648,8 @@ namespace FPRem {
             // 
             this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label5.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(6, 210);
@@ -662,8 +662,8 @@ namespace FPRem {
             // 
             this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label4.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(562, 184);
@@ -676,8 +676,8 @@ namespace FPRem {
             // 
             this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label3.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(284, 184);
@@ -690,8 +690,8 @@ namespace FPRem {
             // 
             this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label1.AutoSize = true;
-            this.formDataBinderRemuneracao.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(6, 184);
@@ -705,10 +705,10 @@ namespace FPRem {
             this.competenciasGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRemuneracao.SetBindActions(this.competenciasGrid, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this.competenciasGrid, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this.competenciasGrid, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this.competenciasGrid, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this.competenciasGrid, null);
-            this.competenciasGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.competenciasGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.competenciaGridColumn,
             this.vlrRemuneracaoGridColumn,
             this.salContribuicaoGridColumn,
@@ -781,11 +781,11 @@ namespace FPRem {
             this.competenciasItensEditor.Grid = this.competenciasGrid;
             this.competenciasItensEditor.RemoverButton = this.removerButton;
             this.competenciasItensEditor.TipoDadoEdicao = null;
-            this.competenciasItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.competenciasItensEditor_Acao);
+            this.competenciasItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.competenciasItensEditor_Acao);
             // 
             // formValidatorRemuneracao
             // 
-            this.formValidatorRemuneracao.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidatorRemuneracao.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.competenciaCustomValidator,
             this.competenciaIgualCustomValidator,
             this.vlrRemuneracaoValidator,
@@ -799,7 +799,7 @@ namespace FPRem {
             this.competenciaCustomValidator.CustomMessage = false;
             this.competenciaCustomValidator.Enabled = true;
             this.competenciaCustomValidator.ErrorMessage = "A competência deve ser informada.";
-            this.competenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaCustomValidator_CustomValidation);
+            this.competenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaCustomValidator_CustomValidation);
             // 
             // competenciaIgualCustomValidator
             // 
@@ -807,7 +807,7 @@ namespace FPRem {
             this.competenciaIgualCustomValidator.CustomMessage = false;
             this.competenciaIgualCustomValidator.Enabled = true;
             this.competenciaIgualCustomValidator.ErrorMessage = "Já existe uma remuneração para a competência informada.";
-            this.competenciaIgualCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaIgualCustomValidator_CustomValidation);
+            this.competenciaIgualCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaIgualCustomValidator_CustomValidation);
             // 
             // vlrRemuneracaoValidator
             // 
@@ -817,7 +817,7 @@ namespace FPRem {
             this.vlrRemuneracaoValidator.ErrorMessage = "O valor da remuneração deve ser informado.";
             this.vlrRemuneracaoValidator.MaxValue = null;
             this.vlrRemuneracaoValidator.MinValue = "0,01";
-            this.vlrRemuneracaoValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
+            this.vlrRemuneracaoValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
             // 
             // salContribuicaoValidator
             // 
@@ -827,7 +827,7 @@ namespace FPRem {
             this.salContribuicaoValidator.ErrorMessage = "O salário de contribuição deve ser informado.";
             this.salContribuicaoValidator.MaxValue = null;
             this.salContribuicaoValidator.MinValue = "0,01";
-            this.salContribuicaoValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
+            this.salContribuicaoValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
             // 
             // vlrContribuicaoValidator
             // 
@@ -837,7 +837,7 @@ namespace FPRem {
             this.vlrContribuicaoValidator.ErrorMessage = "O valor da contribuição deve ser informado.";
             this.vlrContribuicaoValidator.MaxValue = null;
             this.vlrContribuicaoValidator.MinValue = "0,01";
-            this.vlrContribuicaoValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
+            this.vlrContribuicaoValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
             // 
             // vlrRecolherValidator
             // 
@@ -847,11 +847,11 @@ namespace FPRem {
             this.vlrRecolherValidator.ErrorMessage = "O valor a recolher deve ser informado.";
             this.vlrRecolherValidator.MaxValue = null;
             this.vlrRecolherValidator.MinValue = "0,01";
-            this.vlrRecolherValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
+            this.vlrRecolherValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal2Casas;
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.terceiroRequiredFieldValidator,
             this.remuneracoesCustomValidator});
             // 
@@ -868,7 +868,7 @@ namespace FPRem {
             this.remuneracoesCustomValidator.CustomMessage = false;
             this.remuneracoesCustomValidator.Enabled = true;
             this.remuneracoesCustomValidator.ErrorMessage = "Deve ser informada ao menos uma remuneração.";
-            this.remuneracoesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.remuneracoesCustomValidator_CustomValidation);
+            this.remuneracoesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.remuneracoesCustomValidator_CustomValidation);
             // 
             // menuItem1
             // 
@@ -906,8 +906,8 @@ namespace FPRem {
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.formDataBinderRemuneracao.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Cancel);
-            this.formDataBinderRemuneracao.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.String);
+            this.formDataBinderRemuneracao.SetBindActions(this, WK.Windows.Forms.DataBindActions.Cancel);
+            this.formDataBinderRemuneracao.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinderRemuneracao.SetBindProperty(this, null);
             this.ClientSize = new System.Drawing.Size(896, 585);
             this.radarCommandList.SetCommand(this, null);
@@ -958,60 +958,60 @@ namespace FPRem {
         private System.Windows.Forms.MenuItem ajudaConteudoIndiceMenuItem;
         private System.Windows.Forms.MenuItem toolStripMenuItem5;
         private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
-        private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
-        private ELDETEC.Windows.Forms.WKGrid wkGrid;
+        private WK.Radar.Windows.RadarToolBar radarToolBar;
+        private WK.Windows.Forms.WKGrid wkGrid;
         private System.Windows.Forms.Splitter horzSplitter;
         private System.Windows.Forms.Panel dataPanel;
-        private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
-        private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
-        private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
+        private WK.Radar.Windows.RadarStatusBar radarStatusBar;
+        private WK.Radar.Windows.RadarCommandList radarCommandList;
+        private WK.Radar.Windows.TerceiroTextBox terceiroTextBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label acaoLabel;
-        private ELDETEC.Windows.Forms.WKButton cancelarButton;
-        private ELDETEC.Windows.Forms.WKButton okButton;
+        private WK.Windows.Forms.WKButton cancelarButton;
+        private WK.Windows.Forms.WKButton okButton;
         private System.Windows.Forms.Label terceiroLabel;
         private System.Windows.Forms.GroupBox remuneracoesGroupBox;
-        private ELDETEC.Windows.Forms.ItensEditor competenciasItensEditor;
-        private ELDETEC.Windows.Forms.WKGridColumn competenciaGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn vlrRemuneracaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn salContribuicaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn vlrContribuicaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn vlrDeducaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn vlrRecolherGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn nomeGridColumn;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinderRemuneracao;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorRemuneracao;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator competenciaCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator vlrRemuneracaoValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator salContribuicaoValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator vlrContribuicaoValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator vlrRecolherValidator;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator terceiroRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator remuneracoesCustomValidator;
+        private WK.Windows.Forms.ItensEditor competenciasItensEditor;
+        private WK.Windows.Forms.WKGridColumn competenciaGridColumn;
+        private WK.Windows.Forms.WKGridColumn vlrRemuneracaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn salContribuicaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn vlrContribuicaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn vlrDeducaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn vlrRecolherGridColumn;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn nomeGridColumn;
+        private WK.Windows.Forms.FormDataBinder formDataBinderRemuneracao;
+        private WK.Windows.Forms.Validators.FormValidator formValidatorRemuneracao;
+        private WK.Windows.Forms.Validators.CustomValidator competenciaCustomValidator;
+        private WK.Windows.Forms.Validators.NumericValidator vlrRemuneracaoValidator;
+        private WK.Windows.Forms.Validators.NumericValidator salContribuicaoValidator;
+        private WK.Windows.Forms.Validators.NumericValidator vlrContribuicaoValidator;
+        private WK.Windows.Forms.Validators.NumericValidator vlrRecolherValidator;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator terceiroRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.CustomValidator remuneracoesCustomValidator;
         private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
-        private ELDETEC.Windows.Forms.WKButton alterarButton;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
-        private ELDETEC.Windows.Forms.DataTextBox competenciaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorRecolherTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorDeducaoTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorContribuicaoTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox salarioContribuicaoTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorRemuneracaoTextBox;
+        private WK.Windows.Forms.WKButton alterarButton;
+        private WK.Windows.Forms.WKButton removerButton;
+        private WK.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.DataTextBox competenciaTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorRecolherTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorDeducaoTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorContribuicaoTextBox;
+        private WK.Windows.Forms.WKValorTextBox salarioContribuicaoTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorRemuneracaoTextBox;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label1;
-        private ELDETEC.Windows.Forms.WKGrid competenciasGrid;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator competenciaIgualCustomValidator;
+        private WK.Windows.Forms.WKGrid competenciasGrid;
+        private WK.Windows.Forms.Validators.CustomValidator competenciaIgualCustomValidator;
         private System.Windows.Forms.MenuItem menuItem1;
         private System.Windows.Forms.MenuItem arquivoImportarMenuItem;
         private System.Windows.Forms.MenuItem arquivoExportarMenuItem;
-        private ELDETEC.Windows.Forms.Command arquivoImportarCommand;
-        private ELDETEC.Windows.Forms.Command arquivoExportarCommand;
+        private WK.Windows.Forms.Command arquivoImportarCommand;
+        private WK.Windows.Forms.Command arquivoExportarCommand;
     }
 }

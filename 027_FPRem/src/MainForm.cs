@@ -4,18 +4,18 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 
-using ELDETEC;
-using ELDETEC.Windows;
+using WK;
+using WK.Windows;
 
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
+using WK.Radar;
+using WK.Radar.Windows;
 
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Biz;
 
 namespace FPRem
 {
@@ -553,7 +553,7 @@ namespace FPRem
             {
                 importacaoForm.Modulo = Modulo.FP;
                 importacaoForm.Funcao = "RemuneracaoImp";
-                importacaoForm.ImportacaoType = typeof(ELDETEC.Radar.Folha.Windows.Importacao.ImportacaoRemuneracao);
+                importacaoForm.ImportacaoType = typeof(WK.Radar.Folha.Windows.Importacao.ImportacaoRemuneracao);
                 importacaoForm.Controle = this;
                 importacaoForm.Text = "Importação de Remunerações";
                 importacaoForm.ShowDialog(FindForm());
@@ -570,7 +570,7 @@ namespace FPRem
             {
                 exportacaoForm.Modulo = Modulo.FP;
                 exportacaoForm.Funcao = "RemuneracaoExp";
-                exportacaoForm.ExportacaoType = typeof(ELDETEC.Radar.Folha.Windows.Importacao.ExportacaoRemuneracao);
+                exportacaoForm.ExportacaoType = typeof(WK.Radar.Folha.Windows.Importacao.ExportacaoRemuneracao);
 
                 exportacaoForm.Controle = this;
                 exportacaoForm.Text = "Exportação de Remunerações";

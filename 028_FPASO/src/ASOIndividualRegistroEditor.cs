@@ -4,19 +4,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.eSocial;
-using FiltroObjetos = ELDETEC.Windows.Filtro.Objetos;
+using WK;
+using WK.Windows.Filtro;
+using WK.Windows.Forms;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.eSocial;
+using FiltroObjetos = WK.Windows.Filtro.Objetos;
 using DateTime = System.DateTime;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Configurations;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Configurations;
 
 namespace FPASO
 {

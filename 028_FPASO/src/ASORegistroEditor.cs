@@ -1,16 +1,16 @@
 using System.Collections;
 using System.Collections.Generic;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.eSocial.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.eSocial.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
 
 namespace FPASO {
-    [RegistroType(typeof(ELDETEC.Radar.Objetos.ASOEmpregado))]
+    [RegistroType(typeof(WK.Radar.Objetos.ASOEmpregado))]
     abstract class ASORegistroEditor : RadarRegistroEditor {
         private ASOBiz asoBiz;
         private TerceiroBiz terceiroBiz;

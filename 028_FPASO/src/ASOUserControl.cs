@@ -2,12 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Forms;
-using FiltroObjetos = ELDETEC.Windows.Filtro.Objetos;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+using FiltroObjetos = WK.Windows.Filtro.Objetos;
 
 namespace FPASO
 {

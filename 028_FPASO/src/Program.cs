@@ -1,8 +1,8 @@
 using System;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
+using WK;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Windows;
 
 
 namespace FPASO

@@ -1,5 +1,5 @@
 using System;
-using ELDETEC.RadarRemotoService;
+using WK.RadarRemotoService;
 
 namespace RadarRemotoService
 {

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.Remoting;
 using System.ServiceProcess;
-using ELDETEC.RadarRemotoService;
+using WK.RadarRemotoService;
 
 namespace RadarRemotoService
 {

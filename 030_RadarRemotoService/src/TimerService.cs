@@ -1,6 +1,6 @@
 using System;
 using System.Timers;
-using ELDETEC.RadarRemotoService;
+using WK.RadarRemotoService;
 
 namespace RadarRemotoService
 {

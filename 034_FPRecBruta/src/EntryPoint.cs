@@ -1,6 +1,6 @@
 using System;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
+using WK.Radar;
+using WK.Radar.Windows;
 
 namespace FPRecBruta {
     public sealed class EntryPoint {

@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
 
 namespace FPAmbiente
 {

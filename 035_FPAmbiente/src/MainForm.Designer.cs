@@ -7,26 +7,26 @@ using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC;
-using ELDETEC.Core;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Biz.Comparers;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.Biz.Lei;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Forms.Helpers;
-using ELDETEC.Radar.Windows.Importacao;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Helpers;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Windows.Forms.Wizards;
-using HistoricoAmbiente = ELDETEC.Radar.Objetos.HistoricoAmbiente;
+using WK;
+using WK.Core;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Biz.Comparers;
+using WK.Radar.eSocial;
+using WK.Radar.Biz.Lei;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Radar.Windows.Forms.Helpers;
+using WK.Radar.Windows.Importacao;
+using WK.Windows;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Helpers;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Windows.Forms.Wizards;
+using HistoricoAmbiente = WK.Radar.Objetos.HistoricoAmbiente;
 
 namespace FPAmbiente
 {
@@ -34,14 +34,14 @@ namespace FPAmbiente
     {
         private AmbienteRegistroEditor registroEditor;
 
-        private ELDETEC.Radar.Windows.HistoricoAtivacaoExGrid ambienteGrid;
-        private ELDETEC.Radar.Biz.Comparers.AmbienteComparer ambienteComparer;
+        private WK.Radar.Windows.HistoricoAtivacaoExGrid ambienteGrid;
+        private WK.Radar.Biz.Comparers.AmbienteComparer ambienteComparer;
 
         private IContainer components;
         private MainMenu mainMenu;
         private FormDataBinder formDataBinder;
-        private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
-        private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
+        private WK.Radar.Windows.RadarCommandList radarCommandList;
+        private WK.Radar.Windows.RadarStatusBar radarStatusBar;
         private MenuItem arquivoMenuItem;
         private MenuItem arquivoAbrirEmpresaMenuItem;
         private MenuItem arquivoFecharEmpresaMenuItem;
@@ -91,11 +91,11 @@ namespace FPAmbiente
         private WKTextBox observacaoWkTextBox;
         private Button okButton;
         private Button cancelarButton;
-        private ELDETEC.Radar.Windows.FilialTextBox codigoFilialTextBox;
+        private WK.Radar.Windows.FilialTextBox codigoFilialTextBox;
         private WKToolTipLabel filialWkToolTipLabel;
-        private ELDETEC.Radar.Windows.CentroCustoTextBox centroCustoTextBox;
+        private WK.Radar.Windows.CentroCustoTextBox centroCustoTextBox;
         private WKToolTipLabel centroCustoWkToolTipLabel;
-        private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
+        private WK.Radar.Windows.TerceiroTextBox terceiroTextBox;
         private WKToolTipLabel descTerceiroLabel;
         private FormValidator formValidator;
         private RequiredFieldValidator codigoRequiredFieldValidator;
@@ -105,8 +105,8 @@ namespace FPAmbiente
         private WKGridColumn descricaoColumn;
         private CheckBox inativoCheckBox;
         private WKGridColumn inativoColumn;
-        private ELDETEC.Windows.Forms.Command exportacaoCommand;
-        private ELDETEC.Windows.Forms.Command importacaoCommand;
+        private WK.Windows.Forms.Command exportacaoCommand;
+        private WK.Windows.Forms.Command importacaoCommand;
         private WKSplitter vertSplitter;
         private WKSplitter horzSplitter;
         private WKGridColumn historicoColumn;
@@ -817,12 +817,12 @@ namespace FPAmbiente
             }
         }
 
-        private void tipoLocalCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void tipoLocalCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = tipoLocalAmbienteComboBox.TipoSelecionado != TipoLocal.Nenhum;
         }
 
-        private void filialCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void filialCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             if (tipoLocalAmbienteComboBox.TipoSelecionado == TipoLocal.Estabelecimento)
             {
@@ -830,7 +830,7 @@ namespace FPAmbiente
             }
         }
 
-        private void centroCustoCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void centroCustoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             if (tipoLocalAmbienteComboBox.TipoSelecionado == TipoLocal.Obra
                 || tipoLocalAmbienteComboBox.TipoSelecionado == TipoLocal.Tomador)
@@ -839,7 +839,7 @@ namespace FPAmbiente
             }
         }
 
-        private void terceiroCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void terceiroCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             Ambiente registroEditado = Editor.Selecionados[0].Editado as Ambiente;
             if (tipoLocalAmbienteComboBox.TipoSelecionado == TipoLocal.Terceiro)
@@ -910,56 +910,56 @@ namespace FPAmbiente
             this.ajudaAjudaRadarMenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.importacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.ambienteTreeView = new ELDETEC.Windows.Forms.WKTreeView();
-            this.ambienteGrid = new ELDETEC.Radar.Windows.HistoricoAtivacaoExGrid();
-            this.codigoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoLocalColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.inativoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.historicoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.importacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.ambienteTreeView = new WK.Windows.Forms.WKTreeView();
+            this.ambienteGrid = new WK.Radar.Windows.HistoricoAtivacaoExGrid();
+            this.codigoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoLocalColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.inativoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.historicoColumn = new WK.Windows.Forms.WKGridColumn();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.codigoLabel = new System.Windows.Forms.Label();
-            this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.codigoeSocialLabel = new System.Windows.Forms.Label();
-            this.codigoeSocialTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoeSocialTextBox = new WK.Windows.Forms.WKTextBox();
             this.novoCodigoLabel = new System.Windows.Forms.Label();
-            this.novoCodigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.novoCodigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.historicoLabel = new System.Windows.Forms.Label();
-            this.historicoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.historicoTextBox = new WK.Windows.Forms.DataTextBox();
             this.tipoLocalLabel = new System.Windows.Forms.Label();
-            this.tipoLocalAmbienteComboBox = new ELDETEC.Radar.Folha.Windows.TipoLocalAmbienteComboBox();
+            this.tipoLocalAmbienteComboBox = new WK.Radar.Folha.Windows.TipoLocalAmbienteComboBox();
             this.filialLabel = new System.Windows.Forms.Label();
             this.centroCustoLabel = new System.Windows.Forms.Label();
             this.terceiroLabel = new System.Windows.Forms.Label();
             this.descricaoLabel = new System.Windows.Forms.Label();
-            this.observacaoWkTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.observacaoWkTextBox = new WK.Windows.Forms.WKTextBox();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
-            this.codigoFilialTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
-            this.filialWkToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.centroCustoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
-            this.centroCustoWkToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
-            this.descTerceiroLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.codigoFilialTextBox = new WK.Radar.Windows.FilialTextBox();
+            this.filialWkToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.centroCustoTextBox = new WK.Radar.Windows.CentroCustoTextBox();
+            this.centroCustoWkToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.terceiroTextBox = new WK.Radar.Windows.TerceiroTextBox();
+            this.descTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.inativoCheckBox = new System.Windows.Forms.CheckBox();
-            this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.vertSplitter = new WK.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
             this.treePanel = new System.Windows.Forms.Panel();
-            this.wkPanel = new ELDETEC.Windows.Forms.WKPanel();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.codigoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.tipoLocalRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.descricaoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.tipoLocalCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.filialCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.centroCustoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.terceiroCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.wkPanel = new WK.Windows.Forms.WKPanel();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.codigoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.tipoLocalRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.descricaoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.tipoLocalCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.filialCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.centroCustoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.terceiroCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ambienteGrid)).BeginInit();
             this.treePanel.SuspendLayout();
@@ -1170,8 +1170,8 @@ namespace FPAmbiente
             // 
             // formDataBinder
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             // 
             // radarStatusBar
@@ -1188,8 +1188,8 @@ namespace FPAmbiente
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -1202,7 +1202,7 @@ namespace FPAmbiente
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exportacaoCommand,
             this.importacaoCommand});
             this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -1224,8 +1224,8 @@ namespace FPAmbiente
             // 
             // ambienteTreeView
             // 
-            this.formDataBinder.SetBindActions(this.ambienteTreeView, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ambienteTreeView, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.ambienteTreeView, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ambienteTreeView, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.ambienteTreeView, null);
             this.radarCommandList.SetCommand(this.ambienteTreeView, null);
             this.ambienteTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1238,10 +1238,10 @@ namespace FPAmbiente
             // 
             // ambienteGrid
             // 
-            this.formDataBinder.SetBindActions(this.ambienteGrid, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ambienteGrid, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.ambienteGrid, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ambienteGrid, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.ambienteGrid, null);
-            this.ambienteGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.ambienteGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoColumn,
             this.tipoLocalColumn,
             this.descricaoColumn,
@@ -1254,7 +1254,7 @@ namespace FPAmbiente
             this.ambienteGrid.Size = new System.Drawing.Size(725, 140);
             this.ambienteGrid.TabIndex = 2;
             this.ambienteGrid.TabStop = false;
-            this.ambienteGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.ambienteGrid_LoadCellStyle);
+            this.ambienteGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.ambienteGrid_LoadCellStyle);
             // 
             // codigoColumn
             // 
@@ -1288,8 +1288,8 @@ namespace FPAmbiente
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(4, 10);
@@ -1301,8 +1301,8 @@ namespace FPAmbiente
             // codigoLabel
             // 
             this.codigoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.codigoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.codigoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.codigoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.codigoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.codigoLabel, null);
             this.radarCommandList.SetCommand(this.codigoLabel, null);
             this.codigoLabel.Location = new System.Drawing.Point(4, 36);
@@ -1313,8 +1313,8 @@ namespace FPAmbiente
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(107, 30);
@@ -1328,8 +1328,8 @@ namespace FPAmbiente
             // codigoeSocialLabel
             // 
             this.codigoeSocialLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.codigoeSocialLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.codigoeSocialLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.codigoeSocialLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.codigoeSocialLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.codigoeSocialLabel, null);
             this.radarCommandList.SetCommand(this.codigoeSocialLabel, null);
             this.codigoeSocialLabel.Location = new System.Drawing.Point(4, 62);
@@ -1340,8 +1340,8 @@ namespace FPAmbiente
             // 
             // codigoeSocialTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoeSocialTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.codigoeSocialTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.codigoeSocialTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.codigoeSocialTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.codigoeSocialTextBox, "");
             this.radarCommandList.SetCommand(this.codigoeSocialTextBox, null);
             this.codigoeSocialTextBox.Location = new System.Drawing.Point(107, 56);
@@ -1353,8 +1353,8 @@ namespace FPAmbiente
             // novoCodigoLabel
             // 
             this.novoCodigoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.novoCodigoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.novoCodigoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.novoCodigoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.novoCodigoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.novoCodigoLabel, null);
             this.radarCommandList.SetCommand(this.novoCodigoLabel, null);
             this.novoCodigoLabel.Location = new System.Drawing.Point(304, 36);
@@ -1365,8 +1365,8 @@ namespace FPAmbiente
             // 
             // novoCodigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.novoCodigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.novoCodigoTextBox, null);
             this.novoCodigoTextBox.Location = new System.Drawing.Point(399, 29);
@@ -1379,8 +1379,8 @@ namespace FPAmbiente
             // historicoLabel
             // 
             this.historicoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.historicoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.historicoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.historicoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.historicoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.historicoLabel, null);
             this.radarCommandList.SetCommand(this.historicoLabel, null);
             this.historicoLabel.Location = new System.Drawing.Point(582, 32);
@@ -1391,8 +1391,8 @@ namespace FPAmbiente
             // 
             // historicoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.historicoTextBox, null);
             this.radarCommandList.SetCommand(this.historicoTextBox, null);
             this.historicoTextBox.Location = new System.Drawing.Point(639, 29);
@@ -1400,13 +1400,13 @@ namespace FPAmbiente
             this.historicoTextBox.Size = new System.Drawing.Size(70, 20);
             this.historicoTextBox.TabIndex = 13;
             this.historicoTextBox.Text = "00/0000";
-            this.historicoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.historicoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // tipoLocalLabel
             // 
             this.tipoLocalLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.tipoLocalLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoLocalLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.tipoLocalLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoLocalLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.tipoLocalLabel, null);
             this.radarCommandList.SetCommand(this.tipoLocalLabel, null);
             this.tipoLocalLabel.Location = new System.Drawing.Point(4, 88);
@@ -1419,8 +1419,8 @@ namespace FPAmbiente
             // 
             this.tipoLocalAmbienteComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoLocalAmbienteComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoLocalAmbienteComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoLocalAmbienteComboBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.tipoLocalAmbienteComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoLocalAmbienteComboBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.tipoLocalAmbienteComboBox, "TipoLocal");
             this.radarCommandList.SetCommand(this.tipoLocalAmbienteComboBox, null);
 
@@ -1435,8 +1435,8 @@ namespace FPAmbiente
             // filialLabel
             // 
             this.filialLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.filialLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.filialLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.filialLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.filialLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.filialLabel, null);
             this.radarCommandList.SetCommand(this.filialLabel, null);
             this.filialLabel.Location = new System.Drawing.Point(4, 114);
@@ -1448,8 +1448,8 @@ namespace FPAmbiente
             // centroCustoLabel
             // 
             this.centroCustoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.centroCustoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.centroCustoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.centroCustoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.centroCustoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.centroCustoLabel, null);
             this.radarCommandList.SetCommand(this.centroCustoLabel, null);
             this.centroCustoLabel.Location = new System.Drawing.Point(4, 140);
@@ -1461,8 +1461,8 @@ namespace FPAmbiente
             // terceiroLabel
             // 
             this.terceiroLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.terceiroLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.terceiroLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.terceiroLabel, null);
             this.radarCommandList.SetCommand(this.terceiroLabel, null);
             this.terceiroLabel.Location = new System.Drawing.Point(4, 166);
@@ -1474,8 +1474,8 @@ namespace FPAmbiente
             // descricaoLabel
             // 
             this.descricaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.descricaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.descricaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.descricaoLabel, null);
             this.radarCommandList.SetCommand(this.descricaoLabel, null);
             this.descricaoLabel.Location = new System.Drawing.Point(4, 192);
@@ -1486,8 +1486,8 @@ namespace FPAmbiente
             // 
             // observacaoWkTextBox
             // 
-            this.formDataBinder.SetBindActions(this.observacaoWkTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.observacaoWkTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.observacaoWkTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.observacaoWkTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.observacaoWkTextBox, "Descricao");
             this.radarCommandList.SetCommand(this.observacaoWkTextBox, null);
             this.observacaoWkTextBox.Location = new System.Drawing.Point(107, 186);
@@ -1499,8 +1499,8 @@ namespace FPAmbiente
             // okButton
             // 
             this.okButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(562, 265);
@@ -1513,8 +1513,8 @@ namespace FPAmbiente
             // cancelarButton
             // 
             this.cancelarButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.radarCommandList.SetCommand(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -1528,8 +1528,8 @@ namespace FPAmbiente
             // codigoFilialTextBox
             // 
             this.codigoFilialTextBox.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this.codigoFilialTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.codigoFilialTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.codigoFilialTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.codigoFilialTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.codigoFilialTextBox, "IdFilial");
             this.radarCommandList.SetCommand(this.codigoFilialTextBox, null);
             this.codigoFilialTextBox.DescricaoLabel = this.filialWkToolTipLabel;
@@ -1545,8 +1545,8 @@ namespace FPAmbiente
             // 
             this.filialWkToolTipLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.filialWkToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.filialWkToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.filialWkToolTipLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.filialWkToolTipLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.filialWkToolTipLabel, null);
             this.radarCommandList.SetCommand(this.filialWkToolTipLabel, null);
             this.filialWkToolTipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1558,8 +1558,8 @@ namespace FPAmbiente
             // 
             // centroCustoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.centroCustoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.centroCustoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.centroCustoTextBox, "IdCentroCusto");
             this.radarCommandList.SetCommand(this.centroCustoTextBox, null);
             this.centroCustoTextBox.DescricaoLabel = this.centroCustoWkToolTipLabel;
@@ -1573,8 +1573,8 @@ namespace FPAmbiente
             // 
             this.centroCustoWkToolTipLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.centroCustoWkToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.centroCustoWkToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.centroCustoWkToolTipLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.centroCustoWkToolTipLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.centroCustoWkToolTipLabel, null);
             this.radarCommandList.SetCommand(this.centroCustoWkToolTipLabel, null);
             this.centroCustoWkToolTipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1585,8 +1585,8 @@ namespace FPAmbiente
             // 
             // terceiroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.terceiroTextBox, "IdTerceiro");
             this.radarCommandList.SetCommand(this.terceiroTextBox, null);
             this.terceiroTextBox.DescricaoLabel = this.descTerceiroLabel;
@@ -1602,8 +1602,8 @@ namespace FPAmbiente
             // 
             this.descTerceiroLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descTerceiroLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descTerceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.descTerceiroLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descTerceiroLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.descTerceiroLabel, null);
             this.radarCommandList.SetCommand(this.descTerceiroLabel, null);
             this.descTerceiroLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1615,8 +1615,8 @@ namespace FPAmbiente
             // inativoCheckBox
             // 
             this.inativoCheckBox.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.inativoCheckBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.inativoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.inativoCheckBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.inativoCheckBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.inativoCheckBox, "Inativo");
             this.radarCommandList.SetCommand(this.inativoCheckBox, null);
             this.inativoCheckBox.Location = new System.Drawing.Point(8, 218);
@@ -1628,8 +1628,8 @@ namespace FPAmbiente
             // 
             // vertSplitter
             // 
-            this.formDataBinder.SetBindActions(this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.vertSplitter, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.vertSplitter, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.vertSplitter, null);
             this.radarCommandList.SetCommand(this.vertSplitter, null);
             this.vertSplitter.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -1641,8 +1641,8 @@ namespace FPAmbiente
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Location = new System.Drawing.Point(130, 27);
@@ -1699,7 +1699,7 @@ namespace FPAmbiente
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.codigoRequiredFieldValidator,
             this.tipoLocalRequiredFieldValidator,
             this.descricaoRequiredFieldValidator,
@@ -1735,7 +1735,7 @@ namespace FPAmbiente
             this.tipoLocalCustomValidator.CustomMessage = false;
             this.tipoLocalCustomValidator.Enabled = true;
             this.tipoLocalCustomValidator.ErrorMessage = "O campo \"Local\" deve ser informado.";
-            this.tipoLocalCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoLocalCustomValidator_CustomValidation);
+            this.tipoLocalCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoLocalCustomValidator_CustomValidation);
             // 
             // filialCustomValidator
             // 
@@ -1743,7 +1743,7 @@ namespace FPAmbiente
             this.filialCustomValidator.CustomMessage = false;
             this.filialCustomValidator.Enabled = true;
             this.filialCustomValidator.ErrorMessage = "O campo \"Filial\" deve ser informado.";
-            this.filialCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.filialCustomValidator_CustomValidation);
+            this.filialCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.filialCustomValidator_CustomValidation);
             // 
             // centroCustoCustomValidator
             // 
@@ -1751,7 +1751,7 @@ namespace FPAmbiente
             this.centroCustoCustomValidator.CustomMessage = false;
             this.centroCustoCustomValidator.Enabled = true;
             this.centroCustoCustomValidator.ErrorMessage = "O campo \"Centro de Custo\" deve ser informado.";
-            this.centroCustoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.centroCustoCustomValidator_CustomValidation);
+            this.centroCustoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.centroCustoCustomValidator_CustomValidation);
             // 
             // terceiroCustomValidator
             // 
@@ -1759,12 +1759,12 @@ namespace FPAmbiente
             this.terceiroCustomValidator.CustomMessage = false;
             this.terceiroCustomValidator.Enabled = true;
             this.terceiroCustomValidator.ErrorMessage = "O campo \"Terceiro\" deve se informado.";
-            this.terceiroCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.terceiroCustomValidator_CustomValidation);
+            this.terceiroCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.terceiroCustomValidator_CustomValidation);
             // 
             // MainForm
             // 
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this, null);
             this.ClientSize = new System.Drawing.Size(858, 484);
             this.radarCommandList.SetCommand(this, null);

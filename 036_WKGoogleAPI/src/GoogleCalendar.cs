@@ -65,7 +65,7 @@ namespace WKGoogleAPI
 
         #region variaveisData
         static readonly string[] Scopes = { CalendarService.Scope.Calendar };
-        static readonly string ApplicationName = "ELDETEC Sistemas";
+        static readonly string ApplicationName = "WK Sistemas";
         private const string CLIENT_ID = "YOUR_CLIENT_ID.apps.googleusercontent.com";
         private const string CLIENT_SECRET = "YOUR_CLIENT_SECRET";
         #endregion

@@ -1,14 +1,14 @@
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.eSocial.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar;
+using WK;
+using WK.Radar.Biz;
+using WK.Radar.eSocial;
+using WK.Radar.eSocial.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using WK.Radar;
 
 namespace DFAdmPre
 {

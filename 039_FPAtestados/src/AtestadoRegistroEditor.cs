@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
 
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
 
 namespace FPAtestados
 {

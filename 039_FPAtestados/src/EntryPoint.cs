@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
+using WK;
+using WK.Radar;
+using WK.Radar.Windows;
 
 namespace FPAtestados
 {

@@ -9,7 +9,7 @@ using RadarWebNetMVC.Areas.PortalEmpregado.Models;
 using RadarWebNetMVC.Atributos;
 using RadarWebNetMVC.Extensions;
 using RadarWebNetMVC.Helpers;
-using ELDETEC.Radar;
+using WK.Radar;
 
 namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
 {

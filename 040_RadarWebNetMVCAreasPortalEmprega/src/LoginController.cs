@@ -12,12 +12,12 @@ using RadarWebNetMVC.Areas.PortalEmpregado.Models;
 using RadarWebNetMVC.Atributos;
 using RadarWebNetMVC.Helpers;
 using RadarWebNetMVC.Models;
-using ELDETEC;
-using ELDETEC.Globalization;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
+using WK;
+using WK.Globalization;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
 using RadarWebNetMVC.Areas.PortalEmpregado.Helpers.SupportHelper;
 
 namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers

@@ -5,10 +5,10 @@ using System.Web.Mvc;
 using RadarWebNetMVC.Atributos;
 using RadarWebNetMVC.Helpers;
 using RadarWebNetMVC.Models;
-using ELDETEC;
-using ELDETEC.Biz;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
+using WK;
+using WK.Biz;
+using WK.Radar;
+using WK.Radar.Biz;
 using RadarWebNetMVC.Areas.PortalEmpregado.Helpers;
 using System.Web.Routing;
 

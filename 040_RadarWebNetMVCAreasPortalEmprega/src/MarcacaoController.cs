@@ -2,7 +2,7 @@ using System;
 using System.Web.Mvc;
 using RadarWebNetMVC.Atributos;
 using RadarWebNetMVC.Helpers;
-using ELDETEC.Radar;
+using WK.Radar;
 using RadarWebNetMVC.Areas.PortalEmpregado.Helpers;
 using RadarWebNetMVC.Areas.PortalEmpregado.Models;
 using RadarWebNetMVC.Areas.PortalEmpregado.Helpers.SupportHelper;

@@ -1,7 +1,7 @@
 using System;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Objetos;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Objetos;
 
 namespace DFProg
 {

@@ -3,13 +3,13 @@ using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
-using ELDETEC;
-using ELDETEC.Core;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
+using WK;
+using WK.Core;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Windows.Forms;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
 
 namespace DFEvento
 {
@@ -39,13 +39,13 @@ namespace DFEvento
         /// </summary>
         internal EventoBiz EventoBiz { get { return this.eventoBiz ?? (this.eventoBiz = new EventoBiz(RadarInstance.EmpresaAtual)); } }
         private ArrayList list = new ArrayList();
-        public VinculoBiz VinculoBiz { get { return this.vinculoBiz ?? (this.vinculoBiz = new VinculoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
-        private AdicionalBiz AdicionalBiz { get { return this.adicionalBiz ?? (this.adicionalBiz = new AdicionalBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
-        private MediaEventoBiz MediaEvtoBiz { get { return this.mediaEvtoBiz ?? (this.mediaEvtoBiz = new MediaEventoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
-        public SituacaoBiz SituacaoBiz { get { return this.situacaoBiz ?? (this.situacaoBiz = new SituacaoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
-        public TabelaEventoBiz TabelaEventoBiz { get { return this.tabelaEventoBiz ?? (this.tabelaEventoBiz = new TabelaEventoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
-        public TabelaeSocialBiz TabelaeSocialBiz { get { return this.tabelaeSocialBiz ?? (this.tabelaeSocialBiz = new TabelaeSocialBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
-        public CalculoBiz CalculoBiz { get { return this.calculoBiz ?? (this.calculoBiz = new CalculoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); } }
+        public VinculoBiz VinculoBiz { get { return this.vinculoBiz ?? (this.vinculoBiz = new VinculoBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
+        private AdicionalBiz AdicionalBiz { get { return this.adicionalBiz ?? (this.adicionalBiz = new AdicionalBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
+        private MediaEventoBiz MediaEvtoBiz { get { return this.mediaEvtoBiz ?? (this.mediaEvtoBiz = new MediaEventoBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
+        public SituacaoBiz SituacaoBiz { get { return this.situacaoBiz ?? (this.situacaoBiz = new SituacaoBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
+        public TabelaEventoBiz TabelaEventoBiz { get { return this.tabelaEventoBiz ?? (this.tabelaEventoBiz = new TabelaEventoBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
+        public TabelaeSocialBiz TabelaeSocialBiz { get { return this.tabelaeSocialBiz ?? (this.tabelaeSocialBiz = new TabelaeSocialBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
+        public CalculoBiz CalculoBiz { get { return this.calculoBiz ?? (this.calculoBiz = new CalculoBiz(WK.Radar.RadarInstance.EmpresaAtual)); } }
         /// <summary>
         /// When the program was started with the "S" argument, Busca receives true; the same flag
         /// drives every reload.
@@ -80,7 +80,7 @@ namespace DFEvento
             // no rule cache.
             if (!this.DesignMode)
             {
-                ELDETEC.Radar.RadarInstance.InicializouEmpresa += this.OnInicializouEmpresa;
+                WK.Radar.RadarInstance.InicializouEmpresa += this.OnInicializouEmpresa;
                 this.GravaRegistros += this.OnGravaRegistros;
                 this.RegistrosGravados += this.OnRegistrosGravados;
 
@@ -92,8 +92,8 @@ namespace DFEvento
         {
             // RegraBiz is reached by reflection from the "FP" assembly; a missing type throws here
             // because of the true flag.
-            var classe = ELDETEC.ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Biz", "FP").GetType("ELDETEC.Radar.Folha.Biz.RegraBiz", true);
-            this.regraBiz = Activator.CreateInstance(classe, new object[] { ELDETEC.Radar.RadarInstance.EmpresaAtual }) as BaseBiz;
+            var classe = WK.ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Biz", "FP").GetType("WK.Radar.Folha.Biz.RegraBiz", true);
+            this.regraBiz = Activator.CreateInstance(classe, new object[] { WK.Radar.RadarInstance.EmpresaAtual }) as BaseBiz;
 
             this.methodInfoRegra = classe.GetMethod("LeDescricao", new[] { typeof(string) });
         }
@@ -106,7 +106,7 @@ namespace DFEvento
         {
             if (disposing)
             {
-                ELDETEC.Radar.RadarInstance.InicializouEmpresa -= this.OnInicializouEmpresa;
+                WK.Radar.RadarInstance.InicializouEmpresa -= this.OnInicializouEmpresa;
                 this.GravaRegistros -= this.OnGravaRegistros;
                 this.RegistrosGravados -= this.OnRegistrosGravados;
 
@@ -144,7 +144,7 @@ namespace DFEvento
         /// Keeps every created business object on the new company, then reloads the list so no item
         /// from the previous company stays visible.
         /// </summary>
-        private void OnInicializouEmpresa(object sender, ELDETEC.Radar.EmpresaEventArgs e)
+        private void OnInicializouEmpresa(object sender, WK.Radar.EmpresaEventArgs e)
         {
             if (this.eventoBiz != null)
                 this.eventoBiz.Empresa = e.Empresa;

@@ -2,15 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Radar.Objetos;
+using WK.Windows.Forms.Validators;
 using System.Drawing;
-using ELDETEC.Windows;
+using WK.Windows;
 using System.Collections.Generic;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK;
 
 namespace DFEvento
 {
@@ -762,20 +762,20 @@ namespace DFEvento
         {
             // Both assemblies are loaded before either is checked. The checks read the properties
             // that expose these fields.
-            assemblyFolhaWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Windows", "FP");
-            assemblyFolhaBiz = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Biz", "FP");
+            assemblyFolhaWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Windows", "FP");
+            assemblyFolhaBiz = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Biz", "FP");
 
             if (AssemblyFolhaWindows == null)
             {
-                throw new WKBizException(@"Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Windows.dll'. É necessário reinstalar o produto");
+                throw new WKBizException(@"Não foi possível localizar o assembly 'WK.Radar.Folha.Windows.dll'. É necessário reinstalar o produto");
             }
 
             if (AssemblyFolhaBiz == null)
             {
-                throw new WKBizException(@"Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Biz.dll'. É necessário reinstalar o produto");
+                throw new WKBizException(@"Não foi possível localizar o assembly 'WK.Radar.Folha.Biz.dll'. É necessário reinstalar o produto");
             }
             // Passing true makes GetType throw if the type is absent instead of returning null.
-            Type type = AssemblyFolhaBiz.GetType("ELDETEC.Radar.Folha.Biz.GrupoEventosBiz", true);
+            Type type = AssemblyFolhaBiz.GetType("WK.Radar.Folha.Biz.GrupoEventosBiz", true);
             this.grupoEventosBiz = Activator.CreateInstance(type);
         }
 

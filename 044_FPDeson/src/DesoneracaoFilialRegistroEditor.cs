@@ -4,10 +4,10 @@ namespace FPDeson
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using ELDETEC.Radar;
-    using ELDETEC.Radar.Folha.Biz;
-    using ELDETEC.Radar.Folha.Objetos;
-    using ELDETEC.Windows.Forms;
+    using WK.Radar;
+    using WK.Radar.Folha.Biz;
+    using WK.Radar.Folha.Objetos;
+    using WK.Windows.Forms;
 
     /// <summary>
     /// Editor for per-branch relief entries; each record is a DesoneracaoFilial holding a set of

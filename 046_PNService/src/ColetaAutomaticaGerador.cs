@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Ponto.Data;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Ponto.Biz;
-using ELDETEC.Radar.Ponto.Biz.IntegRep;
-using ELDETEC.Radar.Ponto.Objetos;
-using ELDETEC.Radar.Ponto.Objetos.REPs;
-using ELDETEC.Helpers;
+using WK;
+using WK.Radar;
+using WK.Radar.Ponto.Data;
+using WK.Radar.Biz;
+using WK.Radar.Ponto.Biz;
+using WK.Radar.Ponto.Biz.IntegRep;
+using WK.Radar.Ponto.Objetos;
+using WK.Radar.Ponto.Objetos.REPs;
+using WK.Helpers;
 
 namespace PNService
 {

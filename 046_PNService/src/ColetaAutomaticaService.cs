@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Diagnostics;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Ponto.Data;
-using ELDETEC.Radar.Ponto.Objetos;
-using ELDETEC.Radar.Ponto.Objetos.REPs;
-using ELDETEC.Radar.Ponto.Biz;
-using ELDETEC.Radar.Data;
-using ELDETEC.Helpers;
-using ELDETEC;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Biz;
+using WK.Radar.Ponto.Data;
+using WK.Radar.Ponto.Objetos;
+using WK.Radar.Ponto.Objetos.REPs;
+using WK.Radar.Ponto.Biz;
+using WK.Radar.Data;
+using WK.Helpers;
+using WK;
 
 namespace PNService
 {

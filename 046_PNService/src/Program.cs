@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.ServiceProcess;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos.Avisos;
+using WK.Radar;
+using WK.Radar.Objetos.Avisos;
 
 namespace PNService
 {

@@ -7,19 +7,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Core;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Enums;
-using ELDETEC.Radar.Folha.Configurations;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Core;
+using WK.Radar;
+using WK.Radar.Enums;
+using WK.Radar.Folha.Configurations;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 #endregion
 
@@ -139,30 +139,30 @@ namespace FPContSub
 
         private void InitializeComponent()
         {
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.finalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.formDataBinderColetivo = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.grid = new ELDETEC.Windows.Forms.WKGrid();
-            this.tipoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.inicioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.splitterHorz = new ELDETEC.Windows.Forms.WKSplitter();
-            this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.finalGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.formDataBinderColetivo = new WK.Windows.Forms.FormDataBinder();
+            this.grid = new WK.Windows.Forms.WKGrid();
+            this.tipoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.inicioGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.splitterHorz = new WK.Windows.Forms.WKSplitter();
+            this.codigoTextBox = new WK.Radar.Windows.MascaraTextBox();
             this.selecaoGroupBox = new System.Windows.Forms.GroupBox();
-            this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
+            this.selecaoFuncionariosControl = new WK.Radar.Windows.SelecaoFuncionariosControl();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.labelCodigo = new System.Windows.Forms.Label();
             this.aLabel = new System.Windows.Forms.Label();
-            this.finalPeriodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.finalPeriodoTextBox = new WK.Windows.Forms.DataTextBox();
             this.periodoLabel = new System.Windows.Forms.Label();
-            this.inicioPeriodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.inicioPeriodoTextBox = new WK.Windows.Forms.DataTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.tipoContribuicaoComboBox = new ELDETEC.Radar.Folha.Windows.TipoContribuicaoSubstituidaComboBox();
-            this.formValidatorColetivo = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.requiredFuncionarioValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.inicioPeriodoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.contribuicoesCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.tipoContribuicaoComboBox = new WK.Radar.Folha.Windows.TipoContribuicaoSubstituidaComboBox();
+            this.formValidatorColetivo = new WK.Windows.Forms.Validators.FormValidator();
+            this.requiredFuncionarioValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.inicioPeriodoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.contribuicoesCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.panelColetivo = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
             this.selecaoGroupBox.SuspendLayout();
@@ -183,11 +183,11 @@ namespace FPContSub
             // 
             // grid
             // 
-            this.formDataBinderColetivo.SetBindActions(this.grid, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.grid, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.grid, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.grid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.grid, null);
             this.grid.CausesValidation = false;
-            this.grid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.grid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.tipoGridColumn,
             this.inicioGridColumn,
@@ -213,8 +213,8 @@ namespace FPContSub
             // 
             // splitterHorz
             // 
-            this.formDataBinderColetivo.SetBindActions(this.splitterHorz, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.splitterHorz, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.splitterHorz, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.splitterHorz, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.splitterHorz, null);
             this.splitterHorz.Dock = System.Windows.Forms.DockStyle.Top;
             this.splitterHorz.Location = new System.Drawing.Point(0, 88);
@@ -225,8 +225,8 @@ namespace FPContSub
             // 
             // codigoTextBox
             // 
-            this.formDataBinderColetivo.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Store | ELDETEC.Windows.Forms.DataBindActions.Load);
-            this.formDataBinderColetivo.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Store | WK.Windows.Forms.DataBindActions.Load);
+            this.formDataBinderColetivo.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.codigoTextBox, "");
             this.codigoTextBox.Location = new System.Drawing.Point(92, 26);
             this.codigoTextBox.Mascara = "####-##########";
@@ -246,8 +246,8 @@ namespace FPContSub
             this.selecaoGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.selecaoGroupBox, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.selecaoGroupBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.selecaoGroupBox, null);
             this.selecaoGroupBox.Controls.Add(this.selecaoFuncionariosControl);
             this.selecaoGroupBox.Location = new System.Drawing.Point(4, 117);
@@ -261,8 +261,8 @@ namespace FPContSub
             // 
             this.selecaoFuncionariosControl.AutoScroll = true;
             this.selecaoFuncionariosControl.AutoScrollMinSize = new System.Drawing.Size(0, 130);
-            this.formDataBinderColetivo.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.selecaoFuncionariosControl, null);
             this.selecaoFuncionariosControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.selecaoFuncionariosControl.ExibirContextMenuDemitidos = false;
@@ -279,8 +279,8 @@ namespace FPContSub
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(819, 439);
             this.okButton.Name = "okButton";
@@ -292,8 +292,8 @@ namespace FPContSub
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelarButton.Location = new System.Drawing.Point(899, 439);
@@ -306,8 +306,8 @@ namespace FPContSub
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(9, 8);
             this.acaoLabel.Name = "acaoLabel";
@@ -318,8 +318,8 @@ namespace FPContSub
             // labelCodigo
             // 
             this.labelCodigo.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelCodigo, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.labelCodigo, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.labelCodigo, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.labelCodigo, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.labelCodigo, null);
             this.labelCodigo.Location = new System.Drawing.Point(10, 33);
             this.labelCodigo.Name = "labelCodigo";
@@ -330,8 +330,8 @@ namespace FPContSub
             // aLabel
             // 
             this.aLabel.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.aLabel, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.aLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.aLabel, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.aLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.aLabel, null);
             this.aLabel.Location = new System.Drawing.Point(167, 56);
             this.aLabel.Name = "aLabel";
@@ -341,21 +341,21 @@ namespace FPContSub
             // 
             // finalPeriodoTextBox
             // 
-            this.formDataBinderColetivo.SetBindActions(this.finalPeriodoTextBox, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.finalPeriodoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.finalPeriodoTextBox, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.finalPeriodoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.finalPeriodoTextBox, "FinalPeriodo");
             this.finalPeriodoTextBox.Location = new System.Drawing.Point(186, 52);
             this.finalPeriodoTextBox.Name = "finalPeriodoTextBox";
             this.finalPeriodoTextBox.Size = new System.Drawing.Size(70, 20);
             this.finalPeriodoTextBox.TabIndex = 6;
             this.finalPeriodoTextBox.Text = "00/0000";
-            this.finalPeriodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.finalPeriodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // periodoLabel
             // 
             this.periodoLabel.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.periodoLabel, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.periodoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.periodoLabel, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.periodoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.periodoLabel, null);
             this.periodoLabel.Location = new System.Drawing.Point(10, 59);
             this.periodoLabel.Name = "periodoLabel";
@@ -365,21 +365,21 @@ namespace FPContSub
             // 
             // inicioPeriodoTextBox
             // 
-            this.formDataBinderColetivo.SetBindActions(this.inicioPeriodoTextBox, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.inicioPeriodoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.inicioPeriodoTextBox, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.inicioPeriodoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.inicioPeriodoTextBox, "InicioPeriodo");
             this.inicioPeriodoTextBox.Location = new System.Drawing.Point(92, 52);
             this.inicioPeriodoTextBox.Name = "inicioPeriodoTextBox";
             this.inicioPeriodoTextBox.Size = new System.Drawing.Size(70, 20);
             this.inicioPeriodoTextBox.TabIndex = 4;
             this.inicioPeriodoTextBox.Text = "00/0000";
-            this.inicioPeriodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.inicioPeriodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(10, 82);
             this.label1.Name = "label1";
@@ -391,8 +391,8 @@ namespace FPContSub
             // 
             this.tipoContribuicaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoContribuicaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinderColetivo.SetBindActions(this.tipoContribuicaoComboBox, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this.tipoContribuicaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.tipoContribuicaoComboBox, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this.tipoContribuicaoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.tipoContribuicaoComboBox, "TipoContribuicao");
             this.tipoContribuicaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoContribuicaoComboBox.Filtro = new string[0];
@@ -404,7 +404,7 @@ namespace FPContSub
             // 
             // formValidatorColetivo
             // 
-            this.formValidatorColetivo.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidatorColetivo.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.requiredFuncionarioValidator,
             this.inicioPeriodoRequiredFieldValidator,
             this.contribuicoesCustomValidator});
@@ -429,7 +429,7 @@ namespace FPContSub
             this.contribuicoesCustomValidator.CustomMessage = false;
             this.contribuicoesCustomValidator.Enabled = true;
             this.contribuicoesCustomValidator.ErrorMessage = null;
-            this.contribuicoesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.contribuicoesCustomValidator_CustomValidation);
+            this.contribuicoesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.contribuicoesCustomValidator_CustomValidation);
             // 
             // panelColetivo
             // 
@@ -456,8 +456,8 @@ namespace FPContSub
             // 
             // ColetivoUserControl
             // 
-            this.formDataBinderColetivo.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Load | ELDETEC.Windows.Forms.DataBindActions.Recover);
-            this.formDataBinderColetivo.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this, WK.Windows.Forms.DataBindActions.Load | WK.Windows.Forms.DataBindActions.Recover);
+            this.formDataBinderColetivo.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this, null);
             this.Controls.Add(this.panelColetivo);
             this.Controls.Add(this.splitterHorz);

@@ -1,11 +1,11 @@
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Dados;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Dados;
 
 namespace FPContSub
 {

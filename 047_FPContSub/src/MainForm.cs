@@ -3,24 +3,24 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Configurations;
-using ELDETEC.Core;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Configurations;
+using WK.Core;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPContSub
 {
 	public class MainForm : RadarMainForm
 	{
-      private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
-      private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
-      private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
+      private WK.Radar.Windows.RadarStatusBar radarStatusBar;
+      private WK.Radar.Windows.RadarCommandList radarCommandList;
+      private WK.Radar.Windows.RadarToolBar radarToolBar;
       private System.Windows.Forms.MainMenu mainMenu;
       private System.Windows.Forms.MenuItem arquivoMenuItem;
       private System.Windows.Forms.MenuItem arquivoAbrirEmpresaMenuItem;
@@ -47,23 +47,23 @@ namespace FPContSub
       private System.Windows.Forms.ToolBarButton ToolBarButtonColetivo;
       private System.Windows.Forms.ImageList imageList;
       private System.ComponentModel.IContainer components;
-      private ELDETEC.Windows.Forms.Command exibirIndividuaisCommand;
-      private ELDETEC.Windows.Forms.Command exibirColetivasCommand;
+      private WK.Windows.Forms.Command exibirIndividuaisCommand;
+      private WK.Windows.Forms.Command exibirColetivasCommand;
       private System.Windows.Forms.MenuItem cadastrosMenuItem;
       private System.Windows.Forms.MenuItem cadastroIndividualMenuItem;
       private System.Windows.Forms.MenuItem cadastroColetivoMenuItem;
       private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
-      private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+      private WK.Windows.Forms.Validators.FormValidator formValidator;
       private System.Windows.Forms.Panel treePanel;
-      private ELDETEC.Windows.Forms.WKTabControl treeTabControl;
+      private WK.Windows.Forms.WKTabControl treeTabControl;
       private System.Windows.Forms.TabPage dataTabPage;
-      private ELDETEC.Radar.Windows.RadarDataTreeView dataTreeView;
+      private WK.Radar.Windows.RadarDataTreeView dataTreeView;
       private System.Windows.Forms.TabPage funcionarioTabPage;
-      private ELDETEC.Radar.Windows.FuncionarioTreeView funcionarioTreeView;
-      private ELDETEC.Windows.Forms.Command importarCommand;
+      private WK.Radar.Windows.FuncionarioTreeView funcionarioTreeView;
+      private WK.Windows.Forms.Command importarCommand;
       private System.Windows.Forms.MenuItem menuItem1;
       private System.Windows.Forms.MenuItem importarMenuItem;
-      private ELDETEC.Windows.Forms.Command exportarCommand;
+      private WK.Windows.Forms.Command exportarCommand;
       private System.Windows.Forms.MenuItem exportarMenuItem;
       private CotnribuicoesBaseUserControl controleAtual = null;
       
@@ -184,15 +184,15 @@ namespace FPContSub
       {
          this.components = new System.ComponentModel.Container();
          System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-         this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
+         this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
          this.ToolBarButtonIndividual = new System.Windows.Forms.ToolBarButton();
          this.ToolBarButtonColetivo = new System.Windows.Forms.ToolBarButton();
-         this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-         this.exibirIndividuaisCommand = new ELDETEC.Windows.Forms.Command(this.components);
-         this.exibirColetivasCommand = new ELDETEC.Windows.Forms.Command(this.components);
-         this.importarCommand = new ELDETEC.Windows.Forms.Command(this.components);
-         this.exportarCommand = new ELDETEC.Windows.Forms.Command(this.components);
-         this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+         this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+         this.exibirIndividuaisCommand = new WK.Windows.Forms.Command(this.components);
+         this.exibirColetivasCommand = new WK.Windows.Forms.Command(this.components);
+         this.importarCommand = new WK.Windows.Forms.Command(this.components);
+         this.exportarCommand = new WK.Windows.Forms.Command(this.components);
+         this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
          this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
          this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
          this.arquivoFecharEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -221,14 +221,14 @@ namespace FPContSub
          this.cadastrosMenuItem = new System.Windows.Forms.MenuItem();
          this.cadastroIndividualMenuItem = new System.Windows.Forms.MenuItem();
          this.cadastroColetivoMenuItem = new System.Windows.Forms.MenuItem();
-         this.treeTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+         this.treeTabControl = new WK.Windows.Forms.WKTabControl();
          this.dataTabPage = new System.Windows.Forms.TabPage();
-         this.dataTreeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
+         this.dataTreeView = new WK.Radar.Windows.RadarDataTreeView();
          this.funcionarioTabPage = new System.Windows.Forms.TabPage();
-         this.funcionarioTreeView = new ELDETEC.Radar.Windows.FuncionarioTreeView();
+         this.funcionarioTreeView = new WK.Radar.Windows.FuncionarioTreeView();
          this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
          this.imageList = new System.Windows.Forms.ImageList(this.components);
-         this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+         this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
          this.treePanel = new System.Windows.Forms.Panel();
          ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
          this.treeTabControl.SuspendLayout();
@@ -266,7 +266,7 @@ namespace FPContSub
          // 
          // radarCommandList
          // 
-         this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+         this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exibirIndividuaisCommand,
             this.exibirColetivasCommand,
             this.importarCommand,
@@ -280,7 +280,7 @@ namespace FPContSub
          this.exibirIndividuaisCommand.ToolTipText = "Contribuições Individuais";
          this.exibirIndividuaisCommand.UpdateOnly = false;
          this.exibirIndividuaisCommand.CommandExecute += new System.EventHandler(this.exibirIndividuaisCommand_CommandExecute);
-         this.exibirIndividuaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirIndividuaisCommand_CommandUpdate);
+         this.exibirIndividuaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirIndividuaisCommand_CommandUpdate);
          // 
          // exibirColetivasCommand
          // 
@@ -288,7 +288,7 @@ namespace FPContSub
          this.exibirColetivasCommand.ToolTipText = "Contribuições Coletivas";
          this.exibirColetivasCommand.UpdateOnly = false;
          this.exibirColetivasCommand.CommandExecute += new System.EventHandler(this.exibirColetivasCommand_CommandExecute);
-         this.exibirColetivasCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirColetivasCommand_CommandUpdate);
+         this.exibirColetivasCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirColetivasCommand_CommandUpdate);
          // 
          // importarCommand
          // 
@@ -296,7 +296,7 @@ namespace FPContSub
          this.importarCommand.ToolTipText = "Importar Contribuições Substituídas";
          this.importarCommand.UpdateOnly = false;
          this.importarCommand.CommandExecute += new System.EventHandler(this.importarCommand_CommandExecute);
-         this.importarCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.importacaoCommand_CommandUpdate);
+         this.importarCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.importacaoCommand_CommandUpdate);
          // 
          // exportarCommand
          // 
@@ -304,7 +304,7 @@ namespace FPContSub
          this.exportarCommand.ToolTipText = "Exportar Contribuições Substituídas";
          this.exportarCommand.UpdateOnly = false;
          this.exportarCommand.CommandExecute += new System.EventHandler(this.exportarCommand_CommandExecute);
-         this.exportarCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.importacaoCommand_CommandUpdate);
+         this.exportarCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.importacaoCommand_CommandUpdate);
          // 
          // radarStatusBar
          // 
@@ -553,8 +553,8 @@ namespace FPContSub
          this.dataTreeView.RootName = "Datas";
          this.dataTreeView.Size = new System.Drawing.Size(172, 457);
          this.dataTreeView.TabIndex = 0;
-         this.dataTreeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
-         this.dataTreeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
+         this.dataTreeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
+         this.dataTreeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
          this.dataTreeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.dataTreeView_SelecionouElementoRaiz);
          // 
          // funcionarioTabPage
@@ -576,11 +576,11 @@ namespace FPContSub
          this.funcionarioTreeView.HideSelection = false;
          this.funcionarioTreeView.Location = new System.Drawing.Point(0, 0);
          this.funcionarioTreeView.Name = "funcionarioTreeView";
-         this.funcionarioTreeView.Ordenar = ELDETEC.Radar.Windows.TipoOrdenacaoTreeView.Codigo;
+         this.funcionarioTreeView.Ordenar = WK.Radar.Windows.TipoOrdenacaoTreeView.Codigo;
          this.funcionarioTreeView.RootName = "";
          this.funcionarioTreeView.Size = new System.Drawing.Size(172, 457);
          this.funcionarioTreeView.TabIndex = 0;
-         this.funcionarioTreeView.SelecionouFuncionario += new ELDETEC.Radar.Windows.FuncionarioTreeViewEventHandler(this.funcionarioTreeView_SelecionouFuncionario);
+         this.funcionarioTreeView.SelecionouFuncionario += new WK.Radar.Windows.FuncionarioTreeViewEventHandler(this.funcionarioTreeView_SelecionouFuncionario);
          this.funcionarioTreeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.funcionarioTreeView_SelecionouElementoRaiz);
          // 
          // mainMenu
@@ -758,14 +758,14 @@ namespace FPContSub
           ExibeContribuicoesColetivo();
        }
 
-       private void exibirIndividuaisCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+       private void exibirIndividuaisCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
        {
          // The view currently shown appears checked in both the toolbar and the Cadastros menu.
          IndividualUserControl individualUserControl = controleAtual as IndividualUserControl;
          e.Checked = individualUserControl != null;
        }
 
-       private void exibirColetivasCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+       private void exibirColetivasCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
        {
          ColetivoUserControl exibirColetivasUserControl = controleAtual as ColetivoUserControl;
          e.Checked = exibirColetivasUserControl != null;
@@ -811,7 +811,7 @@ namespace FPContSub
           MostraContribuicoesPeriodo(MesAno.MinValue, MesAno.MaxValue);
        }
 
-       private void funcionarioTreeView_SelecionouFuncionario(object sender, ELDETEC.Radar.Windows.FuncionarioTreeViewEventArgs e)
+       private void funcionarioTreeView_SelecionouFuncionario(object sender, WK.Radar.Windows.FuncionarioTreeViewEventArgs e)
        {
          // A null Funcionario means the selected node is not an employee, so the grid is left as
          // it is.
@@ -829,7 +829,7 @@ namespace FPContSub
          }         
        }
 
-       private void dataTreeView_SelecionouMesAno(object sender, ELDETEC.Windows.Forms.MesAnoSelecionadoEventArgs e)
+       private void dataTreeView_SelecionouMesAno(object sender, WK.Windows.Forms.MesAnoSelecionadoEventArgs e)
        {         
          this.Cursor = Cursors.WaitCursor;
          controleAtual.Grid.GridControl.BeginUpdate();
@@ -840,7 +840,7 @@ namespace FPContSub
          this.Cursor = Cursors.Default;
        }
 
-       private void dataTreeView_SelecionouAno(object sender, ELDETEC.Windows.Forms.AnoSelecionadoEventArgs e)
+       private void dataTreeView_SelecionouAno(object sender, WK.Windows.Forms.AnoSelecionadoEventArgs e)
        {
          // A year node covers month 1 through month 12 of that year. For example, 2010 gives
          // 1/2010 to 12/2010.
@@ -916,7 +916,7 @@ namespace FPContSub
           }
        }
 
-       private void importacaoCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+       private void importacaoCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
        {
           // Import and export share this handler, so both are enabled only in the individual view.
           e.Enabled = controleAtual is IndividualUserControl;

@@ -3,15 +3,15 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
-using ELDETEC.Radar.Windows;
+using WK.Radar.Windows;
 #endregion
 
 namespace FPAgrRel
@@ -433,9 +433,9 @@ namespace FPAgrRel
         {
             components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.radarToolBar = new global::ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new global::ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.radarStatusBar = new global::ELDETEC.Radar.Windows.RadarStatusBar();
+            this.radarToolBar = new global::WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new global::WK.Radar.Windows.RadarCommandList(this.components);
+            this.radarStatusBar = new global::WK.Radar.Windows.RadarStatusBar();
             this.ToolBarButtonRescisao = new System.Windows.Forms.ToolBarButton();
             this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -456,36 +456,36 @@ namespace FPAgrRel
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.agrupamentoTreeView = new global::ELDETEC.Windows.Forms.WKTreeView();
+            this.agrupamentoTreeView = new global::WK.Windows.Forms.WKTreeView();
             this.label7 = new System.Windows.Forms.Label();
-            this.descricaoTextBox = new global::ELDETEC.Windows.Forms.WKTextBox();
+            this.descricaoTextBox = new global::WK.Windows.Forms.WKTextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.nomeTextBox = new global::ELDETEC.Windows.Forms.WKTextBox();
+            this.nomeTextBox = new global::WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.novoCodigoTextBox = new global::ELDETEC.Windows.Forms.WKTextBox();
+            this.novoCodigoTextBox = new global::WK.Windows.Forms.WKTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.codigoTextBox = new global::ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoTextBox = new global::WK.Windows.Forms.WKTextBox();
             this.acaoLabel = new System.Windows.Forms.Label();
-            this.agrupamentoGrid = new global::ELDETEC.Windows.Forms.WKGrid();
-            this.codigoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-            this.nomeGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-            this.wkSplitter = new global::ELDETEC.Windows.Forms.WKSplitter();
-            this.cancelarButton = new global::ELDETEC.Windows.Forms.WKButton();
-            this.okButton = new global::ELDETEC.Windows.Forms.WKButton();
+            this.agrupamentoGrid = new global::WK.Windows.Forms.WKGrid();
+            this.codigoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+            this.nomeGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+            this.tipoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+            this.descricaoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+            this.wkSplitter = new global::WK.Windows.Forms.WKSplitter();
+            this.cancelarButton = new global::WK.Windows.Forms.WKButton();
+            this.okButton = new global::WK.Windows.Forms.WKButton();
             this.relatorioAgrupamentoUserControl = new RelatorioAgrupamentoUserControl();
-            this.tipoAgrupamentoRelatoriosComboBox = new global::ELDETEC.Radar.Folha.Windows.TipoAgrupamentoRelatoriosComboBox();
+            this.tipoAgrupamentoRelatoriosComboBox = new global::WK.Radar.Folha.Windows.TipoAgrupamentoRelatoriosComboBox();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.treePanel = new System.Windows.Forms.Panel();
-            this.formDataBinder = new global::ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new global::ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.codigoRequiredFieldValidator = new global::ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.novoCodigoRequiredFieldValidator = new global::ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.nomeRequiredFieldValidator = new global::ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.tipoCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new global::WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new global::WK.Windows.Forms.Validators.FormValidator();
+            this.codigoRequiredFieldValidator = new global::WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.novoCodigoRequiredFieldValidator = new global::WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.nomeRequiredFieldValidator = new global::WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.tipoCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
             this.dataPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.agrupamentoGrid)).BeginInit();
@@ -496,8 +496,8 @@ namespace FPAgrRel
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -515,8 +515,8 @@ namespace FPAgrRel
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -668,8 +668,8 @@ namespace FPAgrRel
             // 
             // agrupamentoTreeView
             // 
-            this.formDataBinder.SetBindActions(this.agrupamentoTreeView, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.agrupamentoTreeView, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.agrupamentoTreeView, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.agrupamentoTreeView, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.agrupamentoTreeView, null);
             this.radarCommandList.SetCommand(this.agrupamentoTreeView, null);
             this.agrupamentoTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -683,8 +683,8 @@ namespace FPAgrRel
             // label7
             // 
             this.label7.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.label7, null);
             this.radarCommandList.SetCommand(this.label7, null);
             this.label7.Location = new System.Drawing.Point(5, 120);
@@ -697,8 +697,8 @@ namespace FPAgrRel
             // 
             this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-            this.formDataBinder.SetBindActions(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.descricaoTextBox, "Descricao");
             this.radarCommandList.SetCommand(this.descricaoTextBox, null);
             this.descricaoTextBox.Location = new System.Drawing.Point(90, 85);
@@ -709,8 +709,8 @@ namespace FPAgrRel
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(5, 92);
@@ -723,8 +723,8 @@ namespace FPAgrRel
             // 
             this.nomeTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-            this.formDataBinder.SetBindActions(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.nomeTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.nomeTextBox, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.nomeTextBox, "Nome");
             this.radarCommandList.SetCommand(this.nomeTextBox, null);
             this.nomeTextBox.Location = new System.Drawing.Point(90, 59);
@@ -735,8 +735,8 @@ namespace FPAgrRel
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(5, 66);
@@ -748,8 +748,8 @@ namespace FPAgrRel
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(218, 40);
@@ -760,8 +760,8 @@ namespace FPAgrRel
             // 
             // novoCodigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.novoCodigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.novoCodigoTextBox, null);
             this.novoCodigoTextBox.Enabled = false;
@@ -774,8 +774,8 @@ namespace FPAgrRel
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(5, 40);
@@ -786,8 +786,8 @@ namespace FPAgrRel
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(90, 33);
@@ -800,8 +800,8 @@ namespace FPAgrRel
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(5, 12);
@@ -812,10 +812,10 @@ namespace FPAgrRel
             // 
             // agrupamentoGrid
             // 
-            this.formDataBinder.SetBindActions(this.agrupamentoGrid, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.agrupamentoGrid, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.agrupamentoGrid, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.agrupamentoGrid, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.agrupamentoGrid, null);
-            this.agrupamentoGrid.Columns.AddRange(new global::ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.agrupamentoGrid.Columns.AddRange(new global::WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.nomeGridColumn,
             this.tipoGridColumn,
@@ -826,7 +826,7 @@ namespace FPAgrRel
             this.agrupamentoGrid.Name = "agrupamentoGrid";
             this.agrupamentoGrid.Size = new System.Drawing.Size(803, 150);
             this.agrupamentoGrid.TabIndex = 2;
-            this.agrupamentoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.agrupamentoGrid_LoadCellStyle);
+            this.agrupamentoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.agrupamentoGrid_LoadCellStyle);
             // 
             // codigoGridColumn
             // 
@@ -853,8 +853,8 @@ namespace FPAgrRel
             // 
             // wkSplitter
             // 
-            this.formDataBinder.SetBindActions(this.wkSplitter, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.wkSplitter, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.wkSplitter, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.wkSplitter, null);
             this.radarCommandList.SetCommand(this.wkSplitter, null);
             this.wkSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -867,8 +867,8 @@ namespace FPAgrRel
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.radarCommandList.SetCommand(this.cancelarButton, null);
             this.cancelarButton.Location = new System.Drawing.Point(714, 302);
@@ -882,8 +882,8 @@ namespace FPAgrRel
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(633, 302);
@@ -900,8 +900,8 @@ namespace FPAgrRel
             this.relatorioAgrupamentoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.relatorioAgrupamentoUserControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.relatorioAgrupamentoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.relatorioAgrupamentoUserControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.relatorioAgrupamentoUserControl, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.relatorioAgrupamentoUserControl, "");
             this.radarCommandList.SetCommand(this.relatorioAgrupamentoUserControl, null);
             this.relatorioAgrupamentoUserControl.Location = new System.Drawing.Point(2, 137);
@@ -913,8 +913,8 @@ namespace FPAgrRel
             // 
             this.tipoAgrupamentoRelatoriosComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoAgrupamentoRelatoriosComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoAgrupamentoRelatoriosComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.tipoAgrupamentoRelatoriosComboBox, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this.tipoAgrupamentoRelatoriosComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.tipoAgrupamentoRelatoriosComboBox, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this.tipoAgrupamentoRelatoriosComboBox, "Tipo");
             this.radarCommandList.SetCommand(this.tipoAgrupamentoRelatoriosComboBox, null);
             this.tipoAgrupamentoRelatoriosComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -952,7 +952,7 @@ namespace FPAgrRel
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.codigoRequiredFieldValidator,
             this.novoCodigoRequiredFieldValidator,
             this.nomeRequiredFieldValidator,
@@ -985,7 +985,7 @@ namespace FPAgrRel
             this.tipoCustomValidator.CustomMessage = false;
             this.tipoCustomValidator.Enabled = true;
             this.tipoCustomValidator.ErrorMessage = "O campo \"Tipo\" deve ser informado ";
-            this.tipoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoCustomValidator_CustomValidation);
+            this.tipoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoCustomValidator_CustomValidation);
             // 
             // dataPanel
             // 
@@ -1013,8 +1013,8 @@ namespace FPAgrRel
             // 
             // MainForm
             // 
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Standard);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Standard);
             this.formDataBinder.SetBindProperty(this, null);
             this.CausesValidation = false;
             this.ClientSize = new System.Drawing.Size(1008, 535);

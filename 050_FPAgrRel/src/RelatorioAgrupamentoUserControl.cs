@@ -3,16 +3,16 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.RadarInterop;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar.Relatorio;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.RadarInterop;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar.Relatorio;
 
 namespace FPAgrRel
 {
@@ -29,25 +29,25 @@ namespace FPAgrRel
         /// </summary>
         private List<RelatorioAgrupamentoBase> relatorioAgrupamentos;
         private System.Windows.Forms.GroupBox groupBox1;
-        private ELDETEC.Windows.Forms.WKGrid wkGrid;
+        private WK.Windows.Forms.WKGrid wkGrid;
         private System.Windows.Forms.Label label2;
-        private ELDETEC.Windows.Forms.WKTextBox copiasTextBox;
+        private WK.Windows.Forms.WKTextBox copiasTextBox;
         private System.Windows.Forms.Label label1;
-        private ELDETEC.Radar.Folha.Windows.TipoRelatorioAgrupamentoComboBox tipoRelatorioAgrupamentoComboBox;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
-        private ELDETEC.Windows.Forms.WKButton filtroButton;
-        private ELDETEC.Windows.Forms.WKButton alterarButton;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
-        private ELDETEC.Windows.Forms.WKGridColumn relatorioGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn modeloGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn copiasGridColumn;
-        private ELDETEC.Windows.Forms.ItensEditor itensEditor;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator relatorioCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator filtroCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator copiasRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator copiasNumericValidator;
+        private WK.Radar.Folha.Windows.TipoRelatorioAgrupamentoComboBox tipoRelatorioAgrupamentoComboBox;
+        private WK.Windows.Forms.WKButton removerButton;
+        private WK.Windows.Forms.WKButton filtroButton;
+        private WK.Windows.Forms.WKButton alterarButton;
+        private WK.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.WKGridColumn relatorioGridColumn;
+        private WK.Windows.Forms.WKGridColumn modeloGridColumn;
+        private WK.Windows.Forms.WKGridColumn copiasGridColumn;
+        private WK.Windows.Forms.ItensEditor itensEditor;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.CustomValidator relatorioCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator filtroCustomValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator copiasRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.NumericValidator copiasNumericValidator;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -182,13 +182,13 @@ namespace FPAgrRel
                 // The document object supplies the report code and the title, and it is disposed
                 // when the dialog closes. A fresh instance is created on every click for that
                 // reason.
-                CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado.Rubricas, new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoEventosCalculados());
+                CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado.Rubricas, new WK.Radar.Folha.Biz.Relatorio.DocumentoEventosCalculados());
                 break;
             case TipoRelatorioAgrupamento.RelacaoFichaFinanceiraPorFuncionario:
-                CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado.RubricasPorFuncionario, new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoFichaFinanceiraPorFuncionario());
+                CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado.RubricasPorFuncionario, new WK.Radar.Folha.Biz.Relatorio.DocumentoFichaFinanceiraPorFuncionario());
                 break;
             case TipoRelatorioAgrupamento.RelacaoFichaFinanceiraPorEvento:
-                CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado.RubricasPorEvento, new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoFichaFinanceiraPorEventoCalc());
+                CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado.RubricasPorEvento, new WK.Radar.Folha.Biz.Relatorio.DocumentoFichaFinanceiraPorEventoCalc());
                 break;
             case TipoRelatorioAgrupamento.RelacaoPensaoAlimenticia:
                 CriaSelecaoRelacaoPensaoAlimenticiaForm();
@@ -261,7 +261,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoLeiauteFichariosForm()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelatorioFichariosForm( false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelatorioFichariosForm( false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<ParametrosDocumentoFuncionarioBase>;
@@ -292,7 +292,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoEmpregadosDocumentosForm()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteFuncionarioDocumentosForm( true, false );
+            selecaoLeiauteForm = new WK.Radar.Windows.Relatorio.SelecaoLeiauteFuncionarioDocumentosForm( true, false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<ParametrosDocumentoFuncionarioBase>;
@@ -300,7 +300,7 @@ namespace FPAgrRel
             {
                 if (selecaoLeiauteForm.ShowDialog() == DialogResult.OK)
                 {
-                    ( (RelatorioAgrupamento<ParametrosDocumentoFuncionarioBase>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteFuncionarioDocumentosForm ).Filtro;
+                    ( (RelatorioAgrupamento<ParametrosDocumentoFuncionarioBase>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as WK.Radar.Windows.Relatorio.SelecaoLeiauteFuncionarioDocumentosForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.Selecionados[0].Modelo);
                     RelatorioAgrupamentoEmEdicao.TipoModelador = selecaoLeiauteForm.Selecionados[0].TipoLeiaute.TipoModelador;
                 }
@@ -314,7 +314,7 @@ namespace FPAgrRel
         private void CriaSelecaoFuncionarioFichaRegistroForm( string funcao )
         {
             // The first constructor argument is true only for the "FRD" variant.
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteFichaRegistroForm( funcao == "FRD", false ) { FuncaoDocumento = funcao };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteFichaRegistroForm( funcao == "FRD", false ) { FuncaoDocumento = funcao };
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroDocumentoFichaRegistro>;
@@ -337,7 +337,7 @@ namespace FPAgrRel
         {
             // The last flag is true only when the whole grouping is a rescission grouping,
             // whichever receipt type is being added.
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteReciboPagamentoForm( false, false, TipoAgrupamentoRelatorios == TipoAgrupamentoRelatorios.Rescisao ) { TipoRecibo = tipoRecibo };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteReciboPagamentoForm( false, false, TipoAgrupamentoRelatorios == TipoAgrupamentoRelatorios.Rescisao ) { TipoRecibo = tipoRecibo };
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroReciboPagamento>;
@@ -360,7 +360,7 @@ namespace FPAgrRel
         {
             // The flag here is true for every grouping type except payroll. This differs from the
             // receipt dialog, which checks for rescission only.
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteReciboPensaoAlimenticiaForm( false, false, TipoAgrupamentoRelatorios != TipoAgrupamentoRelatorios.FolhaPagamento );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteReciboPensaoAlimenticiaForm( false, false, TipoAgrupamentoRelatorios != TipoAgrupamentoRelatorios.FolhaPagamento );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroDocumentoPensaoAlimenticia>;
@@ -390,9 +390,9 @@ namespace FPAgrRel
             // "MED" is also used by CriaSelecaoMediaPrevisaoForm. The two reports are told apart
             // by dialog and filter type, not by report code.
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "MED", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoMediasForm( ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, false, false, false, TipoAgrupamentoRelatorios != TipoAgrupamentoRelatorios.FolhaPagamento ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatorio Médias" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoMediasForm( WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, false, false, false, TipoAgrupamentoRelatorios != TipoAgrupamentoRelatorios.FolhaPagamento ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatorio Médias" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             // Wkrel dialogs use a separate Load handler from the layout-list dialogs. Keep the
             // attach and detach generic arguments identical, or the -= in finally will not remove
             // the handler.
@@ -403,7 +403,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<MediaFiltroRel>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoMediasForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -414,7 +414,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoDocumentosRescisaoForm()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteFuncionarioComplementarForm( false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteFuncionarioComplementarForm( false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroDocumentoRescisao>;
@@ -435,7 +435,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoPPPForm()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteFuncionarioPPPForm( false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteFuncionarioPPPForm( false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroPPP>;
@@ -456,7 +456,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoAtualizacaoCTPSForm()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteAtualizacoesCTPSForm( false, false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteAtualizacoesCTPSForm( false, false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<AnotacaoCTPSFiltro>;
@@ -478,9 +478,9 @@ namespace FPAgrRel
         private void CriaSelecaoResumoCalculoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RCO", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteResumoCalculoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Resumo de Cálculo" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteResumoCalculoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Resumo de Cálculo" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<RelatorioResumoCalculoFiltro>;
             try
             {
@@ -488,7 +488,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<RelatorioResumoCalculoFiltro>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteResumoCalculoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -500,9 +500,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoCalculoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RCA", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoCalculoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao Calculo Texto" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoCalculoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao Calculo Texto" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoCalculo>;
             try
             {
@@ -510,7 +510,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoCalculo>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoCalculoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -522,9 +522,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoCustosForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RCE", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoCustoEmpregadoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Custo do Empregado" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoCustoEmpregadoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Custo do Empregado" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroCustoEmpregado>;
             try
             {
@@ -532,7 +532,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroCustoEmpregado>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoCustoEmpregadoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -544,11 +544,11 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoLiquidosForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RBC", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoBancariaForm( false, false ) {
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoBancariaForm( false, false ) {
                 ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Líquidos a Pagar"
             };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoBancaria>;
             try
             {
@@ -556,7 +556,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoBancaria>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoBancariaForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -568,9 +568,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoGPSPeriodoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RGP", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoGPSPeriodoForm( false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de GPS por Período" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoGPSPeriodoForm( false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de GPS por Período" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoGPSPeriodo>;
             try
             {
@@ -578,7 +578,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoGPSPeriodo>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoGPSPeriodoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -592,9 +592,9 @@ namespace FPAgrRel
             // "CIO" is the code for the by-origin variant and "CIG" is the code for the by-GPS
             // variant. Any other value passed in falls through to the GPS variant.
             var retorno = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, tipoRelatorio== TipoRelatorioAgrupamento.RelacaoCompensacaoOrigem ? "CIO" : "CIG", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal);
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoCmpINSSForm(false, false) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = tipoRelatorio == TipoRelatorioAgrupamento.RelacaoCompensacaoOrigem ? "Relatório de Compensação - Por Origem" : "Relatório de Compensação - Por GPS" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoCmpINSSForm(false, false) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = tipoRelatorio == TipoRelatorioAgrupamento.RelacaoCompensacaoOrigem ? "Relatório de Compensação - Por Origem" : "Relatório de Compensação - Por GPS" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute(Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "");
+            selecaoLeiauteForm.AdicionaTipoLeiaute(Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "");
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<RelatorioRelacaoCmpINSSFiltro>;
             try
             {
@@ -602,7 +602,7 @@ namespace FPAgrRel
                 {
                     ((RelatorioAgrupamento<RelatorioRelacaoCmpINSSFiltro>)RelatorioAgrupamentoEmEdicao).Filtro = (selecaoLeiauteForm as SelecaoLeiauteRelacaoCmpINSSForm).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -614,9 +614,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoFGTSForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RFG", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoFGTSForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de FGTS" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoFGTSForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de FGTS" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoFGTS>;
             try
             {
@@ -624,7 +624,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoFGTS>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoFGTSForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -636,9 +636,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoINSSForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RIN", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoINSSForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao INSS por Filial" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoINSSForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao INSS por Filial" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoINSS>;
             try
             {
@@ -646,7 +646,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoINSS>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoINSSForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -658,9 +658,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoIRRFForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RIR", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoIRRFForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao IRRF por Filial" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoIRRFForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao IRRF por Filial" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoIRRF>;
             try
             {
@@ -668,7 +668,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoIRRF>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoIRRFForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -677,14 +677,14 @@ namespace FPAgrRel
             }
         }
 
-        private void CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado tipoRelatorioRbcCalculada, ELDETEC.Radar.Relatorio.IGeradorWKRelExportacaoAutomatica documento)
+        private void CriaSelecaoRelacaoRubricasCalculadasForm(TipoRelatorioEventoCalculado tipoRelatorioRbcCalculada, WK.Radar.Relatorio.IGeradorWKRelExportacaoAutomatica documento)
         {
             // The report code comes from the document object, so the three calculated-event
             // reports share this method. The event-report type picks the dialog mode.
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, documento.GetFuncao(), "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoEventosCalculadosForm( false, false, ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, tipoRelatorioRbcCalculada ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = documento.GetTitulo() };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoEventosCalculadosForm( false, false, WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, tipoRelatorioRbcCalculada ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = documento.GetTitulo() };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroEventosCalculados>;
             try
             {
@@ -692,7 +692,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroEventosCalculados>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoEventosCalculadosForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -709,9 +709,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoPensaoAlimenticiaForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RPA", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoPensoesAlimenticiasForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório de Pensões Alimentícias" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoPensoesAlimenticiasForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório de Pensões Alimentícias" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<RelatorioRelacaoPensoesAlimenticiasFiltro>;
             try
             {
@@ -719,7 +719,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<RelatorioRelacaoPensoesAlimenticiasFiltro>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoPensoesAlimenticiasForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -731,9 +731,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoPISForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RPF", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoPISForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de PIS s/ Folha" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoPISForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de PIS s/ Folha" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroPISFolha>;
             try
             {
@@ -741,7 +741,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroPISFolha>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoPISForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -753,9 +753,9 @@ namespace FPAgrRel
         private void CriaSelecaoRelacaoAcumuladoresForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RAC", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoAcumuladoresForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Acumululadores" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoAcumuladoresForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Acumululadores" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoAcumuladores>;
             try
             {
@@ -763,7 +763,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroRelacaoAcumuladores>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoAcumuladoresForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -775,9 +775,9 @@ namespace FPAgrRel
         private void CriaSelecaoMapaTrocoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "MAP", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteMapaTrocoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Mapa de Troco" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteMapaTrocoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Mapa de Troco" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<MapaTrocoFiltro>;
             try
             {
@@ -785,7 +785,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<MapaTrocoFiltro>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteMapaTrocoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -797,9 +797,9 @@ namespace FPAgrRel
         private void CriaSelecaoMediaPrevisaoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "MED", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteRelacaoPrevisaoMediasForm( ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, false, false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatorio Previsão de Médias" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoPrevisaoMediasForm( WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, false, false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatorio Previsão de Médias" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<MediaFiltroRelPrevisao>;
             try
             {
@@ -807,7 +807,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<MediaFiltroRelPrevisao>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteRelacaoPrevisaoMediasForm ).Filtro as MediaFiltroRelPrevisao;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -819,9 +819,9 @@ namespace FPAgrRel
         private void CriaSelecaoDesoneracaoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "DES", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteDesoneracaoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório Desoneração" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteDesoneracaoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório Desoneração" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroDesoneracao>;
             try
             {
@@ -829,7 +829,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroDesoneracao>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteDesoneracaoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -841,9 +841,9 @@ namespace FPAgrRel
         private void CriaSelecaoProvisaoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "PRV", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm         = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteProvisaoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório de Provisões Texto" };
+            selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteProvisaoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório de Provisões Texto" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroProvisao>;
             try
             {
@@ -851,7 +851,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroProvisao>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteProvisaoForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -863,9 +863,9 @@ namespace FPAgrRel
         private void CriaSelecaoFeriasInformativoForm()
         {
             var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "FER", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteFeriasForm( false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Ferias Texto" };
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteFeriasForm( false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Ferias Texto" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroFeriasInformativo>;
             try
             {
@@ -873,7 +873,7 @@ namespace FPAgrRel
                 {
                     ( (RelatorioAgrupamento<FiltroFeriasInformativo>)RelatorioAgrupamentoEmEdicao ).Filtro = ( selecaoLeiauteForm as SelecaoLeiauteFeriasForm ).Filtro;
                     RelatorioAgrupamentoEmEdicao.SetModelo(selecaoLeiauteForm.ModeloRelatorio);
-                    RelatorioAgrupamentoEmEdicao.TipoModelador = ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
+                    RelatorioAgrupamentoEmEdicao.TipoModelador = WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel;
                 }
             }
             finally
@@ -884,7 +884,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoFeriasDocumentosForm()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteDocumentoFeriasForm( false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteDocumentoFeriasForm( false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FeriasFiltro>;
@@ -905,7 +905,7 @@ namespace FPAgrRel
 
         private void CriaSelecaoGuiasGPSNormal()
         {
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecaoLeiauteGPSEmpresasForm( false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteGPSEmpresasForm( false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroGPSNormal>;
@@ -928,7 +928,7 @@ namespace FPAgrRel
         {
             // Normal and Complementar DARF share this dialog and the FiltroIRRF type. The dialog
             // reads the DARF kind from its constructor.
-            selecaoLeiauteForm = new ELDETEC.Radar.Folha.Windows.SelecionaLeiauteDARFForm( tipoDarf, false );
+            selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecionaLeiauteDARFForm( tipoDarf, false );
             selecaoLeiauteForm.MemorizarFiltro = false;
             selecaoLeiauteForm.AdicionaTipoLeiaute();
             selecaoLeiauteForm.Load += SelecaoLeiaute_Load<FiltroIRRF>;
@@ -1265,25 +1265,25 @@ namespace FPAgrRel
         private void InitializeComponent()
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.filtroButton = new ELDETEC.Windows.Forms.WKButton();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.filtroButton = new WK.Windows.Forms.WKButton();
             this.label2 = new System.Windows.Forms.Label();
-            this.copiasTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.copiasTextBox = new WK.Windows.Forms.WKTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.tipoRelatorioAgrupamentoComboBox = new ELDETEC.Radar.Folha.Windows.TipoRelatorioAgrupamentoComboBox();
-            this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.relatorioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.modeloGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.copiasGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.itensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.relatorioCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.filtroCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.copiasRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.copiasNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
+            this.tipoRelatorioAgrupamentoComboBox = new WK.Radar.Folha.Windows.TipoRelatorioAgrupamentoComboBox();
+            this.wkGrid = new WK.Windows.Forms.WKGrid();
+            this.relatorioGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.modeloGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.copiasGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.itensEditor = new WK.Windows.Forms.ItensEditor();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.relatorioCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.filtroCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.copiasRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.copiasNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             this.SuspendLayout();
@@ -1293,8 +1293,8 @@ namespace FPAgrRel
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.groupBox1, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.groupBox1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.groupBox1, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.groupBox1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.groupBox1, null);
             this.groupBox1.Controls.Add(this.adicionarButton);
             this.groupBox1.Controls.Add(this.alterarButton);
@@ -1315,8 +1315,8 @@ namespace FPAgrRel
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(552, 252);
             this.adicionarButton.Name = "adicionarButton";
@@ -1328,8 +1328,8 @@ namespace FPAgrRel
             // alterarButton
             // 
             this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(633, 252);
             this.alterarButton.Name = "alterarButton";
@@ -1341,8 +1341,8 @@ namespace FPAgrRel
             // removerButton
             // 
             this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(714, 252);
             this.removerButton.Name = "removerButton";
@@ -1354,8 +1354,8 @@ namespace FPAgrRel
             // filtroButton
             // 
             this.filtroButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.filtroButton, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.filtroButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.filtroButton, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.filtroButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.filtroButton, null);
             this.filtroButton.Location = new System.Drawing.Point(468, 197);
             this.filtroButton.Name = "filtroButton";
@@ -1369,8 +1369,8 @@ namespace FPAgrRel
             // 
             this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(9, 233);
             this.label2.Name = "label2";
@@ -1381,8 +1381,8 @@ namespace FPAgrRel
             // copiasTextBox
             // 
             this.copiasTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.copiasTextBox, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.copiasTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.copiasTextBox, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.copiasTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.copiasTextBox, "Copias");
             this.copiasTextBox.Location = new System.Drawing.Point(126, 226);
             this.copiasTextBox.Name = "copiasTextBox";
@@ -1394,8 +1394,8 @@ namespace FPAgrRel
             // 
             this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(9, 206);
             this.label1.Name = "label1";
@@ -1408,8 +1408,8 @@ namespace FPAgrRel
             this.tipoRelatorioAgrupamentoComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.tipoRelatorioAgrupamentoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoRelatorioAgrupamentoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoRelatorioAgrupamentoComboBox, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.tipoRelatorioAgrupamentoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoRelatorioAgrupamentoComboBox, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.tipoRelatorioAgrupamentoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoRelatorioAgrupamentoComboBox, "Relatorio");
             this.tipoRelatorioAgrupamentoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoRelatorioAgrupamentoComboBox.Filtro = new string[0];
@@ -1425,10 +1425,10 @@ namespace FPAgrRel
             this.wkGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.relatorioGridColumn,
             this.modeloGridColumn,
             this.copiasGridColumn});
@@ -1436,7 +1436,7 @@ namespace FPAgrRel
             this.wkGrid.Name = "wkGrid";
             this.wkGrid.Size = new System.Drawing.Size(782, 172);
             this.wkGrid.TabIndex = 0;
-            this.wkGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+            this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             // 
             // relatorioGridColumn
             // 
@@ -1463,11 +1463,11 @@ namespace FPAgrRel
             this.itensEditor.Grid = this.wkGrid;
             this.itensEditor.RemoverButton = this.removerButton;
             this.itensEditor.TipoDadoEdicao = null;
-            this.itensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
+            this.itensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.relatorioCustomValidator,
             this.filtroCustomValidator,
             this.copiasRequiredFieldValidator,
@@ -1479,7 +1479,7 @@ namespace FPAgrRel
             this.relatorioCustomValidator.CustomMessage = false;
             this.relatorioCustomValidator.Enabled = true;
             this.relatorioCustomValidator.ErrorMessage = "O campo \"Relatório\" deve ser informado";
-            this.relatorioCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.relatorioCustomValidator_CustomValidation);
+            this.relatorioCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.relatorioCustomValidator_CustomValidation);
             // 
             // filtroCustomValidator
             // 
@@ -1487,7 +1487,7 @@ namespace FPAgrRel
             this.filtroCustomValidator.CustomMessage = false;
             this.filtroCustomValidator.Enabled = true;
             this.filtroCustomValidator.ErrorMessage = "O filtro deve ser preenchido";
-            this.filtroCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.filtroCustomValidator_CustomValidation);
+            this.filtroCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.filtroCustomValidator_CustomValidation);
             // 
             // copiasRequiredFieldValidator
             // 
@@ -1504,14 +1504,14 @@ namespace FPAgrRel
             this.copiasNumericValidator.ErrorMessage = "O valor deve ser diferente de 0";
             this.copiasNumericValidator.MaxValue = "150000";
             this.copiasNumericValidator.MinValue = "1";
-            this.copiasNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.copiasNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // RelatorioAgrupamentoUserControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Default);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Default);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this, null);
             this.Controls.Add(this.groupBox1);
             this.Name = "RelatorioAgrupamentoUserControl";

@@ -208,7 +208,7 @@ namespace WKInstalaRadarAPIWeb
             this.groupBox2.Size = new System.Drawing.Size(413, 109);
             this.groupBox2.TabIndex = 15;
             this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "ELDETEC Radar";
+            this.groupBox2.Text = "WK Radar";
             // 
             // chkCertificadoProprio
             // 
@@ -260,7 +260,7 @@ namespace WKInstalaRadarAPIWeb
             this.btnAdicionarAtalho.Name = "btnAdicionarAtalho";
             this.btnAdicionarAtalho.Size = new System.Drawing.Size(145, 23);
             this.btnAdicionarAtalho.TabIndex = 7;
-            this.btnAdicionarAtalho.Text = "Instalar ELDETEC Radar";
+            this.btnAdicionarAtalho.Text = "Instalar WK Radar";
             this.btnAdicionarAtalho.UseVisualStyleBackColor = true;
             this.btnAdicionarAtalho.Click += new System.EventHandler(this.btnAdicionarAtalho_Click);
             // 

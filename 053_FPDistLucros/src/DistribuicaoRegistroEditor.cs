@@ -2,14 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
 namespace FPDistLucros
 {
 	[RegistroType(typeof(DistribuicaoLucros))]

@@ -2,82 +2,82 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Configurations;
+using WK;
+using WK.Windows.Forms.Validators;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Configurations;
 
 namespace FPDistLucros
 {
     public sealed class EmpregadoUserControl : LancamentosBaseUserControl
     {
-        private ELDETEC.Windows.Forms.Validators.FormValidator valoresFormValidator;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn nomeGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn competenciaGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-        private ELDETEC.Windows.Forms.ItensEditor valoresItensEditor;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator periodosCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator valorRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.FormValidator distribuicaoFormValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator empregadoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator competenciaRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.DataTextBox competenciaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
-        private ELDETEC.Windows.Forms.WKButton alterarButton;
-        private ELDETEC.Windows.Forms.WKGrid valoresGrid;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
-        private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
+        private WK.Windows.Forms.Validators.FormValidator valoresFormValidator;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn nomeGridColumn;
+        private WK.Windows.Forms.WKGridColumn competenciaGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.ItensEditor valoresItensEditor;
+        private WK.Windows.Forms.Validators.CustomValidator periodosCustomValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator valorRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.FormValidator distribuicaoFormValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator empregadoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator competenciaRequiredFieldValidator;
+        private WK.Windows.Forms.DataTextBox competenciaTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorTextBox;
+        private WK.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.WKButton alterarButton;
+        private WK.Windows.Forms.WKGrid valoresGrid;
+        private WK.Windows.Forms.WKButton removerButton;
+        private WK.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
         private System.Windows.Forms.Label labelDescricaoNome;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelarButton;
         private System.Windows.Forms.Label labelFuncionario;
-        private ELDETEC.Windows.Forms.DataTextBox dataAdmissaoTextBox;
+        private WK.Windows.Forms.DataTextBox dataAdmissaoTextBox;
         private System.Windows.Forms.Label labelDataAdmissao;
         private System.Windows.Forms.GroupBox valoresGroupBox;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Panel panelIndividual;
-        private ELDETEC.Windows.Forms.WKTextBox anoTextBox;
+        private WK.Windows.Forms.WKTextBox anoTextBox;
         private System.Windows.Forms.Label label34;
-        private ELDETEC.Windows.Forms.WKGridColumn tipoGridColumn;
+        private WK.Windows.Forms.WKGridColumn tipoGridColumn;
 
         private readonly DistribuicaoRegistroEditor editor;
 
         private void InitializeComponent()
         {
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.nomeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.nomeGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
-            this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
+            this.funcionarioTextBox = new WK.Radar.Windows.FuncionarioTextBox();
             this.labelDescricaoNome = new System.Windows.Forms.Label();
             this.labelFuncionario = new System.Windows.Forms.Label();
-            this.dataAdmissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataAdmissaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.labelDataAdmissao = new System.Windows.Forms.Label();
             this.valoresGroupBox = new System.Windows.Forms.GroupBox();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.competenciaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.competenciaTextBox = new WK.Windows.Forms.DataTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.valoresGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.competenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.anoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.valoresGrid = new WK.Windows.Forms.WKGrid();
+            this.competenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.anoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label34 = new System.Windows.Forms.Label();
-            this.valoresFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.competenciaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.valorRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.periodosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valoresItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.distribuicaoFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.empregadoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
+            this.valoresFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.competenciaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.valorRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.periodosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valoresItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.distribuicaoFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.empregadoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
             this.panelIndividual = new System.Windows.Forms.Panel();
             this.valoresGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.valoresGrid)).BeginInit();
@@ -215,7 +215,7 @@ namespace FPDistLucros
             this.competenciaTextBox.Size = new System.Drawing.Size(72, 20);
             this.competenciaTextBox.TabIndex = 2;
             this.competenciaTextBox.Text = "00/0000";
-            this.competenciaTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.competenciaTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // label3
             // 
@@ -260,7 +260,7 @@ namespace FPDistLucros
             // valoresGrid
             // 
             this.valoresGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.valoresGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.valoresGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.competenciaGridColumn,
             this.valorGridColumn,
             this.tipoGridColumn});
@@ -269,7 +269,7 @@ namespace FPDistLucros
             this.valoresGrid.Size = new System.Drawing.Size(941, 444);
             this.valoresGrid.TabIndex = 0;
             this.valoresGrid.TabStop = false;
-            this.valoresGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.valoresGrid_LoadCellStyle);
+            this.valoresGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.valoresGrid_LoadCellStyle);
             // 
             // competenciaGridColumn
             // 
@@ -313,7 +313,7 @@ namespace FPDistLucros
             // 
             // valoresFormValidator
             // 
-            this.valoresFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.valoresFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.competenciaRequiredFieldValidator,
             this.valorRequiredFieldValidator,
             this.periodosCustomValidator});
@@ -338,7 +338,7 @@ namespace FPDistLucros
             this.periodosCustomValidator.CustomMessage = false;
             this.periodosCustomValidator.Enabled = true;
             this.periodosCustomValidator.ErrorMessage = null;
-            this.periodosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosCustomValidator_CustomValidation);
+            this.periodosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosCustomValidator_CustomValidation);
             // 
             // valoresItensEditor
             // 
@@ -347,11 +347,11 @@ namespace FPDistLucros
             this.valoresItensEditor.Grid = this.valoresGrid;
             this.valoresItensEditor.RemoverButton = this.removerButton;
             this.valoresItensEditor.TipoDadoEdicao = null;
-            this.valoresItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.valoresItensEditor_Acao);
+            this.valoresItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.valoresItensEditor_Acao);
             // 
             // distribuicaoFormValidator
             // 
-            this.distribuicaoFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.distribuicaoFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.empregadoRequiredFieldValidator});
             // 
             // empregadoRequiredFieldValidator
@@ -406,13 +406,13 @@ namespace FPDistLucros
                 this.editor = new DistribuicaoRegistroEditor();
                 valoresItensEditor.TipoDadoEdicao = typeof(DistribuicaoLucrosValor);
 
-                this.Editor.MostraRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
-                this.Editor.RecuperaRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
-                this.Editor.RegistrosExcluidos += new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosExcluidos);
+                this.Editor.MostraRegistros += new WK.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
+                this.Editor.RecuperaRegistros += new WK.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
+                this.Editor.RegistrosExcluidos += new WK.Windows.Forms.RegistroEventHandler(OnRegistrosExcluidos);
 
-                this.labelFuncionario.Text = string.Concat(ELDETEC.StringHelper.FirstCharToUpper(ELDETEC.Radar.Objetos.Funcionario.DescricaoTela), ":");
+                this.labelFuncionario.Text = string.Concat(WK.StringHelper.FirstCharToUpper(WK.Radar.Objetos.Funcionario.DescricaoTela), ":");
 
-                ELDETEC.Radar.RadarInstance.InicializouEmpresa += new ELDETEC.Radar.EmpresaEventHandler(this.OnInicializouEmpresa);
+                WK.Radar.RadarInstance.InicializouEmpresa += new WK.Radar.EmpresaEventHandler(this.OnInicializouEmpresa);
             }
 
             // Runs in design mode too, so the screen starts empty in both cases.
@@ -423,11 +423,11 @@ namespace FPDistLucros
         {
             if (disposing)
             {
-                this.Editor.MostraRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
-                this.Editor.RecuperaRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
-                this.Editor.RegistrosExcluidos -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosExcluidos);
+                this.Editor.MostraRegistros -= new WK.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
+                this.Editor.RecuperaRegistros -= new WK.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
+                this.Editor.RegistrosExcluidos -= new WK.Windows.Forms.RegistroEventHandler(OnRegistrosExcluidos);
 
-                ELDETEC.Radar.RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(this.OnInicializouEmpresa);
+                WK.Radar.RadarInstance.InicializouEmpresa -= new WK.Radar.EmpresaEventHandler(this.OnInicializouEmpresa);
 
                 // The editor is null when created in design mode, hence the null-conditional call.
                 this.editor?.Dispose();
@@ -456,7 +456,7 @@ namespace FPDistLucros
             return base.OnLimpaCampos();
         }
 
-        private void OnInicializouEmpresa(object sender, ELDETEC.Radar.EmpresaEventArgs e)
+        private void OnInicializouEmpresa(object sender, WK.Radar.EmpresaEventArgs e)
         {
             OnLimpaCampos();
         }
@@ -481,7 +481,7 @@ namespace FPDistLucros
             get { return panelIndividual; }
         }
 
-        public ELDETEC.Windows.Forms.WKGrid Grid
+        public WK.Windows.Forms.WKGrid Grid
         {
             get { return this.valoresGrid; }
         }
@@ -490,7 +490,7 @@ namespace FPDistLucros
         {
             // Valores holds a clone of the values, so edits in the grid do not change the list
             // passed in until Recupera writes them back.
-            this.Valores = ELDETEC.CollectionHelper.CloneGenericList<DistribuicaoLucrosValor>(valores);
+            this.Valores = WK.CollectionHelper.CloneGenericList<DistribuicaoLucrosValor>(valores);
 
             // The grid gets an array copy, so its rows must be reloaded through SetValores after
             // every change to Valores.
@@ -500,12 +500,12 @@ namespace FPDistLucros
             this.valoresItensEditor.OnInclusao();
         }
 
-        private void OnRegistrosExcluidos(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosExcluidos(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             LimpaCampos();
         }
 
-        public void OnRecuperaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        public void OnRecuperaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             // Only the first selected record receives the values; the screen edits one employee
             // and year at a time.
@@ -514,7 +514,7 @@ namespace FPDistLucros
             distribuicao.SetValores(this.Valores);
         }
 
-        public void OnMostraRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        public void OnMostraRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             DistribuicaoLucros distribuicao = e.Registros[0].Inicial as DistribuicaoLucros;
 
@@ -533,7 +533,7 @@ namespace FPDistLucros
                 this.funcionarioTextBox.Clear();
             }
 
-            ELDETEC.Windows.Forms.DataForm form = this.FindForm() as ELDETEC.Windows.Forms.DataForm;
+            WK.Windows.Forms.DataForm form = this.FindForm() as WK.Windows.Forms.DataForm;
 
             if (form != null && this.Editor.EmInclusao)
             {
@@ -599,7 +599,7 @@ namespace FPDistLucros
             // amounts can still be shown and manual entries added.
             DistribuicaoLucros distribuicao = this.Editor.DistribuicaoBiz.Le(ano, this.funcionarioTextBox.IdFuncionario) ?? new DistribuicaoLucros() { IdFuncionario = this.funcionarioTextBox.IdFuncionario, Ano = ano };
 
-            using (ContextoDIRF bizDIRF = new ContextoDIRF(ELDETEC.Radar.RadarInstance.EmpresaAtual, ano, 0))
+            using (ContextoDIRF bizDIRF = new ContextoDIRF(WK.Radar.RadarInstance.EmpresaAtual, ano, 0))
             {
                 // Amounts already in payroll are merged into the record on every employee change,
                 // so the grid shows payroll rows next to manual ones.
@@ -611,7 +611,7 @@ namespace FPDistLucros
             this.Editor.EditaRegistros(new DistribuicaoLucros[] { distribuicao });
         }
 
-        private void valoresItensEditor_Acao(object source, ELDETEC.Windows.Forms.ItensEditorEventArgs e)
+        private void valoresItensEditor_Acao(object source, WK.Windows.Forms.ItensEditorEventArgs e)
         {
             DistribuicaoLucrosValor valor = (DistribuicaoLucrosValor)e.ObjetoEmEdicao;
 
@@ -622,7 +622,7 @@ namespace FPDistLucros
 
             switch (e.Acao)
             {
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Recupera:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Recupera:
                     
                     this.competenciaTextBox.MesAno = valor.MesAno;
                     this.valorTextBox.Valor = valor.Valor;
@@ -638,7 +638,7 @@ namespace FPDistLucros
                     }
 
                     break;
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Atualiza:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Atualiza:
                     
                     valor.MesAno = this.competenciaTextBox.MesAno;
                     valor.Valor = this.valorTextBox.Valor;
@@ -650,14 +650,14 @@ namespace FPDistLucros
                     }
 
                     break;
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Adiciona:
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.AtualizaGrid:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Adiciona:
+                case WK.Windows.Forms.TipoAcaoItensEditor.AtualizaGrid:
                     
                     try
                     {
                         if (this.valoresFormValidator.IsValid)
                         {
-                            if (e.Acao == ELDETEC.Windows.Forms.TipoAcaoItensEditor.Adiciona)
+                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Adiciona)
                             {
                                 // The same instance is reused for the new row, and SetValores
                                 // clones the list, so the grid and later edits do not share
@@ -673,20 +673,20 @@ namespace FPDistLucros
 
                             this.SetValores(this.Valores);
 
-                            if (e.Acao == ELDETEC.Windows.Forms.TipoAcaoItensEditor.Adiciona)
+                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Adiciona)
                             {
                                 // Scrolls to the last row, where the newly added value appears.
                                 this.valoresGrid.GridControl.ScrollCellInView(this.valoresGrid.RowCount, 1);
                             }
                         }
                     }
-                    catch (ELDETEC.WKConsistenciaException consistencia)
+                    catch (WK.WKConsistenciaException consistencia)
                     {
-                        ((ELDETEC.Windows.Forms.BaseForm)this.FindForm()).MessageBox(consistencia.Message, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+                        ((WK.Windows.Forms.BaseForm)this.FindForm()).MessageBox(consistencia.Message, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                     }
                     
                     break;
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Remove:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Remove:
                     
                     try
                     {
@@ -697,9 +697,9 @@ namespace FPDistLucros
                             this.Valores.Remove(valor);
                         }
                     }
-                    catch (ELDETEC.WKConsistenciaException consistencia)
+                    catch (WK.WKConsistenciaException consistencia)
                     {
-                        ((ELDETEC.Windows.Forms.BaseForm)this.FindForm()).MessageBox(consistencia.Message, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+                        ((WK.Windows.Forms.BaseForm)this.FindForm()).MessageBox(consistencia.Message, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                     }
 
                     // The grid is rebuilt even when removal was rejected, which resets the item
@@ -710,7 +710,7 @@ namespace FPDistLucros
             }
         }
 
-        private void valoresGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+        private void valoresGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
         {
             DistribuicaoLucrosValor valores = e.DataSource as DistribuicaoLucrosValor;
 
@@ -727,11 +727,11 @@ namespace FPDistLucros
             }
             else if (e.Column == this.valorGridColumn)
             {
-                e.Style.Text = ELDETEC.StringHelper.FormatDecimalToString(valores.Valor);
+                e.Style.Text = WK.StringHelper.FormatDecimalToString(valores.Valor);
             }
             else if (e.Column == this.tipoGridColumn)
             {
-                e.Style.Text = ELDETEC.EnumHelper.GetDescricao<TipoDistribuicaoValor>(valores.TipoValor);
+                e.Style.Text = WK.EnumHelper.GetDescricao<TipoDistribuicaoValor>(valores.TipoValor);
             }
         }
 
@@ -739,7 +739,7 @@ namespace FPDistLucros
         /// Returns an empty string when the employee is entitled, otherwise a description of the
         /// contract type or category that blocks it, for use in the confirmation message.
         /// </summary>
-        private string TemDistribuicaoLucros(ELDETEC.Radar.Objetos.Funcionario funcionario)
+        private string TemDistribuicaoLucros(WK.Radar.Objetos.Funcionario funcionario)
         {
             // The contract type is checked first, so a wrong contract type is reported even if the
             // category is also wrong.
@@ -755,7 +755,7 @@ namespace FPDistLucros
             return string.Empty;
         }
 
-        private void periodosCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void periodosCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             // This runs only after the user has entered a year; an empty year box keeps the
             // employee box read-only, which blocks editing values.
@@ -826,7 +826,7 @@ namespace FPDistLucros
                 return true;
             }
 
-            DialogResult confirmacao = MessageBox.Show(ELDETEC.Radar.Objetos.Funcionario.DescricaoTelaUpper + " com " + inconsistencia + " não possui direito a valores de distribuição de lucros."
+            DialogResult confirmacao = MessageBox.Show(WK.Radar.Objetos.Funcionario.DescricaoTelaUpper + " com " + inconsistencia + " não possui direito a valores de distribuição de lucros."
                                                        + "\n\n" + "Deseja continuar?", "Confirmação de inclusão", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             // Saving goes on only if the user chooses Yes; No leaves the screen unchanged.

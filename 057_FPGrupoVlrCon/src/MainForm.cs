@@ -5,14 +5,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPGrupoVlrCon
 {

@@ -8,21 +8,21 @@ using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using ELDETEC;
-using ELDETEC.Comparers;
-using ELDETEC.Enumeracao;
-using ELDETEC.Extensoes;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Biz.Comparers;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Comparers;
+using WK.Enumeracao;
+using WK.Extensoes;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz.Comparers;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPCompVal
 {

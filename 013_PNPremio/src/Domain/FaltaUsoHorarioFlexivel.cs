@@ -2,7 +2,7 @@ namespace PNPremio.Domain
 {
     using System.Collections.Generic;
     using System.Text;
-    using ELDETEC.Radar.Ponto.Objetos;
+    using WK.Radar.Ponto.Objetos;
 
     /// <summary>
     /// Bonus fault listing the punches that show flexible-hour use; one instance covers one week in
@@ -37,7 +37,7 @@ namespace PNPremio.Domain
                 {
                     // Each punch adds its formatted date and HH:mm time, separated by trailing
                     // spaces, so the text keeps the order the punches were given in.
-                    builder.Append($"{ELDETEC.StringHelper.FormatDateTimeToString(marcacao.Data)} {marcacao.Data:HH:mm} ");
+                    builder.Append($"{WK.StringHelper.FormatDateTimeToString(marcacao.Data)} {marcacao.Data:HH:mm} ");
                 }
 
                 return builder.ToString();

@@ -4,15 +4,15 @@ namespace PNPremio.Repository
     using System.Collections.Generic;
     using System.Linq;
     using Microsoft.Win32;
-    using ELDETEC.Radar.Biz;
-    using ELDETEC.Radar.Objetos;
+    using WK.Radar.Biz;
+    using WK.Radar.Objetos;
 
     internal class SituacaoRepository
     {
         /// <summary>
         /// Stored per Windows user under HKCU, so each user has their own chosen situations.
         /// </summary>
-        private const string regFolder = @"Software\ELDETEC Sistemas\PremioAssiduidade";
+        private const string regFolder = @"Software\WK Sistemas\PremioAssiduidade";
         private readonly SituacaoBiz situacaoBiz;
 
         public SituacaoRepository(SituacaoBiz situacaoBiz)

@@ -3,9 +3,9 @@ namespace PNPremio.Services
     using System;
     using System.Collections.Generic;
     using PNPremio.Domain;
-    using ELDETEC;
-    using ELDETEC.Radar.Objetos;
-    using ELDETEC.Radar.Ponto.Objetos;
+    using WK;
+    using WK.Radar.Objetos;
+    using WK.Radar.Ponto.Objetos;
 
     internal class AusenciaHorarioObrigatorioService
     {

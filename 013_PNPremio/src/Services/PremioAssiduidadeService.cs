@@ -4,11 +4,11 @@ namespace PNPremio.Services
     using System.Collections.Generic;
     using System.Linq;
     using PNPremio.Domain;
-    using ELDETEC;
-    using ELDETEC.Radar.Biz;
-    using ELDETEC.Radar.Objetos;
-    using ELDETEC.Radar.Ponto.Biz;
-    using ELDETEC.Radar.Ponto.Objetos;
+    using WK;
+    using WK.Radar.Biz;
+    using WK.Radar.Objetos;
+    using WK.Radar.Ponto.Biz;
+    using WK.Radar.Ponto.Objetos;
 
     internal class PremioAssiduidadeService
     {

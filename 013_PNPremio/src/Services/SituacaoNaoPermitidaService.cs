@@ -3,8 +3,8 @@ namespace PNPremio.Services
     using System;
     using System.Collections.Generic;
     using PNPremio.Domain;
-    using ELDETEC.Radar.Objetos;
-    using ELDETEC.Radar.Ponto.Objetos;
+    using WK.Radar.Objetos;
+    using WK.Radar.Ponto.Objetos;
 
     internal class SituacaoNaoPermitidaService
     {

@@ -940,7 +940,7 @@ namespace ZALBETIAConxNet
 		private List<String> cacheBairros;
 		private List<String> cacheComplementos;
 		private List<EnderecoDneIdx> cacheEnderecos;
-		private List<ELDETEC.Objetos.DadosMunicipio> cacheMunicipios;
+		private List<WK.Objetos.DadosMunicipio> cacheMunicipios;
 		private List<String> cacheRuas;
 
 		private void Finaliza()
@@ -990,7 +990,7 @@ namespace ZALBETIAConxNet
 		}
 
 		// Retorna os municípios de uma uf
-		public ELDETEC.Objetos.DadosMunicipio[] BuscaMunicipios(String uf)
+		public WK.Objetos.DadosMunicipio[] BuscaMunicipios(String uf)
 		{
 			List<Int32> listMunicipios = new List<Int32>();
 			IEnumerator<EnderecoDneIdx> enumerator =
@@ -1011,8 +1011,8 @@ namespace ZALBETIAConxNet
 				} while (enumerator.MoveNext());
 			}
 
-			ELDETEC.Objetos.DadosMunicipio[] dadosMunicipios =
-				new ELDETEC.Objetos.DadosMunicipio[listMunicipios.Count];
+			WK.Objetos.DadosMunicipio[] dadosMunicipios =
+				new WK.Objetos.DadosMunicipio[listMunicipios.Count];
 			Int32 i = 0;
 			if (0 < listMunicipios.Count)
 			{
@@ -1029,7 +1029,7 @@ namespace ZALBETIAConxNet
 		}
 
 		// Retorna os endereços de um município
-		public ELDETEC.Objetos.DadosEndereco[] BuscaEnderecos(String uf,
+		public WK.Objetos.DadosEndereco[] BuscaEnderecos(String uf,
 														 String municipio)
 		{
 			List<Int32> listIndice = new List<Int32>();
@@ -1067,8 +1067,8 @@ namespace ZALBETIAConxNet
 				} while (i < cacheMunicipios.Count);
 			}
 
-			ELDETEC.Objetos.DadosEndereco[] dadosEnderecos =
-				new ELDETEC.Objetos.DadosEndereco[listIndice.Count];
+			WK.Objetos.DadosEndereco[] dadosEnderecos =
+				new WK.Objetos.DadosEndereco[listIndice.Count];
 			Int32 j = 0;
 			if (0 < listIndice.Count)
 			{
@@ -1076,8 +1076,8 @@ namespace ZALBETIAConxNet
 				{
 					EnderecoDneIdx dneIdx1 =
 						cacheEnderecos[listIndice[j]];
-					ELDETEC.Objetos.DadosEndereco endereco =
-						new ELDETEC.Objetos.DadosEndereco();
+					WK.Objetos.DadosEndereco endereco =
+						new WK.Objetos.DadosEndereco();
 					// A zero id leaves the field unset instead of reading index -1.
 					if (dneIdx1.IdBairro != 0)
 					{
@@ -1260,72 +1260,72 @@ public class CSharpCPPHelper
 	public static unsafe DateTime ToDateTime(REG_WKDMA* src)
 	{
 		// The native date is read as 32 bits and passed as unsigned to the date conversion.
-		return ELDETEC.Conversao.ParaDateTime((UInt32) (*((int*) src)));
+		return WK.Conversao.ParaDateTime((UInt32) (*((int*) src)));
 	}
 
 	public static unsafe DateTime ToDateTimeFromDword(UInt32* src)
 	{
-		return ELDETEC.Conversao.ParaDateTime((UInt32) (*((int*) src)));
+		return WK.Conversao.ParaDateTime((UInt32) (*((int*) src)));
 	}
 
 	public static UInt32 ToUintFromDateTime(DateTime src)
 	{
-		return ELDETEC.Conversao.ParaUint(src);
+		return WK.Conversao.ParaUint(src);
 	}
 
-	public static unsafe ELDETEC.MesAno ToMesAno(REG_WKMA* src)
+	public static unsafe WK.MesAno ToMesAno(REG_WKMA* src)
 	{
-		ELDETEC.MesAno mesAno;
+		WK.MesAno mesAno;
 		UInt16 year = Module1.bpq(src);
 		UInt16 month = Module1.bpp(src);
 		// The year and month come from separate native accessors; the constructor takes the month
 		// first.
-		mesAno = new ELDETEC.MesAno(month, (UInt16) year);
+		mesAno = new WK.MesAno(month, (UInt16) year);
 		return mesAno;
 	}
 
-	public static unsafe ELDETEC.MesAno ToMesAno(REG_WKDMA* src)
+	public static unsafe WK.MesAno ToMesAno(REG_WKDMA* src)
 	{
-		ELDETEC.MesAno mesAno;
+		WK.MesAno mesAno;
 		DateTime dateTime =
-			ELDETEC.Conversao.ParaDateTime((UInt32) (*((int*) src)));
-		mesAno = new ELDETEC.MesAno(dateTime);
+			WK.Conversao.ParaDateTime((UInt32) (*((int*) src)));
+		mesAno = new WK.MesAno(dateTime);
 		return mesAno;
 	}
 
-	public static unsafe ELDETEC.MesAno ToMesAnoFromDword(UInt32* src)
+	public static unsafe WK.MesAno ToMesAnoFromDword(UInt32* src)
 	{
-		ELDETEC.MesAno mesAno;
+		WK.MesAno mesAno;
 		DateTime dateTime =
-			ELDETEC.Conversao.ParaDateTime((UInt32) (*((int*) src)));
-		mesAno = new ELDETEC.MesAno(dateTime);
+			WK.Conversao.ParaDateTime((UInt32) (*((int*) src)));
+		mesAno = new WK.MesAno(dateTime);
 		return mesAno;
 	}
 
-	public static unsafe ELDETEC.MesAno ToMesAno(ushort* mes, ushort* ano)
+	public static unsafe WK.MesAno ToMesAno(ushort* mes, ushort* ano)
 	{
-		ELDETEC.MesAno mesAno = new ELDETEC.MesAno(*mes, *ano);
+		WK.MesAno mesAno = new WK.MesAno(*mes, *ano);
 		return mesAno;
 	}
 
-	public static unsafe ELDETEC.Hora ToHora(REG_WKHMS* src)
+	public static unsafe WK.Hora ToHora(REG_WKHMS* src)
 	{
-		ELDETEC.Hora hora = new ELDETEC.Hora(Module1.bpj(src),
+		WK.Hora hora = new WK.Hora(Module1.bpj(src),
 			Module1.bpk(src), Module1.bpl(src));
 		return hora;
 	}
 
 	public static unsafe DateTime ToDateTimeFromDwordCopy(UInt32* src)
 	{
-		return ELDETEC.Conversao.ParaDateTime((uint) *((int*) src));
+		return WK.Conversao.ParaDateTime((uint) *((int*) src));
 	}
 
-	public static unsafe ELDETEC.MesAno ToMesAnoFromDwordCopy(UInt32* src)
+	public static unsafe WK.MesAno ToMesAnoFromDwordCopy(UInt32* src)
 	{
-		ELDETEC.MesAno mesAno;
+		WK.MesAno mesAno;
 		DateTime dateTime =
-			ELDETEC.Conversao.ParaDateTime((uint) *((int*) src));
-		mesAno = new ELDETEC.MesAno(dateTime);
+			WK.Conversao.ParaDateTime((uint) *((int*) src));
+		mesAno = new WK.MesAno(dateTime);
 		return mesAno;
 	}
 }

@@ -1,18 +1,18 @@
 using System.Collections.Generic;
-using ELDETEC;
-using ELDETEC.Dal;
-using ELDETEC.Log;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Util;
-using ELDETEC.Radar.Exceptions;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Emails;
-using ELDETEC.Radar.Objetos.Empresa;
-using ELDETEC.Radar.Objetos.Exceptions;
-using ELDETEC.Radar.Objetos.Mensagens;
+using WK;
+using WK.Dal;
+using WK.Log;
+using WK.Radar;
+using WK.Radar.Util;
+using WK.Radar.Exceptions;
+using WK.Radar.Objetos;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Emails;
+using WK.Radar.Objetos.Empresa;
+using WK.Radar.Objetos.Exceptions;
+using WK.Radar.Objetos.Mensagens;
 using PNService.Ocorrencias;
-using ELDETEC.Radar.Objetos.Avisos.Emails;
+using WK.Radar.Objetos.Avisos.Emails;
 
 namespace PNService.Avisos
 {

@@ -1,6 +1,6 @@
-using ELDETEC.Radar.Objetos.Avisos.Factories;
-using ELDETEC.Radar.Ponto.Data;
-using ELDETEC.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Factories;
+using WK.Radar.Ponto.Data;
+using WK.Radar.Objetos.Avisos;
 
 namespace PNService.Factories
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Factories;
+using WK.Radar;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Factories;
 using PNService.Avisos;
 
 namespace PNService.Factories

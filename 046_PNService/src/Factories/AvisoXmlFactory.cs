@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Factories;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Factories;
 
 namespace PNService.Factories
 {
@@ -31,7 +31,7 @@ namespace PNService.Factories
                     CodigoEmpregado = ocorrencia.CodigoEmpregado,
                     TipoOcorrenciaVencimento = ocorrencia.TipoOcorrenciaVencimento,
                     DataVencimento = ocorrencia.Vencimento,
-                    DataAviso = ELDETEC.DateTimeHelper.Now,
+                    DataAviso = WK.DateTimeHelper.Now,
                     IdEmpregado = ocorrencia.IdEmpregado,
                     DescricaoHoraExtra = ocorrencia.DescricaoHEDiferenciada,
                     Lido = false
@@ -51,7 +51,7 @@ namespace PNService.Factories
                     CodigoEmpregado = ocorrencia.CodigoEmpregado,
                     TipoOcorrenciaVencimento = ocorrencia.TipoOcorrenciaVencimento,
                     DataVencimento = ocorrencia.Vencimento,
-                    DataAviso = ELDETEC.DateTimeHelper.Now,
+                    DataAviso = WK.DateTimeHelper.Now,
                     IdEmpregado = ocorrencia.IdEmpregado,
                     DescricaoBancoHoras = ocorrencia.DescricaoBancoHoras,
                     Lido = false
@@ -71,7 +71,7 @@ namespace PNService.Factories
                     CodigoEmpregado = ocorrencia.CodigoEmpregado,
                     TipoOcorrenciaVencimento = ocorrencia.TipoOcorrenciaVencimento,
                     DataVencimento = ocorrencia.Vencimento,
-                    DataAviso = ELDETEC.DateTimeHelper.Now,
+                    DataAviso = WK.DateTimeHelper.Now,
                     IdEmpregado = ocorrencia.IdEmpregado,
                     DataMarcacao = ocorrencia.DataMarcacao,
                     HorarioPrevisto = ocorrencia.HorarioPrevisto,

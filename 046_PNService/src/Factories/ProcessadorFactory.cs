@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Factories;
-using ELDETEC.Radar.Objetos.Avisos.Processadores;
+using WK.Radar;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Factories;
+using WK.Radar.Objetos.Avisos.Processadores;
 using PNService.Processadores;
 
 namespace PNService.Factories

@@ -1,6 +1,6 @@
-using ELDETEC.Extensions;
-using ELDETEC.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
+using WK.Extensions;
+using WK.Objetos;
+using WK.Radar.Objetos.Avisos;
 
 namespace PNService.Ocorrencias
 {

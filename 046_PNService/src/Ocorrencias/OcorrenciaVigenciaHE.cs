@@ -1,5 +1,5 @@
-using ELDETEC.Extensions;
-using ELDETEC.Radar.Objetos.Avisos;
+using WK.Extensions;
+using WK.Radar.Objetos.Avisos;
 
 namespace PNService.Ocorrencias
 {

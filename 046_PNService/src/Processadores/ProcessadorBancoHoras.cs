@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC;
-using ELDETEC.Extensions;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Processadores;
-using ELDETEC.Helpers;
+using WK;
+using WK.Extensions;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Processadores;
+using WK.Helpers;
 using PNService.Ocorrencias;
 
 namespace PNService.Processadores

@@ -1,16 +1,16 @@
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC;
-using ELDETEC.Extensions;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Processadores;
-using ELDETEC.Radar.Ponto.Biz;
-using ELDETEC.Radar.Ponto.Objetos;
-using ELDETEC.Radar.Ponto.Data;
+using WK;
+using WK.Extensions;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Processadores;
+using WK.Radar.Ponto.Biz;
+using WK.Radar.Ponto.Objetos;
+using WK.Radar.Ponto.Data;
 using PNService.Ocorrencias;
 
 namespace PNService.Processadores

@@ -255,7 +255,7 @@ public class InstalaWSHelper
     public static void AdicionaAtalhoDesktop()
     {
         var shell = new WshShell();
-        string shortcutAddress = (string)shell.SpecialFolders.Item("Desktop") + @"\ELDETEC Radar.lnk";
+        string shortcutAddress = (string)shell.SpecialFolders.Item("Desktop") + @"\WK Radar.lnk";
         var shortcut = (IWshShortcut)shell.CreateShortcut(shortcutAddress);
 
         //Shortcut na area de trabalho, copia os paths para o executavel e a pasta configurada na instalacao
@@ -286,7 +286,7 @@ public class InstalaWSHelper
 
     public static void ModificaChaveRegistry(bool inserirChave)
     {
-        const string chavePath = @"SOFTWARE\WOW6432Node\ELDETEC Sistemas";
+        const string chavePath = @"SOFTWARE\WOW6432Node\WK Sistemas";
         const string chaveValue = "UtilizandoNovaHome";
 
         // The 32-bit view is opened explicitly, so the key lands under WOW6432Node on 64-bit

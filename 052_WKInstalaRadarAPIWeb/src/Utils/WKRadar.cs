@@ -25,7 +25,7 @@ namespace WKInstalaRadarAPIWeb.Utils
         /// </summary>
         public static string GetEmpresarialDirectory(bool bx64 = false)
         {
-            string hive = @"SOFTWARE\WOW6432Node\ELDETEC Sistemas\Radar Empresarial";
+            string hive = @"SOFTWARE\WOW6432Node\WK Sistemas\Radar Empresarial";
             string path = "";
             // The 32-bit registry view is opened explicitly, so the lookup goes through the same
             // view whether this process runs as 32- or 64-bit.

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC.Extensions;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Processadores;
-using ELDETEC.Radar.Data;
+using WK.Extensions;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Processadores;
+using WK.Radar.Data;
 using FPService.Dominio.Ocorrencias;
 
 

@@ -1,14 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
 using FPService.Dominio.Ocorrencias;
-using ELDETEC;
-using ELDETEC.Extensions;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Data;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Processadores;
+using WK;
+using WK.Extensions;
+using WK.Radar;
+using WK.Radar.Folha.Data;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Processadores;
 
 namespace FPService.Servicos.Processadores
 {

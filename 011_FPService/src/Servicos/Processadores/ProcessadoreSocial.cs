@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
-using ELDETEC.Radar.Objetos.Avisos.Processadores;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.eSocial.Biz;
-using ELDETEC.Radar.Folha.eSocial;
-using ELDETEC.Extensions;
-using ELDETEC;
-using ELDETEC.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Objetos.Avisos;
+using WK.Radar.Objetos.Avisos.Processadores;
+using WK.Radar.eSocial;
+using WK.Radar.eSocial.Biz;
+using WK.Radar.Folha.eSocial;
+using WK.Extensions;
+using WK;
+using WK.Radar.Biz;
 using FPService.Dominio.Ocorrencias;
-using ELDETEC.Radar;
+using WK.Radar;
 
 namespace FPService.Servicos.Processadores
 {

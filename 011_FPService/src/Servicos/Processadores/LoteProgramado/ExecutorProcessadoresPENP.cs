@@ -1,9 +1,9 @@
 using FPService.Interfaces;
 using System.Collections.Generic;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.Folha.Objetos;
+using WK;
+using WK.Radar;
+using WK.Radar.eSocial;
+using WK.Radar.Folha.Objetos;
 
 namespace FPService.Servicos.Processadores.LoteProgramado
 {

@@ -1,10 +1,10 @@
 using FPService.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.Folha.Objetos;
+using WK;
+using WK.Radar;
+using WK.Radar.eSocial;
+using WK.Radar.Folha.Objetos;
 
 namespace FPService.Servicos.Processadores.LoteProgramado
 {

@@ -4,14 +4,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.eSocial.Data;
-using ELDETEC.Radar.Folha.eSocial.Biz;
-using ELDETEC.Radar.Folha.eSocial.ComunicacaoeSocial;
-using ELDETEC.Radar.Folha.eSocial.Objetos;
-using ELDETEC.Radar.Folha.Objetos;
+using WK;
+using WK.Radar;
+using WK.Radar.eSocial;
+using WK.Radar.eSocial.Data;
+using WK.Radar.Folha.eSocial.Biz;
+using WK.Radar.Folha.eSocial.ComunicacaoeSocial;
+using WK.Radar.Folha.eSocial.Objetos;
+using WK.Radar.Folha.Objetos;
 
 namespace FPService.Servicos.Processadores.LoteProgramado
 {
@@ -22,7 +22,7 @@ namespace FPService.Servicos.Processadores.LoteProgramado
     internal class ProcessadorConsulta : IProcessadorLote, IDisposable
     {
         private ConsultaLoteEventosBiz consultaLoteEventosBiz;
-        private ELDETEC.Radar.Biz.FilialBiz filialBiz;
+        private WK.Radar.Biz.FilialBiz filialBiz;
         private ComunicacaoeSocialClient comunicacaoeSocialClient;
 
         public IEnumerable<LogLoteProgramado> Processar(
@@ -120,7 +120,7 @@ namespace FPService.Servicos.Processadores.LoteProgramado
             if (consultaLoteEventosBiz is null)
             {
                 this.consultaLoteEventosBiz = new ConsultaLoteEventosBiz(empresa, ambiente);
-                this.filialBiz = new ELDETEC.Radar.Biz.FilialBiz(empresa);
+                this.filialBiz = new WK.Radar.Biz.FilialBiz(empresa);
                 this.comunicacaoeSocialClient = new ComunicacaoeSocialClient(ambiente, null, consultaLoteEventosBiz, filialBiz);
             }
             else
