@@ -1,0 +1,27 @@
+namespace WK
+{
+    using System.Globalization;
+
+    public static class Conversao
+    {
+        private static readonly CultureInfo Cultura = CultureInfo.GetCultureInfo("pt-BR");
+
+        public static ushort ParaUshort(object valor)
+        {
+            ushort resultado;
+            return ushort.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : (ushort) 0;
+        }
+
+        public static int ParaInt(object valor)
+        {
+            int resultado;
+            return int.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
+        }
+
+        public static decimal ParaDecimal(object valor)
+        {
+            decimal resultado;
+            return decimal.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Number, Cultura, out resultado) ? resultado : 0m;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+CREATE TABLE IF NOT EXISTS Registro (
+    Tipo TEXT NOT NULL,
+    Empresa INTEGER NOT NULL,
+    Id INTEGER NOT NULL,
+    Dados TEXT NOT NULL,
+    PRIMARY KEY (Tipo, Empresa, Id)
+);
+CREATE TABLE IF NOT EXISTS Log (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Momento TEXT NOT NULL,
+    Usuario TEXT NOT NULL,
+    Empresa INTEGER NOT NULL,
+    Tipo TEXT NOT NULL,
+    RegistroId INTEGER NOT NULL,
+    Acao TEXT NOT NULL
+);

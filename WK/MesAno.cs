@@ -1,0 +1,54 @@
+namespace WK
+{
+    using System;
+
+    /// <summary>A month of a year (a "competência"); the default value is MinValue.</summary>
+    public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>
+    {
+        public static readonly MesAno MinValue = new MesAno();
+
+        public MesAno(int mes, int ano)
+        {
+            Mes = mes;
+            Ano = ano;
+        }
+
+        public int Mes { get; set; }
+
+        public int Ano { get; set; }
+
+        private int Chave => Ano * 12 + Mes;
+
+        /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
+        public static MesAno Parse(string texto)
+        {
+            var partes = (texto ?? string.Empty).Split('/');
+            int mes, ano;
+            if (partes.Length == 2 && int.TryParse(partes[0], out mes) && int.TryParse(partes[1], out ano) && mes >= 1 && mes <= 12 && ano > 0)
+                return new MesAno(mes, ano);
+            return MinValue;
+        }
+
+        public int CompareTo(MesAno other) => Chave.CompareTo(other.Chave);
+
+        public bool Equals(MesAno other) => Chave == other.Chave;
+
+        public override bool Equals(object obj) => obj is MesAno && Equals((MesAno) obj);
+
+        public override int GetHashCode() => Chave;
+
+        public override string ToString() => string.Format("{0:00}/{1:0000}", Mes, Ano);
+
+        public static bool operator ==(MesAno a, MesAno b) => a.Equals(b);
+
+        public static bool operator !=(MesAno a, MesAno b) => !a.Equals(b);
+
+        public static bool operator <(MesAno a, MesAno b) => a.Chave < b.Chave;
+
+        public static bool operator >(MesAno a, MesAno b) => a.Chave > b.Chave;
+
+        public static bool operator <=(MesAno a, MesAno b) => a.Chave <= b.Chave;
+
+        public static bool operator >=(MesAno a, MesAno b) => a.Chave >= b.Chave;
+    }
+}

@@ -1,0 +1,4 @@
+namespace WK.Radar
+{
+    public delegate void EmpresaEventHandler(object sender, EmpresaEventArgs e);
+}

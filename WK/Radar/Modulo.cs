@@ -1,0 +1,11 @@
+namespace WK.Radar
+{
+    /// <summary>The suite's modules: the one a program runs as, and the one a permission or a function belongs to.</summary>
+    public enum Modulo
+    {
+        Nenhum,
+        Economico,
+        Empresa,
+        DFP,
+    }
+}

@@ -1,0 +1,64 @@
+namespace WK.Radar
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using WK.Dados;
+    using WK.Radar.Objetos;
+
+    /// <summary>The running program's module and the company it has open.</summary>
+    public static class RadarInstance
+    {
+        public static Modulo Modulo { get; set; }
+
+        public static Empresa EmpresaAtual { get; private set; }
+
+        public static bool TemEmpresaAberta => EmpresaAtual != null;
+
+        public static event EmpresaEventHandler AbriuEmpresa;
+
+        public static event EmpresaEventHandler InicializouEmpresa;
+
+        public static event EmpresaEventHandler FechouEmpresa;
+
+        /// <summary>The companies in the database, by code.</summary>
+        public static IList<Empresa> GetEmpresas()
+        {
+            return Repositorio.Lista<Empresa>(0).OrderBy(e => e.Codigo).ToList();
+        }
+
+        /// <summary>
+        /// Makes the company the open one and tells every listener, first that it opened, then that it
+        /// is ready. Where the program's permission check refuses the company, it stays closed.
+        /// </summary>
+        public static bool AbreEmpresa(Empresa empresa, Func<bool> possuiPermissao = null)
+        {
+            if (TemEmpresaAberta)
+                FechaEmpresa();
+            EmpresaAtual = empresa;
+            if (possuiPermissao != null && !possuiPermissao())
+            {
+                EmpresaAtual = null;
+                return false;
+            }
+            AbriuEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
+            InicializaEmpresa();
+            return true;
+        }
+
+        /// <summary>Tells the listeners again that the open company is ready, so they reload what they show.</summary>
+        public static void InicializaEmpresa()
+        {
+            if (TemEmpresaAberta)
+                InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
+        }
+
+        public static void FechaEmpresa()
+        {
+            var empresa = EmpresaAtual;
+            EmpresaAtual = null;
+            if (empresa != null)
+                FechouEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar
+{
+    /// <summary>The permissions that the user's profile grants, one per function.</summary>
+    public enum TipoPermissaoFolha
+    {
+        PisosEstaduais_Pesquisar,
+        PisosEstaduais_Incluir,
+    }
+}

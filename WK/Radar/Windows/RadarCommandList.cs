@@ -1,0 +1,190 @@
+namespace WK.Radar.Windows
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using WK.Windows;
+    using WK.Windows.Forms;
+
+    /// <summary>
+    /// The commands of a main form (open and close the company, include, delete, refresh, ...) and
+    /// which menu item, button or label runs each one. Commands that need a company are enabled only
+    /// while one is open; Incluir also needs the form's permission to include, Excluir a shown record.
+    /// </summary>
+    [ProvideProperty("Command", typeof(Component))]
+    public class RadarCommandList : Component, IExtenderProvider, ISupportInitialize
+    {
+        private readonly Dictionary<Component, Command> comandos = new Dictionary<Component, Command>();
+        private readonly List<Command> precisamEmpresa = new List<Command>();
+        private Control acaoLabel;
+        private WKGrid grid;
+
+        public RadarCommandList()
+        {
+            AbreEmpresaCommand = Cria("Abrir empresa", false, (s, e) => AbreEmpresa());
+            FechaEmpresaCommand = Cria("Fechar empresa", true, (s, e) => RadarInstance.FechaEmpresa());
+            SairCommand = Cria("Sair", false, (s, e) => Form?.Close());
+            AtualizarCommand = Cria("Atualizar", true, (s, e) => WinApp.Current?.Atualiza());
+            AlteracaoConsultaCommand = Cria("Inclusão ou alteração", true, (s, e) => { });
+            IncluirCommand = Cria("Incluir", true, (s, e) => Form?.LimpaCampos());
+            ExcluirCommand = Cria("Excluir", true, (s, e) => Form?.Editor?.Exclui());
+            ExibirBarraStatusCommand = Cria("Barra de status", false, (s, e) => Alterna(StatusBar));
+            ExibirBarraFerramentasCommand = Cria("Barra de ferramentas", false, (s, e) => Alterna(ToolBar));
+            LimparCommand = Cria("Limpar", true, (s, e) => Form?.LimpaCampos());
+            SobreCommand = Cria("Sobre", false, (s, e) => Form?.MessageBox(WinApp.Current?.Nome + "\n" + WinApp.Current?.Titulo));
+            AjudaDoRadarCommand = Cria("Ajuda", false, (s, e) => { });
+            ConteudoEIndiceCommand = Cria("Conteúdo e índice", false, (s, e) => { });
+            EmptyCommand = Cria(string.Empty, false, (s, e) => { });
+            FiltroCommand = Cria("Filtro", true, (s, e) => { });
+            if (DesignModeHelper.Nao)
+            {
+                RadarInstance.InicializouEmpresa += OnEmpresa;
+                RadarInstance.FechouEmpresa += OnEmpresa;
+                AtualizaComandos();
+            }
+        }
+
+        public RadarCommandList(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public Command AbreEmpresaCommand { get; }
+        public Command FechaEmpresaCommand { get; }
+        public Command SairCommand { get; }
+        public Command AtualizarCommand { get; }
+        public Command AlteracaoConsultaCommand { get; }
+        public Command IncluirCommand { get; }
+        public Command ExcluirCommand { get; }
+        public Command ExibirBarraStatusCommand { get; }
+        public Command ExibirBarraFerramentasCommand { get; }
+        public Command LimparCommand { get; }
+        public Command SobreCommand { get; }
+        public Command AjudaDoRadarCommand { get; }
+        public Command ConteudoEIndiceCommand { get; }
+        public Command EmptyCommand { get; }
+        public Command FiltroCommand { get; }
+
+        /// <summary>The form's own commands; they need an open company too.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public CommandCollection Commands { get; } = new CommandCollection();
+
+        public RadarStatusBar StatusBar { get; set; }
+
+        public RadarToolBar ToolBar { get; set; }
+
+        public WKGrid Grid
+        {
+            get { return grid; }
+            set
+            {
+                grid = value;
+                if (grid?.Editor != null)
+                    grid.Editor.MostraRegistros += (s, e) => AtualizaComandos();
+            }
+        }
+
+        private RadarMainForm Form => ((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() as RadarMainForm;
+
+        private Command Cria(string descricao, bool precisaEmpresa, EventHandler executa)
+        {
+            var command = new Command { Description = descricao, ToolTipText = descricao };
+            command.CommandExecute += executa;
+            if (precisaEmpresa)
+                precisamEmpresa.Add(command);
+            return command;
+        }
+
+        private void AbreEmpresa()
+        {
+            var form = Form;
+            using (var dialogo = new AbrirEmpresaForm())
+                if (dialogo.ShowDialog(form) == DialogResult.OK && dialogo.Empresa != null)
+                {
+                    if (form != null)
+                        form.AbreEmpresa(dialogo.Empresa);
+                    else
+                        RadarInstance.AbreEmpresa(dialogo.Empresa);
+                }
+        }
+
+        private static void Alterna(Control control)
+        {
+            if (control != null)
+                control.Visible = !control.Visible;
+        }
+
+        public bool CanExtend(object extendee) => extendee is MenuItem || extendee is Control;
+
+        public Command GetCommand(Component component) => comandos.TryGetValue(component, out var c) ? c : null;
+
+        public void SetCommand(Component component, Command command)
+        {
+            if (command == null || GetCommand(component) == command)
+                return;
+            comandos[component] = command;
+            if (component is MenuItem menuItem)
+            {
+                menuItem.Click += (s, e) => command.Execute();
+                menuItem.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
+            }
+            else if (component is Control control)
+            {
+                if (command == AlteracaoConsultaCommand)
+                    acaoLabel = control;
+                else
+                {
+                    control.Click += (s, e) => command.Execute();
+                    control.Enabled = command.Enabled;
+                    command.EnabledChanged += (s, e) => control.Enabled = command.Enabled;
+                }
+            }
+        }
+
+        /// <summary>Puts the menu items of the grid's column list under the commands' rule.</summary>
+        public void SetCommandsGrid(Menu.MenuItemCollection items)
+        {
+            foreach (MenuItem item in items)
+                item.Enabled = RadarInstance.TemEmpresaAberta;
+        }
+
+        public void AtualizaComandos()
+        {
+            bool aberta = RadarInstance.TemEmpresaAberta;
+            foreach (var command in precisamEmpresa)
+                command.Enabled = aberta;
+            var editor = Grid?.Editor;
+            foreach (var command in Commands)
+                command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+            var form = Form;
+            IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
+            ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;
+            if (acaoLabel != null && editor != null)
+                acaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
+        }
+
+        private void OnEmpresa(object sender, EmpresaEventArgs e) => AtualizaComandos();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            if (DesignModeHelper.Nao)
+                AtualizaComandos();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                RadarInstance.InicializouEmpresa -= OnEmpresa;
+                RadarInstance.FechouEmpresa -= OnEmpresa;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

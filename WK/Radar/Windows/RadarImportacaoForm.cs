@@ -1,0 +1,31 @@
+namespace WK.Radar.Windows
+{
+    using System;
+    using System.Windows.Forms;
+    using WK.Radar.Windows.Importacao;
+
+    /// <summary>Imports a file through the part's import class (ImportacaoType) into the open company.</summary>
+    public class RadarImportacaoForm : ArquivoForm
+    {
+        public RadarImportacaoForm()
+        {
+            Text = "Importação";
+        }
+
+        /// <summary>A RadarImportacao subclass, made anew for each import.</summary>
+        public Type ImportacaoType { get; set; }
+
+        public bool ImportouRegistros { get; private set; }
+
+        protected override FileDialog CriaDialogo() => new OpenFileDialog();
+
+        protected override string Executa()
+        {
+            var importacao = (RadarImportacao) Activator.CreateInstance(ImportacaoType);
+            importacao.Controle = Controle;
+            int importados = importacao.Importa(Arquivo);
+            ImportouRegistros = importados > 0;
+            return string.Format("{0} registro(s) importado(s).", importados);
+        }
+    }
+}

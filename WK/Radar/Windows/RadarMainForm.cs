@@ -1,0 +1,62 @@
+namespace WK.Radar.Windows
+{
+    using System.Linq;
+    using System.Windows.Forms;
+    using WK.Radar.Objetos;
+    using WK.Windows;
+    using WK.Windows.Forms;
+
+    /// <summary>
+    /// The main form of a suite program. A company opens only when the form's PossuiPermissao grants
+    /// access to it; closing the company empties the form.
+    /// </summary>
+    public class RadarMainForm : DataForm
+    {
+        public RadarMainForm()
+        {
+            if (DesignModeHelper.Nao)
+            {
+                RadarInstance.InicializouEmpresa += OnEmpresaInicializada;
+                RadarInstance.FechouEmpresa += OnEmpresaFechada;
+            }
+        }
+
+        /// <summary>Whether the user may use this program in the open company.</summary>
+        public virtual bool PossuiPermissao() => true;
+
+        /// <summary>Whether the user may include and change records in the open company.</summary>
+        public virtual bool PodeIncluirRegistros() => true;
+
+        /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
+        public bool AbreEmpresa(Empresa empresa)
+        {
+            if (RadarInstance.AbreEmpresa(empresa, PossuiPermissao))
+                return true;
+            MessageBox(string.Format("O usuário não tem permissão de acesso a {0} na empresa {1}.", WinApp.Current?.Nome, empresa), MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+            return false;
+        }
+
+        private void OnEmpresaInicializada(object sender, EmpresaEventArgs e)
+        {
+            Text = string.Format("{0} - {1}", WinApp.Current?.Titulo, e.Empresa.Nome);
+        }
+
+        private void OnEmpresaFechada(object sender, EmpresaEventArgs e)
+        {
+            Text = WinApp.Current?.Titulo;
+            LimpaCampos();
+            foreach (var grid in Controls.OfType<WKGrid>())
+                grid.GridControl.Rows.Clear();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                RadarInstance.InicializouEmpresa -= OnEmpresaInicializada;
+                RadarInstance.FechouEmpresa -= OnEmpresaFechada;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,63 @@
+namespace WK.Radar.Windows
+{
+    using System.Windows.Forms;
+    using WK.Windows.Forms;
+
+    /// <summary>The toolbar of the suite's main forms; each button runs a command of its RadarCommandList.</summary>
+    public class RadarToolBar : ToolBar
+    {
+        private RadarCommandList radarCommandList;
+
+        public RadarToolBar()
+        {
+            TextAlign = ToolBarTextAlign.Right;
+            Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, FiltroToolBarButton, SobreToolBarButton });
+        }
+
+        public ToolBarButton AbrirEmpresaToolBarButton { get; } = new ToolBarButton("Abrir Empresa");
+
+        public ToolBarButton IncluirToolBarButton { get; } = new ToolBarButton("Incluir");
+
+        public ToolBarButton ExcluirToolBarButton { get; } = new ToolBarButton("Excluir");
+
+        public ToolBarButton AtualizarToolBarButton { get; } = new ToolBarButton("Atualizar");
+
+        public ToolBarButton LocalizarToolBarButton { get; } = new ToolBarButton("Localizar");
+
+        public ToolBarButton FiltroToolBarButton { get; } = new ToolBarButton("Filtro");
+
+        public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
+
+        public RadarCommandList RadarCommandList
+        {
+            get { return radarCommandList; }
+            set
+            {
+                radarCommandList = value;
+                if (value == null)
+                    return;
+                Liga(AbrirEmpresaToolBarButton, value.AbreEmpresaCommand);
+                Liga(IncluirToolBarButton, value.IncluirCommand);
+                Liga(ExcluirToolBarButton, value.ExcluirCommand);
+                Liga(AtualizarToolBarButton, value.AtualizarCommand);
+                Liga(LocalizarToolBarButton, value.EmptyCommand);
+                Liga(FiltroToolBarButton, value.FiltroCommand);
+                Liga(SobreToolBarButton, value.SobreCommand);
+            }
+        }
+
+        private static void Liga(ToolBarButton button, Command command)
+        {
+            button.Tag = command;
+            button.ToolTipText = command.ToolTipText;
+            button.Enabled = command.Enabled;
+            command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+        }
+
+        protected override void OnButtonClick(ToolBarButtonClickEventArgs e)
+        {
+            (e.Button.Tag as Command)?.Execute();
+            base.OnButtonClick(e);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace WK.Radar.Windows
+{
+    using System;
+    using System.Linq;
+    using WK.Windows;
+
+    /// <summary>
+    /// A program of the suite. Its command-line arguments are switches such as /S, or /I:123 with a
+    /// value ("-" may stand for "/", and "=" for ":").
+    /// </summary>
+    public class RadarWinApp : WinApp
+    {
+        public static string[] Argumentos { get; set; } = Environment.GetCommandLineArgs().Skip(1).ToArray();
+
+        private static string Valor(string argumento, string nome)
+        {
+            var texto = argumento.TrimStart('/', '-');
+            if (argumento.Length == texto.Length)
+                return null;
+            if (string.Equals(texto, nome, StringComparison.OrdinalIgnoreCase))
+                return string.Empty;
+            if (texto.Length > nome.Length && texto.StartsWith(nome, StringComparison.OrdinalIgnoreCase) && (texto[nome.Length] == ':' || texto[nome.Length] == '='))
+                return texto.Substring(nome.Length + 1);
+            return null;
+        }
+
+        public static bool TemArgumento(string nome) => Argumentos.Any(a => Valor(a, nome) != null);
+
+        /// <summary>The argument's value, empty for a bare switch, null when it is not given.</summary>
+        public static string GetArgumento(string nome) => Argumentos.Select(a => Valor(a, nome)).FirstOrDefault(v => v != null);
+
+        /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>
+        public override void Atualiza()
+        {
+            RadarInstance.InicializaEmpresa();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace WK
+{
+    using System;
+
+    /// <summary>A business rule refused the operation; the message is shown to the user.</summary>
+    public class WKConsistenciaException : Exception
+    {
+        public WKConsistenciaException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace WK.Windows.Forms
+{
+    using System.Windows.Forms;
+
+    /// <summary>The suite's base form: messages carry the program's title.</summary>
+    public class BaseForm : Form
+    {
+        private static string Titulo => WinApp.Current?.Titulo ?? string.Empty;
+
+        public DialogResult MessageBox(string text)
+        {
+            return MessageBox(text, Titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);
+        }
+
+        public DialogResult MessageBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons)
+        {
+            return MessageBox(text, Titulo, icon, buttons);
+        }
+
+        public DialogResult MessageBox(string text, string caption, MessageBoxIcon icon, MessageBoxButtons buttons)
+        {
+            return System.Windows.Forms.MessageBox.Show(this, text, caption, buttons, icon);
+        }
+    }
+}

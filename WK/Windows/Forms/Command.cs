@@ -1,0 +1,49 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.ComponentModel;
+
+    /// <summary>An action that menu items, buttons and toolbar buttons run; disabling it disables them.</summary>
+    public class Command : Component
+    {
+        private bool enabled = true;
+
+        public Command()
+        {
+        }
+
+        public Command(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public string Description { get; set; }
+
+        public string ToolTipText { get; set; }
+
+        /// <summary>Only runs while a record is being altered, not in inclusion.</summary>
+        public bool UpdateOnly { get; set; }
+
+        public bool Enabled
+        {
+            get { return enabled; }
+            set
+            {
+                if (enabled == value)
+                    return;
+                enabled = value;
+                EnabledChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler CommandExecute;
+
+        public event EventHandler EnabledChanged;
+
+        public void Execute()
+        {
+            if (Enabled)
+                CommandExecute?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

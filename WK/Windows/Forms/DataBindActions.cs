@@ -1,0 +1,15 @@
+namespace WK.Windows.Forms
+{
+    /// <summary>What the binder does with a control (set by the designer for each control).</summary>
+    public enum DataBindActions
+    {
+        None,
+        Default,
+        Read,
+        Load,
+        Mostra,
+        Recover,
+        BindAndRead,
+        Cancel,
+    }
+}

@@ -1,0 +1,53 @@
+namespace WK.Windows.Forms
+{
+    using System.Linq;
+    using System.Windows.Forms;
+
+    /// <summary>A form that edits records through its Editor.</summary>
+    public class DataForm : BaseForm
+    {
+        public RegistroEditor Editor { get; set; }
+
+        /// <summary>Clears the editable text boxes.</summary>
+        public virtual void LimpaCampos()
+        {
+            Limpa(this);
+        }
+
+        private static void Limpa(Control pai)
+        {
+            foreach (Control control in pai.Controls)
+            {
+                if (control is TextBoxBase texto && !texto.ReadOnly)
+                    texto.Text = string.Empty;
+                else if (!(control is WKGrid))
+                    Limpa(control);
+            }
+        }
+
+        public void SetFocusIn(Control control)
+        {
+            if (control != null && control.CanFocus)
+                control.Focus();
+            ActiveControl = control;
+        }
+
+        /// <summary>Focuses the first enabled field, in tab order.</summary>
+        public virtual void SetFocusInPrimeiroControle()
+        {
+            var primeiro = Campos(this).Where(c => c.Enabled && c.Visible && c is TextBoxBase).OrderBy(c => c.TabIndex).FirstOrDefault();
+            if (primeiro != null)
+                SetFocusIn(primeiro);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Campos(Control pai)
+        {
+            foreach (Control control in pai.Controls)
+            {
+                yield return control;
+                foreach (var filho in Campos(control))
+                    yield return filho;
+            }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Reflection;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Binds controls to a record's properties by name: Mostra writes the record into the controls,
+    /// Recupera reads the controls back into the record. A control with no property name (or an
+    /// empty one) is left alone.
+    /// </summary>
+    [ProvideProperty("BindProperty", typeof(Control))]
+    [ProvideProperty("BindActions", typeof(Control))]
+    [ProvideProperty("BindFormat", typeof(Control))]
+    public class FormDataBinder : Component, IExtenderProvider
+    {
+        private static readonly CultureInfo Cultura = CultureInfo.GetCultureInfo("pt-BR");
+        private readonly Dictionary<Control, string> propriedades = new Dictionary<Control, string>();
+        private readonly Dictionary<Control, DataBindActions> acoes = new Dictionary<Control, DataBindActions>();
+        private readonly Dictionary<Control, DataBindFormat> formatos = new Dictionary<Control, DataBindFormat>();
+
+        public FormDataBinder()
+        {
+        }
+
+        public FormDataBinder(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public bool CanExtend(object extendee) => extendee is Control;
+
+        public string GetBindProperty(Control control) => propriedades.TryGetValue(control, out var p) ? p : null;
+
+        public void SetBindProperty(Control control, string propriedade) => propriedades[control] = propriedade;
+
+        public DataBindActions GetBindActions(Control control) => acoes.TryGetValue(control, out var a) ? a : DataBindActions.None;
+
+        public void SetBindActions(Control control, DataBindActions acao) => acoes[control] = acao;
+
+        public DataBindFormat GetBindFormat(Control control) => formatos.TryGetValue(control, out var f) ? f : DataBindFormat.None;
+
+        public void SetBindFormat(Control control, DataBindFormat formato) => formatos[control] = formato;
+
+        public void Mostra(object registro)
+        {
+            foreach (var par in propriedades)
+            {
+                if (string.IsNullOrEmpty(par.Value))
+                    continue;
+                object dono;
+                var propriedade = Propriedade(registro, par.Value, out dono);
+                if (propriedade != null)
+                    Escreve(par.Key, dono == null ? null : propriedade.GetValue(dono, null));
+            }
+        }
+
+        public void Recupera(object registro)
+        {
+            foreach (var par in propriedades)
+            {
+                if (string.IsNullOrEmpty(par.Value))
+                    continue;
+                object dono;
+                var propriedade = Propriedade(registro, par.Value, out dono);
+                if (propriedade != null && dono != null && propriedade.CanWrite)
+                    propriedade.SetValue(dono, Le(par.Key, propriedade.PropertyType), null);
+            }
+        }
+
+        /// <summary>The property at a path such as "Filial.Nome", and the object that holds it.</summary>
+        private static PropertyInfo Propriedade(object registro, string caminho, out object dono)
+        {
+            dono = registro;
+            PropertyInfo propriedade = null;
+            var nomes = caminho.Split('.');
+            for (int i = 0; i < nomes.Length; i++)
+            {
+                if (dono == null)
+                    return null;
+                propriedade = dono.GetType().GetProperty(nomes[i]);
+                if (propriedade == null)
+                    return null;
+                if (i < nomes.Length - 1)
+                    dono = propriedade.GetValue(dono, null);
+            }
+            return propriedade;
+        }
+
+        private static void Escreve(Control control, object valor)
+        {
+            if (control is DataTextBox data)
+            {
+                if (valor is DateTime)
+                    data.Data = (DateTime) valor;
+                else
+                    data.MesAno = valor is MesAno ? (MesAno) valor : MesAno.MinValue;
+            }
+            else if (control is WKValorTextBox valorTextBox)
+                valorTextBox.Valor = valor == null ? 0m : Convert.ToDecimal(valor);
+            else if (control is CheckBox check)
+                check.Checked = valor is bool && (bool) valor;
+            else if (control is ComboBox combo)
+                combo.SelectedItem = valor;
+            else
+                control.Text = valor == null ? string.Empty : Convert.ToString(valor, Cultura);
+        }
+
+        private static object Le(Control control, Type tipo)
+        {
+            var subjacente = Nullable.GetUnderlyingType(tipo) ?? tipo;
+            if (control is DataTextBox data)
+                return subjacente == typeof(DateTime) ? (object) data.Data : data.MesAno;
+            if (control is CheckBox check)
+                return check.Checked;
+            if (control is ComboBox combo)
+                return combo.SelectedItem;
+
+            string texto = control is WKValorTextBox valor ? valor.Valor.ToString(Cultura) : control.Text.Trim();
+            if (subjacente == typeof(string))
+                return texto;
+            if (subjacente.IsEnum)
+                return Enum.Parse(subjacente, texto);
+            if (texto.Length == 0)
+                return subjacente.IsValueType && tipo == subjacente ? Activator.CreateInstance(subjacente) : null;
+            try
+            {
+                return Convert.ChangeType(texto, subjacente, Cultura);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                return Activator.CreateInstance(subjacente);
+            }
+        }
+    }
+}

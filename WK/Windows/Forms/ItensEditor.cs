@@ -1,0 +1,126 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Edits a list of items shown in a grid with Adicionar, Alterar and Remover buttons. Selecting a
+    /// row raises Editando; Adicionar and Alterar make a new TipoDadoEdicao object, raise
+    /// EditandoFormCarregado to fill it from the fields, then Incluindo or Alterando; Remover raises
+    /// Removendo with the selected item.
+    /// </summary>
+    public class ItensEditor : Component
+    {
+        private WKGrid grid;
+        private Button adicionarButton;
+        private Button alterarButton;
+        private Button removerButton;
+
+        public event ItensEditorEventHandler Acao;
+
+        public Type TipoDadoEdicao { get; set; }
+
+        public bool EstaMostrandoRegistro { get; set; }
+
+        /// <summary>The index of the item being altered, or -1 in inclusion.</summary>
+        public int ItemIndex { get; private set; } = -1;
+
+        public bool EmInclusao => ItemIndex < 0;
+
+        public WKGrid Grid
+        {
+            get { return grid; }
+            set
+            {
+                if (grid != null)
+                    grid.SelecaoAlterada -= OnSelecaoAlterada;
+                grid = value;
+                if (grid != null)
+                    grid.SelecaoAlterada += OnSelecaoAlterada;
+            }
+        }
+
+        public Button AdicionarButton
+        {
+            get { return adicionarButton; }
+            set { Troca(ref adicionarButton, value, (s, e) => Adiciona()); }
+        }
+
+        public Button AlterarButton
+        {
+            get { return alterarButton; }
+            set { Troca(ref alterarButton, value, (s, e) => Altera()); }
+        }
+
+        public Button RemoverButton
+        {
+            get { return removerButton; }
+            set { Troca(ref removerButton, value, (s, e) => Remove()); }
+        }
+
+        private static void Troca(ref Button campo, Button novo, EventHandler clique)
+        {
+            campo = novo;
+            if (novo != null)
+                novo.Click += clique;
+        }
+
+        public void OnInclusao()
+        {
+            ItemIndex = -1;
+            grid?.Seleciona(new object[0]);
+            AtualizaBotoes();
+        }
+
+        private void AtualizaBotoes()
+        {
+            if (alterarButton != null)
+                alterarButton.Enabled = !EmInclusao;
+            if (removerButton != null)
+                removerButton.Enabled = !EmInclusao;
+        }
+
+        private void OnSelecaoAlterada(object sender, EventArgs e)
+        {
+            var selecionados = grid.GetSelecionados();
+            if (selecionados.Length == 0)
+                return;
+            ItemIndex = grid.GetIndiceSelecionado();
+            AtualizaBotoes();
+            Dispara(TipoAcaoItensEditor.Editando, selecionados[0], grid);
+        }
+
+        public void Adiciona()
+        {
+            object item = Novo();
+            Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
+            Dispara(TipoAcaoItensEditor.Incluindo, item, adicionarButton);
+        }
+
+        public void Altera()
+        {
+            if (EmInclusao)
+                return;
+            object item = Novo();
+            Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, alterarButton);
+            Dispara(TipoAcaoItensEditor.Alterando, item, alterarButton);
+        }
+
+        public void Remove()
+        {
+            if (EmInclusao || grid == null)
+                return;
+            var selecionados = grid.GetSelecionados();
+            if (selecionados.Length > 0)
+                Dispara(TipoAcaoItensEditor.Removendo, selecionados[0], removerButton);
+        }
+
+        private object Novo() => TipoDadoEdicao == null ? null : Activator.CreateInstance(TipoDadoEdicao);
+
+        private void Dispara(TipoAcaoItensEditor acao, object item, object origem)
+        {
+            Acao?.Invoke(this, new ItensEditorEventArgs(acao, item, ItemIndex, origem));
+        }
+    }
+}

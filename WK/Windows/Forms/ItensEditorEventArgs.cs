@@ -1,0 +1,24 @@
+namespace WK.Windows.Forms
+{
+    using System;
+
+    public class ItensEditorEventArgs : EventArgs
+    {
+        public ItensEditorEventArgs(TipoAcaoItensEditor acao, object objetoEmEdicao, int itemIndex, object controleOrigem)
+        {
+            Acao = acao;
+            ObjetoEmEdicao = objetoEmEdicao;
+            ItemIndex = itemIndex;
+            ControleOrigem = controleOrigem;
+        }
+
+        public TipoAcaoItensEditor Acao { get; }
+
+        public object ObjetoEmEdicao { get; }
+
+        public int ItemIndex { get; }
+
+        /// <summary>The grid or button that started the step.</summary>
+        public object ControleOrigem { get; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace WK.Windows.Forms
+{
+    public delegate void ItensEditorEventHandler(object source, ItensEditorEventArgs e);
+}

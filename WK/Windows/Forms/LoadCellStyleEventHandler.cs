@@ -1,0 +1,4 @@
+namespace WK.Windows.Forms
+{
+    public delegate void LoadCellStyleEventHandler(object sender, LoadCellStyleEventArgs e);
+}

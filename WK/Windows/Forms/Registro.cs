@@ -1,0 +1,16 @@
+namespace WK.Windows.Forms
+{
+    /// <summary>A record under edit: the object as it was shown (Inicial) and the copy the form edits (Editado).</summary>
+    public class Registro
+    {
+        public Registro(object inicial, object editado)
+        {
+            Inicial = inicial;
+            Editado = editado;
+        }
+
+        public object Inicial { get; }
+
+        public object Editado { get; }
+    }
+}

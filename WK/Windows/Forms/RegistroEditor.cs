@@ -1,0 +1,142 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.Collections;
+    using System.ComponentModel;
+    using System.Linq;
+    using System.Reflection;
+    using Newtonsoft.Json;
+
+    /// <summary>
+    /// Drives the editing of records: showing one (a new one in inclusion, or copies of existing ones),
+    /// reading the form back into it, saving and deleting, each through events that the form and the
+    /// editor's subclass handle. Saving raises GravaRegistros and then RegistrosGravados; deleting
+    /// raises ExcluiRegistros and then RegistrosExcluidos.
+    /// </summary>
+    public class RegistroEditor : Component
+    {
+        public event RegistroEventHandler MostraRegistros;
+        public event RegistroEventHandler RecuperaRegistros;
+        public event RegistroEventHandler GravaRegistros;
+        public event RegistroEventHandler RegistrosGravados;
+        public event RegistroEventHandler ExcluiRegistros;
+        public event RegistroEventHandler RegistrosExcluidos;
+
+        public RegistroEditor()
+        {
+            var atributo = GetType().GetCustomAttribute<RegistroTypeAttribute>();
+            RegistroType = atributo?.Tipo;
+        }
+
+        public Type RegistroType { get; set; }
+
+        public virtual object DataSource => null;
+
+        /// <summary>The grid that lists the records; set by the grid itself.</summary>
+        public WKGrid Grid { get; set; }
+
+        /// <summary>The records now shown in the form.</summary>
+        public RegistroCollection Selecionados { get; private set; } = new RegistroCollection();
+
+        public bool EmInclusao { get; private set; } = true;
+
+        public bool EstaMostrandoRegistro { get; private set; }
+
+        public Registro RegistroAtual => Selecionados.Count > 0 ? Selecionados[0] : null;
+
+        /// <summary>Shows a new, empty record.</summary>
+        public virtual void OnInclusao()
+        {
+            if (RegistroType == null)
+                return;
+            object novo = Activator.CreateInstance(RegistroType);
+            EmInclusao = true;
+            Mostra(new RegistroCollection { new Registro(novo, Copia(novo)) });
+        }
+
+        public void EditaRegistros(params object[] registros)
+        {
+            EditaRegistros(registros, false);
+        }
+
+        /// <summary>Shows copies of the records for editing; with selecionaGrid the grid selects them too.</summary>
+        public virtual void EditaRegistros(object[] registros, bool selecionaGrid)
+        {
+            if (registros == null || registros.Length == 0)
+                return;
+            EmInclusao = false;
+            var colecao = new RegistroCollection();
+            colecao.AddRange(registros.Select(r => new Registro(r, Copia(r))));
+            if (selecionaGrid && Grid != null)
+                Grid.Seleciona(registros);
+            Mostra(colecao);
+        }
+
+        private void Mostra(RegistroCollection registros)
+        {
+            Selecionados = registros;
+            EstaMostrandoRegistro = true;
+            try
+            {
+                MostraRegistros?.Invoke(this, new RegistroEventArgs(registros));
+            }
+            finally
+            {
+                EstaMostrandoRegistro = false;
+            }
+        }
+
+        /// <summary>Reads the form back into the edited copies.</summary>
+        public virtual void Recupera()
+        {
+            RecuperaRegistros?.Invoke(this, new RegistroEventArgs(Selecionados));
+        }
+
+        /// <summary>Saves the edited records; a rule that refuses them shows its message and nothing is saved.</summary>
+        public virtual bool Grava()
+        {
+            var e = new RegistroEventArgs(Selecionados);
+            try
+            {
+                GravaRegistros?.Invoke(this, e);
+            }
+            catch (WKConsistenciaException ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message, WK.Windows.WinApp.Current?.Titulo ?? string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return false;
+            }
+            RegistrosGravados?.Invoke(this, e);
+            return true;
+        }
+
+        /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
+        public virtual bool Exclui()
+        {
+            if (EmInclusao || Selecionados.Count == 0)
+                return false;
+            var e = new RegistroEventArgs(Selecionados);
+            try
+            {
+                ExcluiRegistros?.Invoke(this, e);
+            }
+            catch (WKConsistenciaException ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message, WK.Windows.WinApp.Current?.Titulo ?? string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return false;
+            }
+            RegistrosExcluidos?.Invoke(this, e);
+            return true;
+        }
+
+        /// <summary>A deep copy, so that the form's edits leave the shown record as it was.</summary>
+        protected static object Copia(object registro)
+        {
+            if (registro == null)
+                return null;
+            var clonavel = registro as ICloneable;
+            if (clonavel != null)
+                return clonavel.Clone();
+            return JsonConvert.DeserializeObject(JsonConvert.SerializeObject(registro), registro.GetType());
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace WK.Windows.Forms
+{
+    /// <summary>The step of an item list's editing that the Acao event reports.</summary>
+    public enum TipoAcaoItensEditor
+    {
+        /// <summary>An item was selected: show it in the fields.</summary>
+        Editando,
+
+        /// <summary>A new item object was made: fill it from the fields.</summary>
+        EditandoFormCarregado,
+
+        /// <summary>Add the filled item to the list.</summary>
+        Incluindo,
+
+        /// <summary>Put the filled item in place of the item at ItemIndex.</summary>
+        Alterando,
+
+        /// <summary>Remove the item at ItemIndex.</summary>
+        Removendo,
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Windows.Forms
+{
+    public enum TipoDataTextBox
+    {
+        Data,
+        Competencia,
+        MesAno,
+    }
+}

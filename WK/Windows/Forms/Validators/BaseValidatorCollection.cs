@@ -1,0 +1,8 @@
+namespace WK.Windows.Forms.Validators
+{
+    using System.Collections.Generic;
+
+    public class BaseValidatorCollection : List<BaseValidator>
+    {
+    }
+}

@@ -1,0 +1,4 @@
+namespace WK.Windows.Forms.Validators
+{
+    public delegate void CustomValidationEventHandler(object sender, CustomValidationEventArgs e);
+}

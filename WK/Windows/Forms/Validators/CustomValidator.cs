@@ -1,0 +1,17 @@
+namespace WK.Windows.Forms.Validators
+{
+    /// <summary>A rule that the form writes in its CustomValidation handler; the handler may change the message.</summary>
+    public class CustomValidator : BaseValidator
+    {
+        public event CustomValidationEventHandler CustomValidation;
+
+        public override bool Valida()
+        {
+            var e = new CustomValidationEventArgs(ErrorMessage);
+            CustomValidation?.Invoke(this, e);
+            if (!e.IsValid)
+                ErrorMessage = e.ErrorMessage;
+            return e.IsValid;
+        }
+    }
+}

@@ -1,0 +1,164 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Syncfusion.Windows.Forms.Grid;
+
+    /// <summary>
+    /// Lists records in columns. Reload asks each cell's text through LoadCellStyle (a column with a
+    /// MappingName starts with that property's value). The records come from DataSource or, where none
+    /// is set, from the Editor, which is told when the user selects rows.
+    /// </summary>
+    public class WKGrid : UserControl, ISupportInitialize
+    {
+        private RegistroEditor editor;
+        private bool carregando;
+
+        public WKGrid()
+        {
+            GridControl = new WKGridControl { Dock = DockStyle.Fill };
+            GridControl.SelectionChanged += OnSelectionChanged;
+            Controls.Add(GridControl);
+        }
+
+        public WKGridControl GridControl { get; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public WKGridColumnCollection Columns { get; } = new WKGridColumnCollection();
+
+        public object DataSource { get; set; }
+
+        public RegistroEditor Editor
+        {
+            get { return editor; }
+            set
+            {
+                editor = value;
+                if (editor != null)
+                    editor.Grid = this;
+            }
+        }
+
+        public int RowCount => GridControl.Rows.Count;
+
+        public event LoadCellStyleEventHandler LoadCellStyle;
+
+        /// <summary>Raised when the user changes the selected rows.</summary>
+        public event EventHandler SelecaoAlterada;
+
+        private IEnumerable Registros => (DataSource ?? Editor?.DataSource) as IEnumerable ?? new object[0];
+
+        public void Reload()
+        {
+            carregando = true;
+            try
+            {
+                var colunas = Columns.Where(c => c.Visible).ToList();
+                GridControl.Rows.Clear();
+                GridControl.Columns.Clear();
+                foreach (var coluna in colunas)
+                    GridControl.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable });
+
+                int linha = 0;
+                foreach (object registro in Registros.Cast<object>().ToList())
+                {
+                    int indice = GridControl.Rows.Add();
+                    var row = GridControl.Rows[indice];
+                    row.Tag = registro;
+                    for (int i = 0; i < colunas.Count; i++)
+                    {
+                        var style = new GridStyleInfo { Text = TextoMapeado(registro, colunas[i].MappingName) };
+                        LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(colunas[i], registro, style, linha + 1, i + 1));
+                        row.Cells[i].Value = style.Text;
+                        if (!style.TextColor.IsEmpty)
+                            row.Cells[i].Style.ForeColor = style.TextColor;
+                        if (!style.BackColor.IsEmpty)
+                            row.Cells[i].Style.BackColor = style.BackColor;
+                    }
+                    linha++;
+                }
+                GridControl.ClearSelection();
+            }
+            finally
+            {
+                carregando = false;
+            }
+        }
+
+        private static string TextoMapeado(object registro, string propriedade)
+        {
+            if (registro == null || string.IsNullOrEmpty(propriedade))
+                return string.Empty;
+            var valor = registro.GetType().GetProperty(propriedade)?.GetValue(registro, null);
+            return valor == null ? string.Empty : valor.ToString();
+        }
+
+        /// <summary>The records of the selected rows, top to bottom.</summary>
+        public object[] GetSelecionados()
+        {
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => r.Tag).ToArray();
+        }
+
+        public int GetIndiceSelecionado()
+        {
+            var linhas = GridControl.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).ToList();
+            return linhas.Count == 0 ? -1 : linhas[0].Index;
+        }
+
+        /// <summary>Selects the rows that show these records, without telling the editor.</summary>
+        public void Seleciona(IEnumerable<object> registros)
+        {
+            carregando = true;
+            try
+            {
+                var lista = registros.ToList();
+                GridControl.ClearSelection();
+                foreach (DataGridViewRow row in GridControl.Rows)
+                    if (lista.Contains(row.Tag))
+                        row.Selected = true;
+            }
+            finally
+            {
+                carregando = false;
+            }
+        }
+
+        private void OnSelectionChanged(object sender, EventArgs e)
+        {
+            if (carregando)
+                return;
+            var selecionados = GetSelecionados();
+            if (Editor != null && selecionados.Length > 0)
+                Editor.EditaRegistros(selecionados);
+            SelecaoAlterada?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Adds one checked item per column to the menu, to show or hide it.</summary>
+        public void AdicionaMenuConfiguracao(MenuItem menu)
+        {
+            foreach (var coluna in Columns)
+            {
+                var col = coluna;
+                var item = new MenuItem(col.Text) { Checked = col.Visible };
+                item.Click += (s, e) =>
+                {
+                    col.Visible = !col.Visible;
+                    Reload();
+                };
+                menu.MenuItems.Add(item);
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace WK.Windows.Forms
+{
+    using System.Globalization;
+    using System.Windows.Forms;
+
+    /// <summary>A text box for a decimal value, shown with its number of decimal places.</summary>
+    public class WKValorTextBox : TextBox
+    {
+        private static readonly CultureInfo Cultura = CultureInfo.GetCultureInfo("pt-BR");
+
+        public byte CasasDecimais { get; set; } = 2;
+
+        public int MaximoInteiros { get; set; } = 14;
+
+        public decimal Valor
+        {
+            get { return Conversao.ParaDecimal(Text); }
+            set { Text = value.ToString("N" + CasasDecimais, Cultura); }
+        }
+
+        protected override void OnLeave(System.EventArgs e)
+        {
+            Valor = Valor;
+            base.OnLeave(e);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+// Stand-in for Syncfusion's GridControl (no registry serves Syncfusion): a read-only grid over
+// the WinForms DataGridView with the members the suite calls.
+namespace Syncfusion.Windows.Forms.Grid
+{
+    using System.Windows.Forms;
+
+    public class GridControl : DataGridView
+    {
+        private int updates;
+
+        public GridControl()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            RowHeadersVisible = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            AutoGenerateColumns = false;
+        }
+
+        public bool IsUpdating => updates > 0;
+
+        public void BeginUpdate()
+        {
+            updates++;
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            if (updates > 0)
+                updates--;
+            ResumeLayout();
+            if (updates == 0)
+                Invalidate();
+        }
+
+        /// <summary>Scrolls so that the row (1-based, as in the grid's own numbering) is shown.</summary>
+        public void ScrollCellInView(int rowIndex, int colIndex)
+        {
+            int row = rowIndex - 1;
+            if (row >= 0 && row < Rows.Count)
+                FirstDisplayedScrollingRowIndex = row;
+        }
+
+        public void SetColWidth(int from, int to, int width)
+        {
+            for (int i = from; i <= to && i < Columns.Count; i++)
+                Columns[i].Width = width;
+        }
+
+        public void SetColHidden(int from, int to, bool hide)
+        {
+            for (int i = from; i <= to && i < Columns.Count; i++)
+                Columns[i].Visible = !hide;
+        }
+    }
+}
