@@ -13,7 +13,7 @@ namespace WK.Radar
                 return false;
             var usuario = Repositorio.Lista<Usuario>(0).FirstOrDefault(u => u.Nome == Repositorio.Usuario);
             return usuario != null && (usuario.Empresas.Count == 0 || usuario.Empresas.Contains(empresa.Id))
-                && usuario.Permissoes.Contains(permissao.Tipo.ToString());
+                && Repositorio.Lista<Permissao>(0).Any(p => p.Usuario == usuario.Nome && p.Nome == permissao.Tipo.ToString());
         }
     }
 }

@@ -2,7 +2,7 @@ namespace WK.Radar.Objetos
 {
     using System.Collections.Generic;
 
-    /// <summary>A user, the companies he may open (none listed: all) and the permissions he holds.</summary>
+    /// <summary>A user and the companies he may open (none listed: all); his permissions are Permissao records.</summary>
     public class Usuario
     {
         public int Id { get; set; }
@@ -10,7 +10,5 @@ namespace WK.Radar.Objetos
         public string Nome { get; set; }
 
         public List<int> Empresas { get; set; } = new List<int>();
-
-        public List<string> Permissoes { get; set; } = new List<string>();
     }
 }

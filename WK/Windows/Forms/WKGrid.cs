@@ -11,7 +11,8 @@ namespace WK.Windows.Forms
     /// <summary>
     /// Lists records in columns. Reload asks each cell's text through LoadCellStyle (a column with a
     /// MappingName starts with that property's value). The records come from DataSource or, where none
-    /// is set, from the Editor, which is told when the user selects rows.
+    /// is set, from the Editor, which is told when the user selects rows and whose saves and deletions
+    /// reload the grid.
     /// </summary>
     public class WKGrid : UserControl, ISupportInitialize
     {
@@ -38,8 +39,12 @@ namespace WK.Windows.Forms
             set
             {
                 editor = value;
-                if (editor != null)
-                    editor.Grid = this;
+                if (editor == null)
+                    return;
+                editor.Grid = this;
+                // The editor's own handlers update its records first; then the grid shows them.
+                editor.RegistrosGravados += (s, e) => Reload();
+                editor.RegistrosExcluidos += (s, e) => Reload();
             }
         }
 
