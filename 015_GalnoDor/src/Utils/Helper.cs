@@ -3,6 +3,7 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Net;
+using System.Configuration;
 using System.Text;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -41,8 +42,8 @@ namespace GalnoDor.Utils
 
             var wkEndpoint = "";
 
-            var wkEndpointAddress1 = @"http://primary.service-host.example/CR-WCF/CRService.svc";
-            var wkEndpointAddress2 = @"http://secondary.service-host.example/CR-WCF/CRService.svc";
+            var wkEndpointAddress1 = Configuracao("WK_CR_ENDERECO1", @"http://primary.service-host.example/CR-WCF/CRService.svc");
+            var wkEndpointAddress2 = Configuracao("WK_CR_ENDERECO2", @"http://secondary.service-host.example/CR-WCF/CRService.svc");
 
             var tasks = new List<Task<Tuple<HttpStatusCode, string>>>
             {
@@ -70,7 +71,7 @@ namespace GalnoDor.Utils
             if (String.IsNullOrWhiteSpace(wkEndpoint))
             {
                 // validando acesso a internet
-                var googleEndpoint = @"https://www.google.com/";
+                var googleEndpoint = Configuracao("WK_CR_VERIFICA_INTERNET", @"https://www.google.com/");
                 if (!String.IsNullOrWhiteSpace(googleEndpoint))
                 {
                     var response = GetResponseFromEndpoint(googleEndpoint, "HEAD");
@@ -82,6 +83,12 @@ namespace GalnoDor.Utils
             }
 
             return new EndpointAddress(wkEndpoint);
+        }
+
+        // A setting: the environment variable, else the program's appSettings key of the same name.
+        private static string Configuracao(string nome, string padrao)
+        {
+            return Environment.GetEnvironmentVariable(nome) ?? ConfigurationManager.AppSettings[nome] ?? padrao;
         }
 
         public static string Cryptography(string senha)
