@@ -11,7 +11,7 @@ public class NFeConsultaProtocolo4 : System.Web.Services.Protocols.SoapHttpClien
 
     [System.Web.Services.Protocols.SoapDocumentMethod("http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4/nfeConsultaNF", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
     [return: System.Xml.Serialization.XmlArray("nfeResultMsg", Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4")]
-    [return: System.Xml.Serialization.XmlArrayItem("retConsSitNFe", IsNullable=false)]
+    [return: System.Xml.Serialization.XmlArrayItem("retConsSitNFe", Namespace="http://www.portalfiscal.inf.br/nfe", IsNullable=false)]
     public object[] nfeConsultaNF([System.Xml.Serialization.XmlElement(Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4")] nfeDadosMsg nfeDadosMsg) {
         object[] results = this.Invoke("nfeConsultaNF", new object[] {
                     nfeDadosMsg});

@@ -62,7 +62,7 @@ namespace WKInstalaCertificadosRaizNFe
                 int count = 0;
  
                 X509Store store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
-                store.Open(OpenFlags.MaxAllowed);
+                store.Open(OpenFlags.ReadWrite | OpenFlags.MaxAllowed);
 
                 DirectoryInfo info = new DirectoryInfo("./");
 
