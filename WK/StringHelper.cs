@@ -1,5 +1,6 @@
 namespace WK
 {
+    using System;
     using System.Globalization;
 
     public static class StringHelper
@@ -7,6 +8,11 @@ namespace WK
         public static string FormatDecimalToString(decimal valor)
         {
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
+        }
+
+        public static string FormatDateTimeToString(this DateTime data)
+        {
+            return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
     }
 }

@@ -1,0 +1,14 @@
+namespace WK.Radar.Biz
+{
+    using WK.Radar.Objetos;
+
+    /// <summary>The company's employees.</summary>
+    public class FuncionarioBiz : RadarBiz
+    {
+        public FuncionarioBiz(Empresa empresa) : base(empresa)
+        {
+        }
+
+        public Funcionario Le(int id) => Le<Funcionario>(id);
+    }
+}

@@ -1,0 +1,14 @@
+namespace WK.Radar.Biz
+{
+    using WK.Radar.Objetos;
+
+    /// <summary>The company's time-keeping situations.</summary>
+    public class SituacaoBiz : RadarBiz
+    {
+        public SituacaoBiz(Empresa empresa) : base(empresa)
+        {
+        }
+
+        public Situacao Le(int id) => Le<Situacao>(id);
+    }
+}

@@ -1,0 +1,14 @@
+namespace WK.Radar.Objetos
+{
+    using System;
+
+    /// <summary>A calculation of the company, with the days its time keeping covers.</summary>
+    public class Calculo
+    {
+        public int Id { get; set; }
+
+        public DateTime InicioPonto { get; set; }
+
+        public DateTime FinalPonto { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar.Ponto.Objetos
+{
+    /// <summary>Whether an hour-bank movement adds to the balance or takes from it.</summary>
+    public enum TipoOperacao
+    {
+        INC,
+        DEC
+    }
+}
