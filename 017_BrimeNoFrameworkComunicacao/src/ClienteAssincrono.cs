@@ -714,6 +714,7 @@ namespace BrimeNo.Framework.Comunicacao
                 Thread.Sleep(100);
 
                 _qtdTentativasSocket++;
+                _cliente = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp); // Mono never ends a second connect on a refused socket
                 if (_tipoConexao == 2) //LNet
                 {
                     Connect(_host, _port, _cliente);
