@@ -170,7 +170,7 @@ namespace DFResp
             complementoTextBox.Text = string.Empty;
             enderecoTextBox.Text = string.Empty;
             numeroTextBox.Text = string.Empty;
-            tipoInscricaoComboBox.TipoInscricaoSelecionada = TipoInscricao.CGC;
+            tipoInscricaoComboBox.TipoInscricaoSelecionada = TipoInscricao.CNPJ;
             cidadeTextBox.Text = string.Empty;
             contatoTextBox.Text = string.Empty;
             emailTextBox.Text = string.Empty;
@@ -365,7 +365,7 @@ namespace DFResp
                 editado.PrincipalResponsavelInformacao |= TipoDocumento.CR;
 
             if (this.respPInfoESocialCheckBox.Checked)
-                editado.PrincipalResponsavelInformacao |= TipoDocumento.ESocial;
+                editado.PrincipalResponsavelInformacao |= TipoDocumento.eSocial;
 
             if (this.respPInfoNISCheckBox.Checked)
                 editado.PrincipalResponsavelInformacao |= TipoDocumento.NIS;
@@ -394,7 +394,7 @@ namespace DFResp
                 editado.ResponsavelInformacao |= TipoDocumento.CR;
 
             if (this.respInfoESocialCheckBox.Checked)
-                editado.ResponsavelInformacao |= TipoDocumento.ESocial;
+                editado.ResponsavelInformacao |= TipoDocumento.eSocial;
 
             if (this.respInfoNISCheckBox.Checked)
                 editado.ResponsavelInformacao |= TipoDocumento.NIS;
@@ -425,7 +425,7 @@ namespace DFResp
                 editado.PrincipalResponsavelEnvio |= TipoDocumento.CR;
 
             if (this.respPEnvioESocialCheckBox.Checked)
-                editado.PrincipalResponsavelEnvio |= TipoDocumento.ESocial;
+                editado.PrincipalResponsavelEnvio |= TipoDocumento.eSocial;
 
             if (this.respPEnvioNISCheckBox.Checked)
                 editado.PrincipalResponsavelEnvio |= TipoDocumento.NIS;
@@ -454,7 +454,7 @@ namespace DFResp
                 editado.ResponsavelEnvio |= TipoDocumento.CR;
 
             if (this.respEnvioESocialCheckBox.Checked)
-                editado.ResponsavelEnvio |= TipoDocumento.ESocial;
+                editado.ResponsavelEnvio |= TipoDocumento.eSocial;
 
             if (this.respEnvioNISCheckBox.Checked)
                 editado.ResponsavelEnvio |= TipoDocumento.NIS;
@@ -468,7 +468,7 @@ namespace DFResp
             this.respInfoGRRFCheckBox.Checked = editado.ResponsavelInformacao.HasFlag(TipoDocumento.GRRF);
             this.respInfoRAISCheckBox.Checked = editado.ResponsavelInformacao.HasFlag(TipoDocumento.RAIS);
             this.respInfoCRCheckBox.Checked = editado.ResponsavelInformacao.HasFlag(TipoDocumento.CR);
-            this.respInfoESocialCheckBox.Checked = editado.ResponsavelInformacao.HasFlag(TipoDocumento.ESocial);
+            this.respInfoESocialCheckBox.Checked = editado.ResponsavelInformacao.HasFlag(TipoDocumento.eSocial);
             this.respInfoNISCheckBox.Checked = editado.ResponsavelInformacao.HasFlag(TipoDocumento.NIS);
 
             // For CPF registrations only the eSocial, DIRF, CR and NIS boxes are locked while
@@ -476,7 +476,7 @@ namespace DFResp
             // type keeps the Enabled state it already had.
             if (editado.TipoInscricao.Equals(TipoInscricao.CPF))
             {
-                this.respInfoESocialCheckBox.Enabled = !editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.ESocial);
+                this.respInfoESocialCheckBox.Enabled = !editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.eSocial);
                 this.respInfoDIRFCheckBox.Enabled = !editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.DIRF);
                 this.respInfoCRCheckBox.Enabled = !editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.CR);
                 this.respInfoNISCheckBox.Enabled = !editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.NIS);
@@ -499,7 +499,7 @@ namespace DFResp
             this.respPInfoGRRFCheckBox.Checked = editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.GRRF);
             this.respPInfoRAISCheckBox.Checked = editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.RAIS);
             this.respPInfoCRCheckBox.Checked = editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.CR);
-            this.respPInfoESocialCheckBox.Checked = editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.ESocial);
+            this.respPInfoESocialCheckBox.Checked = editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.eSocial);
             this.respPInfoNISCheckBox.Checked = editado.PrincipalResponsavelInformacao.HasFlag(TipoDocumento.NIS);
 
             this.SubscribePrincipaisInformacao();
@@ -537,12 +537,12 @@ namespace DFResp
             this.respEnvioGRRFCheckBox.Checked = editado.ResponsavelEnvio.HasFlag(TipoDocumento.GRRF);
             this.respEnvioRAISCheckBox.Checked = editado.ResponsavelEnvio.HasFlag(TipoDocumento.RAIS);
             this.respEnvioCRCheckBox.Checked = editado.ResponsavelEnvio.HasFlag(TipoDocumento.CR);
-            this.respEnvioESocialCheckBox.Checked = editado.ResponsavelEnvio.HasFlag(TipoDocumento.ESocial);
+            this.respEnvioESocialCheckBox.Checked = editado.ResponsavelEnvio.HasFlag(TipoDocumento.eSocial);
             this.respEnvioNISCheckBox.Checked = editado.ResponsavelEnvio.HasFlag(TipoDocumento.NIS);
 
             if (editado.TipoInscricao.Equals(TipoInscricao.CPF))
             {
-                this.respEnvioESocialCheckBox.Enabled = !editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.ESocial);
+                this.respEnvioESocialCheckBox.Enabled = !editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.eSocial);
                 this.respEnvioCRCheckBox.Enabled = !editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.CR);
                 this.respEnvioDIRFCheckBox.Enabled = !editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.DIRF);
                 this.respEnvioNISCheckBox.Enabled = !editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.NIS);
@@ -566,7 +566,7 @@ namespace DFResp
             this.respPEnvioGRRFCheckBox.Checked = editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.GRRF);
             this.respPEnvioRAISCheckBox.Checked = editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.RAIS);
             this.respPEnvioCRCheckBox.Checked = editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.CR);
-            this.respPEnvioESocialCheckBox.Checked = editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.ESocial);
+            this.respPEnvioESocialCheckBox.Checked = editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.eSocial);
             this.respPEnvioNISCheckBox.Checked = editado.PrincipalResponsavelEnvio.HasFlag(TipoDocumento.NIS);
 
             // Reattached only after all eight boxes hold the record's values, so later clicks by

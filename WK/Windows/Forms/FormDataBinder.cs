@@ -71,6 +71,12 @@ namespace WK.Windows.Forms
             }
         }
 
+        /// <summary>Shows the first record's edited copy.</summary>
+        public void Mostra(RegistroCollection registros) => Mostra(registros[0].Editado);
+
+        /// <summary>Reads the controls back into the first record's edited copy.</summary>
+        public void Recupera(RegistroCollection registros) => Recupera(registros[0].Editado);
+
         /// <summary>The property at a path such as "Filial.Nome", and the object that holds it.</summary>
         private static PropertyInfo Propriedade(object registro, string caminho, out object dono)
         {

@@ -48,6 +48,8 @@ namespace WK.Windows.Forms
             }
         }
 
+        public GridModelSelections Selections => GridControl.Selections;
+
         public int RowCount => GridControl.Rows.Count;
 
         public event LoadCellStyleEventHandler LoadCellStyle;

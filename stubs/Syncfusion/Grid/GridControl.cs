@@ -19,6 +19,8 @@ namespace Syncfusion.Windows.Forms.Grid
             AutoGenerateColumns = false;
         }
 
+        public GridModelSelections Selections => new GridModelSelections(this);
+
         public bool IsUpdating => updates > 0;
 
         public void BeginUpdate()

@@ -1,0 +1,16 @@
+// Stand-in for Syncfusion's GridModelSelections (no registry serves Syncfusion): the grid's
+// selected ranges, here the DataGridView's selected rows.
+namespace Syncfusion.Windows.Forms.Grid
+{
+    public class GridModelSelections
+    {
+        private readonly GridControl grid;
+
+        public GridModelSelections(GridControl grid)
+        {
+            this.grid = grid;
+        }
+
+        public void Clear() => grid.ClearSelection();
+    }
+}
