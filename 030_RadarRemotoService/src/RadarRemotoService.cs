@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.Remoting;
 using System.ServiceProcess;
+using WK.Radar;
 using WK.RadarRemotoService;
 
 namespace RadarRemotoService

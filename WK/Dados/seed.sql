@@ -11,3 +11,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4801, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4802, '{"Id":4802,"Usuario":"DEMO","Nome":"PisosEstaduais_Incluir"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PisoEstadual', 1, 1, '{"Id":1,"Codigo":1,"Descricao":"Piso Estadual SP","Classes":[{"Descricao":"Trabalhadores domésticos","Cbos":"5121-05","Valores":[{"MesAno":{"Mes":1,"Ano":2024},"Valor":1550.00}]}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PisoEstadual', 1, 2, '{"Id":2,"Codigo":2,"Descricao":"Piso Estadual PR","Classes":[]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 1, '{"Id":1,"Tipo":"FPService","Hora":null}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 2, '{"Id":2,"Tipo":"LoteService","Hora":null}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 3, '{"Id":3,"Tipo":"PNService","Hora":null}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 4, '{"Id":4,"Tipo":"AVISOCONSUMO","Hora":null}');

@@ -1,0 +1,27 @@
+namespace WK.Radar
+{
+    using System;
+    using System.Configuration;
+    using System.IO;
+
+    /// <summary>
+    /// The installation's folders. Each is a setting named "RadarDiretorio" and the folder's name
+    /// (an environment variable, or else the program's appSettings); a relative path is taken from
+    /// the program's folder, and an unset one is the program's folder. Paths end with a separator.
+    /// </summary>
+    public static class RadarInstalacao
+    {
+        /// <summary>The folder of the files the programs and the service share (RadarDiretorioMensagem).</summary>
+        public static string DiretorioMensagem => Diretorio("Mensagem");
+
+        /// <summary>The folder of a module's programs (RadarDiretorioWinthor_FarmaciaPopular, ...).</summary>
+        public static string GetDiretorioModulo(Modulo modulo) => Diretorio(modulo.ToString());
+
+        private static string Diretorio(string nome)
+        {
+            string valor = Environment.GetEnvironmentVariable("RadarDiretorio" + nome) ?? ConfigurationManager.AppSettings["RadarDiretorio" + nome] ?? ".";
+            string caminho = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, valor));
+            return caminho.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+        }
+    }
+}
