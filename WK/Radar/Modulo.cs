@@ -8,5 +8,7 @@ namespace WK.Radar
         Empresa,
         DFP,
         Geral,
+        Winthor_PainelNutricao,
+        Winthor_FarmaciaPopular,
     }
 }
