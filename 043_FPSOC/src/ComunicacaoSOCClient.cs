@@ -42,7 +42,7 @@ namespace FPSOC
             if (Ambiente == WK.TipoIdentificacaoAmbiente.None) throw new WKConsistenciaException("Tipo de ambiente do eSocial não definido.");
             // The numeric environment value is part of the folder name, so each environment gets
             // its own SOC folder. The third format argument is never used.
-            var path = string.Format("{0}eSocial{1}\\SOC\\", RadarInstalacao.GetDiretorioDados(Modulo.FolhaPagamento, RadarInstance.EmpresaAtual.Empresa), (ushort)Ambiente, "eSocial");
+            var path = string.Format("{0}eSocial{1}\\SOC\\", RadarInstalacao.GetDiretorioDados(Modulo.FolhaPagamento, RadarInstance.EmpresaAtual), (ushort)Ambiente, "eSocial");
             if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
 
             return path;
@@ -385,7 +385,7 @@ namespace FPSOC
                     if (ideEvento != null)
                     {
                         // A missing or unparsable perApur gives Competencia.MinValue, not null.
-                        eventoeSocial.Periodo = XmlDeserializer.GetSafeElement(ideEvento, "perApur", string.Empty).ToCompetencia() ?? Competencia.MinValue;
+                        eventoeSocial.Periodo = XmlDeserializer.GetSafeElement(ideEvento, "perApur", string.Empty).ToCompetencia() ?? MesAno.MinValue;
                         // indRetif 3 is treated as a deletion; any other value, including a
                         // missing one, as an inclusion.
                         eventoeSocial.OperacaoeSocial = XmlDeserializer.GetSafeUshortElement(ideEvento, "indRetif") == (ushort)3 ? TipoOperacaoEvento.Exclusao : TipoOperacaoEvento.Inclusao;

@@ -1,0 +1,14 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>A branch of a company.</summary>
+    public class Filial
+    {
+        public int Id { get; set; }
+
+        public int Codigo { get; set; }
+
+        public string Nome { get; set; }
+
+        public string Cnpj { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+namespace WK.Radar.Windows
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>A small window that tells what a long task is doing.</summary>
+    public class WaitForm : Form
+    {
+        private readonly Label lblDescription = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+
+        public WaitForm()
+        {
+            Text = "Aguarde";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            ControlBox = false;
+            ClientSize = new Size(420, 80);
+            Controls.Add(lblDescription);
+        }
+
+        public string Description
+        {
+            get { return lblDescription.Text; }
+            set
+            {
+                lblDescription.Text = value;
+                lblDescription.Refresh();
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace WK.Radar.eSocial
+{
+    using System;
+
+    /// <summary>One eSocial event of a record, as sent or imported.</summary>
+    public class EventoeSocial
+    {
+        private ArquivoeSocial arquivo;
+
+        public int Id { get; set; }
+
+        public int IdRegistro { get; set; }
+
+        public int IdFilial { get; set; }
+
+        public string IDEvento { get; set; }
+
+        public TipoRegistroeSocial Tipo { get; set; }
+
+        public string VersaoLeiaute { get; set; }
+
+        public DateTime DataGeracao { get; set; }
+
+        public MesAno Periodo { get; set; }
+
+        public TipoOperacaoEvento OperacaoeSocial { get; set; }
+
+        public string NroReciboRetificacao { get; set; }
+
+        public byte[] XmlImportacao { get; set; }
+
+        public Type GetTypeArquivo() => typeof(ArquivoeSocial);
+
+        public ArquivoeSocial GetArquivo() => arquivo;
+
+        public void SetArquivo(object arquivo) => this.arquivo = (ArquivoeSocial) arquivo;
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar.eSocial
+{
+    /// <summary>What an event does to its record: include (or rectify) it, or exclude it.</summary>
+    public enum TipoOperacaoEvento
+    {
+        Inclusao,
+        Exclusao,
+    }
+}

@@ -1,0 +1,20 @@
+namespace WK.Radar.eSocial
+{
+    using System.ComponentModel;
+
+    /// <summary>The eSocial event types.</summary>
+    public enum TipoRegistroeSocial
+    {
+        None,
+        [Description("S-2210 - Comunicação de Acidente de Trabalho")]
+        S2210,
+        [Description("S-2220 - Monitoramento da Saúde do Trabalhador")]
+        S2220,
+        [Description("S-2230 - Afastamento Temporário")]
+        S2230,
+        [Description("S-2240 - Condições Ambientais do Trabalho - Agentes Nocivos")]
+        S2240,
+        [Description("S-3000 - Exclusão de Eventos")]
+        S3000,
+    }
+}
