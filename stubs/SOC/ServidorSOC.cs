@@ -71,19 +71,18 @@ namespace SOC
             var operacao = envelope.Element(Soap + "Body").Elements().First();
             var arg0 = operacao.Elements().First(e => e.Name.LocalName == "arg0");
             XElement resultado;
-            bool autenticado = Autentica(envelope.Element(Soap + "Header"));
-            if (autenticado)
-                Pedidos.Add(arg0);
-            if (!autenticado)
+            if (!Autentica(envelope.Element(Soap + "Header")))
             {
                 contexto.Response.StatusCode = 500;
-                resultado = new XElement(Soap + "Fault", new XElement("faultcode", "wsse:FailedAuthentication"),
+                resultado = new XElement(Soap + "Fault", new XAttribute(XNamespace.Xmlns + "wsse", Wsse), new XElement("faultcode", "wsse:FailedAuthentication"),
                     new XElement("faultstring", "The security token could not be authenticated or authorized"));
             }
-            else if (operacao.Name.LocalName == "downloadArquivosEsocial")
-                resultado = Resposta(operacao, arg0, Download((string) arg0.Element("tipoEvento")));
             else
-                resultado = Resposta(operacao, arg0, IncluiResposta(arg0));
+            {
+                Pedidos.Add(arg0);
+                resultado = Resposta(operacao, arg0, operacao.Name.LocalName == "downloadArquivosEsocial"
+                    ? Download((string) arg0.Element("tipoEvento")) : IncluiResposta(arg0));
+            }
             var resposta = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "S", Soap), new XElement(Soap + "Body", resultado));
             byte[] bytes = Encoding.UTF8.GetBytes(resposta.ToString(SaveOptions.DisableFormatting));
             contexto.Response.ContentType = "text/xml; charset=utf-8";
