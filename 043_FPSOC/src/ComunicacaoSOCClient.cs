@@ -384,7 +384,7 @@ namespace FPSOC
                     var ideEvento = evento["ideEvento"];
                     if (ideEvento != null)
                     {
-                        // A missing or unparsable perApur gives Competencia.MinValue, not null.
+                        // A missing or unparsable perApur gives MesAno.MinValue, not null.
                         eventoeSocial.Periodo = XmlDeserializer.GetSafeElement(ideEvento, "perApur", string.Empty).ToCompetencia() ?? MesAno.MinValue;
                         // indRetif 3 is treated as a deletion; any other value, including a
                         // missing one, as an inclusion.
