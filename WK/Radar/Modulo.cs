@@ -10,5 +10,6 @@ namespace WK.Radar
         Geral,
         Winthor_PainelNutricao,
         Winthor_FarmaciaPopular,
+        FolhaPagamento,
     }
 }
