@@ -4,6 +4,11 @@ namespace WK
 
     public static class DateTimeHelper
     {
+        /// <summary>The present moment, as every rule reads it.</summary>
+        public static DateTime Now => DateTime.Now;
+
+        public static DateTime Today => Now.Date;
+
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>
         public static bool DataHoraNoPeriodo(DateTime dataHora, DateTime inicio, DateTime fim)
         {

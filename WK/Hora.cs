@@ -7,10 +7,19 @@ namespace WK
     {
         public static readonly Hora Zero = new Hora();
 
+        /// <summary>The time of day of the moment.</summary>
+        public Hora(DateTime data)
+        {
+            Valor = data.TimeOfDay;
+        }
+
         public TimeSpan Valor { get; set; }
 
         public double TotalHoras => Valor.TotalHours;
 
         public TimeSpan ToTimeSpan() => Valor;
+
+        /// <summary>"HH:mm", the hours counted whole.</summary>
+        public string ToStringHorasMinutos() => string.Format("{0:00}:{1:00}", (int) Valor.TotalHours, Valor.Minutes);
     }
 }

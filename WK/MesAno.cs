@@ -13,6 +13,11 @@ namespace WK
             Ano = ano;
         }
 
+        /// <summary>The month of the day.</summary>
+        public MesAno(DateTime data) : this(data.Month, data.Year)
+        {
+        }
+
         public int Mes { get; set; }
 
         public int Ano { get; set; }

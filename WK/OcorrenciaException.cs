@@ -10,6 +10,13 @@ namespace WK
             Detalhes = detalhes;
         }
 
+        public OcorrenciaException(string message) : this(message, null)
+        {
+        }
+
         public string Detalhes { get; }
+
+        /// <summary>The details, as the parts read them.</summary>
+        public string DetalheMessage => Detalhes;
     }
 }

@@ -5,6 +5,14 @@ namespace WK
 
     public static class StringHelper
     {
+        /// <summary>How a column's text lines up.</summary>
+        public enum Alignment
+        {
+            Left,
+            Right,
+            Center
+        }
+
         public static string FormatDecimalToString(decimal valor)
         {
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));

@@ -1,16 +1,8 @@
 using System.Collections.Generic;
 using WK;
-using WK.Dal;
-using WK.Log;
 using WK.Radar;
-using WK.Radar.Util;
-using WK.Radar.Exceptions;
 using WK.Radar.Objetos;
 using WK.Radar.Objetos.Avisos;
-using WK.Radar.Objetos.Emails;
-using WK.Radar.Objetos.Empresa;
-using WK.Radar.Objetos.Exceptions;
-using WK.Radar.Objetos.Mensagens;
 using PNService.Ocorrencias;
 using WK.Radar.Objetos.Avisos.Emails;
 

@@ -1,5 +1,6 @@
 namespace WK.Radar.Biz
 {
+    using System.Collections.Generic;
     using WK.Radar.Objetos;
 
     /// <summary>The company's employees.</summary>
@@ -10,5 +11,7 @@ namespace WK.Radar.Biz
         }
 
         public Funcionario Le(int id) => Le<Funcionario>(id);
+
+        public List<Funcionario> Busca() => Lista<Funcionario>();
     }
 }

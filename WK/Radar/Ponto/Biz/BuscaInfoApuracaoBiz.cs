@@ -50,7 +50,7 @@ namespace WK.Radar.Ponto.Biz
                 .Where(h => h.IdFuncionario == funcionario.Id && h.Inicio.Date <= data.Date)
                 .OrderBy(h => h.Inicio)
                 .LastOrDefault();
-            return horarioFuncionario == null ? null : new HorarioApuracao { Horario = Le<Horario>(horarioFuncionario.IdHorario) };
+            return horarioFuncionario == null ? null : new HorarioApuracao { Horario = Le<Horario>(horarioFuncionario.IdHorario), InicioPeriodoMarcacoes = data.Date, FimPeriodoMarcacoes = data.Date.AddDays(1).AddTicks(-1) };
         }
     }
 }

@@ -1,0 +1,7 @@
+namespace WK.Radar.Objetos.Avisos
+{
+    public class AvisoBancoHoras : AvisoVencimento
+    {
+        public string DescricaoBancoHoras { get; set; }
+    }
+}

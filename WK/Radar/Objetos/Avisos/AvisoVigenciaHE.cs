@@ -1,0 +1,7 @@
+namespace WK.Radar.Objetos.Avisos
+{
+    public class AvisoVigenciaHE : AvisoVencimento
+    {
+        public string DescricaoHoraExtra { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>The company database's properties.</summary>
+    public class PropriedadesRH
+    {
+        /// <summary>The time-keeping version these programs are.</summary>
+        public const int VERSAO_PONTO = 31;
+
+        public int Id { get; set; }
+
+        public int VersaoRH { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>A union.</summary>
+    public abstract class Sindicato
+    {
+        public ushort Id { get; set; }
+
+        public string Nome { get; set; }
+    }
+}

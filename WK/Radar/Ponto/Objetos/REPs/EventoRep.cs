@@ -1,0 +1,12 @@
+namespace WK.Radar.Ponto.Objetos.REPs
+{
+    using System;
+
+    /// <summary>An event of a time clock's log.</summary>
+    public class EventoRep
+    {
+        public DateTime Data { get; set; }
+
+        public string Descricao { get; set; }
+    }
+}
