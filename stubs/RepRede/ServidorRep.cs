@@ -1,0 +1,70 @@
+// Stand-in for a networked time clock (REP). It hands over the punches it is given, as lines
+// "M;yyyy-MM-ddTHH:mm;employee code", and its event log, lines "E;yyyy-MM-ddTHH:mm:ss;text",
+// adding a "Coleta de marcações" event at each collection:
+//   GET /marcacoes?inicio=yyyy-MM-dd&fim=yyyy-MM-dd  -> "yyyy-MM-ddTHH:mm;code" per punch of those days
+//   GET /eventos                                     -> "yyyy-MM-ddTHH:mm:ss;text" per event
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text;
+
+namespace RepRede
+{
+    public class ServidorRep : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly List<string> marcacoes;
+        private readonly List<string> eventos;
+
+        public ServidorRep(int porta, IEnumerable<string> linhas)
+        {
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", porta));
+            marcacoes = linhas.Where(l => l.StartsWith("M;")).Select(l => l.Substring(2)).ToList();
+            eventos = linhas.Where(l => l.StartsWith("E;")).Select(l => l.Substring(2)).ToList();
+        }
+
+        public void Inicia()
+        {
+            listener.Start();
+            listener.BeginGetContext(Atende, null);
+        }
+
+        private void Atende(IAsyncResult resultado)
+        {
+            HttpListenerContext contexto;
+            try
+            {
+                contexto = listener.EndGetContext(resultado);
+                listener.BeginGetContext(Atende, null);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            string resposta;
+            lock (eventos)
+            {
+                if (contexto.Request.Url.AbsolutePath == "/marcacoes")
+                {
+                    string inicio = contexto.Request.QueryString["inicio"], fim = contexto.Request.QueryString["fim"];
+                    resposta = string.Join("\n", marcacoes.Where(m => string.CompareOrdinal(m.Substring(0, 10), inicio) >= 0 && string.CompareOrdinal(m.Substring(0, 10), fim) <= 0));
+                    eventos.Add(DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + ";Coleta de marcações");
+                }
+                else
+                {
+                    resposta = string.Join("\n", eventos);
+                }
+            }
+            byte[] dados = Encoding.UTF8.GetBytes(resposta);
+            contexto.Response.ContentType = "text/plain; charset=utf-8";
+            contexto.Response.OutputStream.Write(dados, 0, dados.Length);
+            contexto.Response.Close();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
