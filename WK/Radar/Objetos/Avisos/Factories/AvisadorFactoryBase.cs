@@ -1,7 +1,10 @@
 namespace WK.Radar.Objetos.Avisos.Factories
 {
     using System.Collections.Generic;
+    using System.Configuration;
+    using System.IO;
     using System.Linq;
+    using System.Net.Configuration;
     using System.Net.Mail;
     using WK.Radar.Objetos.Avisos.Emails;
 
@@ -51,6 +54,13 @@ namespace WK.Radar.Objetos.Avisos.Factories
             using (var mensagem = new MailMessage { Subject = avisoEmail.Assunto, Body = avisoEmail.MontaCorpoHtml(), IsBodyHtml = true })
             using (var smtp = new SmtpClient())
             {
+                // Mono's SmtpClient leaves the delivery method of the mailSettings unread.
+                var configuracao = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
+                if (configuracao != null && configuracao.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                {
+                    smtp.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                    smtp.PickupDirectoryLocation = Directory.CreateDirectory(configuracao.SpecifiedPickupDirectory.PickupDirectoryLocation).FullName;
+                }
                 foreach (var destinatario in destinatarios)
                     mensagem.To.Add(destinatario);
                 smtp.Send(mensagem);
