@@ -48,7 +48,7 @@ namespace PNPremio.Tests
             var calculo = new CalculoBiz(empresa).Le(1301);
             ocorrencias = null;
             var faltas = new Dictionary<string, string[]>();
-            foreach (var dias in Repositorio.Lista<DiaApurado>(empresa.Id).GroupBy(d => d.IdFuncionario))
+            foreach (var dias in Repositorio.Lista<DiaApurado>(empresa.Id).Where(d => d.IdCalculo == calculo.Id).GroupBy(d => d.IdFuncionario))
             {
                 var informacao = service.CalculaPremio(new FuncionarioApurado { IdFuncionario = dias.Key, DiasApurados = dias.OrderBy(d => d.Data).ToList() }, calculo, ref ocorrencias);
                 faltas[informacao.Funcionario.Nome] = informacao.Faltas.Select(f => f.Descricao).ToArray();
