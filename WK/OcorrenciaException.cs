@@ -19,6 +19,9 @@ namespace WK
 
         public string Detalhes { get; }
 
+        /// <summary>The details, as the parts read them.</summary>
+        public string DetalheMessage => Detalhes;
+
         public override string ToString() => Detalhes == null ? Message : Message + ": " + Detalhes;
     }
 }

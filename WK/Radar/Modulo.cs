@@ -11,5 +11,6 @@ namespace WK.Radar
         Winthor_PainelNutricao,
         Winthor_FarmaciaPopular,
         FolhaPagamento,
+        Ponto,
     }
 }
