@@ -13,6 +13,15 @@ namespace WK
             Ano = ano;
         }
 
+        public MesAno(MesAno mesAno) : this(mesAno.Mes, mesAno.Ano)
+        {
+        }
+
+        /// <summary>The date's month; DateTime.MinValue (no date) is MinValue.</summary>
+        public MesAno(DateTime data) : this(data == DateTime.MinValue ? 0 : data.Month, data == DateTime.MinValue ? 0 : data.Year)
+        {
+        }
+
         public int Mes { get; set; }
 
         public int Ano { get; set; }

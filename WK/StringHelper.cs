@@ -8,5 +8,10 @@ namespace WK
         {
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
         }
+
+        public static string FormatDecimalToString(decimal valor, int casasDecimais)
+        {
+            return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
+        }
     }
 }

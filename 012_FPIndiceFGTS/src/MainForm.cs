@@ -11,7 +11,6 @@ using WK.Radar;
 using WK.Radar.Windows;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;
-using WK.Radar.Windows.Attributes;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Windows.Importacao;
 using WK.Radar.Folha.Objetos;
@@ -89,7 +88,7 @@ namespace FPIndiceFGTS
 			return WK.Radar.RadarInstance.EmpresaAtual != null
 				&& WK.Radar.RadarPermissao.PossuiPermissao(
 					WK.Radar.RadarInstance.EmpresaAtual,
-					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPonto, TipoPermissaoFolha.Parametros));
+					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPagamento, TipoPermissaoFolha.Parametros));
 		}
 
 		/// <summary>
@@ -116,7 +115,7 @@ namespace FPIndiceFGTS
 			return this.PodeIncluirRegistros()
 				|| WK.Radar.RadarPermissao.PossuiPermissao(
 					WK.Radar.RadarInstance.EmpresaAtual,
-					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPonto, TipoPermissaoFolha.Parametros));
+					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPagamento, TipoPermissaoFolha.Parametros));
 		}
 
 		private void WKInitializeForm()
@@ -314,7 +313,7 @@ namespace FPIndiceFGTS
 		{
 			using (WK.Radar.Windows.RadarImportacaoForm form = new WK.Radar.Windows.RadarImportacaoForm())
 			{
-				form.Modulo = WK.Radar.Modulo.FolhaPonto;
+				form.Modulo = WK.Radar.Modulo.FolhaPagamento;
 				form.Funcao = "IndiceFGTSImp";
 				form.ImportacaoType = typeof(WK.Radar.Folha.Windows.Importacao.ImportacaoIndiceFGTS);
 				form.Controle = this;
@@ -855,7 +854,7 @@ namespace FPIndiceFGTS
 			// 
 			// competenciaRequiredFieldValidator
 			// 
-			this.competenciaRequiredFieldValidator.ControlToValidate = null;
+			this.competenciaRequiredFieldValidator.ControlToValidate = this.competenciaTextBox;
 			this.competenciaRequiredFieldValidator.CustomMessage = false;
 			this.competenciaRequiredFieldValidator.Enabled = true;
 			this.competenciaRequiredFieldValidator.ErrorMessage = "Campo 'Competência' deve ser informado.";

@@ -11,3 +11,4 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4801, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4802, '{"Id":4802,"Usuario":"DEMO","Nome":"PisosEstaduais_Incluir"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PisoEstadual', 1, 1, '{"Id":1,"Codigo":1,"Descricao":"Piso Estadual SP","Classes":[{"Descricao":"Trabalhadores domésticos","Cbos":"5121-05","Valores":[{"MesAno":{"Mes":1,"Ano":2024},"Valor":1550.00}]}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PisoEstadual', 1, 2, '{"Id":2,"Codigo":2,"Descricao":"Piso Estadual PR","Classes":[]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{"Id":1201,"Usuario":"DEMO","Nome":"Parametros"}');

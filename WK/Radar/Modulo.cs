@@ -7,5 +7,6 @@ namespace WK.Radar
         Economico,
         Empresa,
         DFP,
+        FolhaPagamento,
     }
 }

@@ -35,8 +35,16 @@ namespace WK.Radar.Biz
             {
                 InicioMovimentacao = empresa.InicioMovimentacao,
                 TerminoMovimentacao = empresa.TerminoMovimentacao,
-                BloquearAte = empresa.BloquearAte
+                BloquearAte = empresa.BloquearAte,
+                InicioVisualizacao = empresa.InicioMovimentacao,
+                TerminoVisualizacao = empresa.TerminoMovimentacao
             };
+        }
+
+        /// <summary>The company's business periods, which the month trees show.</summary>
+        public PeriodosEmpresarial GetPeriodosEmpresarial()
+        {
+            return new PeriodosEmpresarial();
         }
 
         public virtual void Dispose()

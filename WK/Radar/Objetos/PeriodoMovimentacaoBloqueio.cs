@@ -8,5 +8,15 @@ namespace WK.Radar.Objetos
         public MesAno TerminoMovimentacao { get; set; }
 
         public MesAno BloquearAte { get; set; }
+
+        /// <summary>The months that the programs show (their trees and lists).</summary>
+        public MesAno InicioVisualizacao { get; set; }
+
+        public MesAno TerminoVisualizacao { get; set; }
+
+        /// <summary>InicioVisualizacao as a payroll month.</summary>
+        public Competencia CompetenciaInicioVisualizacao => new Competencia(InicioVisualizacao);
+
+        public Competencia CompetenciaTerminoVisualizacao => new Competencia(TerminoVisualizacao);
     }
 }

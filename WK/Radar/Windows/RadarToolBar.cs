@@ -11,7 +11,7 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
-            Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, FiltroToolBarButton, SobreToolBarButton });
+            Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
         }
 
         public ToolBarButton AbrirEmpresaToolBarButton { get; } = new ToolBarButton("Abrir Empresa");
@@ -23,6 +23,8 @@ namespace WK.Radar.Windows
         public ToolBarButton AtualizarToolBarButton { get; } = new ToolBarButton("Atualizar");
 
         public ToolBarButton LocalizarToolBarButton { get; } = new ToolBarButton("Localizar");
+
+        public ToolBarButton ImprimirToolBarButton { get; } = new ToolBarButton("Imprimir");
 
         public ToolBarButton FiltroToolBarButton { get; } = new ToolBarButton("Filtro");
 
@@ -41,6 +43,7 @@ namespace WK.Radar.Windows
                 Liga(ExcluirToolBarButton, value.ExcluirCommand);
                 Liga(AtualizarToolBarButton, value.AtualizarCommand);
                 Liga(LocalizarToolBarButton, value.EmptyCommand);
+                Liga(ImprimirToolBarButton, value.EmptyCommand);
                 Liga(FiltroToolBarButton, value.FiltroCommand);
                 Liga(SobreToolBarButton, value.SobreCommand);
             }

@@ -11,5 +11,6 @@ namespace WK.Windows.Forms
         Recover,
         BindAndRead,
         Cancel,
+        All,
     }
 }

@@ -17,7 +17,13 @@ namespace Syncfusion.Windows.Forms.Grid
             RowHeadersVisible = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             AutoGenerateColumns = false;
+            Selections = new GridModelSelections(this);
         }
+
+        public GridModelSelections Selections { get; }
+
+        /// <summary>The vertical scroll bar shows when the rows overflow, as the DataGridView does already.</summary>
+        public GridScrollbarMode VScrollBehavior { get; set; }
 
         public bool IsUpdating => updates > 0;
 

@@ -1,0 +1,21 @@
+namespace FPIndiceFGTS
+{
+    using System;
+    using WK.Radar;
+    using WK.Radar.Windows;
+
+    internal static class EntryPoint
+    {
+        /// <summary>
+        /// Windows Forms and COM-based controls require the main thread to run in a single-threaded
+        /// apartment.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            var app = new RadarWinApp { Titulo = "Índices FGTS", Nome = "Índices FGTS" };
+            RadarInstance.Modulo = Modulo.FolhaPagamento;
+            app.Run(typeof (MainForm));
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace WK.Radar.Windows
+{
+    public delegate void CompetenciaTreeViewEventHandler(object sender, CompetenciaTreeViewEventArgs e);
+}
