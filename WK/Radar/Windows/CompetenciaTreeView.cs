@@ -26,7 +26,7 @@ namespace WK.Radar.Windows
 
         /// <summary>
         /// Lists the months from inicio to termino. The node chosen before (the same year or month)
-        /// is chosen again where the period still holds it, else the root, and its event is raised.
+        /// is chosen again where the period still holds it, and its event is raised.
         /// </summary>
         public void SetPeriodo(Competencia inicio, Competencia termino)
         {
@@ -51,7 +51,7 @@ namespace WK.Radar.Windows
                         anoNode.Nodes.Add(new TreeNode(mes.ToString()) { Tag = new Competencia(mes) });
                 }
                 EndUpdate();
-                SelectedNode = Encontra(Nodes, caminho) ?? raiz;
+                SelectedNode = Encontra(Nodes, caminho);
             }
             finally
             {
