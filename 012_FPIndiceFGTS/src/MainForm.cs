@@ -348,6 +348,8 @@ namespace FPIndiceFGTS
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
 			if (disposing && components != null)
 			{
 				components.Dispose();
