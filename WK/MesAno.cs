@@ -13,8 +13,12 @@ namespace WK
             Ano = ano;
         }
 
-        /// <summary>The month of the day.</summary>
-        public MesAno(DateTime data) : this(data.Month, data.Year)
+        public MesAno(MesAno mesAno) : this(mesAno.Mes, mesAno.Ano)
+        {
+        }
+
+        /// <summary>The date's month; DateTime.MinValue (no date) is MinValue.</summary>
+        public MesAno(DateTime data) : this(data == DateTime.MinValue ? 0 : data.Month, data == DateTime.MinValue ? 0 : data.Year)
         {
         }
 

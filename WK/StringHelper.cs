@@ -22,5 +22,10 @@ namespace WK
         {
             return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
+
+        public static string FormatDecimalToString(decimal valor, int casasDecimais)
+        {
+            return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
+        }
     }
 }

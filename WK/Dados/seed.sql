@@ -76,3 +76,4 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('DiaApurado', 1, 4601, '
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Marcacao', 1, 4601, '{"IdFuncionario":4601,"Data":"' || date('now', 'localtime', 'start of month') || 'T08:02:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Marcacao', 1, 4602, '{"IdFuncionario":4601,"Data":"' || date('now', 'localtime', 'start of month') || 'T12:07:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComunicacaoVencimento', 1, 4601, '{"Id":4601,"Descricao":"Vencimentos do ponto","Modulo":"Ponto","TipoVencimento":"BancoDeHoras, HoraExtraDiferenciada, OcorrenciaPonto","Dias":31,"Destinatarios":"rh@demo.local;gestor@demo.local"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{"Id":1201,"Usuario":"DEMO","Nome":"Parametros"}');

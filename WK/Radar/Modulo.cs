@@ -12,5 +12,6 @@ namespace WK.Radar
         Winthor_FarmaciaPopular,
         FolhaPagamento,
         Ponto,
+        FolhaPagamento,
     }
 }

@@ -21,6 +21,9 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridModelSelections Selections => new GridModelSelections(this);
 
+        /// <summary>The vertical scroll bar shows when the rows overflow, as the DataGridView does already.</summary>
+        public GridScrollbarMode VScrollBehavior { get; set; }
+
         public bool IsUpdating => updates > 0;
 
         public void BeginUpdate()
