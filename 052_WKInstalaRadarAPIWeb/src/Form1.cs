@@ -70,8 +70,8 @@ namespace WKInstalaRadarAPIWeb
 
                 // Validation runs before anything touches IIS, and every failure stops the
                 // install. Only login and user name errors move focus to a field.
-                InstalaWSHelper.TipoErroValidacao isOk = InstalaWSHelper.EfetuaValidacoes(TextBoxUsuario.Text, TextBoxSenha.Text, useLocalLogin: true);
-                if (isOk != InstalaWSHelper.TipoErroValidacao.OK)
+                InstalaWSHelper.TipoErroValidacao isOk = InstalaWSHelper.EfetuaValidacoes(TextBoxUsuario.Text, TextBoxSenha.Text, exigirWKRadar: true);
+                if (isOk != InstalaWSHelper.TipoErroValidacao.ERR_NENHUM)
                 {
                     MessageBox.Show(InstalaWSHelper.GetMensagemValidacao(isOk));
 
@@ -216,7 +216,7 @@ namespace WKInstalaRadarAPIWeb
                 this.TextBoxSenha.Focus();
             }
 
-            if (isOk != InstalaWSHelper.TipoErroValidacao.OK)
+            if (isOk != InstalaWSHelper.TipoErroValidacao.ERR_NENHUM)
             {
                 return;
 

@@ -63,12 +63,12 @@ namespace WKInstalaRadarAPIWeb
                             {
                                 // The install result becomes the process exit code, so a calling
                                 // script can read it.
-                                Environment.ExitCode = (int)WKInstalaRadarAPIWeb.Utils.InstalaWS_API.InstalaSilentMode(args[2], args[3], silentModeCertificado: args[5], silentModePasswordCertificado: args[6]);
+                                Environment.ExitCode = (int)WKInstalaRadarAPIWeb.Utils.InstalaWS_API.InstalaSilentMode(args[2], args[3], pathCertificado: args[5], senhaCertificado: args[6]);
                             }
                             else
                             {
                                 // Without https, empty certificate values are passed.
-                                Environment.ExitCode = (int)WKInstalaRadarAPIWeb.Utils.InstalaWS_API.InstalaSilentMode(args[2], args[3], silentModeCertificado: "", silentModePasswordCertificado: "");
+                                Environment.ExitCode = (int)WKInstalaRadarAPIWeb.Utils.InstalaWS_API.InstalaSilentMode(args[2], args[3], pathCertificado: "", senhaCertificado: "");
                             }
 
                         }

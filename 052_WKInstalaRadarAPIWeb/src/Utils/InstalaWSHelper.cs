@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Microsoft.Web.Administration;
 using Microsoft.Win32;
 using IWshRuntimeLibrary;
+using ServiceController = WindowsServices.ServiceController;
 
 namespace WKInstalaRadarAPIWeb.Utils;
 
@@ -255,11 +256,11 @@ public class InstalaWSHelper
     public static void AdicionaAtalhoDesktop()
     {
         var shell = new WshShell();
-        string shortcutAddress = (string)shell.SpecialFolders.Item("Desktop") + @"\WK Radar.lnk";
+        string shortcutAddress = Path.Combine((string)shell.SpecialFolders.Item("Desktop"), "WK Radar.lnk");
         var shortcut = (IWshShortcut)shell.CreateShortcut(shortcutAddress);
 
         //Shortcut na area de trabalho, copia os paths para o executavel e a pasta configurada na instalacao
-        shortcut.TargetPath = WKRadar.GetEmpresarialDirectory(false) + @"\WKRadarBeta.exe";
+        shortcut.TargetPath = Path.Combine(WKRadar.GetEmpresarialDirectory(false), "WKRadarBeta.exe");
         shortcut.WorkingDirectory = WKRadar.GetEmpresarialDirectory(false);
         shortcut.Save();
 

@@ -20,7 +20,7 @@ namespace WKInstalaRadarAPIWeb.Utils
         }
 
         /// <summary>
-        /// Returns the install folder with a trailing backslash, or an empty string when the key or
+        /// Returns the install folder with a trailing separator, or an empty string when the key or
         /// value is absent. Callers must handle the empty case before combining paths.
         /// </summary>
         public static string GetEmpresarialDirectory(bool bx64 = false)
@@ -41,7 +41,7 @@ namespace WKInstalaRadarAPIWeb.Utils
                         if (oRegPath != null)
                         {
                             path = oRegPath.ToString();
-                            if (!path.EndsWith("\\")) path += "\\";
+                            if (!path.EndsWith(Path.DirectorySeparatorChar.ToString())) path += Path.DirectorySeparatorChar;
                         }
                     }
                 }
