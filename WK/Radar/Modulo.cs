@@ -12,6 +12,5 @@ namespace WK.Radar
         Winthor_FarmaciaPopular,
         FolhaPagamento,
         Ponto,
-        FolhaPagamento,
     }
 }

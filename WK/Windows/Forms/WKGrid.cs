@@ -52,8 +52,6 @@ namespace WK.Windows.Forms
 
         public int RowCount => GridControl.Rows.Count;
 
-        public GridModelSelections Selections => GridControl.Selections;
-
         public event LoadCellStyleEventHandler LoadCellStyle;
 
         /// <summary>Raised when the user changes the selected rows.</summary>

@@ -15,7 +15,7 @@ namespace WK.Radar.Ponto.Biz
 
         public List<Apuracao> Busca(ApuracaoFiltro filtro)
         {
-            var dias = Lista<DiaApurado>().Where(d => new MesAno(d.Data) >= filtro.CompetenciaInicial.MesAno && new MesAno(d.Data) <= filtro.CompetenciaFinal.MesAno
+            var dias = Lista<DiaApurado>().Where(d => new MesAno(d.Data) >= filtro.CompetenciaInicial.ParaMesAno() && new MesAno(d.Data) <= filtro.CompetenciaFinal.ParaMesAno()
                 && (filtro.Funcionarios.Count == 0 || filtro.Funcionarios.Contains(d.IdFuncionario)));
             var apuracoes = new List<Apuracao>();
             foreach (var calculo in dias.GroupBy(d => d.IdCalculo))
