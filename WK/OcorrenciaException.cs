@@ -18,5 +18,8 @@ namespace WK
         }
 
         public string Detalhes { get; }
+
+        /// <summary>The details, as the parts read them.</summary>
+        public string DetalheMessage => Detalhes;
     }
 }

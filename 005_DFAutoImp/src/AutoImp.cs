@@ -57,7 +57,7 @@ namespace DFAutoImp
             {
                 try
                 {
-                    StreamWriter sw = new StreamWriter(Environment.GetEnvironmentVariable("TEMP") + "\\AutoImpErr.log",
+                    StreamWriter sw = new StreamWriter(Path.Combine(Environment.GetEnvironmentVariable("TEMP"), "AutoImpErr.log"),
                                                        true);
                     sw.Write(e);
                     sw.Close();
@@ -81,13 +81,13 @@ namespace DFAutoImp
             lstEmpresas.Sort();
             foreach (string empresaPath in lstEmpresas)
             {                
-                string diretorioProcessar = empresaPath + @"\";
-                string empresaDir = empresaPath.Substring(empresaPath.LastIndexOf(@"\") + 1);
+                string diretorioProcessar = empresaPath + Path.DirectorySeparatorChar;
+                string empresaDir = empresaPath.Substring(empresaPath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 var filesInDir = Directory.GetFiles(diretorioProcessar);
                 List<string> filesInDirList = new List<string>(filesInDir.Length);
                 foreach (string file in filesInDir )
                 {
-                    string nArq = file.Substring(file.LastIndexOf(@"\") + 1);
+                    string nArq = file.Substring(file.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                     filesInDirList.Add(nArq);
                 }
                 filesInDirList.Sort();
@@ -110,7 +110,7 @@ namespace DFAutoImp
 
                         if (importacaoTipo.ToUpper() == "COPIA")
                         {
-                            string destino = partesNomeArquivo[2].Replace("#", @"\").Replace("^", ":").Replace(";", ".");
+                            string destino = partesNomeArquivo[2].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
                             try
                             {
                                 File.Copy(diretorioProcessar + arquivo, destino);
@@ -126,7 +126,7 @@ namespace DFAutoImp
                             string[] arrayModulos = Enum.GetNames(typeof(Modulo));
                             Modulo modulo = (Modulo)Enum.Parse(typeof(Modulo), strModulo);
                             string destino = RadarInstalacao.GetDiretorioDados(modulo, empresaDir);
-                            destino += partesNomeArquivo[3].Replace("#", @"\").Replace("^", ":").Replace(";", ".");
+                            destino += partesNomeArquivo[3].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
                             try
                             {
                                 File.Copy(diretorioProcessar + arquivo, destino);
@@ -139,7 +139,7 @@ namespace DFAutoImp
                         else
                         {
                             string nomeImportacao = partesNomeArquivo[2];
-                            litRetorno = ImportaArquivo(empresaDir, diretorioProcessar + @"\" + arquivo,
+                            litRetorno = ImportaArquivo(empresaDir, Path.Combine(diretorioProcessar, arquivo),
                                                        importacaoTipo, nomeImportacao);
                         }
                         if (litRetorno == 0)
@@ -172,7 +172,7 @@ namespace DFAutoImp
 
             foreach (string arg in args)
             {
-                string cv = arg.Substring(2, arg.Length - 2).Replace('\"', '\0').Trim();
+                string cv = arg.Substring(2, arg.Length - 2).Replace("\"", "").Trim();
                 if (IsArg(arg, 'E'))
                 {
                     empresa = cv;
@@ -244,7 +244,7 @@ sb.Append("\t\tC:\\WKRadar\\Dados\\IGREJA\\DF\\DFMUNICI.dat\n");
 sb.Append("\n");
                 try
                 {
-                    StreamWriter sw = new StreamWriter(Environment.GetEnvironmentVariable("TEMP") + "\\AutoImpErr.log",
+                    StreamWriter sw = new StreamWriter(Path.Combine(Environment.GetEnvironmentVariable("TEMP"), "AutoImpErr.log"),
                                                        false);
                     sw.Write(sb.ToString());
                     sw.Close();

@@ -8,5 +8,6 @@ namespace WK.Radar
         Empresa,
         DFP,
         Geral,
+        DF,
     }
 }

@@ -1,5 +1,6 @@
 namespace WK.Radar.Biz
 {
+    using System.Linq;
     using WK.Radar.Objetos;
 
     /// <summary>The company's employees.</summary>
@@ -10,5 +11,23 @@ namespace WK.Radar.Biz
         }
 
         public Funcionario Le(int id) => Le<Funcionario>(id);
+
+        public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
+
+        /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>
+        public void Grava(ref Funcionario funcionario)
+        {
+            if (funcionario.Codigo <= 0)
+                throw new WKConsistenciaException("O código do empregado deve ser informado.");
+            if (string.IsNullOrWhiteSpace(funcionario.Nome))
+                throw new WKConsistenciaException("O nome do empregado deve ser informado.");
+            var registro = funcionario;
+            if (Lista<Funcionario>().Any(f => f.Codigo == registro.Codigo && f.Id != registro.Id))
+                throw new WKConsistenciaException(string.Format("Já existe um empregado com o código {0}.", registro.Codigo));
+            if (registro.Id == 0)
+                registro.Id = NovoId<Funcionario>();
+            Grava(registro.Id, registro);
+            funcionario = Le<Funcionario>(registro.Id);
+        }
     }
 }

@@ -25,7 +25,8 @@ namespace WK.Radar.Windows
             importacao.Controle = Controle;
             int importados = importacao.Importa(Arquivo);
             ImportouRegistros = importados > 0;
-            return string.Format("{0} registro(s) importado(s).", importados);
+            return string.Format("{0} registro(s) importado(s).", importados)
+                + string.Concat(System.Linq.Enumerable.Select(importacao.Ocorrencias, o => "\n" + o.Message + o.DetalheMessage));
         }
     }
 }

@@ -1,0 +1,10 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>An additional paid on top of the salary (hazard, night work, ...).</summary>
+    public class Adicional
+    {
+        public int Id { get; set; }
+
+        public string Descricao { get; set; }
+    }
+}
