@@ -1,9 +1,9 @@
 namespace WK
 {
-    using System.Collections.ObjectModel;
+    using System.Collections.Generic;
 
-    /// <summary>The warnings gathered during a process, in the order they arose.</summary>
-    public class OcorrenciaCollection : Collection<OcorrenciaException>
+    /// <summary>The occurrences (warnings) a process reports, in the order they arose.</summary>
+    public class OcorrenciaCollection : List<OcorrenciaException>
     {
     }
 }

@@ -3,8 +3,8 @@ namespace WK
     using System;
 
     /// <summary>
-    /// An occurrence: a warning gathered during a process (what happened and what to do about it),
-    /// or one already told to the user, where the operation stops without a further message.
+    /// An occurrence: a warning gathered during a process (what happened and its detail), or one
+    /// already told to the user, where the operation stops without a further message.
     /// </summary>
     public class OcorrenciaException : Exception
     {
@@ -21,5 +21,7 @@ namespace WK
 
         /// <summary>The details, as the parts read them.</summary>
         public string DetalheMessage => Detalhes;
+
+        public override string ToString() => Detalhes == null ? Message : Message + ": " + Detalhes;
     }
 }

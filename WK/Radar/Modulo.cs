@@ -8,6 +8,9 @@ namespace WK.Radar
         Empresa,
         DFP,
         Geral,
+        Winthor_PainelNutricao,
+        Winthor_FarmaciaPopular,
+        FolhaPagamento,
         DF,
     }
 }

@@ -108,7 +108,7 @@ namespace DFAutoImp.Tests
                 Directory.GetFiles(Path.Combine(pasta, "imp", "1")).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal("Helena Dias", new FuncionarioBiz(Demo).Existe(21).Nome);
             Assert.True(File.Exists(Path.Combine(pasta, "a:b.dat")));
-            Assert.Equal("municipios", File.ReadAllText(Path.Combine(pasta, "Dados", "1", "DF", "DFMUNICI.dat")));
+            Assert.Equal("municipios", File.ReadAllText(Path.Combine(pasta, "Dados", "DF", "1", "DFMUNICI.dat")));
         }
 
         [Fact]
