@@ -11,6 +11,7 @@ namespace WK.Radar
         Winthor_PainelNutricao,
         Winthor_FarmaciaPopular,
         FolhaPagamento,
+        Ponto,
         DF,
     }
 }

@@ -1,5 +1,6 @@
 namespace WK.Radar.Biz
 {
+    using System.Collections.Generic;
     using System.Linq;
     using WK.Radar.Objetos;
 
@@ -29,5 +30,7 @@ namespace WK.Radar.Biz
             Grava(registro.Id, registro);
             funcionario = Le<Funcionario>(registro.Id);
         }
+
+        public List<Funcionario> Busca() => Lista<Funcionario>();
     }
 }
