@@ -58,6 +58,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencim
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 2, '{"Id":2,"Tipo":"LoteService","Hora":null}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 3, '{"Id":3,"Tipo":"PNService","Hora":null}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 4, '{"Id":4,"Tipo":"AVISOCONSUMO","Hora":null}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LeiauteImportacao', 0, 501, '{"Id":501,"Nome":"ImportacaoEmpregado","Funcao":"EmpregadoImp","Separador":";","Campos":["Codigo","Nome"]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PropriedadesRH', 1, 4601, '{"Id":4601,"VersaoRH":31}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RadarPersonalizacaoPontoInfo', 1, 4601, '{"Id":4601,"VersaoSistema":31}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Rep', 1, 4601, '{"Id":4601,"Descricao":"REP Recepção","Ip":"127.0.0.1","Porta":4646,"IpServidor":"","TipoIntegracao":"Rede"}');

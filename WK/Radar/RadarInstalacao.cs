@@ -33,9 +33,12 @@ namespace WK.Radar
             ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WK", "Dados");
 
         /// <summary>The module's folder for the company's data, ending with a separator.</summary>
-        public static string GetDiretorioDados(Modulo modulo, Empresa empresa)
+        public static string GetDiretorioDados(Modulo modulo, Empresa empresa) => GetDiretorioDados(modulo, empresa.Codigo.ToString());
+
+        /// <summary>The module's folder for the data of the company of that code, ending with a separator.</summary>
+        public static string GetDiretorioDados(Modulo modulo, string empresa)
         {
-            string caminho = Path.Combine(DiretorioDados, modulo.ToString(), empresa.Codigo.ToString()) + Path.DirectorySeparatorChar;
+            string caminho = Path.Combine(DiretorioDados, modulo.ToString(), empresa) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(caminho);
             return caminho;
         }
