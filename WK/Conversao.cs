@@ -6,7 +6,7 @@ namespace WK
     {
         private static readonly CultureInfo Cultura = CultureInfo.GetCultureInfo("pt-BR");
 
-        public static ushort ParaUshort(object valor)
+        public static ushort ParaUshort(this object valor)
         {
             ushort resultado;
             return ushort.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : (ushort) 0;

@@ -58,3 +58,6 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencim
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 2, '{"Id":2,"Tipo":"LoteService","Hora":null}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 3, '{"Id":3,"Tipo":"PNService","Hora":null}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ConfiguracaoAvisoVencimento', 0, 4, '{"Id":4,"Tipo":"AVISOCONSUMO","Hora":null}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 2501, '{"Id":2501,"Codigo":2501,"Nome":"Comércio Demonstração Ltda","Cnpj":"11.222.333/0002-62","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{"Id":2501,"Usuario":"DEMO","Nome":"GrupoEmpresas"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');

@@ -10,5 +10,7 @@ namespace WK.Radar
         Geral,
         Winthor_PainelNutricao,
         Winthor_FarmaciaPopular,
+        EmpresarialRH,
+        GCF_GrupoEmpresa,
     }
 }

@@ -28,6 +28,15 @@ namespace WK.Radar
         }
 
         /// <summary>
+        /// The companies of the company's office, each opened by its name; every company the database
+        /// holds belongs to the one office, so none is left out in empresasNaoIncluidas.
+        /// </summary>
+        public static List<AbreEmpresaResult> GetEmpresasEscritorio(Empresa empresa, ref List<string> empresasNaoIncluidas)
+        {
+            return GetEmpresas().Select(e => new AbreEmpresaResult(e.Codigo.ToString(), 0, false, false)).ToList();
+        }
+
+        /// <summary>
         /// Makes the company the open one and tells every listener, first that it opened, then that it
         /// is ready. Where the program's permission check refuses the company, it stays closed.
         /// </summary>

@@ -36,7 +36,8 @@ namespace WK.Radar.Windows
             AjudaDoRadarCommand = Cria("Ajuda", false, (s, e) => { });
             ConteudoEIndiceCommand = Cria("Conteúdo e índice", false, (s, e) => { });
             EmptyCommand = Cria(string.Empty, false, (s, e) => { });
-            FiltroCommand = Cria("Filtro", true, (s, e) => { });
+            FiltroCommand = Cria("Filtro", true, (s, e) => Form?.ExibeFiltro());
+            ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -65,6 +66,7 @@ namespace WK.Radar.Windows
         public Command ConteudoEIndiceCommand { get; }
         public Command EmptyCommand { get; }
         public Command FiltroCommand { get; }
+        public Command ImprimirCommand { get; }
 
         /// <summary>The form's own commands; they need an open company too.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -27,6 +27,11 @@ namespace WK.Radar.Windows
         /// <summary>Whether the user may include and change records in the open company.</summary>
         public virtual bool PodeIncluirRegistros() => true;
 
+        /// <summary>Shows the filter of the records listed; this form has none.</summary>
+        public virtual void ExibeFiltro()
+        {
+        }
+
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {

@@ -32,6 +32,11 @@ namespace WK.Windows.Forms
 
         public virtual object DataSource => null;
 
+        /// <summary>Shows only these of the records; an editor without a filtered list ignores it.</summary>
+        public virtual void SetDataSourceFiltrado(ArrayList lista)
+        {
+        }
+
         /// <summary>The grid that lists the records; set by the grid itself.</summary>
         public WKGrid Grid { get; set; }
 

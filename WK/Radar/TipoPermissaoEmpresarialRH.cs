@@ -1,0 +1,8 @@
+namespace WK.Radar
+{
+    /// <summary>The permissions of the Empresarial RH module, one per function.</summary>
+    public enum TipoPermissaoEmpresarialRH
+    {
+        GrupoEmpresas,
+    }
+}

@@ -1,0 +1,82 @@
+namespace WK.Radar.Windows
+{
+    using System;
+    using System.Collections;
+    using System.Linq;
+    using System.Windows.Forms;
+    using WK.Windows.Filtro;
+    using WK.Windows.Forms;
+
+    /// <summary>
+    /// A main form whose grid shows the editor's records through a filter window (the Filtro command).
+    /// SetDataSourceFiltro takes the editor's records as the whole list and shows what the filter
+    /// keeps; saves and deletions keep the whole list in step, matched by ChaveAlteracaoFiltro. The
+    /// filter's fields (AdicionaCamposFiltro) start blank for each company opened.
+    /// </summary>
+    public class RadarDataFormFiltro<T> : RadarMainForm
+    {
+        protected FiltroHelper<T> filtroHelper;
+        private FiltroForm filtroForm;
+        private RegistroEditor editorFiltrado;
+
+        public virtual Func<T, IComparable> ChaveAlteracaoFiltro => null;
+
+        protected virtual string TituloFiltro => Text;
+
+        public virtual WKGrid WKGrid => null;
+
+        public virtual void AdicionaCamposFiltro()
+        {
+        }
+
+        public void SetDataSourceFiltro()
+        {
+            if (filtroHelper == null || filtroHelper.EmpresaAtual != RadarInstance.EmpresaAtual)
+            {
+                filtroHelper = new FiltroHelper<T>(GetType().Name, RadarInstance.EmpresaAtual);
+                filtroForm?.Dispose();
+                filtroForm = null;
+                AdicionaCamposFiltro();
+            }
+            if (editorFiltrado != Editor)
+            {
+                editorFiltrado = Editor;
+                Editor.RegistrosGravados += (s, e) =>
+                {
+                    foreach (Registro registro in e.Registros)
+                        filtroHelper.AtualizaRegistros(ChaveAlteracaoFiltro, (T) registro.Editado);
+                };
+                Editor.RegistrosExcluidos += (s, e) =>
+                {
+                    foreach (Registro registro in e.Registros)
+                        filtroHelper.ExcluiRegistro(ChaveAlteracaoFiltro, (T) registro.Inicial);
+                };
+            }
+            filtroHelper.SetDataSource(((IEnumerable) Editor.DataSource).Cast<T>());
+            Filtra();
+        }
+
+        private void Filtra()
+        {
+            Editor.SetDataSourceFiltrado(new ArrayList(filtroHelper.FiltrarCampos().ToList()));
+            WKGrid?.Reload();
+        }
+
+        public override void ExibeFiltro()
+        {
+            if (filtroHelper == null)
+                return;
+            if (filtroForm == null)
+                filtroForm = filtroHelper.MontarForm(TituloFiltro);
+            if (filtroForm.ShowDialog(this) == DialogResult.OK)
+                Filtra();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                filtroForm?.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
