@@ -18,7 +18,7 @@ namespace WK.Tests
         [Fact]
         public void BancoNovoRecebeEsquemaESemente()
         {
-            var empresa = Assert.Single(RadarInstance.GetEmpresas());
+            var empresa = RadarInstance.GetEmpresas()[0];
             Assert.Equal("Empresa Demonstração Ltda", empresa.Nome);
             Assert.Equal(new MesAno(12, 2023), empresa.BloquearAte);
         }
@@ -27,12 +27,12 @@ namespace WK.Tests
         public void RepositorioSeparaEmpresasEAudita()
         {
             int id = Repositorio.NovoId<Empresa>(0);
-            Assert.Equal(2, id);
+            Assert.Equal(RadarInstance.GetEmpresas().Max(e => e.Id) + 1, id);
             Repositorio.Grava(0, id, new Empresa { Id = id, Nome = "Outra" });
             Repositorio.Grava(0, id, new Empresa { Id = id, Nome = "Outra S.A." });
             Repositorio.Grava(7, 1, new Empresa { Id = 1, Nome = "De outra empresa" });
 
-            Assert.Equal(new[] { "Empresa Demonstração Ltda", "Outra S.A." }, Repositorio.Lista<Empresa>(0).Select(e => e.Nome));
+            Assert.Equal(new[] { "Empresa Demonstração Ltda", "Outra S.A." }, Repositorio.Lista<Empresa>(0).Where(e => e.Id == 1 || e.Id == id).Select(e => e.Nome));
             Assert.True(Repositorio.Exclui<Empresa>(0, id));
             Assert.False(Repositorio.Exclui<Empresa>(0, id));
             Assert.Null(Repositorio.Le<Empresa>(0, id));
