@@ -78,3 +78,6 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Marcacao', 1, 4601, '{"
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Marcacao', 1, 4602, '{"IdFuncionario":4601,"Data":"' || date('now', 'localtime', 'start of month') || 'T12:07:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComunicacaoVencimento', 1, 4601, '{"Id":4601,"Descricao":"Vencimentos do ponto","Modulo":"Ponto","TipoVencimento":"BancoDeHoras, HoraExtraDiferenciada, OcorrenciaPonto","Dias":31,"Destinatarios":"rh@demo.local;gestor@demo.local"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{"Id":1201,"Usuario":"DEMO","Nome":"Parametros"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 2501, '{"Id":2501,"Codigo":2501,"Nome":"Comércio Demonstração Ltda","Cnpj":"11.222.333/0002-62","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{"Id":2501,"Usuario":"DEMO","Nome":"GrupoEmpresas"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');

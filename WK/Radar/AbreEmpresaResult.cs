@@ -1,36 +1,42 @@
 namespace WK.Radar
 {
+    using System;
     using System.Linq;
+    using Newtonsoft.Json;
     using WK.Radar.Objetos;
 
-    /// <summary>A company opened by a program without a window, for one module, until its session ends.</summary>
-    public class AbreEmpresaResult
+    /// <summary>
+    /// An open company: the company's data, the name (its code) it was opened by, and the module it
+    /// was opened for, until its session ends. RadarInstance.EmpresaAtual is one.
+    /// </summary>
+    public class AbreEmpresaResult : Empresa
     {
-        public AbreEmpresaResult(Empresa empresa, Modulo modulo)
+        public AbreEmpresaResult(Empresa dados, Modulo modulo)
         {
-            Empresa = empresa;
+            JsonConvert.PopulateObject(JsonConvert.SerializeObject(dados), this);
+            Empresa = dados.Codigo.ToString();
             Modulo = modulo;
             SessaoAberta = true;
         }
 
         /// <summary>
-        /// Opens the company whose code is given, for every module (UInt16.MaxValue); the two flags are
-        /// kept for the callers and change nothing here.
+        /// Opens the company whose code is given, for the modules given (UInt16.MaxValue: all); the
+        /// two flags are kept for the callers and change nothing here.
         /// </summary>
-        public AbreEmpresaResult(string empresa, ushort modulos, bool exclusiva, bool somenteLeitura)
-            : this(RadarInstance.GetEmpresas().FirstOrDefault(e => int.TryParse(empresa?.Trim(), out int codigo) && e.Codigo == codigo)
+        public AbreEmpresaResult(string empresa, int modulos, bool somenteLeitura, bool exclusivo)
+            : this(RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString().Equals(empresa?.Trim(), StringComparison.InvariantCultureIgnoreCase))
                    ?? throw new WKConsistenciaException(string.Format("Empresa \"{0}\" não encontrada.", empresa)), Modulo.Geral)
         {
         }
 
-        public Empresa Empresa { get; }
+        /// <summary>The name (code) the company was opened by.</summary>
+        [JsonIgnore]
+        public string Empresa { get; }
 
+        [JsonIgnore]
         public Modulo Modulo { get; }
 
+        [JsonIgnore]
         public bool SessaoAberta { get; internal set; }
-
-        public int Id => Empresa.Id;
-
-        public static implicit operator Empresa(AbreEmpresaResult empresa) => empresa?.Empresa;
     }
 }

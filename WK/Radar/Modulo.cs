@@ -13,5 +13,7 @@ namespace WK.Radar
         FolhaPagamento,
         Ponto,
         DF,
+        EmpresarialRH,
+        GCF_GrupoEmpresa,
     }
 }
