@@ -1,4 +1,5 @@
 using System;
+using WK.Radar;
 using WK.Radar.Windows;
 
 namespace DFEscala

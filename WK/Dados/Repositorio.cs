@@ -125,6 +125,13 @@ namespace WK.Dados
             }
         }
 
+        /// <summary>Writes an entry of the audit log: what was done (acao) under a process (tipo) to a record.</summary>
+        public static void Registra(int empresa, string tipo, long registroId, string acao)
+        {
+            using (var conexao = Abre())
+                Audita(conexao, tipo, empresa, registroId, acao);
+        }
+
         private static void Audita(SqliteConnection conexao, string tipo, int empresa, long id, string acao)
         {
             using (var comando = Comando(conexao, "INSERT INTO Log (Momento, Usuario, Empresa, Tipo, RegistroId, Acao) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",

@@ -8,7 +8,11 @@ namespace WK.Radar.Objetos
     {
         public int Id { get; set; }
 
+        public ushort Codigo { get; set; }
+
         public string Descricao { get; set; }
+
+        public TipoHorarioSistema TipoHorarioSistema { get; set; }
 
         public TipoMarcacaoHorario TipoMarcacao { get; set; }
 

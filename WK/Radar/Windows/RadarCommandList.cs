@@ -1,7 +1,9 @@
 namespace WK.Radar.Windows
 {
     using System;
+    using System.Collections;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
     using System.Windows.Forms;
     using WK.Windows;
@@ -36,7 +38,7 @@ namespace WK.Radar.Windows
             AjudaDoRadarCommand = Cria("Ajuda", false, (s, e) => { });
             ConteudoEIndiceCommand = Cria("Conteúdo e índice", false, (s, e) => { });
             EmptyCommand = Cria(string.Empty, false, (s, e) => { });
-            FiltroCommand = Cria("Filtro", true, (s, e) => { });
+            FiltroCommand = Cria("Filtro", true, (s, e) => Filtra());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -106,6 +108,24 @@ namespace WK.Radar.Windows
                         form.AbreEmpresa(dialogo.Empresa);
                     else
                         RadarInstance.AbreEmpresa(dialogo.Empresa);
+                }
+        }
+
+        /// <summary>Asks for a text and keeps listed only the records whose row shows it, through the editor.</summary>
+        private void Filtra()
+        {
+            var editor = Grid?.Editor;
+            if (editor == null)
+                return;
+            using (var dialogo = new FiltroForm())
+                if (dialogo.ShowDialog(Form) == DialogResult.OK)
+                {
+                    var lista = new ArrayList();
+                    foreach (DataGridViewRow row in Grid.GridControl.Rows)
+                        if (row.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).IndexOf(dialogo.Texto, StringComparison.CurrentCultureIgnoreCase) >= 0))
+                            lista.Add(row.Tag);
+                    editor.SetDataSourceFiltrado(lista);
+                    Grid.Reload();
                 }
         }
 

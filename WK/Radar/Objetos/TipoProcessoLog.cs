@@ -1,0 +1,9 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>The process under which an entry of the audit log is written.</summary>
+    public enum TipoProcessoLog
+    {
+        NaoInformado,
+        ESCALA_CONSULTA_ESCALA,
+    }
+}
