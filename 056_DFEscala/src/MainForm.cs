@@ -141,6 +141,9 @@ namespace DFEscala
 			if (escala == null)
 				return;
 			formDataBinder.Mostra(escala);
+			// A new rotation has no code yet: the box stays empty for the user to fill.
+			if (escala.CodEscala == 0)
+				codigoTextBox.Text = string.Empty;
 			turmas = new List<Escala.TurmaEscala>(escala.GetTurmasEscala());
 			RecarregaTurmas();
 			LimpaTurma();

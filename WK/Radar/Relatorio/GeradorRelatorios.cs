@@ -4,7 +4,6 @@ namespace WK.Radar.Relatorio
     using System.Collections.Generic;
     using System.Configuration;
     using System.IO;
-    using System.Net;
     using System.Text;
 
     /// <summary>
@@ -104,6 +103,9 @@ namespace WK.Radar.Relatorio
             return Codifica(texto);
         }
 
-        private static string Codifica(string texto) => WebUtility.HtmlEncode(texto ?? string.Empty);
+        private static string Codifica(string texto)
+        {
+            return (texto ?? string.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+        }
     }
 }
