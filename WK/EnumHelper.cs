@@ -10,7 +10,11 @@ namespace WK
         public static string GetDescricao(this Enum valor)
         {
             if (valor is DayOfWeek)
-                return CultureInfo.GetCultureInfo("pt-BR").TextInfo.ToTitleCase(CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetDayName((DayOfWeek) valor));
+            {
+                // The weekday's Portuguese name, capitalised: "Segunda-feira".
+                string dia = CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetDayName((DayOfWeek) valor);
+                return char.ToUpper(dia[0]) + dia.Substring(1);
+            }
             var campo = valor.GetType().GetField(valor.ToString());
             var descricao = campo == null ? null : (DescriptionAttribute) Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
             return descricao == null ? valor.ToString() : descricao.Description;

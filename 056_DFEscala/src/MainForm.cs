@@ -598,6 +598,7 @@ namespace DFEscala
 			this.turmaLabel.Text = "Turma:";
 			this.turmaComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.turmaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.turmaComboBox.FormattingEnabled = true;
 			this.turmaComboBox.Location = new System.Drawing.Point(94, 179);
 			this.turmaComboBox.Name = "turmaComboBox";
 			this.turmaComboBox.Size = new System.Drawing.Size(120, 21);

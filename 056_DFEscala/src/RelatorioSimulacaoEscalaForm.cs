@@ -10,7 +10,7 @@ namespace DFEscala
 	/// <summary>Asks for the rotation and the period whose simulation is printed.</summary>
 	public class RelatorioSimulacaoEscalaForm : BaseForm
 	{
-		private readonly ComboBox escalaComboBox = new ComboBox { Location = new Point(100, 12), Size = new Size(272, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+		private readonly ComboBox escalaComboBox = new ComboBox { Location = new Point(100, 12), Size = new Size(272, 21), DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
 		private readonly DataTextBox inicioTextBox = new DataTextBox { Location = new Point(100, 40), Size = new Size(80, 20), Tipo = TipoDataTextBox.Data };
 		private readonly DataTextBox terminoTextBox = new DataTextBox { Location = new Point(206, 40), Size = new Size(80, 20), Tipo = TipoDataTextBox.Data };
 		private readonly FormValidator formValidator = new FormValidator();

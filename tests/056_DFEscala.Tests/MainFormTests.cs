@@ -174,13 +174,13 @@ namespace DFEscala.Tests
             // The cycle began on 01/01/2024, 60 days before: day 1 of A's cycle (Diurno), of B's (Descanso).
             Assert.Equal(new[]
             {
-                "<tr><td>01/03/2024</td><td>Sexta-Feira</td><td>1 - Diurno 07:00-19:00</td><td><b>3 - Descanso</b></td></tr>",
+                "<tr><td>01/03/2024</td><td>Sexta-feira</td><td>1 - Diurno 07:00-19:00</td><td><b>3 - Descanso</b></td></tr>",
                 "<tr><td>02/03/2024</td><td>Sábado</td><td>2 - Noturno 19:00-07:00</td><td><b>3 - Descanso</b></td></tr>",
                 "<tr><td>03/03/2024</td><td>Domingo</td><td><b>3 - Descanso</b></td><td>1 - Diurno 07:00-19:00</td></tr>",
-                "<tr><td>04/03/2024</td><td>Segunda-Feira</td><td><b>3 - Descanso</b></td><td>2 - Noturno 19:00-07:00</td></tr>",
-                "<tr><td>05/03/2024</td><td>Terça-Feira</td><td>1 - Diurno 07:00-19:00</td><td><b>3 - Descanso</b></td></tr>",
-                "<tr><td>06/03/2024</td><td>Quarta-Feira</td><td>2 - Noturno 19:00-07:00</td><td><b>3 - Descanso</b></td></tr>",
-                "<tr><td>07/03/2024</td><td>Quinta-Feira</td><td><b>3 - Descanso</b></td><td>1 - Diurno 07:00-19:00</td></tr>",
+                "<tr><td>04/03/2024</td><td>Segunda-feira</td><td><b>3 - Descanso</b></td><td>2 - Noturno 19:00-07:00</td></tr>",
+                "<tr><td>05/03/2024</td><td>Terça-feira</td><td>1 - Diurno 07:00-19:00</td><td><b>3 - Descanso</b></td></tr>",
+                "<tr><td>06/03/2024</td><td>Quarta-feira</td><td>2 - Noturno 19:00-07:00</td><td><b>3 - Descanso</b></td></tr>",
+                "<tr><td>07/03/2024</td><td>Quinta-feira</td><td><b>3 - Descanso</b></td><td>1 - Diurno 07:00-19:00</td></tr>",
             }, Linhas(html));
         }
 
