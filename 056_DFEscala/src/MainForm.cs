@@ -291,7 +291,7 @@ namespace DFEscala
 				string arquivo;
 				using (DocumentoSimulacaoEscala documento = new DocumentoSimulacaoEscala(form.Filtro))
 				{
-					AbreEmpresaResult empresa = new AbreEmpresaResult(RadarInstance.EmpresaAtual.Codigo.ToString(), (int) RadarInstance.Modulo, true, false);
+					AbreEmpresaResult empresa = new AbreEmpresaResult(RadarInstance.EmpresaAtual, RadarInstance.Modulo);
 					arquivo = documento.GeraRelatorio(empresa, DocumentoSimulacaoEscala.TITULO);
 				}
 				radarStatusBar.Mensagem("Relatório gravado em " + arquivo);

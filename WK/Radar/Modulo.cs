@@ -9,5 +9,10 @@ namespace WK.Radar
         DFP,
         DFEscala,
         WinMix,
+        Geral,
+        Winthor_PainelNutricao,
+        Winthor_FarmaciaPopular,
+        FolhaPagamento,
+        Ponto,
     }
 }

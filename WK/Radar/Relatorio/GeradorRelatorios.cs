@@ -62,7 +62,7 @@ namespace WK.Radar.Relatorio
             html.Append("<html><head><meta charset=\"utf-8\"><title>").Append(Codifica(nomeRelatorio)).AppendLine("</title></head><body>");
             html.Append("<h1>").Append(Codifica(nomeRelatorio)).AppendLine("</h1>");
             if (empresa != null)
-                html.Append("<p>").Append(Codifica(empresa.ToString())).AppendLine("</p>");
+                html.Append("<p>").Append(Codifica(empresa.Empresa.ToString())).AppendLine("</p>");
             foreach (string cabecalho in cabecalhos)
                 html.Append("<p>").Append(Codifica(cabecalho)).AppendLine("</p>");
             html.AppendLine("<table border=\"1\" cellspacing=\"0\" cellpadding=\"3\">");
