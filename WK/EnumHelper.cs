@@ -2,12 +2,19 @@ namespace WK
 {
     using System;
     using System.ComponentModel;
+    using System.Globalization;
 
     public static class EnumHelper
     {
         /// <summary>The value's Description attribute, or its name where it has none.</summary>
         public static string GetDescricao(this Enum valor)
         {
+            if (valor is DayOfWeek)
+            {
+                // The weekday's Portuguese name, capitalised: "Segunda-feira".
+                string dia = CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetDayName((DayOfWeek) valor);
+                return char.ToUpper(dia[0]) + dia.Substring(1);
+            }
             var campo = valor.GetType().GetField(valor.ToString());
             var descricao = campo == null ? null : (DescriptionAttribute) Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
             return descricao == null ? valor.ToString() : descricao.Description;

@@ -7,6 +7,8 @@ namespace WK.Radar
         Economico,
         Empresa,
         DFP,
+        DFEscala,
+        WinMix,
         Geral,
         Winthor_PainelNutricao,
         Winthor_FarmaciaPopular,

@@ -1,6 +1,7 @@
 namespace WK.Radar.Biz
 {
     using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Objetos;
 
     /// <summary>The company's work schedules.</summary>
@@ -23,6 +24,11 @@ namespace WK.Radar.Biz
                 registro.Id = NovoId<Horario>();
             Grava(registro.Id, registro);
             registro = Le<Horario>(registro.Id);
+        }
+
+        public Horario Existe(ushort codigo)
+        {
+            return Lista<Horario>().FirstOrDefault(h => h.Codigo == codigo);
         }
     }
 }
