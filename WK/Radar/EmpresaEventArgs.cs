@@ -1,15 +1,14 @@
 namespace WK.Radar
 {
     using System;
-    using WK.Radar.Objetos;
 
     public class EmpresaEventArgs : EventArgs
     {
-        public EmpresaEventArgs(Empresa empresa)
+        public EmpresaEventArgs(AbreEmpresaResult empresa)
         {
             Empresa = empresa;
         }
 
-        public Empresa Empresa { get; }
+        public AbreEmpresaResult Empresa { get; }
     }
 }

@@ -11,7 +11,8 @@ namespace WK.Radar
     {
         public static Modulo Modulo { get; set; }
 
-        public static Empresa EmpresaAtual { get; private set; }
+        /// <summary>The open company, with the name it was opened by.</summary>
+        public static AbreEmpresaResult EmpresaAtual { get; private set; }
 
         public static bool TemEmpresaAberta => EmpresaAtual != null;
 
@@ -44,13 +45,13 @@ namespace WK.Radar
         {
             if (TemEmpresaAberta)
                 FechaEmpresa();
-            EmpresaAtual = empresa;
+            EmpresaAtual = empresa as AbreEmpresaResult ?? new AbreEmpresaResult(empresa, Modulo);
             if (possuiPermissao != null && !possuiPermissao())
             {
                 EmpresaAtual = null;
                 return false;
             }
-            AbriuEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
+            AbriuEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
             InicializaEmpresa();
             return true;
         }

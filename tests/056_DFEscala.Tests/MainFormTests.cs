@@ -150,7 +150,7 @@ namespace DFEscala.Tests
             AbreEmpresa();
             Assert.Equal(2, Grid.RowCount);
 
-            ambiente.Ao<FiltroForm>(f =>
+            ambiente.Ao<FiltroTextoForm>(f =>
             {
                 f.Texto = "admin";
                 ((Button) f.AcceptButton).PerformClick();

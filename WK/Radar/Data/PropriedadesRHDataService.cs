@@ -14,5 +14,12 @@ namespace WK.Radar.Data
             var propriedades = Repositorio.Lista<PropriedadesRH>(empresa.Id).FirstOrDefault();
             return propriedades == null ? 0 : propriedades.VersaoRH;
         }
+
+        /// <summary>The version of the database of the company opened by this name (code).</summary>
+        public int LeVersaoRH(string empresa)
+        {
+            var dados = RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString() == empresa);
+            return dados == null ? 0 : LeVersaoRH(dados);
+        }
     }
 }

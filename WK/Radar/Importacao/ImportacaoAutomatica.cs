@@ -37,7 +37,7 @@ namespace WK.Radar.Importacao
                     ?? throw new WKConsistenciaException(string.Format("Leiaute \"{0}\" não cadastrado para a importação \"{1}\".", leiaute, funcao));
 
             var anterior = RadarInstance.EmpresaAtual;
-            RadarInstance.AbreEmpresa(empresa.Empresa);
+            RadarInstance.AbreEmpresa(empresa);
             try
             {
                 importacao.Importa(arquivo);

@@ -41,9 +41,7 @@ namespace WK.Radar.Windows
             FiltroCommand = Cria("Filtro", true, (s, e) =>
             {
                 // A form with its own filter shows it; any other gets the text filter over its grid.
-                if (Form is RadarDataFormFiltro formFiltro)
-                    formFiltro.ExibeFiltro();
-                else
+                if (Form?.ExibeFiltro() != true)
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
@@ -126,7 +124,7 @@ namespace WK.Radar.Windows
             var editor = Grid?.Editor;
             if (editor == null)
                 return;
-            using (var dialogo = new FiltroForm())
+            using (var dialogo = new FiltroTextoForm())
                 if (dialogo.ShowDialog(Form) == DialogResult.OK)
                 {
                     var lista = new ArrayList();

@@ -62,14 +62,15 @@ namespace WK.Radar.Windows
             WKGrid?.Reload();
         }
 
-        public override void ExibeFiltro()
+        public override bool ExibeFiltro()
         {
             if (filtroHelper == null)
-                return;
+                return false;
             if (filtroForm == null)
                 filtroForm = filtroHelper.MontarForm(TituloFiltro);
             if (filtroForm.ShowDialog(this) == DialogResult.OK)
                 Filtra();
+            return true;
         }
 
         protected override void Dispose(bool disposing)

@@ -27,10 +27,8 @@ namespace WK.Radar.Windows
         /// <summary>Whether the user may include and change records in the open company.</summary>
         public virtual bool PodeIncluirRegistros() => true;
 
-        /// <summary>Shows the filter of the records listed; this form has none.</summary>
-        public virtual void ExibeFiltro()
-        {
-        }
+        /// <summary>Shows the form's own filter of the records listed; false where it has none.</summary>
+        public virtual bool ExibeFiltro() => false;
 
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)

@@ -49,11 +49,6 @@ namespace WK.Windows.Forms
 
         public Registro RegistroAtual => Selecionados.Count > 0 ? Selecionados[0] : null;
 
-        /// <summary>Puts the records that a filter chose in place of those the editor lists.</summary>
-        public virtual void SetDataSourceFiltrado(ArrayList lista)
-        {
-        }
-
         /// <summary>Shows a new, empty record.</summary>
         public virtual void OnInclusao()
         {

@@ -5,7 +5,8 @@ namespace WK.Radar.Objetos.Avisos
     /// <summary>A notice of a company.</summary>
     public abstract class Aviso
     {
-        public Empresa Empresa { get; set; }
+        /// <summary>The name (code) of the company the notice is about.</summary>
+        public string Empresa { get; set; }
 
         public abstract TipoOcorrenciaVencimento GetTipoVencimento();
     }

@@ -20,7 +20,7 @@ namespace WK.Radar.Objetos.Avisos.Emails
         protected void PreencheTextoEmailConfiguravel(AbreEmpresaResult empresa)
         {
             var texto = Repositorio.Lista<TextoEmailVencimento>(empresa.Id).FirstOrDefault() ?? new TextoEmailVencimento();
-            Assunto = texto.Assunto ?? "Comunicação de Vencimentos - " + empresa.Empresa.Nome;
+            Assunto = texto.Assunto ?? "Comunicação de Vencimentos - " + empresa.Nome;
             Cabecalho = texto.Cabecalho ?? "O Radar, através da Comunicação de Vencimentos, informa os vencimentos de seus empregados.";
             Rodape = texto.Rodape ?? "Mensagem enviada automaticamente pelo Radar.";
         }

@@ -5,11 +5,11 @@ namespace WK.Radar.Windows
     using WK.Windows.Forms;
 
     /// <summary>The filter dialog: the text that the listed records must contain.</summary>
-    public class FiltroForm : BaseForm
+    public class FiltroTextoForm : BaseForm
     {
         private readonly TextBox textoTextBox = new TextBox { Location = new Point(70, 12), Size = new Size(302, 20) };
 
-        public FiltroForm()
+        public FiltroTextoForm()
         {
             Text = "Filtro";
             ClientSize = new Size(384, 76);
