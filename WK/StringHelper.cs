@@ -8,5 +8,10 @@ namespace WK
         {
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
         }
+
+        public static bool IsEmpty(string valor)
+        {
+            return string.IsNullOrEmpty(valor);
+        }
     }
 }

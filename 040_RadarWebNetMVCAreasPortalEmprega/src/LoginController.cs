@@ -13,7 +13,6 @@ using RadarWebNetMVC.Atributos;
 using RadarWebNetMVC.Helpers;
 using RadarWebNetMVC.Models;
 using WK;
-using WK.Globalization;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Biz;

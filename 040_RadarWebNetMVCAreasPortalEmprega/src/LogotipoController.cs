@@ -6,7 +6,6 @@ using RadarWebNetMVC.Atributos;
 using RadarWebNetMVC.Helpers;
 using RadarWebNetMVC.Models;
 using WK;
-using WK.Biz;
 using WK.Radar;
 using WK.Radar.Biz;
 using RadarWebNetMVC.Areas.PortalEmpregado.Helpers;

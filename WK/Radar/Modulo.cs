@@ -7,5 +7,7 @@ namespace WK.Radar
         Economico,
         Empresa,
         DFP,
+        RadarPonto,
+        RadarFolha,
     }
 }

@@ -1,5 +1,7 @@
 namespace WK.Radar.Objetos
 {
+    using System.Collections.Generic;
+
     /// <summary>A company of the database, with its movement period and lock month.</summary>
     public class Empresa
     {
@@ -16,6 +18,17 @@ namespace WK.Radar.Objetos
         public MesAno TerminoMovimentacao { get; set; }
 
         public MesAno BloquearAte { get; set; }
+
+        /// <summary>The modules installed for the company (Radar Ponto, Radar Folha).</summary>
+        public List<Modulo> Modulos { get; set; } = new List<Modulo>();
+
+        /// <summary>Whether the company may be reached through the web portal.</summary>
+        public bool DisponibilizarWeb { get; set; }
+
+        /// <summary>Whether the collective agreement lets the employees punch the clock on the web.</summary>
+        public bool PermiteMarcacaoWeb { get; set; }
+
+        public bool PossuiModulo(Modulo modulo) => Modulos.Contains(modulo);
 
         public override string ToString() => string.Format("{0} - {1}", Codigo, Nome);
     }

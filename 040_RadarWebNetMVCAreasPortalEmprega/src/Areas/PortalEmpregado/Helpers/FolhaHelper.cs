@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Mail;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using RadarWebNetMVC.Helpers;
+using WK.Dados;
+using WK.Radar.Folha.Objetos;
+
+namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
+{
+    /// <summary>The signed-in employee's vacation receipts: the list, the PDF and the e-mail carrying it.</summary>
+    public static class FolhaHelper
+    {
+        public static List<Ferias> BuscaFerias()
+        {
+            var idFuncionario = ControleUsuarioHelper.GetUsuarioAcesso().IdFuncionario;
+            return Repositorio.Lista<Ferias>(PortalEmpregadoHelper.EmpresaId()).Where(f => f.IdFuncionario == idFuncionario).ToList();
+        }
+
+        /// <summary>The employee's receipt with the ids; throws when he has none such.</summary>
+        public static Ferias ValidateGerarFeriasPDF(uint idFerias, uint idCalculoFerias)
+        {
+            return BuscaFerias().FirstOrDefault(f => f.Id == idFerias && f.IdCalculo == idCalculoFerias)
+                ?? throw new InvalidOperationException("Recibo de férias não encontrado.");
+        }
+
+        /// <summary>Writes the receipt as a PDF in the temporary folder and returns its path.</summary>
+        public static string GerarFeriasPDF(uint idFerias, uint idCalculoFerias)
+        {
+            var ferias = ValidateGerarFeriasPDF(idFerias, idCalculoFerias);
+            var usuario = ControleUsuarioHelper.GetUsuarioAcesso();
+            var ptBR = CultureInfo.GetCultureInfo("pt-BR");
+            var linhas = new[]
+            {
+                "Recibo de Férias",
+                "Empregado: " + usuario.Nome,
+                string.Format(ptBR, "Período aquisitivo: {0:dd/MM/yyyy} a {1:dd/MM/yyyy}", ferias.InicioAquisitivo, ferias.FimAquisitivo),
+                string.Format(ptBR, "Período de gozo: {0:dd/MM/yyyy} a {1:dd/MM/yyyy}", ferias.InicioGozo, ferias.FimGozo),
+                string.Format(ptBR, "Pagamento: {0:dd/MM/yyyy}", ferias.DataPagamento),
+                string.Format(ptBR, "Valor bruto: {0:N2}   Valor líquido: {1:N2}", ferias.ValorBruto, ferias.ValorLiquido),
+            };
+
+            var documento = new PdfDocument();
+            var pagina = documento.AddPage();
+            using (var grafico = XGraphics.FromPdfPage(pagina))
+            {
+                var fonte = new XFont("DejaVu Sans", 11);
+                for (int i = 0; i < linhas.Length; i++)
+                    grafico.DrawString(linhas[i], fonte, XBrushes.Black, 50, 60 + i * 20);
+            }
+            var arquivo = Path.Combine(Path.GetTempPath(), string.Format("ReciboFerias_{0}_{1}_{2}.pdf", usuario.Empresa, idFerias, idCalculoFerias));
+            documento.Save(arquivo);
+            return arquivo;
+        }
+
+        /// <summary>Mails the receipt's PDF by the site's mail settings; false when it could not be sent.</summary>
+        public static bool EncaminharFerias(uint idFerias, uint idCalculoFerias, string para, string assunto, string mensagem)
+        {
+            var arquivo = GerarFeriasPDF(idFerias, idCalculoFerias);
+            using (var email = new MailMessage())
+            using (var cliente = new SmtpClient())
+            {
+                email.To.Add(para);
+                email.Subject = assunto;
+                email.Body = mensagem;
+                email.Attachments.Add(new Attachment(arquivo, "application/pdf"));
+                if (cliente.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                    Directory.CreateDirectory(cliente.PickupDirectoryLocation);
+                try
+                {
+                    cliente.Send(email);
+                }
+                catch (SmtpException)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="RadarWebNetMVC.MvcApplication" Language="C#" %>

@@ -1,0 +1,18 @@
+namespace WK.Objetos
+{
+    /// <summary>A postal address.</summary>
+    public class Endereco
+    {
+        public string Logradouro { get; set; }
+
+        public string Numero { get; set; }
+
+        public string Bairro { get; set; }
+
+        public string Cidade { get; set; }
+
+        public string Uf { get; set; }
+
+        public string Cep { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+namespace WK.Radar.Biz
+{
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.IO;
+    using WK.Dados;
+    using WK.Radar.Objetos;
+
+    /// <summary>The company's branches.</summary>
+    public class FilialBiz : RadarBiz
+    {
+        public FilialBiz(Empresa empresa) : base(empresa)
+        {
+        }
+
+        public Filial Le(int id) => Le<Filial>(id);
+
+        /// <summary>The branch's logo drawn into a PNG of the given size; blank where the branch has none.</summary>
+        public Stream GetLogotipo(Empresa empresa, int idFilial, int largura, int altura)
+        {
+            var filial = Repositorio.Le<Filial>(empresa.Id, idFilial);
+            using (var imagem = new Bitmap(largura, altura))
+            {
+                using (var grafico = Graphics.FromImage(imagem))
+                {
+                    grafico.Clear(Color.White);
+                    if (filial?.Logotipo != null)
+                        using (var logotipo = Image.FromStream(new MemoryStream(filial.Logotipo)))
+                            grafico.DrawImage(logotipo, 0, 0, largura, altura);
+                }
+                var ms = new MemoryStream();
+                imagem.Save(ms, ImageFormat.Png);
+                ms.Position = 0;
+                return ms;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace WK.Radar.Objetos
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Security.Cryptography;
+    using System.Text;
+    using WK.Objetos;
+
+    /// <summary>An employee of the company, with his documents, address, dependents and web password (its SHA-256 hash).</summary>
+    public class Funcionario
+    {
+        public int Id { get; set; }
+
+        public int Codigo { get; set; }
+
+        public string Nome { get; set; }
+
+        public int Filial { get; set; }
+
+        public string Cpf { get; set; }
+
+        public string Rg { get; set; }
+
+        public string Pis { get; set; }
+
+        public DateTime DataNascimento { get; set; }
+
+        public DateTime DataAdmissao { get; set; }
+
+        public Endereco Endereco { get; set; }
+
+        public List<Dependente> Dependentes { get; set; } = new List<Dependente>();
+
+        public string Senha { get; set; }
+
+        /// <summary>The branch the employee belongs to on the date (0: none).</summary>
+        public int GetFilial(DateTime data) => Filial;
+
+        public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
+
+        public static string Hash(string senha)
+        {
+            using (var sha = SHA256.Create())
+                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(senha ?? ""))).Replace("-", "").ToLowerInvariant();
+        }
+    }
+}
