@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net.Configuration;
 using System.Net.Mail;
 using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
+using PdfSharp.Snippets.Font;
 using RadarWebNetMVC.Helpers;
 using WK.Dados;
 using WK.Radar.Folha.Objetos;
@@ -15,6 +19,12 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
     /// <summary>The signed-in employee's vacation receipts: the list, the PDF and the e-mail carrying it.</summary>
     public static class FolhaHelper
     {
+        static FolhaHelper()
+        {
+            // PDFsharp finds no system fonts off Windows: the package's own fonts are used.
+            GlobalFontSettings.FontResolver = new FailsafeFontResolver();
+        }
+
         public static List<Ferias> BuscaFerias()
         {
             var idFuncionario = ControleUsuarioHelper.GetUsuarioAcesso().IdFuncionario;
@@ -48,7 +58,7 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
             var pagina = documento.AddPage();
             using (var grafico = XGraphics.FromPdfPage(pagina))
             {
-                var fonte = new XFont("DejaVu Sans", 11);
+                var fonte = new XFont("Arial", 11);
                 for (int i = 0; i < linhas.Length; i++)
                     grafico.DrawString(linhas[i], fonte, XBrushes.Black, 50, 60 + i * 20);
             }
@@ -61,9 +71,12 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
         public static bool EncaminharFerias(uint idFerias, uint idCalculoFerias, string para, string assunto, string mensagem)
         {
             var arquivo = GerarFeriasPDF(idFerias, idCalculoFerias);
-            using (var email = new MailMessage())
-            using (var cliente = new SmtpClient())
+            // Mono's SmtpClient reads no mailSettings, so the site's are applied here.
+            var configuracao = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            using (var email = new MailMessage { From = new MailAddress(configuracao.From) })
+            using (var cliente = new SmtpClient(configuracao.Network.Host, configuracao.Network.Port) { DeliveryMethod = configuracao.DeliveryMethod })
             {
+                cliente.PickupDirectoryLocation = Path.GetFullPath(configuracao.SpecifiedPickupDirectory.PickupDirectoryLocation ?? ".");
                 email.To.Add(para);
                 email.Subject = assunto;
                 email.Body = mensagem;
