@@ -1,9 +1,18 @@
 namespace WK
 {
+    using System;
     using System.Globalization;
 
     public static class StringHelper
     {
+        /// <summary>How a column's text lines up.</summary>
+        public enum Alignment
+        {
+            Left,
+            Right,
+            Center
+        }
+
         public static string FormatDecimalToString(decimal valor)
         {
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
@@ -12,6 +21,16 @@ namespace WK
         public static bool IsEmpty(string valor)
         {
             return string.IsNullOrEmpty(valor);
+        }
+
+        public static string FormatDateTimeToString(this DateTime data)
+        {
+            return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        public static string FormatDecimalToString(decimal valor, int casasDecimais)
+        {
+            return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
         }
     }
 }

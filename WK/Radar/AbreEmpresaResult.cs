@@ -2,22 +2,35 @@ namespace WK.Radar
 {
     using System;
     using System.Linq;
-    using Newtonsoft.Json;
     using WK.Radar.Objetos;
 
-    /// <summary>A company opened by its name (its code): the company's data and the name it was opened by.</summary>
-    public class AbreEmpresaResult : Empresa
+    /// <summary>A company opened by a program without a window, for one module, until its session ends.</summary>
+    public class AbreEmpresaResult
     {
-        public AbreEmpresaResult(string empresa, int modulos, bool somenteLeitura, bool exclusivo)
+        public AbreEmpresaResult(Empresa empresa, Modulo modulo)
         {
-            var dados = RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString().Equals(empresa, StringComparison.InvariantCultureIgnoreCase));
-            if (dados == null)
-                throw new InvalidOperationException("A empresa " + empresa + " não existe.");
-            JsonConvert.PopulateObject(JsonConvert.SerializeObject(dados), this);
             Empresa = empresa;
+            Modulo = modulo;
+            SessaoAberta = true;
         }
 
-        [JsonIgnore]
-        public string Empresa { get; }
+        /// <summary>The company whose name (its code) is given, for every module it has.</summary>
+        public AbreEmpresaResult(string empresa, int modulos, bool somenteLeitura, bool exclusivo)
+            : this(RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString().Equals(empresa, StringComparison.InvariantCultureIgnoreCase))
+                   ?? throw new InvalidOperationException("A empresa " + empresa + " não existe."), Modulo.Nenhum)
+        {
+        }
+
+        public Empresa Empresa { get; }
+
+        public Modulo Modulo { get; }
+
+        public bool SessaoAberta { get; internal set; }
+
+        public int Id => Empresa.Id;
+
+        public bool PossuiModulo(Modulo modulo) => Empresa.PossuiModulo(modulo);
+
+        public static implicit operator Empresa(AbreEmpresaResult empresa) => empresa?.Empresa;
     }
 }

@@ -9,5 +9,10 @@ namespace WK.Radar
         DFP,
         RadarPonto,
         RadarFolha,
+        Geral,
+        Winthor_PainelNutricao,
+        Winthor_FarmaciaPopular,
+        FolhaPagamento,
+        Ponto,
     }
 }

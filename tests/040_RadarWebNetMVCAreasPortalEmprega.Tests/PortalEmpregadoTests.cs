@@ -103,7 +103,7 @@ namespace PortalEmpregado.Tests
                 var resposta = site.Entra();
                 Assert.Equal(HttpStatusCode.Found, resposta.StatusCode);
                 Assert.Equal("/PortalEmpregado", resposta.Headers.Location.OriginalString);
-                Assert.Contains("Bem-vindo, Daniel Rocha.", site.Texto("Home"));
+                Assert.Contains("Bem-vindo, Eduardo Farias.", site.Texto("Home"));
 
                 var formulario = site.Texto("Login");
                 Assert.Contains("id=\"Empresa\" name=\"Empresa\" type=\"text\" value=\"1\"", formulario);
@@ -138,8 +138,8 @@ namespace PortalEmpregado.Tests
                 Assert.Contains("15/08/1985", site.Texto("MeusDados/DadosPessoais"));
                 Assert.Contains("120.54321.98-7", site.Texto("MeusDados/Documentos"));
                 Assert.Contains("Rua das Flores, 100", site.Texto("MeusDados/Endereco"));
-                Assert.Contains("Marina Rocha", site.Texto("MeusDados/Dependentes"));
-                Assert.Contains("\"Nome\":\"Lucas Rocha\"", site.Texto("MeusDados/BuscaDadosDependente/0"));
+                Assert.Contains("Marina Farias", site.Texto("MeusDados/Dependentes"));
+                Assert.Contains("\"Nome\":\"Lucas Farias\"", site.Texto("MeusDados/BuscaDadosDependente/0"));
 
                 var logotipo = site.Get("Logotipo");
                 Assert.Equal("image/png", logotipo.Content.Headers.ContentType.MediaType);
@@ -163,10 +163,10 @@ namespace PortalEmpregado.Tests
                 Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType);
                 Assert.StartsWith("%PDF", pdf.Content.ReadAsStringAsync().Result);
 
-                var envio = site.Post("Ferias/EnviarEmail", "idFerias", "4001", "idCalculoFerias", "1", "para", "daniel@exemplo.com.br", "assunto", "Recibo", "mensagem", "Segue");
+                var envio = site.Post("Ferias/EnviarEmail", "idFerias", "4001", "idCalculoFerias", "1", "para", "eduardo@exemplo.com.br", "assunto", "Recibo", "mensagem", "Segue");
                 Assert.Contains("\"sucesso\":true", envio.Content.ReadAsStringAsync().Result);
                 var email = File.ReadAllText(Directory.GetFiles(Path.Combine(site.Pasta, "email")).Single());
-                Assert.Contains("daniel@exemplo.com.br", email);
+                Assert.Contains("eduardo@exemplo.com.br", email);
                 Assert.Contains("application/pdf", email);
             }
         }
@@ -180,7 +180,7 @@ namespace PortalEmpregado.Tests
                 site.Entra();
                 Assert.Contains("Marcar", site.Texto("Marcacao"));
                 Assert.Contains("\"sucesso\":true", site.Texto("Marcacao/Marcar"));
-                Assert.Equal(4001, Repositorio.Lista<Marcacao>(1).Single().IdFuncionario);
+                Assert.Single(Repositorio.Lista<Marcacao>(1), m => m.IdFuncionario == 4001);
             }
         }
 

@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-    /// <summary>A branch of the company, with its logo (an image file's bytes).</summary>
+    /// <summary>A branch of a company.</summary>
     public class Filial
     {
         public int Id { get; set; }
@@ -11,6 +11,7 @@ namespace WK.Radar.Objetos
 
         public string Cnpj { get; set; }
 
+        /// <summary>The branch's logo, an image file's bytes.</summary>
         public byte[] Logotipo { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace WK.Radar.Objetos
     using System.Text;
     using WK.Objetos;
 
-    /// <summary>An employee of the company, with his documents, address, dependents and web password (its SHA-256 hash).</summary>
+    /// <summary>An employee of the company.</summary>
     public class Funcionario
     {
         public int Id { get; set; }
@@ -15,7 +15,21 @@ namespace WK.Radar.Objetos
 
         public string Nome { get; set; }
 
-        public int Filial { get; set; }
+        public ushort IdFilial { get; set; }
+
+        public ushort IdDepartamento { get; set; }
+
+        public ushort IdCargo { get; set; }
+
+        public ushort IdCentroCusto { get; set; }
+
+        public ushort IdSindicato { get; set; }
+
+        public DateTime? DataDemissao { get; set; }
+
+        public string Email { get; set; }
+
+        public string EmailCorporativo { get; set; }
 
         public string Cpf { get; set; }
 
@@ -31,10 +45,11 @@ namespace WK.Radar.Objetos
 
         public List<Dependente> Dependentes { get; set; } = new List<Dependente>();
 
+        /// <summary>The web portal's password, its SHA-256 hash.</summary>
         public string Senha { get; set; }
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
-        public int GetFilial(DateTime data) => Filial;
+        public int GetFilial(DateTime data) => IdFilial;
 
         public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
 
@@ -43,5 +58,8 @@ namespace WK.Radar.Objetos
             using (var sha = SHA256.Create())
                 return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(senha ?? ""))).Replace("-", "").ToLowerInvariant();
         }
+
+        /// <summary>Not dismissed by the day.</summary>
+        public bool EstaAtivo(DateTime data) => DataDemissao == null || DataDemissao.Value.Date >= data.Date;
     }
 }

@@ -58,6 +58,12 @@ namespace WK.Windows.Forms
             }
         }
 
+        /// <summary>Shows the first record under edit (its edited copy).</summary>
+        public void Mostra(RegistroCollection registros)
+        {
+            Mostra(registros.Count > 0 ? registros[0].Editado : null);
+        }
+
         public void Recupera(object registro)
         {
             foreach (var par in propriedades)
@@ -70,6 +76,9 @@ namespace WK.Windows.Forms
                     propriedade.SetValue(dono, Le(par.Key, propriedade.PropertyType), null);
             }
         }
+
+        /// <summary>Reads the controls back into the first record's edited copy.</summary>
+        public void Recupera(RegistroCollection registros) => Recupera(registros[0].Editado);
 
         /// <summary>The property at a path such as "Filial.Nome", and the object that holds it.</summary>
         private static PropertyInfo Propriedade(object registro, string caminho, out object dono)
