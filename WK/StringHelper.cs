@@ -18,6 +18,11 @@ namespace WK
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
         }
 
+        public static bool IsEmpty(string valor)
+        {
+            return string.IsNullOrEmpty(valor);
+        }
+
         public static string FormatDateTimeToString(this DateTime data)
         {
             return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);

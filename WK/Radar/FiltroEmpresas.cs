@@ -8,9 +8,15 @@ namespace WK.Radar
             Modulo = modulo;
         }
 
-        public Modulo Modulo { get; }
+        public FiltroEmpresas()
+        {
+        }
+
+        public Modulo Modulo { get; set; }
 
         /// <summary>Only companies whose database has a version recorded.</summary>
         public bool FiltrarVersaoDaBase { get; set; }
+
+        public bool VerificarLocalizacao { get; set; }
     }
 }

@@ -9,6 +9,8 @@ namespace WK.Radar
         DFP,
         DFEscala,
         WinMix,
+        RadarPonto,
+        RadarFolha,
         Geral,
         Winthor_PainelNutricao,
         Winthor_FarmaciaPopular,

@@ -11,6 +11,10 @@ namespace WK.Radar.Objetos
 
         public string Nome { get; set; }
 
+        public string Parentesco { get; set; }
+
         public DateTime? DataNascimento { get; set; }
+
+        public string Cpf { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace WK.Radar.Objetos
         public string Nome { get; set; }
 
         public string Cnpj { get; set; }
+
+        /// <summary>The branch's logo, an image file's bytes.</summary>
+        public byte[] Logotipo { get; set; }
     }
 }

@@ -1,6 +1,10 @@
 namespace WK.Radar.Objetos
 {
     using System;
+    using System.Collections.Generic;
+    using System.Security.Cryptography;
+    using System.Text;
+    using WK.Objetos;
 
     /// <summary>An employee of the company.</summary>
     public class Funcionario
@@ -26,6 +30,34 @@ namespace WK.Radar.Objetos
         public string Email { get; set; }
 
         public string EmailCorporativo { get; set; }
+
+        public string Cpf { get; set; }
+
+        public string Rg { get; set; }
+
+        public string Pis { get; set; }
+
+        public DateTime DataNascimento { get; set; }
+
+        public DateTime DataAdmissao { get; set; }
+
+        public Endereco Endereco { get; set; }
+
+        public List<Dependente> Dependentes { get; set; } = new List<Dependente>();
+
+        /// <summary>The web portal's password, its SHA-256 hash.</summary>
+        public string Senha { get; set; }
+
+        /// <summary>The branch the employee belongs to on the date (0: none).</summary>
+        public int GetFilial(DateTime data) => IdFilial;
+
+        public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
+
+        public static string Hash(string senha)
+        {
+            using (var sha = SHA256.Create())
+                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(senha ?? ""))).Replace("-", "").ToLowerInvariant();
+        }
 
         /// <summary>Not dismissed by the day.</summary>
         public bool EstaAtivo(DateTime data) => DataDemissao == null || DataDemissao.Value.Date >= data.Date;
