@@ -42,7 +42,7 @@ namespace FPSOC
             if (Ambiente == WK.TipoIdentificacaoAmbiente.None) throw new WKConsistenciaException("Tipo de ambiente do eSocial não definido.");
             // The numeric environment value is part of the folder name, so each environment gets
             // its own SOC folder. The third format argument is never used.
-            var path = string.Format("{0}eSocial{1}\\SOC\\", RadarInstalacao.GetDiretorioDados(Modulo.FolhaPagamento, RadarInstance.EmpresaAtual), (ushort)Ambiente, "eSocial");
+            var path = string.Format("{0}eSocial{1}\\SOC\\", RadarInstalacao.GetDiretorioDados(Modulo.FolhaPagamento, RadarInstance.EmpresaAtual.Empresa), (ushort)Ambiente, "eSocial");
             if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
 
             return path;

@@ -10,7 +10,7 @@ namespace RadarWebNetMVC.Atributos
         public override void OnActionExecuting(ActionExecutingContext filterContext)
         {
             var usuario = ControleUsuarioHelper.GetUsuarioAcesso();
-            if (usuario != null && !DependencyHelper.GetAbreEmpresaResultInstance(usuario.Empresa).Empresa.PermiteMarcacaoWeb)
+            if (usuario != null && !DependencyHelper.GetAbreEmpresaResultInstance(usuario.Empresa).PermiteMarcacaoWeb)
                 filterContext.Result = new RedirectToRouteResult(new RouteValueDictionary { { "action", "Index" }, { "controller", "Home" }, { "area", "PortalEmpregado" } });
         }
     }

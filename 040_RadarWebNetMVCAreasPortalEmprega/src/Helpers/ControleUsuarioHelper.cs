@@ -42,12 +42,12 @@ namespace RadarWebNetMVC.Helpers
 
         public static UsuarioAcesso FazerLogin(AbreEmpresaResult result, Funcionario funcionario)
         {
-            return new UsuarioAcesso { Empresa = result.Empresa.Codigo.ToString(), IdFilial = funcionario.GetFilial(DateTime.Today), IdFuncionario = funcionario.Id, Nome = funcionario.Nome };
+            return new UsuarioAcesso { Empresa = result.Empresa, IdFilial = funcionario.GetFilial(DateTime.Today), IdFuncionario = funcionario.Id, Nome = funcionario.Nome };
         }
 
         public static UsuarioAcesso FazerLogin(AbreEmpresaResult result, Terceiro terceiro)
         {
-            return new UsuarioAcesso { Empresa = result.Empresa.Codigo.ToString(), IdFuncionario = terceiro.Id, Nome = terceiro.Nome, Contratado = true };
+            return new UsuarioAcesso { Empresa = result.Empresa, IdFuncionario = terceiro.Id, Nome = terceiro.Nome, Contratado = true };
         }
 
         public static void SetUsuarioAcesso(UsuarioAcesso usuario)

@@ -14,11 +14,11 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
         public static DadosEmpresa GetDadosEmpresa(string empresa)
         {
             var result = DependencyHelper.GetAbreEmpresaResultInstance(empresa);
-            return new DadosEmpresa { Empresa = empresa, BaseEncontrada = true, BaseConvertida = true, DisponibilizarWeb = result.Empresa.DisponibilizarWeb };
+            return new DadosEmpresa { Empresa = empresa, BaseEncontrada = true, BaseConvertida = true, DisponibilizarWeb = result.DisponibilizarWeb };
         }
 
         /// <summary>Prepares the company for the portal: the store's schema is made on first use, so there is nothing to convert.</summary>
-        public static void Init(Empresa empresa)
+        public static void Init(string empresa)
         {
         }
 
