@@ -9,5 +9,11 @@ namespace WK
         {
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);
         }
+
+        /// <summary>Whether the two share an item.</summary>
+        public static bool ContemGeneric<T>(System.Collections.Generic.IEnumerable<T> itens, System.Collections.Generic.IEnumerable<T> outros)
+        {
+            return System.Linq.Enumerable.Any(System.Linq.Enumerable.Intersect(itens, outros));
+        }
     }
 }

@@ -263,6 +263,12 @@ namespace FPAtestados
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.editor != null)
+            {
+                RadarInstance.InicializouEmpresa -= this.OnInicializouEmpresa;
+                this.editor.Dispose();
+            }
+
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
@@ -347,8 +353,8 @@ namespace FPAtestados
             // 
             this.finalidadeTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderAtestados.SetBindActions(this.finalidadeTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.finalidadeTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.finalidadeTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.finalidadeTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.finalidadeTextBox, null);
             this.finalidadeTextBox.Location = new System.Drawing.Point(97, 91);
             this.finalidadeTextBox.MaxLength = 800;
@@ -359,8 +365,8 @@ namespace FPAtestados
             // finalidadeLabel
             // 
             this.finalidadeLabel.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.finalidadeLabel, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.finalidadeLabel, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.finalidadeLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.finalidadeLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.finalidadeLabel, null);
             this.finalidadeLabel.Location = new System.Drawing.Point(7, 99);
             this.finalidadeLabel.Name = "finalidadeLabel";
@@ -372,8 +378,8 @@ namespace FPAtestados
             // 
             this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderAtestados.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.descricaoTextBox, null);
             this.descricaoTextBox.Location = new System.Drawing.Point(97, 67);
             this.descricaoTextBox.MaxLength = 255;
@@ -384,8 +390,8 @@ namespace FPAtestados
             // descricaoLabel
             // 
             this.descricaoLabel.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.descricaoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.descricaoLabel, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.descricaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.descricaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.descricaoLabel, null);
             this.descricaoLabel.Location = new System.Drawing.Point(7, 73);
             this.descricaoLabel.Name = "descricaoLabel";
@@ -417,8 +423,8 @@ namespace FPAtestados
             // toxicologicoCheckBox
             // 
             this.toxicologicoCheckBox.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.toxicologicoCheckBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.toxicologicoCheckBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.toxicologicoCheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.toxicologicoCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.toxicologicoCheckBox, null);
             this.toxicologicoCheckBox.Location = new System.Drawing.Point(8, 85);
             this.toxicologicoCheckBox.Name = "toxicologicoCheckBox";
@@ -430,8 +436,8 @@ namespace FPAtestados
             // anosLabel
             // 
             this.anosLabel.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.anosLabel, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.anosLabel, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.anosLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.anosLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.anosLabel, null);
             this.anosLabel.Location = new System.Drawing.Point(252, 110);
             this.anosLabel.Name = "anosLabel";
@@ -441,8 +447,8 @@ namespace FPAtestados
             // 
             // idadeTextBox
             // 
-            this.formDataBinderAtestados.SetBindActions(this.idadeTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.idadeTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.idadeTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.idadeTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.idadeTextBox, null);
             this.idadeTextBox.CasasDecimais = ((byte)(0));
             this.idadeTextBox.Enabled = false;
@@ -457,8 +463,8 @@ namespace FPAtestados
             // obrigatorioCheckBox
             // 
             this.obrigatorioCheckBox.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.obrigatorioCheckBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.obrigatorioCheckBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.obrigatorioCheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.obrigatorioCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.obrigatorioCheckBox, null);
             this.obrigatorioCheckBox.Location = new System.Drawing.Point(8, 109);
             this.obrigatorioCheckBox.Name = "obrigatorioCheckBox";
@@ -470,8 +476,8 @@ namespace FPAtestados
             // 
             // anosTextBox
             // 
-            this.formDataBinderAtestados.SetBindActions(this.anosTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.anosTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.anosTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.anosTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.anosTextBox, null);
             this.anosTextBox.CasasDecimais = ((byte)(0));
             this.anosTextBox.Location = new System.Drawing.Point(97, 57);
@@ -484,8 +490,8 @@ namespace FPAtestados
             // 
             // mesesTextBox
             // 
-            this.formDataBinderAtestados.SetBindActions(this.mesesTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.mesesTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.mesesTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.mesesTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.mesesTextBox, "");
             this.mesesTextBox.CasasDecimais = ((byte)(0));
             this.mesesTextBox.Location = new System.Drawing.Point(178, 57);
@@ -501,8 +507,8 @@ namespace FPAtestados
             // 
             this.descricaoCargoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderAtestados.SetBindActions(this.descricaoCargoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.descricaoCargoLabel, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.descricaoCargoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.descricaoCargoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.descricaoCargoLabel, null);
             this.descricaoCargoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.descricaoCargoLabel.Location = new System.Drawing.Point(178, 36);
@@ -514,8 +520,8 @@ namespace FPAtestados
             // 
             this.tipoAtestadoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoAtestadoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinderAtestados.SetBindActions(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.tipoAtestadoComboBox, "TipoAtestado");
             this.tipoAtestadoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoAtestadoComboBox.Filtro = new string[0];
@@ -528,8 +534,8 @@ namespace FPAtestados
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.label6, null);
             this.label6.Location = new System.Drawing.Point(212, 62);
             this.label6.Name = "label6";
@@ -540,8 +546,8 @@ namespace FPAtestados
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(131, 62);
             this.label2.Name = "label2";
@@ -552,8 +558,8 @@ namespace FPAtestados
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.label5, null);
             this.label5.Location = new System.Drawing.Point(6, 62);
             this.label5.Name = "label5";
@@ -564,8 +570,8 @@ namespace FPAtestados
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.label4, null);
             this.label4.Location = new System.Drawing.Point(6, 38);
             this.label4.Name = "label4";
@@ -576,8 +582,8 @@ namespace FPAtestados
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.label3, null);
             this.label3.Location = new System.Drawing.Point(5, 12);
             this.label3.Name = "label3";
@@ -587,8 +593,8 @@ namespace FPAtestados
             // 
             // cargosTextBox
             // 
-            this.formDataBinderAtestados.SetBindActions(this.cargosTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.cargosTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.cargosTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.cargosTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.cargosTextBox, null);
             this.cargosTextBox.DescricaoLabel = this.descricaoCargoLabel;
             this.cargosTextBox.GeneroMasculino = true;
@@ -601,8 +607,8 @@ namespace FPAtestados
             // 
             // codigoTextBox
             // 
-            this.formDataBinderAtestados.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.codigoTextBox, "Codigo");
             this.codigoTextBox.Location = new System.Drawing.Point(97, 41);
             this.codigoTextBox.MaxLength = 4;
@@ -615,8 +621,8 @@ namespace FPAtestados
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinderAtestados.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(6, 47);
             this.label1.Name = "label1";
@@ -626,8 +632,8 @@ namespace FPAtestados
             // 
             // acaoLabel
             // 
-            this.formDataBinderAtestados.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(6, 15);
             this.acaoLabel.Name = "acaoLabel";
@@ -638,8 +644,8 @@ namespace FPAtestados
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderAtestados.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -653,8 +659,8 @@ namespace FPAtestados
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderAtestados.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(416, 267);
             this.okButton.Name = "okButton";
@@ -713,8 +719,8 @@ namespace FPAtestados
             // 
             // wkGrid
             // 
-            this.formDataBinderAtestados.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.wkGrid, null);
             this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
@@ -757,8 +763,8 @@ namespace FPAtestados
             // 
             // wkSplitter
             // 
-            this.formDataBinderAtestados.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this.wkSplitter, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this.wkSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this.wkSplitter, null);
             this.wkSplitter.Dock = System.Windows.Forms.DockStyle.Top;
             this.wkSplitter.Location = new System.Drawing.Point(0, 96);
@@ -778,8 +784,8 @@ namespace FPAtestados
             // 
             // AtestadoUserControl
             // 
-            this.formDataBinderAtestados.SetBindActions(this, WK.Windows.Forms.DataBindActions.Nenhum);
-            this.formDataBinderAtestados.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinderAtestados.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderAtestados.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderAtestados.SetBindProperty(this, null);
             this.Controls.Add(this.panelAtestado);
             this.Controls.Add(this.wkSplitter);

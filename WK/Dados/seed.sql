@@ -96,3 +96,8 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 2501, '{"Id":2501,"Codigo":2501,"Nome":"Comércio Demonstração Ltda","Cnpj":"11.222.333/0002-62","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{"Id":2501,"Usuario":"DEMO","Nome":"GrupoEmpresas"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Cargo', 1, 3901, '{"Id":3901,"Descricao":"Motorista"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Cargo', 1, 3902, '{"Id":3902,"Descricao":"Operador de empilhadeira"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Cargo', 1, 3903, '{"Id":3903,"Descricao":"Vigia noturno"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Atestado', 1, 3901, '{"Id":3901,"Codigo":1,"TipoAtestado":"Periodico","Validade":12,"Cargos":[]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Exame', 1, 3901, '{"Id":3901,"Codigo":1,"TipoAtestado":"Admissional","Validade":24,"Cargos":[3901],"Descricao":"Exame toxicológico de larga janela","Finalidade":"Admissão de motoristas","Obrigatorio":true,"IdadeObrigatorio":18,"Toxicologico":true}');

@@ -17,6 +17,9 @@ namespace WK.Radar
         /// <summary>The folder of the files the programs and the service share (RadarDiretorioMensagem).</summary>
         public static string DiretorioMensagem => Diretorio("Mensagem");
 
+        /// <summary>The folder of the help files (RadarDiretorioAjuda).</summary>
+        public static string DiretorioAjuda => Diretorio("Ajuda");
+
         /// <summary>The folder of a module's programs (RadarDiretorioWinthor_FarmaciaPopular, ...).</summary>
         public static string GetDiretorioModulo(Modulo modulo) => Diretorio(modulo.ToString());
 

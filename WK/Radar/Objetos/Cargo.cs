@@ -5,5 +5,8 @@ namespace WK.Radar.Objetos
         public int Id { get; set; }
 
         public string Descricao { get; set; }
+
+        /// <summary>The code the user sees and types.</summary>
+        public int CodigoUtilizado => Id;
     }
 }

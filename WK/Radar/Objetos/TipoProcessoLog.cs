@@ -5,5 +5,7 @@ namespace WK.Radar.Objetos
     {
         NaoInformado,
         ESCALA_CONSULTA_ESCALA,
+        AlteracaoAtestado,
+        AlteracaoExame,
     }
 }

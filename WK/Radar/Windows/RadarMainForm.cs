@@ -27,8 +27,18 @@ namespace WK.Radar.Windows
         /// <summary>Whether the user may include and change records in the open company.</summary>
         public virtual bool PodeIncluirRegistros() => true;
 
-        /// <summary>Shows the form's own filter of the records listed; false where it has none.</summary>
-        public virtual bool ExibeFiltro() => false;
+        /// <summary>Shows the form's own filter of the records listed (GetFiltroForm's); false where it has none.</summary>
+        public virtual bool ExibeFiltro()
+        {
+            var filtroForm = GetFiltroForm();
+            if (filtroForm == null)
+                return false;
+            filtroForm.ShowDialog(this);
+            return true;
+        }
+
+        /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
+        public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)

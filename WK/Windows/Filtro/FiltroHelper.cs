@@ -3,8 +3,12 @@ namespace WK.Windows.Filtro
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Linq.Expressions;
+    using System.Windows.Forms;
     using WK.Radar.Objetos;
     using WK.Windows.Filtro.Campos;
+    using WK.Windows.Filtro.Enums;
+    using WK.Windows.Filtro.Objetos;
 
     /// <summary>
     /// Filters a list of records by the fields of its filter window, each field in turn on what the
@@ -32,12 +36,24 @@ namespace WK.Windows.Filtro
             registros.AddRange(lista);
         }
 
+        /// <summary>Raised with what each run of the filter kept.</summary>
+        public event EventHandler<OnFiltrarEventArgs<T>> OnFiltrar;
+
         public IEnumerable<T> FiltrarCampos()
         {
             IEnumerable<T> lista = registros.ToList();
             foreach (var campo in Campos.Where(c => c.Ativo))
                 lista = campo.Filtra(this, lista).ToList();
+            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista));
             return lista;
+        }
+
+        /// <summary>Adds a field of the records to the filter window, after those already added.</summary>
+        public CampoFiltro<T> AdicionaCampo(Expression<Func<T, IComparable>> campo)
+        {
+            var campoFiltro = new CampoFiltro<T>(campo);
+            Campos.Add(campoFiltro);
+            return campoFiltro;
         }
 
         public FiltroForm MontarForm(string titulo)
@@ -45,6 +61,19 @@ namespace WK.Windows.Filtro
             var form = new FiltroForm(titulo);
             foreach (var campo in Campos)
                 form.AdicionaLinha(campo.Descricao, campo.CriaControles());
+            return form;
+        }
+
+        /// <summary>The filter window in that size, which runs the filter when closed with OK (no help files ship: the help folder and topic go unused).</summary>
+        public FiltroForm MontarForm(string titulo, string diretorioAjuda, string topicoAjuda, TamanhoTelaFiltro tamanho)
+        {
+            var form = MontarForm(titulo);
+            form.Width += (int) tamanho;
+            form.FormClosed += (s, e) =>
+            {
+                if (form.DialogResult == DialogResult.OK)
+                    FiltrarCampos();
+            };
             return form;
         }
 

@@ -8,10 +8,13 @@ namespace WK.Windows.Forms
     {
         public RegistroEditor Editor { get; set; }
 
-        /// <summary>Clears the editable text boxes.</summary>
+        /// <summary>The control that holds the record's fields; null for the whole form.</summary>
+        public Control DataControlsParent { get; set; }
+
+        /// <summary>Clears the editable text boxes (those under DataControlsParent, where set).</summary>
         public virtual void LimpaCampos()
         {
-            Limpa(this);
+            Limpa(DataControlsParent ?? this);
         }
 
         private static void Limpa(Control pai)

@@ -59,6 +59,8 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>Shows the first record under edit (its edited copy).</summary>
+        public void Mostra(RegistroCollection registros) => Mostra(registros[0].Editado);
+
         public void Recupera(object registro)
         {
             foreach (var par in propriedades)

@@ -68,7 +68,12 @@ namespace WK.Windows.Forms
                 GridControl.Rows.Clear();
                 GridControl.Columns.Clear();
                 foreach (var coluna in colunas)
-                    GridControl.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable });
+                {
+                    var colunaGrid = new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable };
+                    if (coluna.HorizontalAlignment != GridHorizontalAlignment.Left)
+                        colunaGrid.DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleRight;
+                    GridControl.Columns.Add(colunaGrid);
+                }
 
                 int linha = 0;
                 foreach (object registro in Registros.Cast<object>().ToList())

@@ -13,5 +13,14 @@ namespace WK.Windows.Forms
         public int DefaultWidth { get; set; } = 100;
 
         public bool Visible { get; set; } = true;
+
+        /// <summary>Whether the column shows before the program shows or hides it.</summary>
+        public bool DefaultVisible
+        {
+            get { return Visible; }
+            set { Visible = value; }
+        }
+
+        public Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment HorizontalAlignment { get; set; }
     }
 }

@@ -11,7 +11,8 @@ namespace WK.Windows.Filtro.Campos
 
     /// <summary>
     /// A field of the filter window: its caption, its controls (two, from and to, for a number range;
-    /// one for a text) and how it filters. A field whose controls are all blank filters nothing.
+    /// one for a text, a number, a choice) and how it filters: the range, the text contained, or the
+    /// value (or one of the values) chosen. A field whose controls are all blank filters nothing.
     /// </summary>
     public class CampoFiltro<T>
     {
@@ -36,10 +37,15 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, object> LeValor { get; set; } = c => c.Text.Trim();
 
-        /// <summary>The values typed in the field's controls, in their order.</summary>
-        public object[] Valores => (controles ?? new Control[0]).Select(LeValor).ToArray();
+        private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
-        public bool Ativo => controles != null && controles.Any(c => c.Text.Trim().Length > 0);
+        /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
+        private bool multiplo;
+
+        /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
+        public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
+
+        public bool Ativo => controles != null && controles.Any(Informado);
 
         public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
         {
@@ -80,6 +86,38 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
+        {
+            return Multiplo(() => new CheckableTextBox<TEnum>(digitos, filtro), c => ((CheckableTextBox<TEnum>) c).ItensSelecionados);
+        }
+
+        /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
+        public CampoFiltro<T> TipoDecisaoComboBox()
+        {
+            CriaControle = () => new TipoDecisaoComboBox();
+            LeValor = c => ((TipoDecisaoComboBox) c).Sim;
+            Informado = c => ((TipoDecisaoComboBox) c).Informado;
+            return this;
+        }
+
+        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values, for a custom filter.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, Func<TItem, bool> filtro = null)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
+        private CampoFiltro<T> Multiplo(Func<Control> criaControle, Func<Control, System.Collections.IEnumerable> itens)
+        {
+            multiplo = true;
+            CriaControle = criaControle;
+            LeValor = itens;
+            Informado = c => itens(c).Cast<object>().Any();
+            return this;
+        }
+
         internal Control[] CriaControles()
         {
             controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
@@ -99,6 +137,10 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (multiplo)
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+            if (!(valores[0] is string))
+                return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }

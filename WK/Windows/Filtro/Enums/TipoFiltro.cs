@@ -1,9 +1,11 @@
 namespace WK.Windows.Filtro.Enums
 {
-    /// <summary>How a field is filtered: a number range (from, to) or a text the field contains.</summary>
+    /// <summary>How a field is filtered: a number range (from, to), a number it equals (UshortIgual) or a text the field contains (String, LetraContem).</summary>
     public enum TipoFiltro
     {
         String,
         Numero,
+        UshortIgual,
+        LetraContem,
     }
 }

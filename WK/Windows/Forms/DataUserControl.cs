@@ -1,0 +1,9 @@
+namespace WK.Windows.Forms
+{
+    using System.Windows.Forms;
+
+    /// <summary>A user control that edits records inside a DataForm.</summary>
+    public class DataUserControl : UserControl
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace WK.Windows.Forms.Validators
+{
+    /// <summary>The kind of number a NumericValidator accepts.</summary>
+    public enum NumericDataType
+    {
+        Integer,
+    }
+}
