@@ -41,12 +41,21 @@ namespace WK.Radar.Windows
                 var codigos = Codigos;
                 return codigos.Length == 0 ? new T[0] : Itens.Where(i => codigos.Contains(Codigo(i))).ToArray();
             }
-            set { Text = string.Join(",", (value ?? new T[0]).Select(i => Codigo(i).ToString())); }
+            set
+            {
+                Text = string.Join(",", (value ?? new T[0]).Select(i => Codigo(i).ToString()));
+                MostraDescricao();
+            }
         }
 
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
+            MostraDescricao();
+        }
+
+        private void MostraDescricao()
+        {
             if (DescricaoLabel == null)
                 return;
             var itens = ItensSelecionados;

@@ -141,7 +141,7 @@ namespace WK.Windows.Forms
 
         private void OnSelectionChanged(object sender, EventArgs e)
         {
-            if (carregando)
+            if (carregando || GridControl.CriandoControle)
                 return;
             var selecionados = GetSelecionados();
             if (Editor != null && selecionados.Length > 0)
