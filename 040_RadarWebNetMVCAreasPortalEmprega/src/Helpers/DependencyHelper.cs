@@ -13,7 +13,7 @@ namespace RadarWebNetMVC.Helpers
 
         public static T GetInstance<T>(AbreEmpresaResult result)
         {
-            return (T)Activator.CreateInstance(typeof(T), result.Empresa);
+            return (T)Activator.CreateInstance(typeof(T), (WK.Radar.Objetos.Empresa) result);
         }
     }
 }
