@@ -78,7 +78,7 @@ namespace DFAutoImp.Tests
         [Theory]
         [InlineData("DepartamentoImp", "Departamento", "[{\"Descricao\":\"Vendas\"}]")]
         [InlineData("CargoImp", "Cargo", "[{\"Descricao\":\"Analista\"}]")]
-        [InlineData("EscalaImp", "Escala", "[{\"Descricao\":\"12x36\"}]")]
+        [InlineData("EscalaImp", "Escala", "[{\"CodEscala\":5,\"Descricao\":\"12x36\"}]")]
         [InlineData("AdicionaisImp", "Adicional", "[{\"Descricao\":\"Noturno\"}]")]
         [InlineData("HorarioImp", "Horario", "[{\"Descricao\":\"Noturno\",\"TipoMarcacao\":\"Flexivel\"}]")]
         [InlineData("DependenteImp", "Dependente", "[{\"IdFuncionario\":1,\"Nome\":\"Lia\",\"DataNascimento\":\"2015-02-03\"}]")]
