@@ -1,6 +1,7 @@
 namespace WK
 {
     using System.Collections;
+    using System.Collections.Generic;
 
     public static class CollectionHelper
     {
@@ -8,6 +9,12 @@ namespace WK
         public static ArrayList GetSynchronizedList(ArrayList list)
         {
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);
+        }
+
+        /// <summary>A new list holding the same items.</summary>
+        public static List<T> CloneGenericList<T>(this IEnumerable<T> list)
+        {
+            return new List<T>(list);
         }
     }
 }

@@ -12,6 +12,12 @@ namespace WK
             return ushort.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : (ushort) 0;
         }
 
+        public static uint ParaUint(object valor)
+        {
+            uint resultado;
+            return uint.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0u;
+        }
+
         public static int ParaInt(object valor)
         {
             int resultado;

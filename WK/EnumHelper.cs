@@ -19,5 +19,11 @@ namespace WK
             var descricao = campo == null ? null : (DescriptionAttribute) Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
             return descricao == null ? valor.ToString() : descricao.Description;
         }
+
+        /// <summary>Whether the two flag values share any flag.</summary>
+        public static bool AnyFlagEquals(Enum valor, Enum outro)
+        {
+            return (Convert.ToInt64(valor) & Convert.ToInt64(outro)) != 0;
+        }
     }
 }

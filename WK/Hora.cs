@@ -13,6 +13,11 @@ namespace WK
             Valor = data.TimeOfDay;
         }
 
+        public Hora(TimeSpan valor)
+        {
+            Valor = valor;
+        }
+
         public TimeSpan Valor { get; set; }
 
         public double TotalHoras => Valor.TotalHours;

@@ -88,20 +88,20 @@ namespace DFBH
                         DataForm.SetFocusIn(limiteTextBox);
                     }
                     break;
-                case TipoAcaoItensEditor.Editado:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     // The typed limit is written back to the row here; the row list is updated
-                    // only on Adicionou or Alterou.
+                    // only on Incluindo or Alterando.
                     intervaloEmEdicao.HoraInicio = limiteTextBox.HoraValue.ToTimeSpan();
                     intervaloEmEdicao.IdSituacao = situacaoTextBox.IdSituacao;
                     break;
-                case TipoAcaoItensEditor.Adicionou:
-                case TipoAcaoItensEditor.Alterou:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
 
                     // When validation fails, the list stays as it was and the editor keeps its
                     // inputs.
                     if (formValidator.IsValid)
                     {
-                        if (e.Acao == TipoAcaoItensEditor.Alterou)
+                        if (e.Acao == TipoAcaoItensEditor.Alterando)
                         {
                             // ItemIndex refers to the grid's order, which matches the list because
                             // the list is re-sorted and rebound after each change.
@@ -115,7 +115,7 @@ namespace DFBH
                         AtualizaDataSource();
                     }
                     break;
-                case TipoAcaoItensEditor.Removeu:
+                case TipoAcaoItensEditor.Removendo:
                     Intervalos.Remove(intervaloEmEdicao);
                     AtualizaTerminos();
                     AtualizaDataSource();
@@ -197,8 +197,8 @@ namespace DFBH
         private void limiteCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             var intervaloEmEdicao = (IntervaloSaldo)itensEditor.ObjetoEmEdicao;
-            // With one row or none, the check is skipped and the validator keeps its prior result.
-            if (Intervalos.Count > 1)
+            // With no row, the check is skipped and the validator keeps its prior result.
+            if (Intervalos.Count > 0)
             {
                 //Certifica que não exista outro intervalo com HoraInicio igual o limite informado. (exceto o próprio).
                 var limite = limiteTextBox.HoraValue.ToTimeSpan();

@@ -6,12 +6,11 @@ using System.Windows.Forms;
 using System.Linq;
 
 using WK;
-using WK.Collections;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar;
-using WK.Radar.PlugIn;
 using WK.Radar.Objetos;
+using WK.Radar.Ponto.Objetos;
 using WK.Radar.Windows;
 using Validators = WK.Windows.Forms.Validators;
 
@@ -2552,7 +2551,7 @@ namespace DFBH
 			var objEdit = (ItemSituacaoBancoDeHoras) e.ObjetoEmEdicao;
 			switch (e.Acao)
 			{
-				case TipoAcaoItensEditor.PreencheObjetoEdicao:
+				case TipoAcaoItensEditor.Editando:
 					situacaoTextBox.IdSituacao = objEdit.IdSituacao;
 					percentCompDiurnaTextBox.Valor = objEdit.PercentualCompensacaoDiurno;
                     percentCompNoturnaTextBox.Valor = objEdit.PercentualCompensacaoNoturno;
@@ -2562,7 +2561,7 @@ namespace DFBH
 					tipoDiaSituacaoBancoHorasCheckableTextBox.ItensSelecionados = objEdit.TipoDia;
 					break;
 
-				case TipoAcaoItensEditor.RecuperaObjetoEdicao:
+				case TipoAcaoItensEditor.EditandoFormCarregado:
 					objEdit.IdSituacao = situacaoTextBox.IdSituacao;
 					objEdit.PercentualCompensacaoDiurno = percentCompDiurnaTextBox.Valor;
                     objEdit.PercentualCompensacaoNoturno = percentCompNoturnaTextBox.Valor;
@@ -2572,8 +2571,8 @@ namespace DFBH
 					objEdit.TipoDia = tipoDiaSituacaoBancoHorasCheckableTextBox.ItensSelecionados;
 					break;
 
-				case TipoAcaoItensEditor.Adiciona:
-				case TipoAcaoItensEditor.Atualiza:
+				case TipoAcaoItensEditor.Incluindo:
+				case TipoAcaoItensEditor.Alterando:
 					try
 					{
 						// An IdSituacao of zero means no situation was chosen.
@@ -2611,13 +2610,13 @@ namespace DFBH
 						{
 							if (objEdit.IdSituacao == listSituacoes[i].IdSituacao &&
                                 EnumHelper.AnyFlagEquals(objEdit.TipoDia, listSituacoes[i].TipoDia) &&
-                                (e.Acao == TipoAcaoItensEditor.Adiciona || i != e.ItemIndex))
+                                (e.Acao == TipoAcaoItensEditor.Incluindo || i != e.ItemIndex))
 							{
 								throw new WKConsistenciaException("Situação já cadastrada para o dia de incidência.");
 							}
 						}
 
-						if (e.Acao == TipoAcaoItensEditor.Adiciona)
+						if (e.Acao == TipoAcaoItensEditor.Incluindo)
 						{
 							listSituacoes.Add(objEdit);
 						}
@@ -2632,7 +2631,7 @@ namespace DFBH
 
 					    // After an add the new row is last, so the grid scrolls to RowCount to
 					    // show it.
-					    if (e.Acao == TipoAcaoItensEditor.Adiciona)
+					    if (e.Acao == TipoAcaoItensEditor.Incluindo)
 					        situacoesGrid.GridControl.ScrollCellInView(situacoesGrid.RowCount, 1);
 					}
 					catch (WKConsistenciaException ex)
@@ -2641,7 +2640,7 @@ namespace DFBH
 					}
 					break;
 
-				case TipoAcaoItensEditor.Remove:
+				case TipoAcaoItensEditor.Removendo:
 					try
 					{
 						listSituacoes.RemoveAt(e.ItemIndex);

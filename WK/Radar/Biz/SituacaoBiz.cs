@@ -9,6 +9,11 @@ namespace WK.Radar.Biz
         {
         }
 
+        /// <summary>The open company's situations.</summary>
+        public SituacaoBiz() : this(RadarInstance.EmpresaAtual)
+        {
+        }
+
         public Situacao Le(int id) => Le<Situacao>(id);
     }
 }

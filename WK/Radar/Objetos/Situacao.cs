@@ -6,5 +6,10 @@ namespace WK.Radar.Objetos
         public int Id { get; set; }
 
         public string Descricao { get; set; }
+
+        public TipoSituacao Tipo { get; set; }
+
+        /// <summary>The code the user types: the id.</summary>
+        public int Codigo => Id;
     }
 }

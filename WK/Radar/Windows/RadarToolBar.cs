@@ -30,6 +30,9 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
+        /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
+        public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
         public RadarCommandList RadarCommandList
         {
             get { return radarCommandList; }

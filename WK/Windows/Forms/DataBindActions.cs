@@ -12,5 +12,6 @@ namespace WK.Windows.Forms
         BindAndRead,
         Cancel,
         All,
+        GridRead,
     }
 }

@@ -107,6 +107,8 @@ namespace WK.Windows.Forms
                 valorTextBox.Valor = valor == null ? 0m : Convert.ToDecimal(valor);
             else if (control is CheckBox check)
                 check.Checked = valor is bool && (bool) valor;
+            else if (control is HoraTextBox hora)
+                hora.HoraValue = valor is Hora ? (Hora) valor : Hora.Zero;
             else if (control is ComboBox combo)
                 combo.SelectedItem = valor;
             else
@@ -120,6 +122,8 @@ namespace WK.Windows.Forms
                 return subjacente == typeof(DateTime) ? (object) data.Data : data.MesAno;
             if (control is CheckBox check)
                 return check.Checked;
+            if (control is HoraTextBox hora)
+                return hora.HoraValue;
             if (control is ComboBox combo)
                 return combo.SelectedItem;
 

@@ -2,6 +2,7 @@ namespace WK.Windows.Forms
 {
     using System;
     using System.ComponentModel;
+    using System.Linq;
     using System.Windows.Forms;
 
     /// <summary>
@@ -27,6 +28,9 @@ namespace WK.Windows.Forms
         public int ItemIndex { get; private set; } = -1;
 
         public bool EmInclusao => ItemIndex < 0;
+
+        /// <summary>The item under edit: the selected one while altering, the new one while adding.</summary>
+        public object ObjetoEmEdicao { get; private set; }
 
         public WKGrid Grid
         {
@@ -69,6 +73,7 @@ namespace WK.Windows.Forms
         public void OnInclusao()
         {
             ItemIndex = -1;
+            ObjetoEmEdicao = null;
             grid?.Seleciona(new object[0]);
             AtualizaBotoes();
         }
@@ -87,6 +92,7 @@ namespace WK.Windows.Forms
             if (selecionados.Length == 0)
                 return;
             ItemIndex = grid.GetIndiceSelecionado();
+            ObjetoEmEdicao = selecionados[0];
             AtualizaBotoes();
             Dispara(TipoAcaoItensEditor.Editando, selecionados[0], grid);
         }
@@ -94,6 +100,7 @@ namespace WK.Windows.Forms
         public void Adiciona()
         {
             object item = Novo();
+            ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
             Dispara(TipoAcaoItensEditor.Incluindo, item, adicionarButton);
         }
@@ -102,6 +109,7 @@ namespace WK.Windows.Forms
         {
             if (EmInclusao)
                 return;
+            ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
             object item = Novo();
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, alterarButton);
             Dispara(TipoAcaoItensEditor.Alterando, item, alterarButton);

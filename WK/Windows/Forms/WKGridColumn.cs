@@ -13,5 +13,7 @@ namespace WK.Windows.Forms
         public int DefaultWidth { get; set; } = 100;
 
         public bool Visible { get; set; } = true;
+
+        public Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment HorizontalAlignment { get; set; }
     }
 }

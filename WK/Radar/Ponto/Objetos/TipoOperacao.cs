@@ -4,6 +4,9 @@ namespace WK.Radar.Ponto.Objetos
     public enum TipoOperacao
     {
         INC,
-        DEC
+        DEC,
+
+        /// <summary>No operation chosen.</summary>
+        Desconhecido
     }
 }

@@ -1,0 +1,9 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>What a situation is for: payroll, or allowance taken from the hour bank.</summary>
+    public enum TipoSituacao
+    {
+        Folha,
+        ABonoBancoHoras,
+    }
+}

@@ -1,0 +1,36 @@
+namespace WK.Radar.Windows
+{
+    using System;
+    using System.Windows.Forms;
+    using WK.Radar.Biz;
+    using WK.Radar.Objetos;
+    using WK.Windows.Forms;
+
+    /// <summary>A box for a situation's code; its label shows the open company's situation of that code, if Filtro accepts it.</summary>
+    public class SituacaoTextBox : WKTextBox
+    {
+        public Label DescricaoLabel { get; set; }
+
+        public bool GeneroMasculino { get; set; }
+
+        public SituacaoFiltro Filtro { get; set; }
+
+        public SituacaoBiz SituacaoBiz => new SituacaoBiz(RadarInstance.EmpresaAtual);
+
+        public ushort IdSituacao
+        {
+            get { return Text.ParaUshort(); }
+            set { Text = value == 0 ? string.Empty : value.ToString(); }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (DescricaoLabel != null)
+            {
+                var situacao = IdSituacao == 0 || !RadarInstance.TemEmpresaAberta ? null : SituacaoBiz.Le(IdSituacao);
+                DescricaoLabel.Text = situacao != null && (Filtro == null || Filtro.Aceita(situacao)) ? situacao.Descricao : string.Empty;
+            }
+            base.OnTextChanged(e);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.Windows.Forms;
+
+    /// <summary>A masked box for hours and minutes ("000:00"), read and written as a Hora.</summary>
+    public class HoraTextBox : MaskedTextBox
+    {
+        public TipoHoraTextBox Tipo { get; set; }
+
+        public Hora HoraValue
+        {
+            get
+            {
+                var partes = Text.Split(':');
+                int horas = Conversao.ParaInt(partes[0]);
+                int minutos = partes.Length > 1 ? Conversao.ParaInt(partes[1]) : 0;
+                return new Hora(new TimeSpan(horas, minutos, 0));
+            }
+            set { Text = string.Format("{0:000}:{1:00}", (int) value.Valor.TotalHours, value.Valor.Minutes); }
+        }
+    }
+}
