@@ -71,6 +71,7 @@ namespace DFBH
                 var list = CollectionHelper.GetSynchronizedList(this.list);
                 list.Clear();
                 list.AddRange(new List<BancoDeHoras>(BancoDeHorasBiz.Busca()));
+                Grid?.Reload();
             }
         }
 

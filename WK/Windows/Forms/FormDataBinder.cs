@@ -59,6 +59,11 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>Shows the first record under edit (its edited copy).</summary>
+        public void Mostra(RegistroCollection registros)
+        {
+            Mostra(registros.Count > 0 ? registros[0].Editado : null);
+        }
+
         public void Recupera(object registro)
         {
             foreach (var par in propriedades)

@@ -12,7 +12,8 @@ namespace WK.Windows.Forms
         {
             get
             {
-                var partes = Text.Split(':');
+                // Unfilled places read as the prompt ('0' in the suite's boxes), not as blanks.
+                var partes = (MaskedTextProvider?.ToString(true, true) ?? Text).Split(':');
                 int horas = Conversao.ParaInt(partes[0]);
                 int minutos = partes.Length > 1 ? Conversao.ParaInt(partes[1]) : 0;
                 return new Hora(new TimeSpan(horas, minutos, 0));
