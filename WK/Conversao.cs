@@ -23,5 +23,17 @@ namespace WK
             decimal resultado;
             return decimal.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Number, Cultura, out resultado) ? resultado : 0m;
         }
+
+        public static ulong ParaUlong(object valor)
+        {
+            ulong resultado;
+            return ulong.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
+        }
+
+        public static uint ParaUint(object valor)
+        {
+            uint resultado;
+            return uint.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
+        }
     }
 }

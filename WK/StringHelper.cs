@@ -2,6 +2,7 @@ namespace WK
 {
     using System;
     using System.Globalization;
+    using System.Linq;
 
     public static class StringHelper
     {
@@ -31,6 +32,17 @@ namespace WK
         public static string FormatDecimalToString(decimal valor, int casasDecimais)
         {
             return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
+        }
+
+        public static bool IsNullOrEmpty(string valor)
+        {
+            return string.IsNullOrEmpty(valor);
+        }
+
+        /// <summary>The digits of the text, in order.</summary>
+        public static string OnlyNumbers(string valor)
+        {
+            return new string((valor ?? string.Empty).Where(char.IsDigit).ToArray());
         }
     }
 }

@@ -31,13 +31,13 @@ namespace FPTerc
 					terceiro.NumeroInscricao		= this.inscricaoMascaraTextBox.Text;
 					terceiro.Endereco.Logradouro		= this.enderecoTextBox.Text;
 					terceiro.Endereco.TipoLogradouro	= (WK.Objetos.TipoLogradouro) this.tipoLogradouroComboBox.SelectedEnumValue;
-					terceiro.Endereco.Numero		= Conversao.ParaUshort(this.numeroTextBox.Text);
+					terceiro.Endereco.Numero		= Conversao.ParaUshort(this.numeroTextBox.Text).ToString();
 					terceiro.Endereco.Complemento	= this.complementoTextBox.Text;
 					terceiro.Endereco.Bairro		= this.bairroTextBox.Text;
 					// 0 is stored when no municipality is selected; the same convention is used
 					// for the account and the retention code below.
 					terceiro.Endereco.IdCidade		= (this.cidadeTextBox.MunicipioSelecionado != null ? this.cidadeTextBox.IdMunicipio : (ushort) 0); 
-					terceiro.Endereco.CEP		= this.cepTextBox.CEP;
+					terceiro.Endereco.Cep		= this.cepTextBox.CEP;
 
 					terceiro.Telefone.DDD			= Conversao.ParaUshort(this.foneDDDTextBox.Text);
 					// Only the digits are kept, so any mask characters typed in the phone and fax
@@ -290,11 +290,11 @@ namespace FPTerc
 					{
 						inscricaoMascaraTextBox.Text = "00.000.000/0000.00";
 					}
-					else if(terceiro.TipoInscricao == TipoInscricao.eTipoCNO)
+					else if(terceiro.TipoInscricao == TipoInscricao.CNO)
 					{
 						inscricaoMascaraTextBox.Text = "000.00000.00-0";
 					}
-					else if(terceiro.TipoInscricao == TipoInscricao.eTipoCAEPF)
+					else if(terceiro.TipoInscricao == TipoInscricao.CAEPF)
 					{
 						inscricaoMascaraTextBox.Text = "00000";
 					}
@@ -308,7 +308,7 @@ namespace FPTerc
 					cidadeTextBox.IdMunicipio	= terceiro.Endereco.IdCidade;
 					this.CEIDataTextBox.Data 	= terceiro.DataCEI;
 					this.nascimentoDataTextBox.Data	= terceiro.Nascimento;
-					this.cepTextBox.CEP 		= terceiro.Endereco.CEP;
+					this.cepTextBox.CEP 		= terceiro.Endereco.Cep;
 					foneDDDTextBox.Text		= terceiro.Telefone.DDD.ToString();
 					foneFoneTextBox.Text		= terceiro.Telefone.Numero;
 					foneRamalTextBox.Text		= terceiro.Telefone.Ramal.ToString();
@@ -482,7 +482,7 @@ namespace FPTerc
 											{
 												this.emissorConselhoTextBox.IdConselho = ssTrabalhador.IdConselho;
 												this.numeroConselhoTextBox.Text = ssTrabalhador.RegistroConselho;
-												this.ufConselhoTextBox.Selecionado = ssTrabalhador.UFConselho;
+												this.ufConselhoTextBox.EstadoSelecionado = ssTrabalhador.UFConselho;
 												this.expedicaoConselhoTextBox.Data = ssTrabalhador.DataExpedicaoConselho;
 												this.validadeConselhoTextBox.Data = ssTrabalhador.DataValidadeConselho;
 											}

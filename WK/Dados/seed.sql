@@ -96,3 +96,12 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 2501, '{"Id":2501,"Codigo":2501,"Nome":"Comércio Demonstração Ltda","Cnpj":"11.222.333/0002-62","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{"Id":2501,"Usuario":"DEMO","Nome":"GrupoEmpresas"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoTerceiro', 1, 1401, '{"Id":1401,"Codigo":1,"Nome":"Prestadores de serviço","Classificacao":"1"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Terceiro', 1, 1402, '{"Id":1402,"Codigo":2,"Nome":"Limpeza Demonstração Ltda","Classificacao":"1.1","TipoInscricao":1,"NumeroInscricao":"11222333000181","Endereco":{"Logradouro":"Rua das Flores","Numero":"100","Bairro":"Centro","IdCidade":1401,"Cep":"01001000"},"Telefone":{"DDD":11,"Numero":"33334444"},"CodigoRetencaoIR":1708}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ContribuinteIndividual', 1, 1403, '{"Id":1403,"Codigo":3,"Nome":"João Autônomo","Classificacao":"1.2","TipoInscricao":3,"NumeroInscricao":"12345678909","CategoriaeSocial":701}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PagtoTerceiro', 1, 1401, '{"Id":1401,"IdTerceiro":1403}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1401, '{"Id":1401,"Nome":"São Paulo","UF":"SP"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{"Id":1402,"Nome":"Campinas","UF":"SP"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1401, '{"Id":1401,"Codigo":1708,"Descricao":"Serviços prestados por pessoa jurídica"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1402, '{"Id":1402,"Codigo":588,"Descricao":"Trabalho sem vínculo empregatício"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Conta', 1, 1401, '{"Id":1401,"Descricao":"Fornecedores"}');

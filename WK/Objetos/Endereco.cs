@@ -14,5 +14,11 @@ namespace WK.Objetos
         public string Uf { get; set; }
 
         public string Cep { get; set; }
+
+        public TipoLogradouro TipoLogradouro { get; set; }
+
+        public string Complemento { get; set; }
+
+        public ushort IdCidade { get; set; }
     }
 }

@@ -19,5 +19,11 @@ namespace WK.Radar.Windows
             get { return SelectedItem is TipoInscricao ? (TipoInscricao) SelectedItem : TipoInscricao.Nenhum; }
             set { SelectedItem = value; }
         }
+
+        public System.Enum SelectedEnumValue
+        {
+            get { return TipoInscricaoSelecionada; }
+            set { SelectedItem = value; }
+        }
     }
 }

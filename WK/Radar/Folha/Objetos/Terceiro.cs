@@ -1,18 +1,50 @@
 namespace WK.Radar.Folha.Objetos
 {
+    using System;
+    using WK.Objetos;
     using WK.Radar.Objetos;
 
-    /// <summary>A contractor (individual contributor) paid by the company, with his web password (its SHA-256 hash).</summary>
-    public class Terceiro
+    /// <summary>
+    /// A third party the company deals with (a company, by default), with its registration, address,
+    /// phones and web password (its SHA-256 hash; the restricted one is cleared by a new password).
+    /// </summary>
+    public class Terceiro : TerceiroBase
     {
-        public int Id { get; set; }
+        public TipoInscricao TipoInscricao { get; set; }
 
-        public int Codigo { get; set; }
+        public string NumeroInscricao { get; set; }
 
-        public string Nome { get; set; }
+        public Endereco Endereco { get; set; } = new Endereco();
 
-        public string Senha { get; set; }
+        public Telefone Telefone { get; set; } = new Telefone();
 
-        public bool ValidatePassword(string senha) => Senha != null && Senha == Funcionario.Hash(senha);
+        public Telefone Fax { get; set; } = new Telefone();
+
+        public uint IdConta { get; set; }
+
+        public ushort CodigoRetencaoIR { get; set; }
+
+        public DateTime DataCEI { get; set; }
+
+        public DateTime Nascimento { get; set; }
+
+        public string Email { get; set; }
+
+        public string Contato { get; set; }
+
+        public string EmailContato { get; set; }
+
+        public string HashPassword { get; set; }
+
+        public string HashRestrictPassword { get; set; }
+
+        public bool TemPassword => !string.IsNullOrEmpty(HashPassword);
+
+        public void SetNewPassword(string senha) => HashPassword = Funcionario.Hash(senha);
+
+        public void ResetRestrictPassword() => HashRestrictPassword = null;
+
+        public bool ValidatePassword(string senha) => HashPassword != null && HashPassword == Funcionario.Hash(senha);
+
     }
 }

@@ -1,0 +1,7 @@
+namespace WK.Radar.Folha.Objetos
+{
+    /// <summary>A group of third parties: a classification level with a code and a name.</summary>
+    public class GrupoTerceiro : TerceiroBase
+    {
+    }
+}

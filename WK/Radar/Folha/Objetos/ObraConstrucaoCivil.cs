@@ -1,0 +1,10 @@
+namespace WK.Radar.Folha.Objetos
+{
+    /// <summary>A building work the company contracts or owns.</summary>
+    public class ObraConstrucaoCivil : Terceiro
+    {
+        public TipoObraConstrucaoCivil TipoObraConstrucaoCivil { get; set; }
+
+        public override TipoTerceiro GetTipoTerceiro() => TipoTerceiro.ObraConstrucaoCivil;
+    }
+}

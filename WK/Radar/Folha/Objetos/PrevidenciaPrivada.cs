@@ -1,0 +1,12 @@
+namespace WK.Radar.Folha.Objetos
+{
+    using System.Collections.Generic;
+
+    /// <summary>A private pension fund, with its values by date.</summary>
+    public class PrevidenciaPrivada : Terceiro, IValoresTerceiro
+    {
+        public List<ValorTerceiro> Valores { get; set; } = new List<ValorTerceiro>();
+
+        public override TipoTerceiro GetTipoTerceiro() => TipoTerceiro.PrevidenciaPrivada;
+    }
+}

@@ -1,0 +1,10 @@
+namespace WK.Radar.Folha.Objetos
+{
+    /// <summary>A sports body the company sponsors.</summary>
+    public class RecursosPatrocinio : Terceiro
+    {
+        public TipoEventoDesportivo TipoEventoDesportivo { get; set; }
+
+        public override TipoTerceiro GetTipoTerceiro() => TipoTerceiro.RecursosPatrocinio;
+    }
+}

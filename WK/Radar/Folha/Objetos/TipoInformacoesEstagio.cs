@@ -1,0 +1,9 @@
+namespace WK.Radar.Folha.Objetos
+{
+    /// <summary>Who an internship third party is.</summary>
+    public enum TipoInformacoesEstagio
+    {
+        eTipoInformacoesEstagioAgenteIntegracao,
+        eTipoInformacoesEstagioInstituicaoEnsino,
+    }
+}

@@ -1,0 +1,33 @@
+namespace WK.Radar.Folha.Objetos
+{
+    using System.ComponentModel;
+
+    /// <summary>A third party's kind (its characteristic); each is stored as its own record type.</summary>
+    public enum TipoTerceiro
+    {
+        [Description("Empresa")]
+        Nenhum,
+        [Description("Contribuinte individual")]
+        ContribuinteIndividual,
+        [Description("Prestador de serviço")]
+        PrestadorServico,
+        [Description("Plano de saúde")]
+        PlanoSaude,
+        [Description("Produtor rural")]
+        ProdutorRural,
+        [Description("Estágio")]
+        InformacoesEstagio,
+        [Description("Patrocínio")]
+        RecursosPatrocinio,
+        [Description("Contribuinte facultativo")]
+        Facultativo,
+        [Description("Previdência privada")]
+        PrevidenciaPrivada,
+        [Description("Saúde e segurança do trabalhador")]
+        SaudeSegurancaTrabalhador,
+        [Description("Obra de construção civil")]
+        ObraConstrucaoCivil,
+        [Description("Treinamento")]
+        Treinamento,
+    }
+}
