@@ -96,17 +96,20 @@ namespace FPTerc
       foreach (Control valor in this.valorTabPage.Controls)
         valor.Dock = DockStyle.Fill;
 
+      bool seguranca = type == typeof(SaudeSegurancaTrabalhador), treinamento = type == typeof(TerceiroTreinamento);
+      // A professional or an instructor has council data; a clinic or an institution names its
+      // technical responsible (instructor) instead.
+      bool conselho = (seguranca && this.profissionaisRadioButton.Checked) || (treinamento && this.tipoTreinInstrutorRadioButton.Checked);
+      bool tipoTab = seguranca || treinamento || type == typeof(InformacoesEstagio) || type == typeof(RecursosPatrocinio) || type == typeof(ObraConstrucaoCivil);
       this.planoSaudePanel.Visible = type == typeof(PlanoSaude);
       this.estagioPanel.Visible = type == typeof(InformacoesEstagio);
       this.patrocinioPanel.Visible = type == typeof(RecursosPatrocinio);
-      this.segurancaPanel.Visible = type == typeof(SaudeSegurancaTrabalhador);
+      this.segurancaPanel.Visible = seguranca;
       this.obraPanel.Visible = type == typeof(ObraConstrucaoCivil);
-      this.treinamentoPanel.Visible = type == typeof(TerceiroTreinamento);
-      // A professional or an instructor has council data; a clinic or an institution names its
-      // technical responsible (instructor) instead.
-      this.conselhoProfissionalPanel.Visible = (this.segurancaPanel.Visible && this.profissionaisRadioButton.Checked) || (this.treinamentoPanel.Visible && this.tipoTreinInstrutorRadioButton.Checked);
-      this.respTecnicoPanel.Visible = (this.segurancaPanel.Visible || this.treinamentoPanel.Visible) && !this.conselhoProfissionalPanel.Visible;
-      this.conselhoProfissionalCustomValidator.Enabled = this.Editor.EmInclusao && this.conselhoProfissionalPanel.Visible;
+      this.treinamentoPanel.Visible = treinamento;
+      this.conselhoProfissionalPanel.Visible = conselho;
+      this.respTecnicoPanel.Visible = (seguranca || treinamento) && !conselho;
+      this.conselhoProfissionalCustomValidator.Enabled = this.Editor.EmInclusao && conselho;
 
       var tabs = new List<TabPage> { this.principalTabPage };
       if (ehTerceiro)
@@ -119,7 +122,7 @@ namespace FPTerc
         tabs.Add(this.prestadorTabPage);
       if (this.valorTabPage.Controls.Count > 0)
         tabs.Add(this.valorTabPage);
-      if (this.estagioPanel.Visible || this.patrocinioPanel.Visible || this.segurancaPanel.Visible || this.obraPanel.Visible || this.treinamentoPanel.Visible)
+      if (tipoTab)
         tabs.Add(this.tipoTabPage);
       if (type == typeof(ContribuinteIndividual) || type == typeof(Facultativo) || (type == typeof(ProdutorRural) && (TipoInscricao) this.tipoInscricaoComboBox.SelectedEnumValue == TipoInscricao.CPF))
         tabs.Add(this.webTabPage);
@@ -135,8 +138,11 @@ namespace FPTerc
         return;
       this.tabPagesVisiveis.Clear();
       this.tabPagesVisiveis.AddRange(visiveis);
-      this.tabControl.TabPages.Clear();
-      this.tabControl.TabPages.AddRange(visiveis.ToArray());
+      foreach (var tabPage in ordem.Where(t => !visiveis.Contains(t) && this.tabControl.TabPages.Contains(t)))
+        this.tabControl.TabPages.Remove(tabPage);
+      for (int i = 0; i < visiveis.Count; i++)
+        if (!this.tabControl.TabPages.Contains(visiveis[i]))
+          this.tabControl.TabPages.Insert(i, visiveis[i]);
     }
 
     private void OnTipoRegistroAlterado(object sender, EventArgs e)
@@ -147,7 +153,7 @@ namespace FPTerc
 
     private void conselhoProfissionalCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
     {
-      e.IsValid = !this.conselhoProfissionalPanel.Visible || (this.emissorConselhoTextBox.IdConselho != 0 && this.numeroConselhoTextBox.Text.Trim().Length > 0);
+      e.IsValid = (this.emissorConselhoTextBox.IdConselho != 0 && this.numeroConselhoTextBox.Text.Trim().Length > 0);
     }
 
     private void okButton_Click(object sender, EventArgs e)

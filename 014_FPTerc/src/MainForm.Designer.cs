@@ -430,7 +430,7 @@ namespace FPTerc
             this.formValidator.Validators.Add(this.nomeRequiredFieldValidator);
             this.formValidator.Validators.Add(this.conselhoProfissionalCustomValidator);
             this.dataPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabControl, this.acaoLabel, this.okButton, this.cancelarButton });
-            this.ClientSize = new System.Drawing.Size(560, 600);
+            this.ClientSize = new System.Drawing.Size(560, 680);
             this.Controls.Add(this.dataPanel);
             this.Controls.Add(this.horzSplitter);
             this.Controls.Add(this.wkGrid);

@@ -98,7 +98,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoTerceiro', 1, 1401, '{"Id":1401,"Codigo":1,"Nome":"Prestadores de serviço","Classificacao":"1"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Terceiro', 1, 1402, '{"Id":1402,"Codigo":2,"Nome":"Limpeza Demonstração Ltda","Classificacao":"1.1","TipoInscricao":1,"NumeroInscricao":"11222333000181","Endereco":{"Logradouro":"Rua das Flores","Numero":"100","Bairro":"Centro","IdCidade":1401,"Cep":"01001000"},"Telefone":{"DDD":11,"Numero":"33334444"},"CodigoRetencaoIR":1708}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ContribuinteIndividual', 1, 1403, '{"Id":1403,"Codigo":3,"Nome":"João Autônomo","Classificacao":"1.2","TipoInscricao":3,"NumeroInscricao":"12345678909","CategoriaeSocial":701}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ContribuinteIndividual', 1, 1403, '{"Id":1403,"Codigo":3,"Nome":"João Autônomo","Classificacao":"1.2","TipoInscricao":3,"NumeroInscricao":"12345678909","Endereco":{"Numero":"0"},"CategoriaeSocial":701}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PagtoTerceiro', 1, 1401, '{"Id":1401,"IdTerceiro":1403}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1401, '{"Id":1401,"Nome":"São Paulo","UF":"SP"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{"Id":1402,"Nome":"Campinas","UF":"SP"}');
