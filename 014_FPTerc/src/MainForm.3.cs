@@ -147,7 +147,7 @@ namespace FPTerc
 
     private void OnTipoRegistroAlterado(object sender, EventArgs e)
     {
-      if (!this.Editor.EstaMostrandoRegistro && this.Editor.Selecionados.Count > 0)
+      if (this.Editor.Selecionados.Count > 0)
         this.TrataTerceiro(this.terceiroRadioButton.Checked, (TerceiroBase) this.Editor.Selecionados[0].Editado);
     }
 

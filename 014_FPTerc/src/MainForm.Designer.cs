@@ -184,10 +184,10 @@ namespace FPTerc
             this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             this.horzSplitter = new System.Windows.Forms.Splitter { Dock = System.Windows.Forms.DockStyle.Top };
             this.dataPanel = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Fill };
-            this.tabControl = new System.Windows.Forms.TabControl { Location = new System.Drawing.Point(8, 8), Size = new System.Drawing.Size(540, 300), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom };
+            this.tabControl = new System.Windows.Forms.TabControl { Location = new System.Drawing.Point(8, 8), Size = new System.Drawing.Size(540, 300), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right };
             this.acaoLabel = new System.Windows.Forms.Label { Location = new System.Drawing.Point(8, 316), AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left };
-            this.okButton = new WK.Windows.Forms.WKButton { Text = "OK", Location = new System.Drawing.Point(392, 312), Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right };
-            this.cancelarButton = new WK.Windows.Forms.WKButton { Text = "Cancelar", Location = new System.Drawing.Point(472, 312), Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right };
+            this.okButton = new WK.Windows.Forms.WKButton { Text = "OK", Location = new System.Drawing.Point(392, 312) };
+            this.cancelarButton = new WK.Windows.Forms.WKButton { Text = "Cancelar", Location = new System.Drawing.Point(472, 312) };
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             this.principalTabPage = new System.Windows.Forms.TabPage { Text = "Principal" };
             this.enderecoTabPage = new System.Windows.Forms.TabPage { Text = "Endereço" };
