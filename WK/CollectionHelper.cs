@@ -1,6 +1,7 @@
 namespace WK
 {
     using System.Collections;
+    using System.Collections.Generic;
 
     public static class CollectionHelper
     {
@@ -14,6 +15,12 @@ namespace WK
         public static bool ContemGeneric<T>(System.Collections.Generic.IEnumerable<T> itens, System.Collections.Generic.IEnumerable<T> outros)
         {
             return System.Linq.Enumerable.Any(System.Linq.Enumerable.Intersect(itens, outros));
+        }
+
+        /// <summary>A new list holding the same items.</summary>
+        public static List<T> CloneGenericList<T>(this IEnumerable<T> list)
+        {
+            return new List<T>(list);
         }
     }
 }

@@ -20,5 +20,6 @@ namespace WK.Radar
         EmpresarialRH,
         GCF_GrupoEmpresa,
         Atestados,
+        BancoHoras,
     }
 }

@@ -8,13 +8,13 @@ namespace WK.Windows.Forms
     {
         public RegistroEditor Editor { get; set; }
 
-        /// <summary>The control that holds the record's fields; null for the whole form.</summary>
+        /// <summary>The panel that holds the record's fields.</summary>
         public Control DataControlsParent { get; set; }
 
-        /// <summary>Clears the editable text boxes (those under DataControlsParent, where set).</summary>
+        /// <summary>Clears the editable text boxes.</summary>
         public virtual void LimpaCampos()
         {
-            Limpa(DataControlsParent ?? this);
+            Limpa(this);
         }
 
         private static void Limpa(Control pai)

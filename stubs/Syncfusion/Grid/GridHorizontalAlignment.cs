@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion's GridHorizontalAlignment: a cell's horizontal alignment.
+// Stand-in for Syncfusion's GridHorizontalAlignment: how a cell's text is aligned.
 namespace Syncfusion.Windows.Forms.Grid
 {
     public enum GridHorizontalAlignment
