@@ -35,11 +35,5 @@ namespace WK
             ulong resultado;
             return ulong.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
         }
-
-        public static uint ParaUint(object valor)
-        {
-            uint resultado;
-            return uint.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
-        }
     }
 }

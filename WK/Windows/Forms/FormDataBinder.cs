@@ -74,9 +74,6 @@ namespace WK.Windows.Forms
             }
         }
 
-        /// <summary>Shows the first record's edited copy.</summary>
-        public void Mostra(RegistroCollection registros) => Mostra(registros[0].Editado);
-
         /// <summary>Reads the controls back into the first record's edited copy.</summary>
         public void Recupera(RegistroCollection registros) => Recupera(registros[0].Editado);
 
