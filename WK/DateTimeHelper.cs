@@ -1,6 +1,7 @@
 namespace WK
 {
     using System;
+    using System.Linq;
 
     public static class DateTimeHelper
     {
@@ -22,6 +23,12 @@ namespace WK
         }
 
         /// <summary>The first day from the given one (itself included) that falls on the week day.</summary>
+        /// <summary>The days from one date to the other (negative when the second comes first).</summary>
+        public static double DiasDiferenca(DateTime inicio, DateTime fim) => (fim.Date - inicio.Date).TotalDays;
+
+        /// <summary>Whether all the dates fall in one month of one year.</summary>
+        public static bool MesmoMesAno(DateTime[] datas) => datas.Select(d => d.Year * 12 + d.Month).Distinct().Count() <= 1;
+
         public static DateTime LocalizaDiaSemanaSeguinte(DateTime data, DayOfWeek diaSemana)
         {
             return data.Date.AddDays(((int) diaSemana - (int) data.DayOfWeek + 7) % 7);

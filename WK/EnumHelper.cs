@@ -7,6 +7,15 @@ namespace WK
     public static class EnumHelper
     {
         /// <summary>The value's Description attribute, or its name where it has none.</summary>
+        /// <summary>The description of a value of the enum T, given as the value or by its name; a name outside T is shown as it is.</summary>
+        public static string GetDescricao<T>(object valor) where T : struct
+        {
+            T membro;
+            if (valor is string nome)
+                return Enum.TryParse(nome, out membro) ? ((Enum) (object) membro).GetDescricao() : nome;
+            return ((Enum) valor).GetDescricao();
+        }
+
         public static string GetDescricao(this Enum valor)
         {
             if (valor is DayOfWeek)

@@ -28,7 +28,7 @@ namespace WK
             return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
-        public static string FormatDecimalToString(decimal valor, int casasDecimais)
+        public static string FormatDecimalToString(this decimal valor, int casasDecimais)
         {
             return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
         }

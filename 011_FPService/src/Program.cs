@@ -18,9 +18,9 @@ namespace FPService
                 // argument holding both "-rrs" and "-ltps" runs alerts first, then batches.
                 if (args[0].ToLower().Contains("-rrs"))
                 {
-                    RadarInstance.Modulo = Modulo.Fp;
+                    RadarInstance.Modulo = Modulo.FolhaPagamento;
 
-                    new AvisosVencimentosService(Modulo.Fp).DispararAvisos();
+                    new AvisosVencimentosService(Modulo.FolhaPagamento).DispararAvisos();
                 }
 
                 if (args[0].ToLower().Contains("-ltps"))

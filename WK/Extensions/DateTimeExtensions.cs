@@ -12,5 +12,14 @@ namespace WK.Extensions
 
         /// <summary>"dd/MM/yyyy".</summary>
         public static string ToShortString(this DateTime data) => data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+
+        /// <summary>The date, or an empty text when there is none.</summary>
+        public static string ToShortString(this DateTime? data) => data.HasValue ? data.Value.ToShortString() : string.Empty;
+
+        /// <summary>The date, or an empty text for a zeroed date.</summary>
+        public static string ToShortStringEx(this DateTime data) => data.EhDataZerada() ? string.Empty : data.ToShortString();
+
+        /// <summary>A date never set (DateTime.MinValue).</summary>
+        public static bool EhDataZerada(this DateTime data) => data == DateTime.MinValue;
     }
 }

@@ -16,6 +16,12 @@ namespace WK.Radar
 
         public static bool TemEmpresaAberta => EmpresaAtual != null;
 
+        /// <summary>Whether the installation sends to eSocial's restricted production (the setting RadarHabilitareSocial).</summary>
+        public static bool HabilitareSocial => System.Configuration.ConfigurationManager.AppSettings["RadarHabilitareSocial"] == "true";
+
+        /// <summary>Whether this is the maker's own installation; a customer's never is.</summary>
+        public static bool EhAmbienteWK() => false;
+
         public static event EmpresaEventHandler AbriuEmpresa;
 
         public static event EmpresaEventHandler InicializouEmpresa;

@@ -5,6 +5,7 @@ namespace FPService.Factories
     using WK.Radar;
     using WK.Radar.Objetos.Avisos;
     using WK.Radar.Objetos.Avisos.Factories;
+    using WK.Radar.Objetos.Avisos.Processadores;
 
     public class ProcessadorFactory : ProcessadorFactoryBase
     {

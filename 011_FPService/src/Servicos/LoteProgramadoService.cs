@@ -70,7 +70,7 @@ namespace FPService.Servicos
 			{
 				TipoIdentificacaoAmbiente ambiente = GetTipoAmbiente();
 
-				FiltroEmpresas filtroEmpresas = new FiltroEmpresas(Modulo.Fp);
+				FiltroEmpresas filtroEmpresas = new FiltroEmpresas(Modulo.FolhaPagamento);
 				filtroEmpresas.FiltrarVersaoDaBase = true;
 				foreach (string empresa in RadarRemoteHelper.BuscaEmpresas(filtroEmpresas))
 				{
@@ -97,7 +97,7 @@ namespace FPService.Servicos
 		/// </summary>
 		private void ExecutarLotesProgramadosEmpresa(string nomeEmpresa, TipoIdentificacaoAmbiente ambiente)
 		{
-			AbreEmpresaResult empresa = EmpresaFactory.Criar(nomeEmpresa, Modulo.Fp);
+			AbreEmpresaResult empresa = new WK.Radar.Biz.EmpresaBiz().Criar(nomeEmpresa, Modulo.FolhaPagamento);
 
 			if (empresa != null)
 			{

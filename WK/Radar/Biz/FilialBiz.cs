@@ -15,6 +15,11 @@ namespace WK.Radar.Biz
 
         public Filial Le(int id) => Le<Filial>(id);
 
+        /// <summary>The eSocial environment the branches are read for.</summary>
+        public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }
+
+        public void SetAmbienteeSocial(TipoIdentificacaoAmbiente ambiente) => AmbienteeSocial = ambiente;
+
         /// <summary>The branch's logo drawn into a PNG of the given size; blank where the branch has none.</summary>
         public Stream GetLogotipo(Empresa empresa, int idFilial, int largura, int altura)
         {

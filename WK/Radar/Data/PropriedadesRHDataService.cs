@@ -15,6 +15,13 @@ namespace WK.Radar.Data
             return propriedades == null ? 0 : propriedades.VersaoRH;
         }
 
+        /// <summary>The web properties of the company opened by this name (code); standard ones where none are kept.</summary>
+        public PropriedadesRH LeWeb(string empresa)
+        {
+            var dados = RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString() == empresa);
+            return (dados == null ? null : Repositorio.Lista<PropriedadesRH>(dados.Id).FirstOrDefault()) ?? new PropriedadesRH();
+        }
+
         /// <summary>The version of the database of the company opened by this name (code).</summary>
         public int LeVersaoRH(string empresa)
         {

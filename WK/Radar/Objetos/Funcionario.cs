@@ -48,6 +48,12 @@ namespace WK.Radar.Objetos
         /// <summary>The web portal's password, its SHA-256 hash.</summary>
         public string Senha { get; set; }
 
+        /// <summary>What the payroll keeps of the employee (contract, payroll dependents, stability periods).</summary>
+        public WK.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional InformacaoAdicionalFolha { get; set; }
+
+        /// <summary>What the module keeps of the employee, or null.</summary>
+        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento ? InformacaoAdicionalFolha : null;
+
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
 

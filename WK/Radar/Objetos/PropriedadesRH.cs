@@ -9,5 +9,8 @@ namespace WK.Radar.Objetos
         public int Id { get; set; }
 
         public int VersaoRH { get; set; }
+
+        /// <summary>The eSocial environment the company's web access works in.</summary>
+        public TipoIdentificacaoAmbiente AmbienteeSocial { get; set; } = TipoIdentificacaoAmbiente.Producao;
     }
 }

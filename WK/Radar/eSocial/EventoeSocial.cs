@@ -29,6 +29,14 @@ namespace WK.Radar.eSocial
 
         public byte[] XmlImportacao { get; set; }
 
+        public StatusEventoeSocial Status { get; set; }
+
+        /// <summary>The last day the event may be sent.</summary>
+        public DateTime DataPrazo { get; set; }
+
+        /// <summary>The receipt eSocial gave the processed event.</summary>
+        public string NroRecibo { get; set; }
+
         public Type GetTypeArquivo() => typeof(ArquivoeSocial);
 
         public ArquivoeSocial GetArquivo() => arquivo;

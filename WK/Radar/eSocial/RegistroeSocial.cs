@@ -20,6 +20,25 @@ namespace WK.Radar.eSocial
 
         public IEnumerable<EventoeSocial> GetEventos(EventoeSocialFiltro filtro) => Eventos;
 
+        public static readonly TipoRegistroeSocial[] RegistrosTabela = { TipoRegistroeSocial.S1000, TipoRegistroeSocial.S1010 };
+
+        public static readonly TipoRegistroeSocial[] RegistrosPeriodicos = { TipoRegistroeSocial.S1200 };
+
+        public static readonly TipoRegistroeSocial[] RegistrosSST = { TipoRegistroeSocial.S2210, TipoRegistroeSocial.S2220, TipoRegistroeSocial.S2240 };
+
+        /// <summary>The non-periodic events, health and safety ones among them.</summary>
+        public static readonly TipoRegistroeSocial[] RegistrosNaoPeriodicos = { TipoRegistroeSocial.S2200, TipoRegistroeSocial.S2230, TipoRegistroeSocial.S3000, TipoRegistroeSocial.S2210, TipoRegistroeSocial.S2220, TipoRegistroeSocial.S2240 };
+
+        /// <summary>The group whose batches carry events of the type.</summary>
+        public static TipoGrupoRegistroeSocial GetTipoGrupo(TipoRegistroeSocial tipo)
+        {
+            if (System.Array.IndexOf(RegistrosSST, tipo) >= 0)
+                return TipoGrupoRegistroeSocial.Registro_Eventos_SST_EPI;
+            if (System.Array.IndexOf(RegistrosNaoPeriodicos, tipo) >= 0)
+                return TipoGrupoRegistroeSocial.Eventos_Nao_Periodicos_PENP;
+            return TipoGrupoRegistroeSocial.Eventos_Periodicos_Tabelas;
+        }
+
         public static string GetDescricaoTipoEvento(TipoRegistroeSocial tipo) => tipo.GetDescricao();
 
         /// <summary>Records outside the eSocial event types, which carry no environment of their own.</summary>

@@ -16,5 +16,13 @@ namespace WK.Radar.eSocial
         S2240,
         [Description("S-3000 - Exclusão de Eventos")]
         S3000,
+        [Description("S-1000 - Informações do Empregador")]
+        S1000,
+        [Description("S-1010 - Tabela de Rubricas")]
+        S1010,
+        [Description("S-1200 - Remuneração do Trabalhador")]
+        S1200,
+        [Description("S-2200 - Admissão de Trabalhador")]
+        S2200,
     }
 }

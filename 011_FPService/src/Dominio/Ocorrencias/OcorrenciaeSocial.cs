@@ -4,6 +4,7 @@ namespace FPService.Dominio.Ocorrencias
     using System.Text;
     using WK;
     using WK.Extensions;
+    using WK.Radar.eSocial;
     using WK.Radar.Objetos.Avisos;
 
     /// <summary>

@@ -12,7 +12,6 @@ namespace FPService.Servicos.Processadores
     using WK.Radar.Objetos;
     using WK.Radar.Objetos.Avisos;
     using WK.Radar.Objetos.Avisos.Processadores;
-    using WK.Radar.Objetos.Extensions;
     using WK.Radar.Objetos.ModuloPrincipal;
 
     using FPService.Dominio.Ocorrencias;

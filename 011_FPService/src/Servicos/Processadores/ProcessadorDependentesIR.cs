@@ -3,7 +3,6 @@ using System.Linq;
 
 using WK;
 using WK.Extensions;
-using WK.Persistencia;
 using WK.Radar;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;

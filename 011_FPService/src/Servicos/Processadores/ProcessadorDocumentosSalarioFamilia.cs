@@ -6,7 +6,6 @@ namespace FPService.Servicos.Processadores
 
     using WK;
     using WK.Extensions;
-    using WK.Persistencia;
     using WK.Radar;
     using WK.Radar.Folha.Objetos;
     using WK.Radar.Objetos;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using WK;
 using WK.Extensions;
 using WK.Radar;
 using WK.Radar.Folha.Objetos;
@@ -39,7 +40,7 @@ namespace FPService.Servicos.Processadores
                 foreach (var func in funcionarios)
                 {
                     // Employees without payroll-module additional information are skipped.
-                    var infoAdicional = func.GetInformacaoAdicional(Modulo.RadarFolha) as FuncionarioFolhaInformacaoAdicional;
+                    var infoAdicional = func.GetInformacaoAdicional(Modulo.FolhaPagamento) as FuncionarioFolhaInformacaoAdicional;
                     if (infoAdicional != null)
                     {
                         var funcionario = func;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using WK;
 using WK.Extensions;
 using WK.Radar;
 using WK.Radar.Folha.Data;

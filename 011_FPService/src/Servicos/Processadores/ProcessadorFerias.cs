@@ -66,7 +66,7 @@ namespace FPService.Servicos.Processadores
                             DepartamentoEmpregado = LeDepartamento(funcionario.IdDepartamento),
                             CargoEmpregado = LeCargo(funcionario.IdCargo),
                             Saldo = ferias.SituacaoFerias.NumeroDiasSaldo.FormatDecimalToString(2),
-                            PeriodoAquisitivo = $"{ferias.InicioAquisicao.ToShortString()} até {ferias.TerminoAquisicao.ToShortString()}",
+                            PeriodoAquisitivo = $"{ferias.InicioAquisitivo.ToShortString()} até {ferias.FimAquisitivo.ToShortString()}",
                             PeriodoConcessivo = $"{ferias.InicioConcessao.ToShortString()} até {ferias.TerminoConcessao.ToShortString()}",
                             Vencimento = ferias.TerminoConcessao,
                             IdEmpregado = funcionario.Id, 

@@ -75,7 +75,7 @@ namespace FPService.Servicos.Processadores
                             NomeEmpregado = funcionario.Nome,
                             DepartamentoEmpregado = LeDepartamento(funcionario.IdDepartamento),
                             CargoEmpregado = LeCargo(funcionario.IdCargo),
-                            PeriodoAquisitivo = $"{ferias.InicioAquisicao.ToShortString()} até {ferias.TerminoAquisicao.ToShortString()}",
+                            PeriodoAquisitivo = $"{ferias.InicioAquisitivo.ToShortString()} até {ferias.FimAquisitivo.ToShortString()}",
                             PeriodoConcessivo = $"{ferias.InicioConcessao.ToShortString()} até {ferias.TerminoConcessao.ToShortString()}",
                             PeriodoGozo = $"{calculoFerias.DataInicio.ToShortStringEx()} até {calculoFerias.DataTermino.ToShortStringEx()}",
                             PeriodoAbono = $"{calculoFerias.DataInicioAbonoPecuniario.ToShortStringEx()} até {calculoFerias.DataTerminoAbonoPecuniario.ToShortStringEx()}",

@@ -123,7 +123,7 @@ namespace FPService.Servicos.Processadores
                         TipoRegistroeSocial[] tiposParaFiltrar = registroFiltro.GetTiposRegistros();
 
                         // Skips the record queries when the setting selects no event group.
-                        if (tiposParaFiltrar.Any(x => x != TipoRegistroeSocial.Nenhum))
+                        if (tiposParaFiltrar.Any(x => x != TipoRegistroeSocial.None))
                         {
                             // Keeps events up to and including confirmed status whose own deadline
                             // window contains today, grouped by record type.

@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
 
     /// <summary>An employee's vacation and its calculation (the receipt).</summary>
     public class Ferias
@@ -24,5 +26,16 @@ namespace WK.Radar.Folha.Objetos
         public decimal ValorBruto { get; set; }
 
         public decimal ValorLiquido { get; set; }
+
+        public DateTime InicioConcessao { get; set; }
+
+        public DateTime TerminoConcessao { get; set; }
+
+        public SituacaoFerias SituacaoFerias { get; set; } = new SituacaoFerias();
+
+        public List<CalculoFerias> CalculosFerias { get; set; } = new List<CalculoFerias>();
+
+        /// <summary>The periods of the vacation: those calculated, those only scheduled, or both.</summary>
+        public IEnumerable<CalculoFerias> GetCalculosFerias(bool calculados, bool programados) => CalculosFerias.Where(c => c.Programado ? programados : calculados);
     }
 }

@@ -13,6 +13,9 @@ namespace WK.Radar.Objetos.Avisos
 
         public ushort Dias { get; set; }
 
+        /// <summary>Which exams, contracts, documents or deadlines of its kinds the setting watches.</summary>
+        public TipoOpcaoVencimento TipoOpcaoVencimentos { get; set; }
+
         public string Destinatarios { get; set; }
     }
 }

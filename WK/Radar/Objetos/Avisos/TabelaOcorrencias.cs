@@ -5,6 +5,9 @@ namespace WK.Radar.Objetos.Avisos
     /// <summary>A notice's table: the header's cells and the rows.</summary>
     public class TabelaOcorrencias
     {
+        /// <summary>A note shown above the table (a deadline notice may have only this).</summary>
+        public string PreCabecalhoHtml { get; set; }
+
         public string CabecalhoHtml { get; set; }
 
         public IEnumerable<OcorrenciaVencimento> Ocorrencias { get; set; }

@@ -1,7 +1,9 @@
 namespace WK.Radar.eSocial.Biz
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
+    using WK.Dados;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
 
@@ -13,7 +15,42 @@ namespace WK.Radar.eSocial.Biz
             Ambiente = ambiente;
         }
 
-        public TipoIdentificacaoAmbiente Ambiente { get; }
+        public RegistroeSocialBiz(Empresa empresa) : this(empresa, TipoIdentificacaoAmbiente.Producao)
+        {
+        }
+
+        public TipoIdentificacaoAmbiente Ambiente { get; private set; }
+
+        public TipoIdentificacaoAmbiente TipoAmbiente { get => Ambiente; set => Ambiente = value; }
+
+        /// <summary>The records of the environment of the filter's types.</summary>
+        public IEnumerable<RegistroeSocial> BuscaRegistros(RegistroeSocialFiltro filtro) =>
+            Lista<RegistroeSocial>().Where(r => r.Ambiente == Ambiente && filtro.GetTiposRegistros().Contains(r.Tipo)).ToList();
+
+        /// <summary>The events the companies (by name or code) still have to generate.</summary>
+        public IEnumerable<PendenciaeSocial> BuscaPendentes(string[] empresas) =>
+            RadarInstance.GetEmpresas().Where(e => empresas.Contains(e.Nome) || empresas.Contains(e.Codigo.ToString()))
+                .SelectMany(e => Repositorio.Lista<PendenciaeSocial>(e.Id)).ToList();
+
+        /// <summary>Writes the events' status and receipt back into their records.</summary>
+        public void AtualizaEventos(IEnumerable<EventoeSocial> eventos)
+        {
+            foreach (var porRegistro in eventos.GroupBy(e => e.IdRegistro))
+            {
+                var registro = Le<RegistroeSocial>(porRegistro.Key);
+                if (registro == null)
+                    continue;
+                foreach (var evento in porRegistro)
+                {
+                    var gravado = registro.Eventos.FirstOrDefault(e => e.Id == evento.Id);
+                    if (gravado == null)
+                        continue;
+                    gravado.Status = evento.Status;
+                    gravado.NroRecibo = evento.NroRecibo;
+                }
+                Grava(registro.Id, registro);
+            }
+        }
 
         public RegistroeSocial Busca(TipoRegistroeSocial tipo, int idFilial) =>
             Lista<RegistroeSocial>().FirstOrDefault(r => r.Tipo == tipo && r.IdFilial == idFilial && r.Ambiente == Ambiente);

@@ -35,8 +35,11 @@ namespace WK.Radar.Objetos.Avisos.Emails
         public string MontaCorpoHtml()
         {
             var html = new StringBuilder();
-            html.AppendFormat("<html><body><p>{0}</p><table border=\"1\"><tr>{1}</tr>", WebUtility.HtmlEncode(Cabecalho), TabelaOcorrencias.CabecalhoHtml);
-            foreach (var ocorrencia in TabelaOcorrencias.Ocorrencias)
+            html.AppendFormat("<html><body><p>{0}</p>", WebUtility.HtmlEncode(Cabecalho));
+            if (TabelaOcorrencias.PreCabecalhoHtml != null)
+                html.AppendFormat("<p>{0}</p>", TabelaOcorrencias.PreCabecalhoHtml);
+            html.AppendFormat("<table border=\"1\"><tr>{0}</tr>", TabelaOcorrencias.CabecalhoHtml);
+            foreach (var ocorrencia in TabelaOcorrencias.Ocorrencias ?? Enumerable.Empty<OcorrenciaVencimento>())
                 html.AppendFormat("<tr>{0}</tr>", ocorrencia.HtmlRow());
             html.AppendFormat("</table><p>{0}</p></body></html>", WebUtility.HtmlEncode(Rodape));
             return html.ToString();

@@ -32,6 +32,11 @@ namespace WK.Radar.Objetos.Avisos.Factories
             this.xmlFactory = xmlFactory;
         }
 
+        /// <summary>A module whose notices are only mailed, none kept for the employees.</summary>
+        protected AvisadorFactoryBase(AvisoEmailFactoryBase emailFactory) : this(null, emailFactory, null)
+        {
+        }
+
         public void Avisar(AbreEmpresaResult empresa, IEnumerable<ComunicacaoVencimento> comunicacoes, IEnumerable<OcorrenciaVencimento> ocorrencias)
         {
             var destinatarios = comunicacoes.SelectMany(c => (c.Destinatarios ?? string.Empty).Split(';')).Select(d => d.Trim()).Where(d => d.Length > 0).Distinct().ToList();
@@ -42,7 +47,8 @@ namespace WK.Radar.Objetos.Avisos.Factories
                 if (avisosEmpregado.TryGetValue(tipo.Key, out tipoEmpregado))
                     foreach (var empregado in tipo.Where(o => !string.IsNullOrEmpty(o.EmailEmpregado)).GroupBy(o => o.EmailEmpregado))
                         Envia(emailFactory.Montar(empresa, tipoEmpregado, empregado.ToList()), new[] { empregado.Key });
-                dataService.Grava(empresa, xmlFactory.Montar(tipo.Key, tipo.ToList()));
+                if (dataService != null)
+                    dataService.Grava(empresa, xmlFactory.Montar(tipo.Key, tipo.ToList()));
             }
         }
 

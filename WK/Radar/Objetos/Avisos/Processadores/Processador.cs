@@ -27,5 +27,9 @@ namespace WK.Radar.Objetos.Avisos.Processadores
         protected string LeDepartamento(ushort id) => Repositorio.Le<Departamento>(empresa.Id, id)?.Descricao ?? string.Empty;
 
         protected string LeCargo(ushort id) => Repositorio.Le<Cargo>(empresa.Id, id)?.Descricao ?? string.Empty;
+
+        protected string LeMotivoRescisao(int codigo) => Repositorio.Le<WK.Radar.Folha.Objetos.MotivoRescisao>(empresa.Id, codigo)?.Descricao ?? string.Empty;
+
+        protected string LeEstabilidade(int codigo) => Repositorio.Le<WK.Radar.Folha.Objetos.Estabilidade>(empresa.Id, codigo)?.Descricao ?? string.Empty;
     }
 }

@@ -1,0 +1,25 @@
+namespace WK.Radar.Folha.Objetos
+{
+    using System.Collections.Generic;
+    using WK.Radar.Objetos;
+    using WK.Radar.Objetos.ModuloPrincipal;
+
+    /// <summary>What the payroll keeps of an employee: the contract, the payroll dependents and the stability periods.</summary>
+    public class FuncionarioFolhaInformacaoAdicional
+    {
+        public TipoContrato TipoContrato { get; set; }
+
+        /// <summary>The days of the trial contract (0: none) and of its extension.</summary>
+        public int DiasContratoExperiencia { get; set; }
+
+        public int DiasProrrogacaoContratoExperiencia { get; set; }
+
+        public List<DependenteFolha> Dependentes { get; set; } = new List<DependenteFolha>();
+
+        public List<EstabilidadeFuncionario> Estabilidades { get; set; } = new List<EstabilidadeFuncionario>();
+
+        public List<DependenteFolha> GetDependentes() => Dependentes;
+
+        public List<EstabilidadeFuncionario> GetEstabilidades() => Estabilidades;
+    }
+}

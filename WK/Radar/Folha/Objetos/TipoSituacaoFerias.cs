@@ -1,0 +1,12 @@
+namespace WK.Radar.Folha.Objetos
+{
+    public enum TipoSituacaoFerias
+    {
+        Programada,
+        AConfirmar,
+        Confirmada,
+        EmRemarcacao,
+        Gozada,
+        Cancelada,
+    }
+}

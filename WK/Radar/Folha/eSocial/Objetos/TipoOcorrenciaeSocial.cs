@@ -1,0 +1,8 @@
+namespace WK.Radar.Folha.eSocial.Objetos
+{
+    public enum TipoOcorrenciaeSocial
+    {
+        Aviso,
+        Erro,
+    }
+}

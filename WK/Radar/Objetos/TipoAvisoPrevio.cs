@@ -1,0 +1,8 @@
+namespace WK.Radar.Objetos
+{
+    public enum TipoAvisoPrevio
+    {
+        Trabalhado,
+        Indenizado,
+    }
+}

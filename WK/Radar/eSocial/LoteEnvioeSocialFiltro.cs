@@ -1,0 +1,21 @@
+namespace WK.Radar.eSocial
+{
+    using System.Collections.Generic;
+
+    /// <summary>Which batches to read, by their sending and query statuses, joined by TipoCondicao.</summary>
+    public class LoteEnvioeSocialFiltro
+    {
+        public TipoFiltro TipoCondicao { get; set; }
+
+        public List<StatusLoteEnvio> StatusEnvio { get; } = new List<StatusLoteEnvio>();
+
+        public List<StatusLoteConsulta> StatusConsulta { get; } = new List<StatusLoteConsulta>();
+
+        public bool Aceita(LoteEnvioeSocial lote)
+        {
+            bool envio = StatusEnvio.Count == 0 || StatusEnvio.Contains(lote.StatusEnvio);
+            bool consulta = StatusConsulta.Count == 0 || StatusConsulta.Contains(lote.StatusConsulta);
+            return TipoCondicao == TipoFiltro.Or ? (StatusEnvio.Contains(lote.StatusEnvio) || StatusConsulta.Contains(lote.StatusConsulta)) : envio && consulta;
+        }
+    }
+}
