@@ -8,7 +8,8 @@ namespace WK.Extensions
         /// <summary>Whether the day lies between the two days, both ends included.</summary>
         public static bool EstaEntre(this DateTime data, DateTime inicio, DateTime fim) => DateTimeHelper.DataNoPeriodo(data, inicio, fim);
 
-        public static DateTime SubtractDays(this DateTime data, int dias) => data.AddDays(-dias);
+        /// <summary>The date the days before; a zeroed date (or one too early) stays at the first date.</summary>
+        public static DateTime SubtractDays(this DateTime data, int dias) => data.AddDays(-Math.Min(dias, (data - DateTime.MinValue).TotalDays));
 
         /// <summary>"dd/MM/yyyy".</summary>
         public static string ToShortString(this DateTime data) => data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);

@@ -13,9 +13,9 @@ namespace WK.Radar.eSocial
 
         public bool Aceita(LoteEnvioeSocial lote)
         {
-            bool envio = StatusEnvio.Count == 0 || StatusEnvio.Contains(lote.StatusEnvio);
-            bool consulta = StatusConsulta.Count == 0 || StatusConsulta.Contains(lote.StatusConsulta);
-            return TipoCondicao == TipoFiltro.Or ? (StatusEnvio.Contains(lote.StatusEnvio) || StatusConsulta.Contains(lote.StatusConsulta)) : envio && consulta;
+            bool envio = StatusEnvio.Contains(lote.StatusEnvio);
+            bool consulta = StatusConsulta.Contains(lote.StatusConsulta);
+            return TipoCondicao == TipoFiltro.Or ? envio || consulta : envio && consulta;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace WK.Radar.eSocial.Biz
         {
             var registros = new RegistroeSocialBiz(Empresa, ambiente).BuscaRegistros(filtro).ToList();
             registrosInvalidos = registros.Where(r => r.Eventos.Any(e => e.Status == StatusEventoeSocial.Gerado)).ToArray();
-            return registros.SelectMany(r => r.Eventos.Select(e => { e.Tipo = r.Tipo; e.IdRegistro = r.Id; e.IdFilial = r.IdFilial; return e; }))
+            return registros.SelectMany(r => r.Eventos)
                 .Where(e => e.Status == StatusEventoeSocial.Validado || e.Status == StatusEventoeSocial.Confirmado)
                 .ToArray();
         }

@@ -24,8 +24,18 @@ namespace WK.Radar.eSocial.Biz
         public TipoIdentificacaoAmbiente TipoAmbiente { get => Ambiente; set => Ambiente = value; }
 
         /// <summary>The records of the environment of the filter's types.</summary>
-        public IEnumerable<RegistroeSocial> BuscaRegistros(RegistroeSocialFiltro filtro) =>
-            Lista<RegistroeSocial>().Where(r => r.Ambiente == Ambiente && filtro.GetTiposRegistros().Contains(r.Tipo)).ToList();
+        public IEnumerable<RegistroeSocial> BuscaRegistros(RegistroeSocialFiltro filtro)
+        {
+            var registros = Lista<RegistroeSocial>().Where(r => r.Ambiente == Ambiente && filtro.GetTiposRegistros().Contains(r.Tipo)).ToList();
+            foreach (var registro in registros)
+                foreach (var evento in registro.Eventos)
+                {
+                    evento.Tipo = registro.Tipo;
+                    evento.IdRegistro = registro.Id;
+                    evento.IdFilial = registro.IdFilial;
+                }
+            return registros;
+        }
 
         /// <summary>The events the companies (by name or code) still have to generate.</summary>
         public IEnumerable<PendenciaeSocial> BuscaPendentes(string[] empresas) =>
