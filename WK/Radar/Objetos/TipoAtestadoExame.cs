@@ -2,7 +2,10 @@ namespace WK.Radar.Objetos
 {
     using System.ComponentModel;
 
-    /// <summary>The kind of a medical certificate or exam; Nenhum is none chosen, Indefinido one with no set validity.</summary>
+    /// <summary>
+    /// The kind of an occupational health certificate (ASO) or exam; Nenhum is none chosen,
+    /// Indefinido one with no set validity.
+    /// </summary>
     public enum TipoAtestadoExame
     {
         [Description("Nenhum")]
@@ -19,5 +22,17 @@ namespace WK.Radar.Objetos
         Demissional,
         [Description("Indefinido")]
         Indefinido,
+        [Description("Demissional/Vigia noturno")]
+        DemissionalVigiaNoturno,
+        Outro,
+        [Description("Exame periódico")]
+        ExamePeriodico,
+        [Description("Retorno ao trabalho")]
+        RetornoAoTrabalho,
+        [Description("Mudança de função")]
+        MudancaDeFuncao,
+        [Description("Inicia na empresa")]
+        IniciaEmpresa,
+        Atestado,
     }
 }
