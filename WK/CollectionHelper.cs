@@ -1,6 +1,8 @@
 namespace WK
 {
     using System.Collections;
+    using System.Collections.Generic;
+    using System.Linq;
 
     public static class CollectionHelper
     {
@@ -9,5 +11,11 @@ namespace WK
         {
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);
         }
+
+        /// <summary>A new list with the same items.</summary>
+        public static List<T> CloneGenericList<T>(this IEnumerable<T> lista) => new List<T>(lista);
+
+        /// <summary>Whether the two share any item.</summary>
+        public static bool ContemGeneric<T>(this IEnumerable<T> lista, IEnumerable<T> outra) => lista.Intersect(outra).Any();
     }
 }

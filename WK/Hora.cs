@@ -13,6 +13,11 @@ namespace WK
             Valor = data.TimeOfDay;
         }
 
+        public Hora(int horas, int minutos, int segundos)
+        {
+            Valor = new TimeSpan(horas, minutos, segundos);
+        }
+
         public TimeSpan Valor { get; set; }
 
         public double TotalHoras => Valor.TotalHours;
@@ -21,5 +26,9 @@ namespace WK
 
         /// <summary>"HH:mm", the hours counted whole.</summary>
         public string ToStringHorasMinutos() => string.Format("{0:00}:{1:00}", (int) Valor.TotalHours, Valor.Minutes);
+
+        public static bool operator >(Hora a, Hora b) => a.Valor > b.Valor;
+
+        public static bool operator <(Hora a, Hora b) => a.Valor < b.Valor;
     }
 }

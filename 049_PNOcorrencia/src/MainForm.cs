@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Core;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Biz;
-using WK.Radar.Biz.Ponto;
 using WK.Radar.Objetos;
 using WK.Radar.Ponto.Biz;
 using WK.Radar.Ponto.Objetos;
 using WK.Radar.Windows;
 using WK.Windows;
-using WK.Windows.DevEstrutura;
 using WK.Windows.Filtro;
 using WK.Windows.Filtro.Campos;
 using WK.Windows.Filtro.Enums;
@@ -130,7 +127,7 @@ namespace PNOcorrencia
         {
             return RadarPermissao.PossuiPermissao(
                 RadarInstance.EmpresaAtual,
-                new PermissaoAcesso(Modulo.PONTO, TipoPermissaoPonto.FeriasMarcacoesOcorrenciasNaoPonto));
+                new PermissaoAcesso(Modulo.Ponto, TipoPermissaoPonto.FeriasMarcacoesOcorrenciasNaoPonto));
         }
 
         #endregion
@@ -1145,15 +1142,15 @@ namespace PNOcorrencia
             MarcacaoOcorrencia marcacao = (MarcacaoOcorrencia)e.ObjetoEmEdicao;
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Incluir:
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
                     // Only Incluir and Alterar are checked. Throwing here stops the list from
                     // changing, so a punch later than 23:59:59 never reaches listMarcacoes.
                     if (marcacao.Hora > new Hora(23, 59, 59))
                     {
                         throw new WKConsistenciaException(@"A hora da marcação deve ser menor ou igual a 23:59:59");
                     }
-                    if (e.Acao == TipoAcaoItensEditor.Incluir)
+                    if (e.Acao == TipoAcaoItensEditor.Incluindo)
                     {
                         this.listMarcacoes.Add(marcacao);
                     }
@@ -1165,7 +1162,7 @@ namespace PNOcorrencia
                         this.listMarcacoes[e.ItemIndex] = marcacao;
                     }
                     this.OnListaMarcacoesAlterada();
-                    if (e.Acao == TipoAcaoItensEditor.Incluir)
+                    if (e.Acao == TipoAcaoItensEditor.Incluindo)
                     {
                         // Scrolls to the last row after an inclusion so the punch just added is
                         // visible. RowCount is read after the reload, so it already counts the new
@@ -1173,7 +1170,7 @@ namespace PNOcorrencia
                         this.marcacoesWkGrid.GridControl.ScrollCellInView(this.marcacoesWkGrid.RowCount, 1);
                     }
                     break;
-                case TipoAcaoItensEditor.Remover:
+                case TipoAcaoItensEditor.Removendo:
                     try
                     {
                         this.listMarcacoes.RemoveAt(e.ItemIndex);
@@ -1186,10 +1183,10 @@ namespace PNOcorrencia
                     break;
                 // PreencheObjetoEdicao copies the selected punch into the text box for editing.
                 // PreencheAtributos does the reverse before Incluir or Alterar runs.
-                case TipoAcaoItensEditor.PreencheObjetoEdicao:
+                case TipoAcaoItensEditor.Editando:
                     this.marcacaoTextBox.HoraValue = marcacao.Hora;
                     break;
-                case TipoAcaoItensEditor.PreencheAtributos:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     marcacao.Hora = this.marcacaoTextBox.HoraValue;
                     break;
             }

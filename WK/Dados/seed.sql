@@ -96,3 +96,10 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 2501, '{"Id":2501,"Codigo":2501,"Nome":"Comércio Demonstração Ltda","Cnpj":"11.222.333/0002-62","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{"Id":2501,"Usuario":"DEMO","Nome":"GrupoEmpresas"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');
+UPDATE Registro SET Dados = json_set(Dados, '$.IdGrupoHistoricoPontoPadrao', 4901) WHERE Tipo = 'PropriedadesRH' AND Empresa = 1 AND Id = 4601;
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4901, '{"Id":4901,"Codigo":1,"Descricao":"Atestado médico","IdGrupo":4901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4902, '{"Id":4902,"Codigo":2,"Descricao":"Treinamento externo","IdGrupo":4901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4903, '{"Id":4903,"Codigo":3,"Descricao":"Serviço externo","IdGrupo":4901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('OcorrenciaPonto', 1, 4901, '{"Id":4901,"Descricao":"Consulta médica","DataInicio":"2025-03-10T00:00:00","DataFim":"2025-03-10T00:00:00","IdHistorico":4901,"IdsFuncionarios":[1],"Marcacoes":[{"Hora":{"Valor":"08:00:00"}},{"Hora":{"Valor":"12:00:00"}}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('OcorrenciaPonto', 1, 4902, '{"Id":4902,"Descricao":"Curso de segurança","DataInicio":"2025-06-02T00:00:00","DataFim":"2025-06-04T00:00:00","IdHistorico":4902,"IdsFuncionarios":[2,3],"Marcacoes":[]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4901, '{"Id":4901,"Usuario":"DEMO","Nome":"FeriasMarcacoesOcorrenciasNaoPonto"}');

@@ -9,6 +9,13 @@ namespace WK.Radar.Objetos
     /// <summary>An employee of the company.</summary>
     public class Funcionario
     {
+        /// <summary>How the screens name an employee.</summary>
+        public const string DescricaoTela = "empregado";
+
+        public const string DescricaoTelaPlural = "empregados";
+
+        public const string DescricaoTelaUpper = "Empregado";
+
         public int Id { get; set; }
 
         public int Codigo { get; set; }

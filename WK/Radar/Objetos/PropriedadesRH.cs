@@ -9,5 +9,8 @@ namespace WK.Radar.Objetos
         public int Id { get; set; }
 
         public int VersaoRH { get; set; }
+
+        /// <summary>The group of reasons (historicos) that time-keeping occurrences offer.</summary>
+        public int IdGrupoHistoricoPontoPadrao { get; set; }
     }
 }

@@ -46,10 +46,12 @@ namespace WK.Radar.Windows
                     foreach (Registro registro in e.Registros)
                         filtroHelper.AtualizaRegistros(ChaveAlteracaoFiltro, (T) registro.Editado);
                 };
+                // A record that the editor still lists was kept (its deletion was not confirmed).
                 Editor.RegistrosExcluidos += (s, e) =>
                 {
                     foreach (Registro registro in e.Registros)
-                        filtroHelper.ExcluiRegistro(ChaveAlteracaoFiltro, (T) registro.Inicial);
+                        if (!((IEnumerable) Editor.DataSource ?? new object[0]).Cast<object>().Contains(registro.Inicial))
+                            filtroHelper.ExcluiRegistro(ChaveAlteracaoFiltro, (T) registro.Inicial);
                 };
             }
             filtroHelper.SetDataSource(((IEnumerable) Editor.DataSource).Cast<T>());

@@ -3,6 +3,7 @@ namespace WK.Windows.Filtro
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Linq.Expressions;
     using WK.Radar.Objetos;
     using WK.Windows.Filtro.Campos;
 
@@ -25,6 +26,14 @@ namespace WK.Windows.Filtro
         public Empresa EmpresaAtual { get; }
 
         public List<CampoFiltro<T>> Campos { get; } = new List<CampoFiltro<T>>();
+
+        /// <summary>Adds a field of the records to the filter window, after those already added.</summary>
+        public CampoFiltro<T> AdicionaCampo(Expression<Func<T, IComparable>> campo)
+        {
+            var campoFiltro = new CampoFiltro<T>(campo);
+            Campos.Add(campoFiltro);
+            return campoFiltro;
+        }
 
         public void SetDataSource(IEnumerable<T> lista)
         {

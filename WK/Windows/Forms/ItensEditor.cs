@@ -118,9 +118,17 @@ namespace WK.Windows.Forms
 
         private object Novo() => TipoDadoEdicao == null ? null : Activator.CreateInstance(TipoDadoEdicao);
 
+        /// <summary>A rule that refuses the step (WKConsistenciaException) shows its message; the list stays as it was.</summary>
         private void Dispara(TipoAcaoItensEditor acao, object item, object origem)
         {
-            Acao?.Invoke(this, new ItensEditorEventArgs(acao, item, ItemIndex, origem));
+            try
+            {
+                Acao?.Invoke(this, new ItensEditorEventArgs(acao, item, ItemIndex, origem));
+            }
+            catch (WKConsistenciaException ex)
+            {
+                MessageBox.Show(ex.Message, WinApp.Current?.Titulo ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
     }
 }

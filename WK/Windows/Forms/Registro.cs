@@ -11,6 +11,7 @@ namespace WK.Windows.Forms
 
         public object Inicial { get; }
 
-        public object Editado { get; }
+        /// <summary>The edited copy; an editor that clears it marks the record as deleted.</summary>
+        public object Editado { get; set; }
     }
 }

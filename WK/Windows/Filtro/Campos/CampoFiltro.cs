@@ -36,8 +36,10 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, object> LeValor { get; set; } = c => c.Text.Trim();
 
-        /// <summary>The values typed in the field's controls, in their order.</summary>
-        public object[] Valores => (controles ?? new Control[0]).Select(LeValor).ToArray();
+        /// <summary>The values typed in the field's controls, in their order (each item chosen in a multiple choice).</summary>
+        public object[] Valores => (controles ?? new Control[0]).Select(LeValor).SelectMany(v => v as object[] ?? new[] { v }).ToArray();
+
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao;
 
         public bool Ativo => controles != null && controles.Any(c => c.Text.Trim().Length > 0);
 
@@ -80,9 +82,35 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        public CampoFiltro<T> DataTextBox()
+        {
+            CriaControle = () => new DataTextBox();
+            LeValor = c => ((DataTextBox) c).Data;
+            return this;
+        }
+
+        /// <summary>A look-up box; the field must equal the value chosen in it.</summary>
+        public CampoFiltro<T> F4TextBox<TTextBox>() where TTextBox : Control, IF4TextBox, new()
+        {
+            CriaControle = () => new TTextBox();
+            LeValor = c => ((TTextBox) c).ValorSelecionado;
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => Equals(Campo(x), a.CampoFiltro.Valores[0])));
+            return this;
+        }
+
+        /// <summary>A box of several choices; the field must equal the key of one of them.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TObjeto, TTextBox>(Func<TObjeto, IComparable> chave)
+            where TTextBox : TextBoxSelecaoMultipla<TObjeto>, new()
+        {
+            CriaControle = () => new TTextBox();
+            LeValor = c => ((TTextBox) c).ObjetosSelecionados.Cast<object>().ToArray();
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TObjeto>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            return this;
+        }
+
         internal Control[] CriaControles()
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
+            controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -99,7 +127,14 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.Comparacao)
+            {
+                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
+            }
             string texto = (string) valores[0];
+            if (TipoFiltro == TipoFiltro.QuantidadeCaracteres)
+                return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).StartsWith(texto, StringComparison.CurrentCultureIgnoreCase));
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }

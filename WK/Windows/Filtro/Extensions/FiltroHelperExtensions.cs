@@ -9,9 +9,7 @@ namespace WK.Windows.Filtro.Extensions
         /// <summary>Adds a field of the records to the filter window, after those already added.</summary>
         public static CampoFiltro<T> AdicionaCampo<T>(this FiltroHelper<T> filtroHelper, Expression<Func<T, IComparable>> campo)
         {
-            var campoFiltro = new CampoFiltro<T>(campo);
-            filtroHelper.Campos.Add(campoFiltro);
-            return campoFiltro;
+            return filtroHelper.AdicionaCampo(campo);
         }
     }
 }
