@@ -12,8 +12,11 @@ namespace WK
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);
         }
 
-        /// <summary>A new list with the same items.</summary>
-        public static List<T> CloneGenericList<T>(this IEnumerable<T> lista) => new List<T>(lista);
+        /// <summary>A new list holding the same items.</summary>
+        public static List<T> CloneGenericList<T>(this IEnumerable<T> list)
+        {
+            return new List<T>(list);
+        }
 
         /// <summary>Whether the two share any item.</summary>
         public static bool ContemGeneric<T>(this IEnumerable<T> lista, IEnumerable<T> outra) => lista.Intersect(outra).Any();

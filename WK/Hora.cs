@@ -13,6 +13,11 @@ namespace WK
             Valor = data.TimeOfDay;
         }
 
+        public Hora(TimeSpan valor)
+        {
+            Valor = valor;
+        }
+
         public Hora(int horas, int minutos, int segundos)
         {
             Valor = new TimeSpan(horas, minutos, segundos);

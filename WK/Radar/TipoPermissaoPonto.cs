@@ -1,8 +1,9 @@
 namespace WK.Radar
 {
-    /// <summary>The functions of the time-keeping module that a user may be allowed.</summary>
+    /// <summary>The time-keeping functions that the user's profile grants.</summary>
     public enum TipoPermissaoPonto
     {
+        BancoHoras,
         FeriasMarcacoesOcorrenciasNaoPonto,
     }
 }

@@ -3,16 +3,20 @@ namespace WK.Windows.Forms
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    /// <summary>A label beside a look-up box that shows the description of what was chosen.</summary>
+    /// <summary>A label whose whole text shows as a tool tip when it does not fit.</summary>
     public class WKToolTipLabel : Label
     {
-        public WKToolTipLabel()
+        private readonly ToolTip toolTip;
+
+        public WKToolTipLabel(IContainer container)
         {
+            toolTip = new ToolTip(container);
         }
 
-        public WKToolTipLabel(IContainer container) : this()
+        protected override void OnTextChanged(System.EventArgs e)
         {
-            container?.Add(this);
+            toolTip.SetToolTip(this, Text);
+            base.OnTextChanged(e);
         }
     }
 }
