@@ -18,6 +18,12 @@ namespace WK
             return int.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
         }
 
+        public static long ParaLong<T>(T valor)
+        {
+            long resultado;
+            return long.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0L;
+        }
+
         public static decimal ParaDecimal(object valor)
         {
             decimal resultado;

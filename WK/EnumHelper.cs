@@ -19,5 +19,14 @@ namespace WK
             var descricao = campo == null ? null : (DescriptionAttribute) Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
             return descricao == null ? valor.ToString() : descricao.Description;
         }
+
+        /// <summary>The value whose description (or name) is the text; the type's default where none is.</summary>
+        public static T GetValor<T>(string descricao) where T : struct
+        {
+            foreach (Enum valor in Enum.GetValues(typeof(T)))
+                if (valor.GetDescricao() == descricao || valor.ToString() == descricao)
+                    return (T) (object) valor;
+            return default(T);
+        }
     }
 }

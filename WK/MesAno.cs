@@ -7,6 +7,8 @@ namespace WK
     {
         public static readonly MesAno MinValue = new MesAno();
 
+        public static readonly MesAno MaxValue = new MesAno(12, 9999);
+
         public MesAno(int mes, int ano)
         {
             Mes = mes;

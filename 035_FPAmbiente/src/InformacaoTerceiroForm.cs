@@ -770,6 +770,9 @@ namespace FPAmbiente
             this.inscricaoCustomValidator.CustomMessage = false;
             this.inscricaoCustomValidator.Enabled = true;
             this.inscricaoCustomValidator.ErrorMessage = "É necessário informar uma inscrição válida";
+            this.tipoInscricaoValidator.CustomValidation += (s, e) => e.IsValid = this.TipoInscricao != TipoInscricao.Nenhum;
+            this.inscricaoCustomValidator.CustomValidation += (s, e) => e.IsValid = this.inscricaoMascaraTextBox.Valido;
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] { this.tipoInscricaoValidator, this.inscricaoCustomValidator });
             // 
             // label1
             // 

@@ -7,7 +7,6 @@ using WK.Radar.eSocial.Biz;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
-using WKObjecteSocial = WK.WKObjecteSocial;
 using System.Linq;
 
 namespace FPAmbiente
@@ -46,7 +45,7 @@ namespace FPAmbiente
 				Cursor = Cursors.WaitCursor;
 				// An entry marked deleted produces an Exclusão event and any other entry an
 				// Inclusão event.
-				selecionado.OperacaoeSocial = selecionado.Excluido ? WK.TipoOperacaoEvento.Exclusão : WK.TipoOperacaoEvento.Inclusão;
+				selecionado.OperacaoeSocial = selecionado.Excluido ? TipoOperacaoEvento.Exclusao : TipoOperacaoEvento.Inclusao;
 				using (var biz = new AmbienteBiz(RadarInstance.EmpresaAtual))
 				{
 					biz.GravaRegistroeSocial(selecionado);
@@ -61,7 +60,7 @@ namespace FPAmbiente
 
 		public override bool PodeExcluirHistorico(HistoricoAmbiente historico)
 		{
-			const WK.TipoRegistroeSocial tipoRegistro = WK.TipoRegistroeSocial.evtExpRisco;
+			const TipoRegistroeSocial tipoRegistro = TipoRegistroeSocial.S2240;
 			const WK.TipoIdRegistroeSocial tipoIdSuperior = WK.TipoIdRegistroeSocial.Nenhum;
 			// The link key is the environment history Id with no parent id type, so only records
 			// tied to this entry are searched.

@@ -5,27 +5,21 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Grid;
 using WK;
-using WK.Core;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Biz.Comparers;
 using WK.Radar.eSocial;
-using WK.Radar.Biz.Lei;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Forms.Helpers;
 using WK.Radar.Windows.Importacao;
 using WK.Windows;
 using WK.Windows.Filtro.Enums;
-using WK.Windows.Filtro.Helpers;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using WK.Windows.Forms.Wizards;
 using HistoricoAmbiente = WK.Radar.Objetos.HistoricoAmbiente;
 
 namespace FPAmbiente
@@ -276,10 +270,10 @@ namespace FPAmbiente
 
             //Quando uma inclusão, todo registro é definido como insert, mas quando só for uma alteração tem que verificar se foi realmente alterado,
             //caso contrário, o TAF dá um erro quando envia uma alteração que não contém diferença da inclusão ou da alteração anterior.
-            if (novoHistorico.OperacaoeSocial == TipoOperacaoEvento.INCLUSAO)
+            if (novoHistorico.OperacaoeSocial == TipoOperacaoEvento.Inclusao)
             {
                 if ((HistoricoAmbienteModificadoeSocial(novoHistorico, historico)) || (ambiente.Historicos.Count == 0))
-                    novoHistorico.OperacaoeSocial = TipoOperacaoEvento.ALTERACAO;
+                    novoHistorico.OperacaoeSocial = TipoOperacaoEvento.Alteracao;
             }
 
             if (!ambiente.Historicos.Any())

@@ -96,3 +96,12 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1201, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 2501, '{"Id":2501,"Codigo":2501,"Nome":"Comércio Demonstração Ltda","Cnpj":"11.222.333/0002-62","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2501, '{"Id":2501,"Usuario":"DEMO","Nome":"GrupoEmpresas"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('GrupoEmpresas', 0, 1, '{"Id":1,"Codigo":1,"Descricao":"Grupo Demonstração","Empresas":["1"]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionalidade', 0, 3501, '{"Id":3501,"Nome":"eSocial","Habilitada":true}');
+UPDATE Registro SET Dados = json_insert(Dados, '$.Modulos[#]', 'eSocial') WHERE Tipo = 'Empresa' AND Empresa = 0 AND Id = 1;
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3501, '{"Id":3501,"Usuario":"DEMO","Nome":"CadastroTrabalhador"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 3501, '{"Id":3501,"Descricao":"Obra Residencial Jardim","Tipo":"ObraConstrucao"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 3502, '{"Id":3502,"Descricao":"Tomador Logística Sul","Tipo":"TomadorServico"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 3501, '{"Id":3501,"Nome":"Metalúrgica Parceira Ltda"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 3501, '{"Id":3501,"Nome":"São Paulo","Uf":"SP"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Pais', 0, 3501, '{"Id":3501,"Nome":"Portugal"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Endereco', 0, 3501, '{"Cep":"01310-100","TipoLogradouro":"Avenida","Logradouro":"Paulista","Bairro":"Bela Vista","Cidade":"São Paulo","Uf":"SP","IdCidade":3501}');

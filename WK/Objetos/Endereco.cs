@@ -14,5 +14,10 @@ namespace WK.Objetos
         public string Uf { get; set; }
 
         public string Cep { get; set; }
+
+        public TipoLogradouro TipoLogradouro { get; set; }
+
+        /// <summary>The municipality (Municipio) of the address.</summary>
+        public ushort IdCidade { get; set; }
     }
 }

@@ -19,5 +19,7 @@ namespace WK.Radar
         DF,
         EmpresarialRH,
         GCF_GrupoEmpresa,
+        FPAmbiente,
+        eSocial,
     }
 }

@@ -16,6 +16,9 @@ namespace WK.Radar
 
         public static bool TemEmpresaAberta => EmpresaAtual != null;
 
+        /// <summary>Whether eSocial reporting is on: the installation's "eSocial" feature switch.</summary>
+        public static bool HabilitareSocial => Repositorio.Lista<Funcionalidade>(0).Any(f => f.Nome == "eSocial" && f.Habilitada);
+
         public static event EmpresaEventHandler AbriuEmpresa;
 
         public static event EmpresaEventHandler InicializouEmpresa;

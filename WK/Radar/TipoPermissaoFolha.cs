@@ -6,5 +6,6 @@ namespace WK.Radar
         PisosEstaduais_Pesquisar,
         PisosEstaduais_Incluir,
         Parametros,
+        CadastroTrabalhador,
     }
 }

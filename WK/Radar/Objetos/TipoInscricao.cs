@@ -9,5 +9,6 @@ namespace WK.Radar.Objetos
         CPF = 3,
         CNO = 4,
         CAEPF = 5,
+        NIT_PIS_PASEP = 6,
     }
 }

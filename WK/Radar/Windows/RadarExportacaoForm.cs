@@ -15,6 +15,9 @@ namespace WK.Radar.Windows
             Text = "Exportação";
         }
 
+        /// <summary>The part's export type; the records are those the form lists, whatever it is.</summary>
+        public System.Type ExportacaoType { get; set; }
+
         protected override FileDialog CriaDialogo() => new SaveFileDialog();
 
         protected override string Executa()

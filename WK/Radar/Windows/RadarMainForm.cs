@@ -30,6 +30,11 @@ namespace WK.Radar.Windows
         /// <summary>Shows the form's own filter of the records listed; false where it has none.</summary>
         public virtual bool ExibeFiltro() => false;
 
+        /// <summary>Lists the eSocial events of the record shown; a form with no events does nothing.</summary>
+        public virtual void VisualizaEventoseSocial()
+        {
+        }
+
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {

@@ -30,6 +30,18 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
+        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
+
+        /// <summary>Shows the button that lists the eSocial events of the record shown.</summary>
+        public void HabilitarVisualizacaoEventoseSocial()
+        {
+            if (!Buttons.Contains(EventoseSocialToolBarButton))
+                Buttons.Add(EventoseSocialToolBarButton);
+            EventoseSocialToolBarButton.Visible = true;
+            if (radarCommandList != null)
+                Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
+        }
+
         public RadarCommandList RadarCommandList
         {
             get { return radarCommandList; }

@@ -14,6 +14,22 @@ namespace WK.Radar.Windows
                 Items.Add(tipo);
         }
 
+        /// <summary>The names of the kinds listed; empty lists them all.</summary>
+        public string[] Filtro
+        {
+            get { return filtro; }
+            set
+            {
+                filtro = value ?? new string[0];
+                Items.Clear();
+                foreach (TipoInscricao tipo in Enum.GetValues(typeof(TipoInscricao)))
+                    if (filtro.Length == 0 || System.Array.IndexOf(filtro, tipo.ToString()) >= 0)
+                        Items.Add(tipo);
+            }
+        }
+
+        private string[] filtro = new string[0];
+
         public TipoInscricao TipoInscricaoSelecionada
         {
             get { return SelectedItem is TipoInscricao ? (TipoInscricao) SelectedItem : TipoInscricao.Nenhum; }

@@ -29,6 +29,11 @@ namespace WK.Radar.eSocial
 
         public byte[] XmlImportacao { get; set; }
 
+        /// <summary>The history entry of the record that the event reports.</summary>
+        public int IdHistorico { get; set; }
+
+        public StatusEventoeSocial Status { get; set; }
+
         public Type GetTypeArquivo() => typeof(ArquivoeSocial);
 
         public ArquivoeSocial GetArquivo() => arquivo;

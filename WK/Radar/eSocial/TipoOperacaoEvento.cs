@@ -5,5 +5,6 @@ namespace WK.Radar.eSocial
     {
         Inclusao,
         Exclusao,
+        Alteracao,
     }
 }

@@ -40,6 +40,9 @@ namespace WK.Windows.Filtro
             return lista;
         }
 
+        /// <summary>Adds a field of the records to the filter window, after those already added.</summary>
+        public CampoFiltro<T> AdicionaCampo(System.Linq.Expressions.Expression<Func<T, IComparable>> campo) => Extensions.FiltroHelperExtensions.AdicionaCampo(this, campo);
+
         public FiltroForm MontarForm(string titulo)
         {
             var form = new FiltroForm(titulo);

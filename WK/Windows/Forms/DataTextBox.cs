@@ -27,6 +27,14 @@ namespace WK.Windows.Forms
             set { Text = value == DateTime.MinValue ? "00/00/0000" : value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
         }
 
+        /// <summary>Puts a "..." button beside the box that runs the handler (the record's history).</summary>
+        public void AtivaExibicaoHistorico(EventHandler handler)
+        {
+            var botao = new Button { Text = "...", Size = new System.Drawing.Size(22, Height), Location = new System.Drawing.Point(Right + 2, Top), Anchor = Anchor };
+            botao.Click += handler;
+            Parent?.Controls.Add(botao);
+        }
+
         /// <summary>Whether a valid date or month is entered.</summary>
         public bool Informado => EhMes ? MesAno != MesAno.MinValue : Data != DateTime.MinValue;
     }

@@ -80,9 +80,39 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>A list of the enum's values to pick one from.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas) where TEnum : struct
+        {
+            CriaControle = () => new BaseEnumComboBox { EnumType = typeof(TEnum) };
+            LeValor = c => ((ComboBox) c).SelectedItem;
+            Filtro = (s, e) => e.ListaFiltrada.Where(x => Equals(Campo(x), e.CampoFiltro.Valores[0]));
+            return this;
+        }
+
+        /// <summary>A box for several ids of TRegistro (comma-separated); the field keeps the records of those ids.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TRegistro, TBox>(Func<TRegistro, object> chave, object filtro = null) where TBox : Control, new()
+        {
+            CriaControle = () => new TBox();
+            Filtro = (s, e) =>
+            {
+                var ids = ((string) e.CampoFiltro.Valores[0]).Split(',', ';', ' ').Where(t => t.Length > 0).Select(Conversao.ParaInt).ToList();
+                return e.ListaFiltrada.Where(x => ids.Contains(Conversao.ParaInt(Campo(x))));
+            };
+            return this;
+        }
+
+        /// <summary>A check box; checked, the field keeps the records where it is true.</summary>
+        public CampoFiltro<T> CheckBox(string texto)
+        {
+            CriaControle = () => new CheckBox { Text = texto, AutoSize = true };
+            LeValor = c => ((CheckBox) c).Checked;
+            Filtro = (s, e) => (bool) e.CampoFiltro.Valores[0] ? e.ListaFiltrada.Where(x => true.Equals(Campo(x))) : e.ListaFiltrada;
+            return this;
+        }
+
         internal Control[] CriaControles()
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
+            controles = new Control[TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -99,6 +129,8 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
+                return lista.Where(x => (controles[0].Text.Trim().Length == 0 || Campo(x).CompareTo(valores[0]) >= 0) && (controles[1].Text.Trim().Length == 0 || Campo(x).CompareTo(valores[1]) <= 0));
             string texto = (string) valores[0];
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }

@@ -5,5 +5,9 @@ namespace WK.Windows.Filtro.Enums
     {
         String,
         Numero,
+        /// <summary>A range (from, to) of the field's values; a blank end leaves that side open.</summary>
+        Intervalo,
+        /// <summary>A range of the field's texts.</summary>
+        IntervaloFormatado,
     }
 }

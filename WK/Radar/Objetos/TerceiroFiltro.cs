@@ -1,0 +1,7 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>Which third parties a selection lists; an empty filter lists them all.</summary>
+    public class TerceiroFiltro
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>Which record's history a history list shows.</summary>
+    public enum TipoHistorico
+    {
+        Ambiente,
+    }
+}

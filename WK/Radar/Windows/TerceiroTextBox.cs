@@ -1,0 +1,35 @@
+namespace WK.Radar.Windows
+{
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using WK.Dados;
+    using WK.Radar.Objetos;
+
+    /// <summary>A box for a registered third party, by id, with a "..." button (BotaoEstendido) beside it.</summary>
+    public class TerceiroTextBox : F4TextBox
+    {
+        public Button BotaoEstendido { get; } = new Button { Text = "...", Size = new Size(22, 20) };
+
+        public int IdTerceiro => Conversao.ParaInt(Text);
+
+        public List<object> ObjetosSelecionados { get; } = new List<object>();
+
+        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+
+        protected override void OnParentChanged(System.EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null)
+                return;
+            BotaoEstendido.Location = new Point(Right + 2, Top);
+            Parent.Controls.Add(BotaoEstendido);
+        }
+
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            BotaoEstendido.Visible = Enabled;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WK.Radar.Windows
+{
+    /// <summary>What a MascaraTextBox lets be typed.</summary>
+    public enum TipoDigito
+    {
+        OnlyNumber,
+    }
+}

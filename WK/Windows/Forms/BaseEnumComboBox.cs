@@ -1,0 +1,60 @@
+namespace WK.Windows.Forms
+{
+    using System;
+    using System.Linq;
+    using System.Windows.Forms;
+
+    /// <summary>Lists the values of an enum (EnumType) by their descriptions; Filtro, where set, names the values listed.</summary>
+    public class BaseEnumComboBox : ComboBox
+    {
+        private Type enumType;
+        private string[] filtro = new string[0];
+
+        public BaseEnumComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            FormattingEnabled = true;
+            Format += (s, e) => e.Value = e.ListItem is Enum ? ((Enum) e.ListItem).GetDescricao() : e.Value;
+        }
+
+        public bool OrdenacaoAlfabetica { get; set; }
+
+        public Type EnumType
+        {
+            get { return enumType; }
+            set
+            {
+                enumType = value;
+                Carrega();
+            }
+        }
+
+        public string[] Filtro
+        {
+            get { return filtro; }
+            set
+            {
+                filtro = value ?? new string[0];
+                Carrega();
+            }
+        }
+
+        public object SelectedEnumValue
+        {
+            get { return SelectedItem ?? (enumType == null ? null : Enum.ToObject(enumType, 0)); }
+            set { SelectedItem = value; }
+        }
+
+        private void Carrega()
+        {
+            Items.Clear();
+            if (enumType == null)
+                return;
+            var valores = Enum.GetValues(enumType).Cast<Enum>().Where(v => filtro.Length == 0 || filtro.Contains(v.ToString()));
+            if (OrdenacaoAlfabetica)
+                valores = valores.OrderBy(v => v.GetDescricao());
+            foreach (var valor in valores)
+                Items.Add(valor);
+        }
+    }
+}
