@@ -125,6 +125,11 @@ namespace WK.Radar.Objetos
             Historicos.Clear();
         }
 
+        /// <summary>An environment saved is equal to another copy of it (the same Id).</summary>
+        public override bool Equals(object obj) => ReferenceEquals(this, obj) || (Id != 0 && obj != null && obj.GetType() == GetType() && ((Ambiente) obj).Id == Id);
+
+        public override int GetHashCode() => Id;
+
         public string CodigoeSocial() => GetCodigoeSocial(Id);
 
         /// <summary>The code (codAmb) that eSocial knows the environment of that id by.</summary>

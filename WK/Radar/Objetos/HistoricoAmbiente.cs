@@ -34,5 +34,10 @@ namespace WK.Radar.Objetos
         public TipoOperacaoEvento OperacaoeSocial { get; set; }
 
         public bool Excluido { get; set; }
+
+        /// <summary>An entry is equal to another copy of the same entry of the same environment.</summary>
+        public override bool Equals(object obj) => ReferenceEquals(this, obj) || (base.Equals(obj) && IdHistorico != 0 && ((HistoricoAmbiente) obj).IdHistorico == IdHistorico);
+
+        public override int GetHashCode() => Id * 397 ^ IdHistorico;
     }
 }

@@ -18,6 +18,13 @@ namespace WK.Radar.Windows
 
         public event EventHandler RegistroChanged;
 
+        /// <summary>The id typed; an id of zero (no record) shows blank.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value == "0" ? string.Empty : value; }
+        }
+
         /// <summary>The description of the record of that id, null where none.</summary>
         protected abstract string Descricao(int id);
 
