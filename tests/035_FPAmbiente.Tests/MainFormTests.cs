@@ -15,14 +15,13 @@ using WK.Radar.Windows;
 using WK.Windows.Filtro;
 using WK.Windows.Forms;
 using Xunit;
-using Ambiente = WK.Radar.Objetos.Ambiente;
-using Teste = WK.Testes.Ambiente;
+using AmbienteTrabalho = WK.Radar.Objetos.Ambiente;
 
 namespace FPAmbiente.Tests
 {
     public class MainFormTests : IDisposable
     {
-        private readonly Teste teste = new Teste();
+        private readonly Ambiente teste = new Ambiente();
         private readonly MainForm form;
 
         public MainFormTests()
@@ -40,7 +39,7 @@ namespace FPAmbiente.Tests
             teste.Dispose();
         }
 
-        private T Campo<T>(string nome) => Teste.Campo<T>(form, nome);
+        private T Campo<T>(string nome) => Ambiente.Campo<T>(form, nome);
 
         private WKGrid Grid => Campo<WKGrid>("ambienteGrid");
 
@@ -168,12 +167,12 @@ namespace FPAmbiente.Tests
             {
                 f.TipoInscricao = TipoInscricao.CPF;
                 f.NumeroInscricao = "529.982.247-20";
-                ((Button) Teste.Campo(f, "okButton")).PerformClick();
+                ((Button) Ambiente.Campo(f, "okButton")).PerformClick();
                 f.NumeroInscricao = "529.982.247-25";
                 f.CEP = 1310100;
                 f.Numero = 1000;
                 f.Nome = "João Prestador";
-                ((Button) Teste.Campo(f, "okButton")).PerformClick();
+                ((Button) Ambiente.Campo(f, "okButton")).PerformClick();
             });
             Campo<TerceiroTextBox>("terceiroTextBox").BotaoEstendido.PerformClick();
             Ok();
@@ -206,9 +205,9 @@ namespace FPAmbiente.Tests
             teste.Resposta = DialogResult.No;
             teste.Ao<ListaHistoricoAmbienteForm>(f =>
             {
-                ((DataTextBox) Teste.Campo(f, "inicioTextBox")).Text = "06/2025";
-                ((Button) Teste.Campo(f, "incluirButton")).PerformClick();
-                ((Button) Teste.Campo(f, "okButton")).PerformClick();
+                ((DataTextBox) Ambiente.Campo(f, "inicioTextBox")).Text = "06/2025";
+                ((Button) Ambiente.Campo(f, "incluirButton")).PerformClick();
+                ((Button) Ambiente.Campo(f, "okButton")).PerformClick();
             });
             Ok();
 
@@ -218,7 +217,7 @@ namespace FPAmbiente.Tests
             Assert.Equal("Canteiro sul", ambiente.Descricao);
         }
 
-        private ListaHistoricoAmbienteForm ListaHistorico(Ambiente ambiente)
+        private ListaHistoricoAmbienteForm ListaHistorico(AmbienteTrabalho ambiente)
         {
             var lista = new ListaHistoricoAmbienteForm(ModoListaHistorico.Todos, ambiente, new LimitesCalculos());
             lista.Show();
@@ -233,16 +232,16 @@ namespace FPAmbiente.Tests
             var ambiente = Biz.Existe(1);
             using (var lista = ListaHistorico(ambiente))
             {
-                var grid = (WKGrid) Teste.Campo(lista, "historicosGrid");
-                ((DataTextBox) Teste.Campo(lista, "inicioTextBox")).Text = "03/2025";
-                ((Button) Teste.Campo(lista, "incluirButton")).PerformClick();
+                var grid = (WKGrid) Ambiente.Campo(lista, "historicosGrid");
+                ((DataTextBox) Ambiente.Campo(lista, "inicioTextBox")).Text = "03/2025";
+                ((Button) Ambiente.Campo(lista, "incluirButton")).PerformClick();
                 Assert.Equal(2, grid.RowCount);
 
                 // The first entry has an S-2240 event being sent; the new one only a pending one.
                 var eventos = new[] { new EventoeSocial { Id = 1, IdHistorico = 1, Status = StatusEventoeSocial.EfetuandoEnvio }, new EventoeSocial { Id = 2, IdHistorico = 2, Status = StatusEventoeSocial.Pendente } };
                 Repositorio.Grava(1, 3501, new RegistroeSocial { Id = 3501, Tipo = TipoRegistroeSocial.S2240, CodigoeSocial = ambiente.CodigoeSocial(), Eventos = eventos.ToList() });
-                var excluir = (Button) Teste.Campo(lista, "excluirButton");
-                var pendencia = (Button) Teste.Campo(lista, "gerarPendenciaButton");
+                var excluir = (Button) Ambiente.Campo(lista, "excluirButton");
+                var pendencia = (Button) Ambiente.Campo(lista, "gerarPendenciaButton");
                 grid.GridControl.Rows[0].Selected = true;
                 excluir.PerformClick();
                 pendencia.PerformClick();

@@ -10,6 +10,7 @@ namespace PortalEmpregado.Tests
     using System.Net.Sockets;
     using System.Threading;
     using WK.Testes;
+    using Ambiente = WK.Testes.Ambiente;
     using WK.Dados;
     using WK.Radar.Objetos;
     using WK.Radar.Ponto.Objetos;

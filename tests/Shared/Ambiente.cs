@@ -1,5 +1,7 @@
 // Test helper: each test gets its own temporary database (schema and seed on first use), no open
 // company, and an answerer for the modal dialogs it opens.
+// In the tests, Ambiente is this helper, not the work environment of WK.Radar.Objetos.
+global using Ambiente = WK.Testes.Ambiente;
 using System;
 using System.Collections.Generic;
 using System.IO;
