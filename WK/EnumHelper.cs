@@ -34,5 +34,14 @@ namespace WK
         {
             return (Convert.ToInt64(valor) & Convert.ToInt64(outro)) != 0;
         }
+
+        /// <summary>The value whose description (or name) is the text; the type's default where none is.</summary>
+        public static T GetValor<T>(string descricao) where T : struct
+        {
+            foreach (Enum valor in Enum.GetValues(typeof(T)))
+                if (valor.GetDescricao() == descricao || valor.ToString() == descricao)
+                    return (T) (object) valor;
+            return default(T);
+        }
     }
 }

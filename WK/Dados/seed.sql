@@ -140,3 +140,12 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1401, '{"Id":1401,"Codigo":1708,"Descricao":"Serviços prestados por pessoa jurídica"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1402, '{"Id":1402,"Codigo":588,"Descricao":"Trabalho sem vínculo empregatício"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Conta', 1, 1401, '{"Id":1401,"Descricao":"Fornecedores"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionalidade', 0, 3501, '{"Id":3501,"Nome":"eSocial","Habilitada":true}');
+UPDATE Registro SET Dados = json_insert(Dados, '$.Modulos[#]', 'eSocial') WHERE Tipo = 'Empresa' AND Empresa = 0 AND Id = 1;
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3501, '{"Id":3501,"Usuario":"DEMO","Nome":"CadastroTrabalhador"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 3501, '{"Id":3501,"Descricao":"Obra Residencial Jardim","Tipo":"ObraConstrucaoCivil"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 3502, '{"Id":3502,"Descricao":"Tomador Logística Sul","Tipo":"TomadorServico"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 3501, '{"Id":3501,"Nome":"Metalúrgica Parceira Ltda"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 3501, '{"Id":3501,"Nome":"São Paulo","UF":"SP"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Pais', 0, 3501, '{"Id":3501,"Nome":"Portugal"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Endereco', 0, 3501, '{"Cep":"01310-100","TipoLogradouro":"Avenida","Logradouro":"Paulista","Bairro":"Bela Vista","Cidade":"São Paulo","Uf":"SP","IdCidade":3501}');

@@ -16,8 +16,8 @@ namespace WK.Radar
 
         public static bool TemEmpresaAberta => EmpresaAtual != null;
 
-        /// <summary>Whether the installation sends to eSocial's restricted production (the setting RadarHabilitareSocial).</summary>
-        public static bool HabilitareSocial => System.Configuration.ConfigurationManager.AppSettings["RadarHabilitareSocial"] == "true";
+        /// <summary>Whether eSocial reporting is on: the installation's "eSocial" feature switch.</summary>
+        public static bool HabilitareSocial => Repositorio.Lista<Funcionalidade>(0).Any(f => f.Nome == "eSocial" && f.Habilitada);
 
         /// <summary>Whether this is the maker's own installation; a customer's never is.</summary>
         public static bool EhAmbienteWK() => false;

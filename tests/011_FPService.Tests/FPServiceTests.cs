@@ -30,6 +30,8 @@ namespace FPService.Tests
         {
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + eventos);
             Environment.SetEnvironmentVariable("WK_ESOCIAL_ENDERECO", "http://127.0.0.1:8781/");
+            // The seed's eSocial records are in production: the "eSocial" switch (on in the seed) would send to restricted production.
+            Repositorio.Grava(0, 3501, new Funcionalidade { Id = 3501, Nome = "eSocial", Habilitada = false });
             if (Directory.Exists(emails))
                 Directory.Delete(emails, true);
         }

@@ -40,6 +40,11 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
+        /// <summary>Lists the eSocial events of the record shown; a form with no events does nothing.</summary>
+        public virtual void VisualizaEventoseSocial()
+        {
+        }
+
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {

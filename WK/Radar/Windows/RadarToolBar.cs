@@ -33,6 +33,18 @@ namespace WK.Radar.Windows
         /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
+        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
+
+        /// <summary>Shows the button that lists the eSocial events of the record shown.</summary>
+        public void HabilitarVisualizacaoEventoseSocial()
+        {
+            if (!Buttons.Contains(EventoseSocialToolBarButton))
+                Buttons.Add(EventoseSocialToolBarButton);
+            EventoseSocialToolBarButton.Visible = true;
+            if (radarCommandList != null)
+                Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
+        }
+
         public RadarCommandList RadarCommandList
         {
             get { return radarCommandList; }

@@ -29,6 +29,9 @@ namespace WK.Radar.eSocial
 
         public byte[] XmlImportacao { get; set; }
 
+        /// <summary>The history entry of the record that the event reports.</summary>
+        public int IdHistorico { get; set; }
+
         public StatusEventoeSocial Status { get; set; }
 
         /// <summary>The last day the event may be sent.</summary>

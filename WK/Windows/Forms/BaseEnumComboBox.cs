@@ -1,12 +1,14 @@
 namespace WK.Windows.Forms
 {
     using System;
+    using System.Linq;
     using System.Windows.Forms;
 
-    /// <summary>Lists the values of EnumType by their descriptions; SelectedEnumValue is the one chosen.</summary>
+    /// <summary>Lists the values of EnumType by their descriptions (Filtro, where set, names the values listed); SelectedEnumValue is the one chosen.</summary>
     public class BaseEnumComboBox : ComboBox
     {
         private Type enumType;
+        private string[] filtro = new string[0];
 
         public BaseEnumComboBox()
         {
@@ -15,15 +17,25 @@ namespace WK.Windows.Forms
             Format += (s, e) => e.Value = e.ListItem is Enum valor ? valor.GetDescricao() : e.Value;
         }
 
+        public bool OrdenacaoAlfabetica { get; set; }
+
         public Type EnumType
         {
             get { return enumType; }
             set
             {
                 enumType = value;
-                Items.Clear();
-                foreach (Enum valor in Enum.GetValues(value))
-                    Items.Add(valor);
+                Carrega();
+            }
+        }
+
+        public string[] Filtro
+        {
+            get { return filtro; }
+            set
+            {
+                filtro = value ?? new string[0];
+                Carrega();
             }
         }
 
@@ -31,6 +43,18 @@ namespace WK.Windows.Forms
         {
             get { return SelectedItem as Enum ?? (enumType == null ? null : (Enum) Enum.ToObject(enumType, 0)); }
             set { SelectedItem = value; }
+        }
+
+        private void Carrega()
+        {
+            Items.Clear();
+            if (enumType == null)
+                return;
+            var valores = Enum.GetValues(enumType).Cast<Enum>().Where(v => filtro.Length == 0 || filtro.Contains(v.ToString()));
+            if (OrdenacaoAlfabetica)
+                valores = valores.OrderBy(v => v.GetDescricao());
+            foreach (var valor in valores)
+                Items.Add(valor);
         }
     }
 }

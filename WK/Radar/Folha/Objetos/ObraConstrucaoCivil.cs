@@ -1,5 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
+    using WK.Radar.Objetos;
+
     /// <summary>A building work the company contracts or owns.</summary>
     public class ObraConstrucaoCivil : Terceiro
     {

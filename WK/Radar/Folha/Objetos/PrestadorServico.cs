@@ -1,6 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
     using System.Collections.Generic;
+    using WK.Radar.Objetos;
 
     /// <summary>A company that provides services, with its FPAS, payment code and values by date.</summary>
     public class PrestadorServico : Terceiro, IValoresTerceiro

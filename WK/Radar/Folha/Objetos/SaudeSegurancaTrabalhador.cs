@@ -1,6 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
     using System;
+    using WK.Radar.Objetos;
 
     /// <summary>A clinic or a qualified professional of worker health and safety: the professional's council, or the clinic's technical responsible.</summary>
     public class SaudeSegurancaTrabalhador : Terceiro

@@ -39,7 +39,7 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
-        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao;
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado;
 
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
@@ -110,6 +110,12 @@ namespace WK.Windows.Filtro.Campos
             return Multiplo(() => new CheckableTextBox<TEnum>(digitos, filtro), c => ((CheckableTextBox<TEnum>) c).ItensSelecionados);
         }
 
+        /// <summary>A box of several values of the enumeration, all of them offered.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos) where TEnum : struct
+        {
+            return CheckableTextBox<TEnum>(digitos, null);
+        }
+
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
         public CampoFiltro<T> TipoDecisaoComboBox()
         {
@@ -126,6 +132,23 @@ namespace WK.Windows.Filtro.Campos
         {
             Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
+        /// <summary>As above, with the Biz's filter object of the items (TerceiroFiltro, which names no criterion): all items offered.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, object filtro)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            return F4TextBoxSelecaoMultipla<TItem, TControl>(chave, (Func<TItem, bool>) null);
+        }
+
+        /// <summary>A check box; checked, the field keeps the records where it is true.</summary>
+        public CampoFiltro<T> CheckBox(string texto)
+        {
+            CriaControle = () => new CheckBox { Text = texto, AutoSize = true };
+            LeValor = c => ((CheckBox) c).Checked;
+            Filtro = (s, e) => (bool) e.CampoFiltro.Valores[0] ? e.ListaFiltrada.Where(x => true.Equals(Campo(x))) : e.ListaFiltrada;
+            return this;
         }
 
         private CampoFiltro<T> Multiplo(Func<Control> criaControle, Func<Control, System.Collections.IEnumerable> itens)
@@ -156,7 +179,7 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
-            if (TipoFiltro == TipoFiltro.Comparacao)
+            if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
             {
                 bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));

@@ -13,5 +13,9 @@ namespace WK.Windows.Filtro.Enums
         LetraContem,
         QuantidadeCaracteres,
         Comparacao,
+        /// <summary>A range (from, to) of the field's values; a blank end leaves that side open.</summary>
+        Intervalo,
+        /// <summary>A range of the field's texts.</summary>
+        IntervaloFormatado,
     }
 }

@@ -1,9 +1,9 @@
-namespace WK.Radar.Folha.Objetos
+namespace WK.Radar.Objetos
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using WK.Radar.Objetos;
+    using WK.Radar.Folha.Objetos;
 
     /// <summary>A third party or a group of them: code, name and where it is classified, with its activation history.</summary>
     public class TerceiroBase : IHistoricoAtivacao
