@@ -1,13 +1,25 @@
 namespace WK
 {
+    using System;
     using System.Collections;
+    using System.Collections.Generic;
+    using System.Linq;
 
     public static class CollectionHelper
     {
         /// <summary>A thread-safe wrapper over the list; reads and writes reach the list itself.</summary>
-        public static ArrayList GetSynchronizedList(ArrayList list)
+        public static ArrayList GetSynchronizedList(this ArrayList list)
         {
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);
+        }
+
+        /// <summary>The items by the key each gives; a repeated key keeps the first item.</summary>
+        public static Dictionary<TChave, T> MontaDictionary<T, TChave>(this IEnumerable<T> itens, Func<T, TChave> chave)
+        {
+            var dictionary = new Dictionary<TChave, T>();
+            foreach (var item in itens.Where(i => !dictionary.ContainsKey(chave(i))))
+                dictionary.Add(chave(item), item);
+            return dictionary;
         }
     }
 }

@@ -18,6 +18,8 @@ namespace WK
             return int.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
         }
 
+        public static string ParaString(object valor) => System.Convert.ToString(valor, Cultura) ?? string.Empty;
+
         public static decimal ParaDecimal(object valor)
         {
             decimal resultado;

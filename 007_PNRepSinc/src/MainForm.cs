@@ -20,7 +20,7 @@ using WK.Radar.Windows;
 using WK.Radar.Windows.Relatorio;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Grid;
+using Syncfusion.Windows.Forms.Grid;
 
 namespace PNRepSinc {
     public partial class MainForm : RadarMainForm {
@@ -414,7 +414,7 @@ namespace PNRepSinc {
                 resultadoFinal.QtdMarcacoesImportadas += resultado.QtdMarcacoesImportadas;
                 resultadoFinal.QtdMarcacoesIgnoradas += resultado.QtdMarcacoesIgnoradas;
                 resultadoFinal.Ocorrencias.AddRange(resultado.Ocorrencias);
-                resultadoFinal.OcorreuImportacao = resultado.OcorreuImportacao;
+                resultadoFinal.OcorreuImportacao |= resultado.OcorreuImportacao;
             }
             return resultadoFinal;
         }
@@ -655,7 +655,7 @@ namespace PNRepSinc {
         /// </summary>
         public void GravaFuncionariosComBiometria(IEnumerable<FuncionarioRep> funcionariosComBiometria) {
             var existentes = Editor.FuncionarioBiz.Busca(new FuncionarioFiltro(MergeListaFuncionarios().ToArray()), false, false)
-                .ToDictionary(func => func.Id);
+                .ToDictionary(func => (uint) func.Id);
             
             foreach (var funcComBio in funcionariosComBiometria) {
                 var existente = false;

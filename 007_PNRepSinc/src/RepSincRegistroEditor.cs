@@ -5,13 +5,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
+using WK;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;
 using WK.Radar.Ponto.Biz;
 using WK.Radar.Ponto.Biz.IntegRep;
 using WK.Radar.Ponto.Objetos.REPs;
-using WK.Radar.Ponto.Objetos.Rep;
+using WK.Radar.Ponto.Objetos;
 using WK.Radar.Ponto.Windows;
 using WK.Radar.Windows;
 using WK.Windows.Forms;

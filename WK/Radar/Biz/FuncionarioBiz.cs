@@ -32,5 +32,17 @@ namespace WK.Radar.Biz
         }
 
         public List<Funcionario> Busca() => Lista<Funcionario>();
+
+        /// <summary>The filter's employees.</summary>
+        public Funcionario[] Busca(FuncionarioFiltro filtro, bool carregaHistoricos, bool carregaDependentes)
+        {
+            return Lista<Funcionario>().Where(f => filtro.Ids.Contains((uint) f.Id)).ToArray();
+        }
+
+        public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro = null)
+        {
+            return Lista<Funcionario>().Where(f => filtro == null || filtro.Ids.Contains((uint) f.Id))
+                .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToArray();
+        }
     }
 }

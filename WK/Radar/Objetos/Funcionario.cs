@@ -9,6 +9,11 @@ namespace WK.Radar.Objetos
     /// <summary>An employee of the company.</summary>
     public class Funcionario
     {
+        /// <summary>How the screens name employees: "empregados", "Empregados".</summary>
+        public static string DescricaoTelaPlural => "empregados";
+
+        public static string DescricaoTelaPluralUpper => "Empregados";
+
         public int Id { get; set; }
 
         public int Codigo { get; set; }
@@ -47,6 +52,15 @@ namespace WK.Radar.Objetos
 
         /// <summary>The web portal's password, its SHA-256 hash.</summary>
         public string Senha { get; set; }
+
+        /// <summary>The time-keeping data (cards, fingerprints), through GetHistorico.</summary>
+        public WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional InformacaoAdicionalPonto { get; set; }
+
+        /// <summary>The first day of the employee's history: the admission.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime InicioHistorico => DataAdmissao;
+
+        public FuncionarioHistorico GetHistorico(DateTime data) => new FuncionarioHistorico(this);
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;

@@ -30,6 +30,15 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
+        /// <summary>Buttons this toolbar does not show; forms hide them.</summary>
+        public ToolBarButton AlterarToolBarButton { get; } = new ToolBarButton("Alterar");
+
+        public ToolBarButton LimparToolBarButton { get; } = new ToolBarButton("Limpar");
+
+        public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
+        public ToolBarButton EmpresaSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
         public RadarCommandList RadarCommandList
         {
             get { return radarCommandList; }

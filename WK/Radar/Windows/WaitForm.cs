@@ -8,6 +8,17 @@ namespace WK.Radar.Windows
     {
         private readonly Label lblDescription = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
 
+        public WaitForm(Form owner, int etapas) : this()
+        {
+            Owner = owner;
+        }
+
+        /// <summary>Tells this window what the task does; the task's end closes it.</summary>
+        public WK.Remoting.RemoteEventHandler GetRemoteEventHandler()
+        {
+            return new WK.Remoting.RemoteEventHandler(descricao => Description = descricao, null);
+        }
+
         public WaitForm()
         {
             Text = "Aguarde";

@@ -12,6 +12,11 @@ namespace WK.Windows.Forms
             return MessageBox(text, Titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);
         }
 
+        public DialogResult MessageBox(string text, MessageBoxIcon icon)
+        {
+            return MessageBox(text, Titulo, icon, MessageBoxButtons.OK);
+        }
+
         public DialogResult MessageBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons)
         {
             return MessageBox(text, Titulo, icon, buttons);

@@ -8,6 +8,9 @@ namespace WK.Windows.Forms
     {
         public RegistroEditor Editor { get; set; }
 
+        /// <summary>The control that holds the record's fields.</summary>
+        public Control DataControlsParent { get; set; }
+
         /// <summary>Clears the editable text boxes.</summary>
         public virtual void LimpaCampos()
         {

@@ -76,16 +76,7 @@ namespace WK.Windows.Forms
                     int indice = GridControl.Rows.Add();
                     var row = GridControl.Rows[indice];
                     row.Tag = registro;
-                    for (int i = 0; i < colunas.Count; i++)
-                    {
-                        var style = new GridStyleInfo { Text = TextoMapeado(registro, colunas[i].MappingName) };
-                        LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(colunas[i], registro, style, linha + 1, i + 1));
-                        row.Cells[i].Value = style.Text;
-                        if (!style.TextColor.IsEmpty)
-                            row.Cells[i].Style.ForeColor = style.TextColor;
-                        if (!style.BackColor.IsEmpty)
-                            row.Cells[i].Style.BackColor = style.BackColor;
-                    }
+                    Preenche(row, colunas, linha);
                     linha++;
                 }
                 GridControl.ClearSelection();
@@ -96,12 +87,50 @@ namespace WK.Windows.Forms
             }
         }
 
+        /// <summary>Asks each cell of the row its text and look again; a "CheckBox" cell shows a box, ticked for CellValue "1".</summary>
+        private void Preenche(DataGridViewRow row, List<WKGridColumn> colunas, int linha)
+        {
+            for (int i = 0; i < colunas.Count; i++)
+            {
+                var style = new GridStyleInfo { Text = TextoMapeado(row.Tag, colunas[i].MappingName) };
+                LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(colunas[i], row.Tag, style, linha + 1, i + 1));
+                if (style.CellType == "CheckBox")
+                {
+                    if (!(row.Cells[i] is DataGridViewCheckBoxCell))
+                        row.Cells[i] = new DataGridViewCheckBoxCell();
+                    row.Cells[i].Value = Equals(style.CellValue, "1");
+                }
+                else
+                    row.Cells[i].Value = style.Text;
+                if (!style.TextColor.IsEmpty)
+                    row.Cells[i].Style.ForeColor = style.TextColor;
+                if (!style.BackColor.IsEmpty)
+                    row.Cells[i].Style.BackColor = style.BackColor;
+            }
+        }
+
+        /// <summary>Redraws the rows shown, asking their cells again, as the grid asks its cells on each paint.</summary>
+        public override void Refresh()
+        {
+            var colunas = GridControl.Columns.Cast<DataGridViewColumn>().Select(c => c.Tag as WKGridColumn).ToList();
+            if (colunas.All(c => c != null))
+                foreach (DataGridViewRow row in GridControl.Rows)
+                    Preenche(row, colunas, row.Index);
+            base.Refresh();
+        }
+
         private static string TextoMapeado(object registro, string propriedade)
         {
             if (registro == null || string.IsNullOrEmpty(propriedade))
                 return string.Empty;
             var valor = registro.GetType().GetProperty(propriedade)?.GetValue(registro, null);
             return valor == null ? string.Empty : valor.ToString();
+        }
+
+        /// <summary>The selected rows, top to bottom, numbered from 1.</summary>
+        public int[] GetSelectedRows()
+        {
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(i => i).ToArray();
         }
 
         /// <summary>The records of the selected rows, top to bottom.</summary>

@@ -13,5 +13,28 @@ namespace WK.Windows.Forms
         public int DefaultWidth { get; set; } = 100;
 
         public bool Visible { get; set; } = true;
+
+        public WKGridColumn()
+        {
+        }
+
+        public WKGridColumn(string text, int defaultWidth, string mappingName)
+        {
+            Text = text;
+            DefaultWidth = defaultWidth;
+            MappingName = mappingName;
+        }
+
+        /// <summary>Kept at its place when the columns scroll.</summary>
+        public bool FixedPosition { get; set; }
+
+        public int MaximumWidth { get; set; }
+
+        public int MinimumWidth { get; set; }
+
+        public Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment HorizontalAlignment { get; set; }
+
+        /// <summary>How the column's values are ordered.</summary>
+        public System.Collections.IComparer Comparer { get; set; }
     }
 }

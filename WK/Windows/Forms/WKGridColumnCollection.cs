@@ -4,5 +4,12 @@ namespace WK.Windows.Forms
 
     public class WKGridColumnCollection : List<WKGridColumn>
     {
+        public WKGridColumnCollection()
+        {
+        }
+
+        public WKGridColumnCollection(IEnumerable<WKGridColumn> colunas) : base(colunas)
+        {
+        }
     }
 }

@@ -21,6 +21,19 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridModelSelections Selections => new GridModelSelections(this);
 
+        /// <summary>Raised when a check box cell is clicked, after its box is toggled.</summary>
+        public event GridCellClickEventHandler CheckBoxClick;
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(this[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell))
+                return;
+            var cell = this[e.ColumnIndex, e.RowIndex];
+            cell.Value = !(cell.Value is bool && (bool) cell.Value);
+            CheckBoxClick?.Invoke(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+        }
+
         /// <summary>The vertical scroll bar shows when the rows overflow, as the DataGridView does already.</summary>
         public GridScrollbarMode VScrollBehavior { get; set; }
 

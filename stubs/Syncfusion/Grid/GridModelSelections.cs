@@ -12,5 +12,12 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         public void Clear() => grid.ClearSelection();
+
+        /// <summary>Selects the range's row.</summary>
+        public void Add(GridRangeInfo range)
+        {
+            if (range.Top >= 1 && range.Top <= grid.Rows.Count)
+                grid.Rows[range.Top - 1].Selected = true;
+        }
     }
 }

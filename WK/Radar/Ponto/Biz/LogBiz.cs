@@ -1,6 +1,7 @@
 namespace WK.Radar.Ponto.Biz
 {
     using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
     using WK.Radar.Ponto.Objetos.REPs;
@@ -13,6 +14,9 @@ namespace WK.Radar.Ponto.Biz
         }
 
         public IEnumerable<LogRep> LeTodos() => Lista<LogRep>();
+
+        /// <summary>The logs of these clocks.</summary>
+        public IEnumerable<LogRep> Busca(Rep[] reps) => Lista<LogRep>().Where(l => reps.Any(r => r.Id == l.IdRep));
 
         public void Grava(LogRep log) => Grava(log.IdRep, log);
     }

@@ -9,6 +9,11 @@ namespace WK.Radar.Ponto.Objetos
 
         public DateTime Data { get; set; }
 
+        /// <summary>The clock and the record's sequence number (NSR) in its AFD, for a collected punch.</summary>
+        public ushort IdRep { get; set; }
+
+        public int Nsr { get; set; }
+
         public bool EhMarcacaoApuravel { get; set; } = true;
     }
 }

@@ -6,6 +6,20 @@ namespace WK.Radar.Ponto.Objetos.REPs
         Rede,
         CSVAfd31,
         Idclass,
-        Id01
+        Id01,
+        Digicon,
+        Clock,
+        Control_ID,
+        PrismaSuperFacil,
+        Major,
+        Henry_PA,
+        EntradaAFD,
+        Rep670,
+        Rep670SSLocal,
+        Henry,
+        Rep670_PA,
+        Rep670SSLocal_PA,
+        Telematica,
+        Digicon_W2
     }
 }

@@ -1,0 +1,51 @@
+namespace WK.Radar.Windows
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+    using WK.Remoting;
+
+    /// <summary>A modal window that shows while a task runs on another thread; the task closes it through its handler.</summary>
+    public class ProgressBarForm : Form
+    {
+        private readonly Label descricaoLabel = new Label { Dock = DockStyle.Top, Height = 30, TextAlign = ContentAlignment.MiddleCenter };
+        private readonly ProgressBar progressBar = new ProgressBar { Dock = DockStyle.Top, Style = ProgressBarStyle.Marquee };
+        private readonly object trava = new object();
+        private bool finalizado;
+
+        public ProgressBarForm()
+        {
+            Text = "Aguarde";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            ControlBox = false;
+            ClientSize = new Size(400, 60);
+            Controls.Add(progressBar);
+            Controls.Add(descricaoLabel);
+        }
+
+        public RemoteEventHandler GetRemoteEventHandler()
+        {
+            return new RemoteEventHandler(descricao => Executa(() => descricaoLabel.Text = descricao), () =>
+            {
+                lock (trava)
+                    finalizado = true;
+                Executa(Close);
+            });
+        }
+
+        private void Executa(MethodInvoker acao)
+        {
+            lock (trava)
+                if (IsHandleCreated && !IsDisposed)
+                    BeginInvoke(acao);
+        }
+
+        protected override void OnShown(System.EventArgs e)
+        {
+            base.OnShown(e);
+            lock (trava)
+                if (finalizado)
+                    BeginInvoke((MethodInvoker) Close);
+        }
+    }
+}

@@ -1,0 +1,76 @@
+namespace WK.Radar.Windows
+{
+    using System.Linq;
+    using System.Windows.Forms;
+    using WK.Radar.Biz;
+
+    /// <summary>The open company's employees ("code - name"), each with a check box; Selecionados are the ids checked.</summary>
+    public class SelecaoFuncionariosControl : UserControl
+    {
+        private readonly CheckedListBox funcionariosListBox = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+
+        public SelecaoFuncionariosControl()
+        {
+            Controls.Add(funcionariosListBox);
+            if (DesignModeHelper.Nao)
+                RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
+        }
+
+        private void OnInicializouEmpresa(object sender, EmpresaEventArgs e) => Carrega();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+            base.Dispose(disposing);
+        }
+
+        public bool ExibirContextMenuDemitidos { get; set; }
+
+        public bool ExibirDemitidos { get; set; }
+
+        public bool IniciarSelecionados { get; set; }
+
+        public bool MultiEmpresa { get; set; }
+
+        public bool TreeCentroCusto { get; set; }
+
+        public bool TreeEscalas { get; set; }
+
+        public bool UtilizaFiltroHistorico { get; set; }
+
+        private void Carrega()
+        {
+            var selecionados = Selecionados;
+            funcionariosListBox.Items.Clear();
+            if (RadarInstance.EmpresaAtual == null)
+                return;
+            using (var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual))
+                foreach (var funcionario in biz.BuscaSimplificado().OrderBy(f => f.Codigo))
+                    funcionariosListBox.Items.Add(new Item { Id = funcionario.Id, Texto = funcionario.Codigo + " - " + funcionario.Nome });
+            Selecionados = selecionados;
+        }
+
+        public uint[] Selecionados
+        {
+            get { return funcionariosListBox.CheckedItems.Cast<Item>().Select(i => i.Id).ToArray(); }
+            set
+            {
+                for (int i = 0; i < funcionariosListBox.Items.Count; i++)
+                    funcionariosListBox.SetItemChecked(i, value != null && value.Contains(((Item) funcionariosListBox.Items[i]).Id));
+            }
+        }
+
+        public void BeginUpdate() => funcionariosListBox.BeginUpdate();
+
+        public void EndUpdate() => funcionariosListBox.EndUpdate();
+
+        private class Item
+        {
+            public uint Id;
+            public string Texto;
+
+            public override string ToString() => Texto;
+        }
+    }
+}

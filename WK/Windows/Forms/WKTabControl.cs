@@ -1,0 +1,8 @@
+namespace WK.Windows.Forms
+{
+    using System.Windows.Forms;
+
+    public class WKTabControl : TabControl
+    {
+    }
+}
