@@ -1,11 +1,12 @@
 namespace WK.Radar.Windows
 {
+    using System.ComponentModel;
     using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.Biz;
 
     /// <summary>The open company's employees ("code - name"), each with a check box; Selecionados are the ids checked.</summary>
-    public class SelecaoFuncionariosControl : UserControl
+    public class SelecaoFuncionariosControl : UserControl, ISupportInitialize
     {
         private readonly CheckedListBox funcionariosListBox = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
 
@@ -59,6 +60,14 @@ namespace WK.Radar.Windows
                 for (int i = 0; i < funcionariosListBox.Items.Count; i++)
                     funcionariosListBox.SetItemChecked(i, value != null && value.Contains(((Item) funcionariosListBox.Items[i]).Id));
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         public void BeginUpdate() => funcionariosListBox.BeginUpdate();

@@ -109,13 +109,21 @@ namespace WK.Windows.Forms
             }
         }
 
-        /// <summary>Redraws the rows shown, asking their cells again, as the grid asks its cells on each paint.</summary>
+        /// <summary>Lists the records again, as the grid asks its cells on each paint; the selected rows stay selected.</summary>
         public override void Refresh()
         {
-            var colunas = GridControl.Columns.Cast<DataGridViewColumn>().Select(c => c.Tag as WKGridColumn).ToList();
-            if (colunas.All(c => c != null))
-                foreach (DataGridViewRow row in GridControl.Rows)
-                    Preenche(row, colunas, row.Index);
+            var selecionadas = GetSelectedRows();
+            Reload();
+            carregando = true;
+            try
+            {
+                foreach (int linha in selecionadas.Where(l => l <= GridControl.Rows.Count))
+                    GridControl.Rows[linha - 1].Selected = true;
+            }
+            finally
+            {
+                carregando = false;
+            }
             base.Refresh();
         }
 
