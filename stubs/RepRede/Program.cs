@@ -1,5 +1,5 @@
 // Stand-in for a networked time clock (REP): starts ServidorRep on 127.0.0.1.
-// Usage: RepRede.exe <port> <punches file>
+// Usage: RepRede.exe <port> <file of M;, E; and A; lines (punches, events, AFD records)>
 using System;
 using System.Threading;
 

@@ -6,14 +6,14 @@ namespace WK.Radar.Windows.Relatorio
     /// <summary>A period of days, this month by default.</summary>
     public class SelecaoPeriodoUserControl : UserControl
     {
-        private readonly DateTimePicker inicioDateTimePicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Left = 60, Top = 8, Width = 110 };
-        private readonly DateTimePicker fimDateTimePicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Left = 220, Top = 8, Width = 110 };
+        private readonly DateTimePicker inicioDateTimePicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Left = 52, Top = 8, Width = 100 };
+        private readonly DateTimePicker fimDateTimePicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Left = 175, Top = 8, Width = 100 };
 
         public SelecaoPeriodoUserControl()
         {
-            Controls.Add(new Label { Text = "Período:", Left = 4, Top = 12, Width = 55 });
+            Controls.Add(new Label { Text = "Período:", Left = 4, Top = 12, Width = 48 });
             Controls.Add(inicioDateTimePicker);
-            Controls.Add(new Label { Text = "a", Left = 190, Top = 12, Width = 20 });
+            Controls.Add(new Label { Text = "a", Left = 158, Top = 12, Width = 15 });
             Controls.Add(fimDateTimePicker);
             var hoje = DateTime.Today;
             inicioDateTimePicker.Value = new DateTime(hoje.Year, hoje.Month, 1);
