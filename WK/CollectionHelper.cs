@@ -21,5 +21,11 @@ namespace WK
                 dictionary.Add(chave(item), item);
             return dictionary;
         }
+
+        /// <summary>A new list holding the same items.</summary>
+        public static List<T> CloneGenericList<T>(this IEnumerable<T> list)
+        {
+            return new List<T>(list);
+        }
     }
 }

@@ -1,8 +1,9 @@
 namespace WK.Radar
 {
-    /// <summary>The time-keeping module's permissions, one per function.</summary>
+    /// <summary>The time-keeping functions that the user's profile grants.</summary>
     public enum TipoPermissaoPonto
     {
+        BancoHoras,
         RepsPonto,
     }
 }

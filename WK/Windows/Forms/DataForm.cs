@@ -8,7 +8,7 @@ namespace WK.Windows.Forms
     {
         public RegistroEditor Editor { get; set; }
 
-        /// <summary>The control that holds the record's fields.</summary>
+        /// <summary>The panel that holds the record's fields.</summary>
         public Control DataControlsParent { get; set; }
 
         /// <summary>Clears the editable text boxes.</summary>

@@ -1,10 +1,10 @@
-// Stand-in for Syncfusion's GridHorizontalAlignment (no registry serves Syncfusion).
+// Stand-in for Syncfusion's GridHorizontalAlignment: how a cell's text is aligned.
 namespace Syncfusion.Windows.Forms.Grid
 {
     public enum GridHorizontalAlignment
     {
         Left,
         Center,
-        Right
+        Right,
     }
 }
