@@ -16,6 +16,8 @@ namespace WK.Radar.Objetos
 
         public const string DescricaoTelaUpper = "Empregado";
 
+        public const string DescricaoTelaPluralUpper = "Empregados";
+
         public int Id { get; set; }
 
         public int Codigo { get; set; }
@@ -60,6 +62,15 @@ namespace WK.Radar.Objetos
 
         /// <summary>What the module keeps of the employee, or null.</summary>
         public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento ? InformacaoAdicionalFolha : null;
+
+        /// <summary>The time-keeping data (cards, fingerprints), through GetHistorico.</summary>
+        public WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional InformacaoAdicionalPonto { get; set; }
+
+        /// <summary>The first day of the employee's history: the admission.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime InicioHistorico => DataAdmissao;
+
+        public FuncionarioHistorico GetHistorico(DateTime data) => new FuncionarioHistorico(this);
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
