@@ -7,6 +7,9 @@ namespace WK
     {
         public static readonly MesAno MinValue = new MesAno();
 
+        /// <summary>A month after any other.</summary>
+        public static readonly MesAno MaxValue = new MesAno(12, 9999);
+
         public MesAno(int mes, int ano)
         {
             Mes = mes;

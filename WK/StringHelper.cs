@@ -18,6 +18,12 @@ namespace WK
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
         }
 
+        /// <summary>Whether the text holds the part, ignoring case; a null text holds nothing.</summary>
+        public static bool Contains(string texto, string parte)
+        {
+            return texto != null && texto.IndexOf(parte ?? string.Empty, StringComparison.CurrentCultureIgnoreCase) >= 0;
+        }
+
         public static bool IsEmpty(string valor)
         {
             return string.IsNullOrEmpty(valor);

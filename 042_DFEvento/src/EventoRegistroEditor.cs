@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
 using WK;
-using WK.Core;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Windows.Forms;
@@ -53,7 +52,7 @@ namespace DFEvento
         public bool TabelaEditar => RadarWinApp.TemArgumento("S");
 
         private EventoBiz eventoBiz;
-        private BaseBiz regraBiz;
+        private RadarBiz regraBiz;
         private VinculoBiz vinculoBiz;
         private CalculoBiz calculoBiz;
         private AdicionalBiz adicionalBiz;
@@ -93,7 +92,7 @@ namespace DFEvento
             // RegraBiz is reached by reflection from the "FP" assembly; a missing type throws here
             // because of the true flag.
             var classe = WK.ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Biz", "FP").GetType("WK.Radar.Folha.Biz.RegraBiz", true);
-            this.regraBiz = Activator.CreateInstance(classe, new object[] { WK.Radar.RadarInstance.EmpresaAtual }) as BaseBiz;
+            this.regraBiz = Activator.CreateInstance(classe, new object[] { WK.Radar.RadarInstance.EmpresaAtual }) as RadarBiz;
 
             this.methodInfoRegra = classe.GetMethod("LeDescricao", new[] { typeof(string) });
         }
@@ -252,7 +251,7 @@ namespace DFEvento
         /// </summary>
         private bool PossuiModuloFolha()
         {
-            return Modulos.Contains(Modulo.Folha);
+            return Modulos.Contains(Modulo.FolhaPagamento);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using WK;
 using WK.Radar;
 using WK.Radar.Biz;
+using WK.Radar.eSocial;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
@@ -47,7 +48,7 @@ namespace DFEvento
                     this.Cursor = Cursors.WaitCursor;
                     // A version marked as deleted is sent as a delete operation, and any other as
                     // an include.
-                    historico.OperacaoeSocial = historico.Excluido ? TipoOperacaoEvento.Delete : TipoOperacaoEvento.Include;
+                    historico.OperacaoeSocial = historico.Excluido ? TipoOperacaoEvento.Exclusao : TipoOperacaoEvento.Inclusao;
 
                     // A separate EventoBiz is used for the current company and disposed right
                     // after the send.

@@ -11,6 +11,7 @@ using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Filtro.Controles.SelecaoMultipla;
 using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Extensions;
 using WK.Windows.Filtro.Objetos;
 using WK.Windows.Forms;
 
@@ -67,7 +68,7 @@ namespace DFEvento
             // No keeps the edits by adding them to the record before the list opens, but only if
             // the month passes validation; otherwise the click is abandoned.
             case DialogResult.No:
-              if (PermiteAlteracao(historicoGerado.Inicio, TipoAcaoItensEditor.Inclui))
+              if (PermiteAlteracao(historicoGerado.Inicio, TipoAcaoItensEditor.Incluindo))
                 evento.AdicionaHistorico(historicoGerado);
               else
                 return;
@@ -174,15 +175,15 @@ namespace DFEvento
         TipoSalario.Base.ToString(), TipoSalario.Diferenciado.ToString(), TipoSalario.Eventual.ToString()
       };
       filtroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(PrioridadeFiltro.Alto)
-        .ComDescricao("Código: ").ParaFiltragem(TipoFiltro.Inteiro).ComControl("ev_cod").NumericTextBox<ushort>();
+        .ComDescricao("Código: ").ParaFiltragem(TipoFiltro.Numero).ComControl("ev_cod").NumericTextBox<ushort>();
       filtroHelper.AdicionaCampo(x => x.Descricao).ComDescricao("Descrição: ")
-        .ParaFiltragem(TipoFiltro.Texto).ComControl("ev_des").WKTextBox();
+        .ParaFiltragem(TipoFiltro.String).ComControl("ev_des").WKTextBox();
       // With PossuiPonto only the type filter is offered; the full set of filters appears only
       // without it.
       if (!PossuiPonto)
       {
         filtroHelper.AdicionaCampo(x => x.Regra).ComPrioridade(PrioridadeFiltro.Normal)
-          .ComDescricao("Regra: ").FiltroCustom(OnFiltrarRegra).ParaFiltragem(TipoFiltro.Texto)
+          .ComDescricao("Regra: ").FiltroCustom(OnFiltrarRegra).ParaFiltragem(TipoFiltro.String)
           .ComControl("ev_reg").WKTextBox();
         filtroHelper.AdicionaCampo(x => x.Tipo).ComDescricao("Tipo: ").ComControl("ev_tipo")
           .BaseEnumComboBox<TipoEvento>(false, tiposEventoFixa, true);

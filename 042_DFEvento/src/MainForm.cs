@@ -128,7 +128,7 @@ namespace DFEvento
                         // it while it was open.
                         Cursor = Cursors.WaitCursor;
 
-                        if (PermiteAlteracao(form.Historico.Inicio, TipoAcaoItensEditor.Edicao)) {
+                        if (PermiteAlteracao(form.Historico.Inicio, TipoAcaoItensEditor.Alterando)) {
                             switch (DesejaNovoHistorico()) {
                                 case DialogResult.Cancel:
                                     return;
@@ -691,7 +691,7 @@ namespace DFEvento
             ((ToolBar)radarToolBar).Buttons.Insert(9, separador);
             ((ToolBar)radarToolBar).Buttons.Insert(10, copiarEventoToolBarButton);
 
-            ((CommandList)radarCommandList).SetCommand(copiarEventoToolBarButton, copiarEventoCommand);
+            ((RadarCommandList)radarCommandList).SetCommand(copiarEventoToolBarButton, copiarEventoCommand);
 
             /* Seta o indice da imagem no botao. Neste momento, a imagem
              * ja foi adicionada no ImageList da toolbar. */
@@ -843,7 +843,7 @@ namespace DFEvento
             /* Se a rubrica selecionada não tiver nenhum historico,
                ele não tem nada a ser modificado. */
             if (eventoEditado.Historicos.Count == 0)
-                return PermiteAlteracao(historicoTextBox.MesAno, TipoAcaoItensEditor.Inclusao);
+                return PermiteAlteracao(historicoTextBox.MesAno, TipoAcaoItensEditor.Incluindo);
 
             /* Se estiver selecionado "último historico" na ComboBox e 
              * o histórico foi alterado, mostra a msg para o usuário
@@ -878,7 +878,7 @@ namespace DFEvento
             // This is checked again because the branch above may have changed the history, and any
             // remaining change needs edit permission for that month.
             if (HistoricoRubricaModificado(eventoEditado))
-                return PermiteAlteracao(historicoTextBox.MesAno, TipoAcaoItensEditor.Edicao);
+                return PermiteAlteracao(historicoTextBox.MesAno, TipoAcaoItensEditor.Alterando);
 
             return true;
         }

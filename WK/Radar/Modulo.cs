@@ -19,5 +19,6 @@ namespace WK.Radar
         DF,
         EmpresarialRH,
         GCF_GrupoEmpresa,
+        Incidencias,
     }
 }

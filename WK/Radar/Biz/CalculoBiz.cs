@@ -1,5 +1,6 @@
 namespace WK.Radar.Biz
 {
+    using System.Linq;
     using WK.Radar.Objetos;
 
     /// <summary>The company's calculations.</summary>
@@ -10,5 +11,12 @@ namespace WK.Radar.Biz
         }
 
         public Calculo Le(int id) => Le<Calculo>(id);
+
+        /// <summary>The first and last payroll months calculated.</summary>
+        public LimitesCalculos GetLimitesCalculos()
+        {
+            var meses = Lista<Calculo>().Select(c => c.Competencia).Where(m => m != MesAno.MinValue).ToList();
+            return meses.Count == 0 ? new LimitesCalculos() : new LimitesCalculos { Inicio = meses.Min(), Fim = meses.Max() };
+        }
     }
 }

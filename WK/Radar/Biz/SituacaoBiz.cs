@@ -10,5 +10,7 @@ namespace WK.Radar.Biz
         }
 
         public Situacao Le(int id) => Le<Situacao>(id);
+
+        public System.Collections.Generic.List<Situacao> Busca() => Lista<Situacao>();
     }
 }

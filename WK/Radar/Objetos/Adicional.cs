@@ -6,5 +6,12 @@ namespace WK.Radar.Objetos
         public int Id { get; set; }
 
         public string Descricao { get; set; }
+
+        public ushort Codigo { get; set; }
+
+        /// <summary>The standard additional this one stands for.</summary>
+        public ushort IdPadrao { get; set; }
+
+        public TipoAdicional Tipo { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace WK.Radar.Objetos
         public DateTime InicioPonto { get; set; }
 
         public DateTime FinalPonto { get; set; }
+
+        /// <summary>The payroll month calculated.</summary>
+        public MesAno Competencia { get; set; }
     }
 }

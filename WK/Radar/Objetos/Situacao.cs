@@ -6,5 +6,7 @@ namespace WK.Radar.Objetos
         public int Id { get; set; }
 
         public string Descricao { get; set; }
+
+        public TipoSituacao TipoSituacao { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace WK.Radar.Objetos
     {
         NaoInformado,
         ESCALA_CONSULTA_ESCALA,
+        PastasRubricas,
     }
 }

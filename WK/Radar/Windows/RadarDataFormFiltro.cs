@@ -25,6 +25,8 @@ namespace WK.Radar.Windows
 
         public virtual WKGrid WKGrid => null;
 
+        protected virtual WK.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro() => WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Normal;
+
         public virtual void AdicionaCamposFiltro()
         {
         }
@@ -67,7 +69,11 @@ namespace WK.Radar.Windows
             if (filtroHelper == null)
                 return false;
             if (filtroForm == null)
+            {
                 filtroForm = filtroHelper.MontarForm(TituloFiltro);
+                if (TamanhoTelaFiltro() == WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Grande)
+                    filtroForm.Width += 200;
+            }
             if (filtroForm.ShowDialog(this) == DialogResult.OK)
                 Filtra();
             return true;

@@ -21,6 +21,8 @@ namespace WK.Radar.Windows
         /// <summary>Logs a changed record as it was; AlteracaoPara logs it as it is.</summary>
         public void AlteracaoDe(int registro, TipoProcessoLog processo, string mensagem) => Log(registro, processo, "Alteração (de): " + mensagem);
 
+        public void LogExclusao(int registro, TipoProcessoLog processo, string mensagem) => Log(registro, processo, "Exclusão: " + mensagem);
+
         public void AlteracaoPara(int registro, TipoProcessoLog processo, string mensagem) => Log(registro, processo, "Alteração (para): " + mensagem);
 
         private static void Log(int registro, TipoProcessoLog processo, string acao)

@@ -29,6 +29,22 @@ namespace WK.Radar.Windows
         /// <summary>The argument's value, empty for a bare switch, null when it is not given.</summary>
         public static string GetArgumento(string nome) => Argumentos.Select(a => Valor(a, nome)).FirstOrDefault(v => v != null);
 
+        /// <summary>
+        /// Starts another program of the suite (beside this one) for the module; one that is not
+        /// installed is told to the user by name.
+        /// </summary>
+        public static void ExecutaProgramaRadar(Modulo modulo, string programa)
+        {
+            var arquivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+            if (!System.IO.File.Exists(arquivo))
+            {
+                System.Windows.Forms.MessageBox.Show($"O programa {programa} ({modulo}) não está instalado: não é um programa deste pacote.", Current?.Titulo ?? string.Empty,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return;
+            }
+            System.Diagnostics.Process.Start("mono", $"\"{arquivo}\"");
+        }
+
         /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>
         public override void Atualiza()
         {

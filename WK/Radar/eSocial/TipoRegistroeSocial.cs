@@ -16,5 +16,7 @@ namespace WK.Radar.eSocial
         S2240,
         [Description("S-3000 - Exclusão de Eventos")]
         S3000,
+        [Description("S-1010 - Tabela de Rubricas")]
+        S1010,
     }
 }

@@ -12,6 +12,11 @@ namespace WK.Windows.Forms
             return MessageBox(text, Titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);
         }
 
+        public DialogResult MessageBox(string text, string caption, MessageBoxIcon icon)
+        {
+            return MessageBox(text, caption, icon, MessageBoxButtons.OK);
+        }
+
         public DialogResult MessageBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons)
         {
             return MessageBox(text, Titulo, icon, buttons);

@@ -11,6 +11,6 @@ namespace WK.Windows.Forms
 
         public object Inicial { get; }
 
-        public object Editado { get; }
+        public object Editado { get; set; }
     }
 }

@@ -77,6 +77,20 @@ namespace WK.Windows.Forms
             Mostra(colecao);
         }
 
+        /// <summary>Shows copies of the records; with inclusao they are shown as new records, to be included.</summary>
+        public virtual void EditaRegistros(object[] registros, bool selecionaGrid, bool inclusao)
+        {
+            if (!inclusao || registros == null || registros.Length == 0)
+            {
+                EditaRegistros(registros, selecionaGrid);
+                return;
+            }
+            EmInclusao = true;
+            var colecao = new RegistroCollection();
+            colecao.AddRange(registros.Select(r => new Registro(r, Copia(r))));
+            Mostra(colecao);
+        }
+
         private void Mostra(RegistroCollection registros)
         {
             Selecionados = registros;

@@ -23,6 +23,7 @@ namespace WK.Windows.Forms
         {
             GridControl = new WKGridControl { Dock = DockStyle.Fill };
             GridControl.SelectionChanged += OnSelectionChanged;
+            GridControl.CellFormatting += OnCellFormatting;
             Controls.Add(GridControl);
         }
 
@@ -78,9 +79,9 @@ namespace WK.Windows.Forms
                     row.Tag = registro;
                     for (int i = 0; i < colunas.Count; i++)
                     {
-                        var style = new GridStyleInfo { Text = TextoMapeado(registro, colunas[i].MappingName) };
-                        LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(colunas[i], registro, style, linha + 1, i + 1));
+                        var style = Estilo(registro, colunas[i], linha, i);
                         row.Cells[i].Value = style.Text;
+                        row.Cells[i].Tag = style.CellType;
                         if (!style.TextColor.IsEmpty)
                             row.Cells[i].Style.ForeColor = style.TextColor;
                         if (!style.BackColor.IsEmpty)
@@ -94,6 +95,31 @@ namespace WK.Windows.Forms
             {
                 carregando = false;
             }
+        }
+
+        private GridStyleInfo Estilo(object registro, WKGridColumn coluna, int linha, int indice)
+        {
+            var style = new GridStyleInfo { Text = TextoMapeado(registro, coluna.MappingName) };
+            LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(coluna, registro, style, linha + 1, indice + 1));
+            // A check box cell shows its value ("1" checked, "0" not).
+            if (style.CellType == "CheckBox")
+                style.Text = Equals(style.CellValue, "1") ? "[X]" : "[ ]";
+            return style;
+        }
+
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (carregando || !GridControl.ForcarLoadCellStyle || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            var coluna = GridControl.Columns[e.ColumnIndex].Tag as WKGridColumn;
+            if (coluna != null)
+                e.Value = Estilo(GridControl.Rows[e.RowIndex].Tag, coluna, e.RowIndex, e.ColumnIndex).Text;
+        }
+
+        /// <summary>The selected rows, 1-based as in the grid's own numbering, top to bottom.</summary>
+        public int[] GetSelectedRows()
+        {
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(i => i).ToArray();
         }
 
         private static string TextoMapeado(object registro, string propriedade)

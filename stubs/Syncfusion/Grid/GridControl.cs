@@ -49,6 +49,19 @@ namespace Syncfusion.Windows.Forms.Grid
                 FirstDisplayedScrollingRowIndex = row;
         }
 
+        /// <summary>Raised by a click on a cell whose Tag is "CheckBox".</summary>
+        public event GridCellClickEventHandler CheckBoxClick;
+
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Equals(Rows[e.RowIndex].Cells[e.ColumnIndex].Tag, "CheckBox"))
+            {
+                CheckBoxClick?.Invoke(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+                InvalidateRow(e.RowIndex);
+            }
+        }
+
         public void SetColWidth(int from, int to, int width)
         {
             for (int i = from; i <= to && i < Columns.Count; i++)

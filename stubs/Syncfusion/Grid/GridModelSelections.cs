@@ -12,5 +12,16 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         public void Clear() => grid.ClearSelection();
+
+        /// <summary>The selected ranges; here only cleared.</summary>
+        public GridModelSelections Ranges => this;
+
+        /// <summary>Selects (or unselects) the range's rows.</summary>
+        public void SelectRange(GridRangeInfo range, bool select)
+        {
+            for (int i = range.Top; i <= range.Bottom && i <= grid.Rows.Count; i++)
+                if (i >= 1)
+                    grid.Rows[i - 1].Selected = select;
+        }
     }
 }

@@ -37,7 +37,10 @@ namespace WK.Windows.Filtro.Campos
         private Func<Control, object> LeValor { get; set; } = c => c.Text.Trim();
 
         /// <summary>The values typed in the field's controls, in their order.</summary>
-        public object[] Valores => (controles ?? new Control[0]).Select(LeValor).ToArray();
+        public object[] Valores => (controles ?? new Control[0]).Select(LeValor)
+            .SelectMany(v => v is System.Collections.IEnumerable lista && !(v is string) ? lista.Cast<object>() : new[] { v }).ToArray();
+
+        public PrioridadeFiltro Prioridade { get; private set; }
 
         public bool Ativo => controles != null && controles.Any(c => c.Text.Trim().Length > 0);
 
@@ -70,6 +73,56 @@ namespace WK.Windows.Filtro.Campos
         {
             CriaControle = () => new NumericTextBox<TNumero>();
             LeValor = c => ((NumericTextBox<TNumero>) c).Valor;
+            return this;
+        }
+
+        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+        {
+            Prioridade = prioridade;
+            return this;
+        }
+
+        /// <summary>A list of the enum's values (less those named in ocultos), blank first where vazio.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool multiplo, string[] ocultos, bool vazio) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                if (vazio)
+                    combo.Items.Add(string.Empty);
+                foreach (var valor in Enum.GetNames(typeof(TEnum)).Where(n => !ocultos.Contains(n)))
+                    combo.Items.Add(valor);
+                return combo;
+            };
+            LeValor = c => c.Text.Trim();
+            return this;
+        }
+
+        /// <summary>Records chosen by their codes (separated by commas) in the control of TControl.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Expression<Func<TItem, object>> chave)
+            where TControl : Controles.SelecaoMultipla.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            CriaControle = () => new TControl();
+            LeValor = c => ((TControl) c).ItensSelecionados;
+            return this;
+        }
+
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(0, false);
+
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, params string[] ocultos) where TEnum : struct => CheckableTextBox<TEnum>(colunas, false, ocultos);
+
+        /// <summary>The enum's values (less those named in ocultos) typed by name or description, separated by commas.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, bool porDescricao, params string[] ocultos) where TEnum : struct
+        {
+            CriaControle = () => new WKTextBox();
+            LeValor = c =>
+            {
+                var nomes = c.Text.Split(',', ';').Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
+                return Enum.GetValues(typeof(TEnum)).Cast<Enum>()
+                    .Where(v => !ocultos.Contains(v.ToString()) && !ocultos.Contains(v.GetDescricao()))
+                    .Where(v => nomes.Any(n => string.Equals(n, v.ToString(), StringComparison.CurrentCultureIgnoreCase) || string.Equals(n, v.GetDescricao(), StringComparison.CurrentCultureIgnoreCase)))
+                    .Cast<object>().ToList();
+            };
             return this;
         }
 

@@ -1,0 +1,13 @@
+namespace WK.Radar.Objetos
+{
+    using System.ComponentModel;
+
+    /// <summary>The accumulators a payroll item adds to.</summary>
+    public enum TipoAcumulador
+    {
+        FGTS,
+        TABF,
+        INSS,
+        IRRF,
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar.Windows
+{
+    using WK.Windows.Forms;
+
+    /// <summary>A dialog of a suite program that edits data of the open company.</summary>
+    public class RadarDataForm : DataForm
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Windows.Filtro.Enums
+{
+    /// <summary>How prominent a field is in the filter window.</summary>
+    public enum PrioridadeFiltro
+    {
+        Normal,
+        Alto,
+    }
+}
