@@ -10,7 +10,8 @@ namespace WK.Radar.Windows
 
     /// <summary>
     /// A record's history by month. Completo: histories are added (a copy of the model from the month
-    /// typed) and removed, and OK hands back the list and the one selected; Selecao: OK picks one.
+    /// typed) and removed, and OK hands back the list and the one selected; Selecao: OK picks one
+    /// (a new month may be added to pick).
     /// A month within the calculated months can't be added or removed.
     /// </summary>
     public abstract class ListaHistoricoMesAnoForm<T> : BaseForm where T : class, IHistoricoMesAno, ICloneable
@@ -46,8 +47,10 @@ namespace WK.Radar.Windows
             excluirButton.Click += (s, e) => Exclui();
             CancelButton = cancelar;
             Controls.AddRange(new Control[] { new Label { Text = "Início:", Location = new Point(10, 13), AutoSize = true }, lista, ok, cancelar, pendenciaButton });
+            // A new month may be added in either mode (to pick it); only the full list removes.
+            Controls.AddRange(new Control[] { mesAnoTextBox, observacaoTextBox, incluirButton });
             if (modo == ModoListaHistorico.Completo)
-                Controls.AddRange(new Control[] { mesAnoTextBox, observacaoTextBox, incluirButton, excluirButton });
+                Controls.Add(excluirButton);
             Mostra(null);
         }
 

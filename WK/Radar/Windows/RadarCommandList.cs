@@ -157,6 +157,13 @@ namespace WK.Radar.Windows
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
             }
+            else if (component is ToolBarButton button)
+            {
+                // The toolbar runs the command in the button's Tag.
+                button.Tag = command;
+                button.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+            }
             else if (component is Control control)
             {
                 if (command == AlteracaoConsultaCommand)

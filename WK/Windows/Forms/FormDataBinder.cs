@@ -45,6 +45,14 @@ namespace WK.Windows.Forms
 
         public void SetBindFormat(Control control, DataBindFormat formato) => formatos[control] = formato;
 
+        /// <summary>Stops binding the control.</summary>
+        public void RemoveControl(Control control)
+        {
+            propriedades.Remove(control);
+            acoes.Remove(control);
+            formatos.Remove(control);
+        }
+
         public void Mostra(object registro)
         {
             foreach (var par in propriedades)
