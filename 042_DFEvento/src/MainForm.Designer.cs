@@ -38,6 +38,7 @@ namespace DFEvento
         private WK.Windows.Forms.WKGridColumn inativoGridColumn;
         private System.Windows.Forms.Splitter horzSplitter;
         private System.Windows.Forms.Panel dataPanel;
+        private System.Windows.Forms.Panel botoesPanel;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage principalTabPage;
         private System.Windows.Forms.TabPage filtroTabPage;
@@ -172,6 +173,7 @@ namespace DFEvento
             this.inativoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.horzSplitter = new System.Windows.Forms.Splitter();
             this.dataPanel = new System.Windows.Forms.Panel();
+            this.botoesPanel = new System.Windows.Forms.Panel();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.principalTabPage = new System.Windows.Forms.TabPage();
             this.filtroTabPage = new System.Windows.Forms.TabPage();
@@ -370,7 +372,9 @@ namespace DFEvento
             this.radarToolBar.Buttons.Add(this.incidenciasToolBarButton);
             this.radarToolBar.Name = "radarToolBar";
             this.radarToolBar.RadarCommandList = this.radarCommandList;
+            this.copiarEventoToolBarButton.Text = "Copiar";
             this.copiarEventoToolBarButton.ToolTipText = "Copiar rubrica";
+            this.incidenciasToolBarButton.Text = "Incidências";
             this.incidenciasToolBarButton.ToolTipText = "Incidências";
             // 
             // radarCommandList
@@ -429,38 +433,39 @@ namespace DFEvento
             // 
             // dataPanel
             // 
-            this.dataPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabControl, this.acaoLabel, this.okButton, this.cancelarButton });
+            this.dataPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabControl, this.botoesPanel });
+            this.botoesPanel.Size = new System.Drawing.Size(800, 34);
+            this.botoesPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.acaoLabel, this.okButton, this.cancelarButton });
+            this.botoesPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.botoesPanel.Height = 34;
             this.dataPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataPanel.Name = "dataPanel";
             // 
             // tabControl
             // 
             this.tabControl.Controls.AddRange(new System.Windows.Forms.Control[] { this.principalTabPage, this.filtroTabPage, this.proporcionalizacaoTabPage });
-            this.tabControl.Location = new System.Drawing.Point(4, 4);
-            this.tabControl.Size = new System.Drawing.Size(790, 305);
-            this.tabControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
+            this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.principalTabPage.Text = "Principal";
             this.filtroTabPage.Text = "Filtro";
             this.proporcionalizacaoTabPage.Text = "Proporcionalização";
             // 
             // acaoLabel
             // 
-            this.acaoLabel.Location = new System.Drawing.Point(8, 318);
+            this.acaoLabel.Location = new System.Drawing.Point(8, 10);
             this.acaoLabel.AutoSize = true;
-            this.acaoLabel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             // 
             // okButton
             // 
             this.okButton.Text = "OK";
-            this.okButton.Location = new System.Drawing.Point(630, 313);
-            this.okButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.okButton.Location = new System.Drawing.Point(630, 5);
+            this.okButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // cancelarButton
             // 
             this.cancelarButton.Text = "Cancelar";
-            this.cancelarButton.Location = new System.Drawing.Point(712, 313);
-            this.cancelarButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.cancelarButton.Location = new System.Drawing.Point(712, 5);
+            this.cancelarButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.cancelarButton.Click += new System.EventHandler(this.cancelarButton_Click);
             // 
             // imageList
