@@ -2,6 +2,7 @@ namespace WK
 {
     using System;
     using System.Globalization;
+    using System.Linq;
 
     public static class StringHelper
     {
@@ -34,9 +35,20 @@ namespace WK
             return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
-        public static string FormatDecimalToString(decimal valor, int casasDecimais)
+        public static string FormatDecimalToString(this decimal valor, int casasDecimais)
         {
             return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
+        }
+
+        public static bool IsNullOrEmpty(string valor)
+        {
+            return string.IsNullOrEmpty(valor);
+        }
+
+        /// <summary>The digits of the text, in order.</summary>
+        public static string OnlyNumbers(string valor)
+        {
+            return new string((valor ?? string.Empty).Where(char.IsDigit).ToArray());
         }
     }
 }

@@ -8,6 +8,7 @@ using WK.Radar;
 using WK.Radar.Biz;
 using WK.Windows.Forms;
 using WK.Radar.Objetos;
+using WK.Radar.Folha.Objetos;
 using WK.Radar.Windows;
 
 namespace DFEvento
@@ -608,7 +609,7 @@ namespace DFEvento
                     foreach (var situacaoBase in evento.GetSituacoesBase())
                     {
                         // Assumes every base situation still exists; a null from Le throws here.
-                        nomesSituacoes.Add($"Situação: {this.SituacaoBiz.Le(situacaoBase.IdSituacao).TipoSituacao.GetDescricao()} ({(situacaoBase.Operacao == TipoOperacao.Soma ? "+" : "-")})");
+                        nomesSituacoes.Add($"Situação: {this.SituacaoBiz.Le(situacaoBase.IdSituacao).Tipo.GetDescricao()} ({(situacaoBase.Operacao == TipoOperacao.Soma ? "+" : "-")})");
                     }
 
                     // With no base situations this returns an empty string, not "(Nenhum)".

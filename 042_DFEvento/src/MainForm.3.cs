@@ -166,7 +166,7 @@ namespace DFEvento
                 descricaoAtual = Editor.GetRegraDescricao(historico.Regra ?? string.Empty);
                 mediaEventoTextBox.IdMediaEvento = historico.IdMediaEvento;
                 adicionalTextBox.IdsSelecionados = historico.IdsAdicionais;
-                selecaoCBOTextBox.ItensSelecionados = historico.GetCBOs().ToList();
+                selecaoCBOTextBox.ItensSelecionados = historico.GetCBOs();
                 Mostra(vinDispoListBox, vinSelecListBox, vinculos, historico.Vinculos);
                 Mostra(sitDispoListBox, sitSelecListBox, situacoes, historico.Situacoes);
                 Mostra(folDispoListBox, folSelecListBox, folhas, historico.TiposFolha);

@@ -20,5 +20,7 @@ namespace WK.Radar
         EmpresarialRH,
         GCF_GrupoEmpresa,
         Incidencias,
+        Atestados,
+        BancoHoras,
     }
 }

@@ -1,5 +1,7 @@
 namespace WK.Radar.Objetos
 {
+    using WK.Radar.Folha.Objetos;
+
     /// <summary>An accumulator a payroll item adds to or takes from.</summary>
     public class AcumuladorEvento
     {

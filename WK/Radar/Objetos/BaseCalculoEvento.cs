@@ -1,5 +1,7 @@
 namespace WK.Radar.Objetos
 {
+    using WK.Radar.Folha.Objetos;
+
     /// <summary>A part of a payroll item's calculation base: the salary, or another item's value or reference.</summary>
     public class BaseCalculoEvento
     {

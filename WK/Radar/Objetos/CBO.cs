@@ -1,11 +1,11 @@
 namespace WK.Radar.Objetos
 {
-    /// <summary>An occupation of the Brazilian occupation classification (CBO).</summary>
+    /// <summary>An occupation of the Brazilian classification (CBO).</summary>
     public class CBO
     {
-        public int Id { get; set; }
-
         public string Codigo { get; set; }
+
+        public int Id { get; set; }
 
         public string Descricao { get; set; }
 

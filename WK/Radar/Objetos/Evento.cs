@@ -212,7 +212,7 @@ namespace WK.Radar.Objetos
 
         public bool EventoConsideraVinculo(int idVinculo) => Considera(Vinculos, DesconsideraVinculo, (ushort) idVinculo);
 
-        public bool EventoConsideraSituacao(Situacao situacao) => Considera(Situacoes, DesconsideraSituacao, situacao.TipoSituacao);
+        public bool EventoConsideraSituacao(Situacao situacao) => Considera(Situacoes, DesconsideraSituacao, situacao.Tipo);
 
         public bool EventoConsideraTipoFolha(TipoFolha tipo) => Considera(TiposFolha, DesconsideraTipoFolha, tipo);
 

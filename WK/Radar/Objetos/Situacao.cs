@@ -7,6 +7,9 @@ namespace WK.Radar.Objetos
 
         public string Descricao { get; set; }
 
-        public TipoSituacao TipoSituacao { get; set; }
+        public TipoSituacao Tipo { get; set; }
+
+        /// <summary>The code the user types: the id.</summary>
+        public int Codigo => Id;
     }
 }

@@ -1,5 +1,7 @@
 namespace WK.Radar.Objetos
 {
+    using WK.Radar.Folha.Objetos;
+
     /// <summary>A situation whose hours make up a payroll item's base, added or subtracted.</summary>
     public class SituacaoBaseEvento
     {

@@ -6,5 +6,7 @@ namespace WK.Radar.Objetos
         NaoInformado,
         ESCALA_CONSULTA_ESCALA,
         PastasRubricas,
+        AlteracaoAtestado,
+        AlteracaoExame,
     }
 }

@@ -25,7 +25,7 @@ namespace WK.Radar.Windows
 
         public virtual WKGrid WKGrid => null;
 
-        protected virtual WK.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro() => WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Normal;
+        protected virtual WK.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro() => WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Pequeno;
 
         public virtual void AdicionaCamposFiltro()
         {
@@ -71,8 +71,7 @@ namespace WK.Radar.Windows
             if (filtroForm == null)
             {
                 filtroForm = filtroHelper.MontarForm(TituloFiltro);
-                if (TamanhoTelaFiltro() == WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Grande)
-                    filtroForm.Width += 200;
+                filtroForm.Width += (int) TamanhoTelaFiltro();
             }
             if (filtroForm.ShowDialog(this) == DialogResult.OK)
                 Filtra();

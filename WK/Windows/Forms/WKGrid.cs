@@ -69,7 +69,12 @@ namespace WK.Windows.Forms
                 GridControl.Rows.Clear();
                 GridControl.Columns.Clear();
                 foreach (var coluna in colunas)
-                    GridControl.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable });
+                {
+                    var colunaGrid = new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable };
+                    if (coluna.HorizontalAlignment != GridHorizontalAlignment.Left)
+                        colunaGrid.DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleRight;
+                    GridControl.Columns.Add(colunaGrid);
+                }
 
                 int linha = 0;
                 foreach (object registro in Registros.Cast<object>().ToList())
@@ -162,7 +167,7 @@ namespace WK.Windows.Forms
 
         private void OnSelectionChanged(object sender, EventArgs e)
         {
-            if (carregando)
+            if (carregando || GridControl.CriandoControle)
                 return;
             var selecionados = GetSelecionados();
             if (Editor != null && selecionados.Length > 0)

@@ -11,7 +11,8 @@ namespace WK.Windows.Filtro.Campos
 
     /// <summary>
     /// A field of the filter window: its caption, its controls (two, from and to, for a number range;
-    /// one for a text) and how it filters. A field whose controls are all blank filters nothing.
+    /// one for a text, a number, a choice) and how it filters: the range, the text contained, or the
+    /// value (or one of the values) chosen. A field whose controls are all blank filters nothing.
     /// </summary>
     public class CampoFiltro<T>
     {
@@ -36,13 +37,17 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, object> LeValor { get; set; } = c => c.Text.Trim();
 
-        /// <summary>The values typed in the field's controls, in their order.</summary>
-        public object[] Valores => (controles ?? new Control[0]).Select(LeValor)
-            .SelectMany(v => v is System.Collections.IEnumerable lista && !(v is string) ? lista.Cast<object>() : new[] { v }).ToArray();
+        private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
+
+        /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
+        private bool multiplo;
+
+        /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
+        public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
+
+        public bool Ativo => controles != null && controles.Any(Informado);
 
         public PrioridadeFiltro Prioridade { get; private set; }
-
-        public bool Ativo => controles != null && controles.Any(c => c.Text.Trim().Length > 0);
 
         public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
         {
@@ -76,13 +81,33 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        public CampoFiltro<T> WKTextBox()
+        {
+            CriaControle = () => new WKTextBox();
+            LeValor = c => c.Text.Trim();
+            return this;
+        }
+
+        /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
+        {
+            return Multiplo(() => new CheckableTextBox<TEnum>(digitos, filtro), c => ((CheckableTextBox<TEnum>) c).ItensSelecionados);
+        }
+
+        /// <summary>A box of any values of the enumeration.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(0, null);
+
+        /// <summary>A box of the values of the enumeration whose names or descriptions filtro gives.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, bool porDescricao, string[] filtro) where TEnum : struct =>
+            CheckableTextBox<TEnum>(digitos, porDescricao ? Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => filtro.Contains(v.GetDescricao())).Select(v => v.ToString()).ToArray() : filtro);
+
         public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
         {
             Prioridade = prioridade;
             return this;
         }
 
-        /// <summary>A list of the enum's values (less those named in ocultos), blank first where vazio.</summary>
+        /// <summary>A list of the enum's values (less those named in ocultos), blank first where vazio; the field equals the one chosen.</summary>
         public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool multiplo, string[] ocultos, bool vazio) where TEnum : struct
         {
             CriaControle = () =>
@@ -90,46 +115,37 @@ namespace WK.Windows.Filtro.Campos
                 var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
                 if (vazio)
                     combo.Items.Add(string.Empty);
-                foreach (var valor in Enum.GetNames(typeof(TEnum)).Where(n => !ocultos.Contains(n)))
+                foreach (var valor in Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => !ocultos.Contains(v.ToString())))
                     combo.Items.Add(valor);
                 return combo;
             };
-            LeValor = c => c.Text.Trim();
+            LeValor = c => ((ComboBox) c).SelectedItem as IComparable ?? string.Empty;
             return this;
         }
 
-        /// <summary>Records chosen by their codes (separated by commas) in the control of TControl.</summary>
-        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Expression<Func<TItem, object>> chave)
-            where TControl : Controles.SelecaoMultipla.TextBoxSelecaoMultipla<TItem>, new()
+        /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
+        public CampoFiltro<T> TipoDecisaoComboBox()
         {
-            CriaControle = () => new TControl();
-            LeValor = c => ((TControl) c).ItensSelecionados;
+            CriaControle = () => new TipoDecisaoComboBox();
+            LeValor = c => ((TipoDecisaoComboBox) c).Sim;
+            Informado = c => ((TipoDecisaoComboBox) c).Informado;
             return this;
         }
 
-        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(0, false);
-
-        public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, params string[] ocultos) where TEnum : struct => CheckableTextBox<TEnum>(colunas, false, ocultos);
-
-        /// <summary>The enum's values (less those named in ocultos) typed by name or description, separated by commas.</summary>
-        public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, bool porDescricao, params string[] ocultos) where TEnum : struct
+        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values, for a custom filter.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, Func<TItem, bool> filtro = null)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
-            CriaControle = () => new WKTextBox();
-            LeValor = c =>
-            {
-                var nomes = c.Text.Split(',', ';').Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
-                return Enum.GetValues(typeof(TEnum)).Cast<Enum>()
-                    .Where(v => !ocultos.Contains(v.ToString()) && !ocultos.Contains(v.GetDescricao()))
-                    .Where(v => nomes.Any(n => string.Equals(n, v.ToString(), StringComparison.CurrentCultureIgnoreCase) || string.Equals(n, v.GetDescricao(), StringComparison.CurrentCultureIgnoreCase)))
-                    .Cast<object>().ToList();
-            };
-            return this;
+            return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
-        public CampoFiltro<T> WKTextBox()
+        private CampoFiltro<T> Multiplo(Func<Control> criaControle, Func<Control, System.Collections.IEnumerable> itens)
         {
-            CriaControle = () => new WKTextBox();
-            LeValor = c => c.Text.Trim();
+            multiplo = true;
+            CriaControle = criaControle;
+            LeValor = itens;
+            Informado = c => itens(c).Cast<object>().Any();
             return this;
         }
 
@@ -152,6 +168,10 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (multiplo)
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+            if (!(valores[0] is string))
+                return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }

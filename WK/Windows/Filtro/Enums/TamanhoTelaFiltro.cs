@@ -1,9 +1,10 @@
 namespace WK.Windows.Filtro.Enums
 {
-    /// <summary>The width of the filter window.</summary>
+    /// <summary>How much wider than the smallest the filter window is, in pixels.</summary>
     public enum TamanhoTelaFiltro
     {
-        Normal,
-        Grande,
+        Pequeno = 0,
+        Medio = 120,
+        Normal = 240,
     }
 }

@@ -4,12 +4,15 @@ namespace WK.Windows.Filtro.Controles.SelecaoMultipla
     using WK.Radar;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
+    using WK.Radar.Windows;
 
-    /// <summary>Selects the open company's additionals by their codes.</summary>
+    /// <summary>A box where several of the open company's additionals are chosen.</summary>
     public class AdicionalTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Adicional>
     {
-        protected override IEnumerable<Adicional> Itens => new AdicionalBiz(RadarInstance.EmpresaAtual).Busca();
+        protected override IEnumerable<Adicional> BuscaItens() => new AdicionalBiz(RadarInstance.EmpresaAtual).Busca();
 
-        protected override string Chave(Adicional item) => item.Codigo.ToString();
+        protected override int Codigo(Adicional item) => item.Codigo;
+
+        protected override string Descricao(Adicional item) => item.Descricao;
     }
 }

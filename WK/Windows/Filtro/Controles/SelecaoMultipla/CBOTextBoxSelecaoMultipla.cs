@@ -1,22 +1,17 @@
 namespace WK.Windows.Filtro.Controles.SelecaoMultipla
 {
     using System.Collections.Generic;
-    using System.Linq;
+    using WK.Dados;
     using WK.Radar.Objetos;
+    using WK.Radar.Windows;
 
-    /// <summary>Selects occupations (CBO) by their codes; a code not in the table is taken as it is.</summary>
+    /// <summary>A box where several occupations (CBO, the system's table) are chosen by their six-digit codes.</summary>
     public class CBOTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<CBO>
     {
-        protected override IEnumerable<CBO> Itens
-        {
-            get
-            {
-                var tabela = WK.Dados.Repositorio.Lista<CBO>(0);
-                var codigos = Text.Split(',', ';').Select(c => c.Trim()).Where(c => c.Length > 0);
-                return codigos.Select(c => tabela.FirstOrDefault(t => t.Codigo == c) ?? new CBO { Codigo = c });
-            }
-        }
+        protected override IEnumerable<CBO> BuscaItens() => Repositorio.Lista<CBO>(0);
 
-        protected override string Chave(CBO item) => item.Codigo;
+        protected override int Codigo(CBO item) => Conversao.ParaInt(item.Codigo);
+
+        protected override string Descricao(CBO item) => item.Descricao;
     }
 }

@@ -4,12 +4,15 @@ namespace WK.Windows.Filtro.Controles.SelecaoMultipla
     using WK.Radar;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
+    using WK.Radar.Windows;
 
-    /// <summary>Selects the open company's averages by their codes.</summary>
+    /// <summary>A box where several of the open company's averages are chosen.</summary>
     public class MediaEventoTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<MediaEvento>
     {
-        protected override IEnumerable<MediaEvento> Itens => new MediaEventoBiz(RadarInstance.EmpresaAtual).Busca();
+        protected override IEnumerable<MediaEvento> BuscaItens() => new MediaEventoBiz(RadarInstance.EmpresaAtual).Busca();
 
-        protected override string Chave(MediaEvento item) => item.Codigo.ToString();
+        protected override int Codigo(MediaEvento item) => item.Codigo;
+
+        protected override string Descricao(MediaEvento item) => item.Descricao;
     }
 }

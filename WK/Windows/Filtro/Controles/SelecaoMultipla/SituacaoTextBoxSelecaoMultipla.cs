@@ -4,12 +4,15 @@ namespace WK.Windows.Filtro.Controles.SelecaoMultipla
     using WK.Radar;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
+    using WK.Radar.Windows;
 
-    /// <summary>Selects the open company's situations by their codes.</summary>
+    /// <summary>A box where several of the open company's situations are chosen.</summary>
     public class SituacaoTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Situacao>
     {
-        protected override IEnumerable<Situacao> Itens => new SituacaoBiz(RadarInstance.EmpresaAtual).Busca();
+        protected override IEnumerable<Situacao> BuscaItens() => new SituacaoBiz(RadarInstance.EmpresaAtual).Busca();
 
-        protected override string Chave(Situacao item) => item.Id.ToString();
+        protected override int Codigo(Situacao item) => item.Id;
+
+        protected override string Descricao(Situacao item) => item.Descricao;
     }
 }

@@ -4,12 +4,15 @@ namespace WK.Windows.Filtro.Controles.SelecaoMultipla
     using WK.Radar;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
+    using WK.Radar.Windows;
 
-    /// <summary>Selects the open company's employment bonds by their codes.</summary>
+    /// <summary>A box where several of the open company's employment bonds are chosen.</summary>
     public class VinculoTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Vinculo>
     {
-        protected override IEnumerable<Vinculo> Itens => new VinculoBiz(RadarInstance.EmpresaAtual).Busca();
+        protected override IEnumerable<Vinculo> BuscaItens() => new VinculoBiz(RadarInstance.EmpresaAtual).Busca();
 
-        protected override string Chave(Vinculo item) => item.Codigo.ToString();
+        protected override int Codigo(Vinculo item) => item.Codigo;
+
+        protected override string Descricao(Vinculo item) => item.Descricao;
     }
 }
