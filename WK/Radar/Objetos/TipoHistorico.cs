@@ -4,5 +4,6 @@ namespace WK.Radar.Objetos
     public enum TipoHistorico
     {
         Ambiente,
+        Rubrica,
     }
 }

@@ -159,6 +159,13 @@ namespace WK.Radar.Windows
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
             }
+            else if (component is ToolBarButton button)
+            {
+                // The toolbar runs the command in the button's Tag.
+                button.Tag = command;
+                button.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+            }
             else if (component is Control control)
             {
                 if (command == AlteracaoConsultaCommand)
@@ -186,7 +193,10 @@ namespace WK.Radar.Windows
                 command.Enabled = aberta;
             var editor = Grid?.Editor;
             foreach (var command in Commands)
+            {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                command.Atualiza();
+            }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;

@@ -17,6 +17,12 @@ namespace WK.Windows.Forms
             }
         }
 
+        /// <summary>Each cell's text is asked again (LoadCellStyle) whenever it is painted.</summary>
+        public bool ForcarLoadCellStyle { get; set; }
+
+        /// <summary>The record of the row (1-based).</summary>
+        public object GetDataSourceFromRow(int rowIndex) => rowIndex >= 1 && rowIndex <= Rows.Count ? Rows[rowIndex - 1].Tag : null;
+
         /// <summary>Whether the control is being created or bound, when it selects its first row by itself.</summary>
         public bool CriandoControle { get; private set; }
 
