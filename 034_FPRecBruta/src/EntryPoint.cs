@@ -12,7 +12,7 @@ namespace FPRecBruta {
         public static void Main() {
             RadarWinApp app = new RadarWinApp { Nome = "Simples Nacional - Receita Bruta Atividades Anexo IV" };
             // Set the module before Run so the main form sees the payroll module as active.
-            RadarInstance.Modulo = Modulo.FP;
+            RadarInstance.Modulo = Modulo.FolhaPagamento;
             app.Run(typeof(MainForm));
         }
     }  // class EntryPoint

@@ -60,7 +60,7 @@ namespace FPRecBruta
             // 
             // receitaBrutaFormDataBinder
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this.receitasBrutasGrid, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this.receitasBrutasGrid, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.receitasBrutasGrid, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.receitasBrutasGrid, null);
             // 
@@ -116,7 +116,7 @@ namespace FPRecBruta
             // 
             // adicionarButton
             // 
-            this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))); this.receitaBrutaFormDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))); this.receitaBrutaFormDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(524, 113);
@@ -127,7 +127,7 @@ namespace FPRecBruta
             // 
             // alterarButton
             // 
-            this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))); this.receitaBrutaFormDataBinder.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))); this.receitaBrutaFormDataBinder.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(604, 113);
@@ -138,7 +138,7 @@ namespace FPRecBruta
             // 
             // removerButton
             // 
-            this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))); this.receitaBrutaFormDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))); this.receitaBrutaFormDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(684, 113);
@@ -149,7 +149,7 @@ namespace FPRecBruta
             // 
             // label1
             // 
-            this.label1.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.label1.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(14, 23);
@@ -160,7 +160,7 @@ namespace FPRecBruta
             // 
             // label2
             // 
-            this.label2.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.label2.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(14, 49);
@@ -171,7 +171,7 @@ namespace FPRecBruta
             // 
             // label4
             // 
-            this.label4.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.label4.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.label4, null);
             this.label4.Location = new System.Drawing.Point(14, 75);
@@ -182,7 +182,7 @@ namespace FPRecBruta
             // 
             // label9
             // 
-            this.label9.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.label9.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.label9, null);
             this.label9.Location = new System.Drawing.Point(14, 101);
@@ -193,7 +193,7 @@ namespace FPRecBruta
             // 
             // label10
             // 
-            this.label10.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.label10.AutoSize = true; this.receitaBrutaFormDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.label10, null);
             this.label10.Location = new System.Drawing.Point(384, 103);
@@ -204,7 +204,7 @@ namespace FPRecBruta
             // 
             // horzSplitter
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -216,7 +216,7 @@ namespace FPRecBruta
             // 
             // fatorTextBox
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this.fatorTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this.fatorTextBox, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.fatorTextBox, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.fatorTextBox, "Fator");
             this.fatorTextBox.CasasDecimais = ((byte)(2));
@@ -230,7 +230,7 @@ namespace FPRecBruta
             // 
             // receitaBrutaTotalTextBox
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this.receitaBrutaTotalTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this.receitaBrutaTotalTextBox, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.receitaBrutaTotalTextBox, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.receitaBrutaTotalTextBox, "ReceitaBrutaTotal");
             this.receitaBrutaTotalTextBox.CasasDecimais = ((byte)(2));
@@ -245,7 +245,7 @@ namespace FPRecBruta
             // 
             // receitaBrutaTextBox
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this.receitaBrutaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this.receitaBrutaTextBox, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.receitaBrutaTextBox, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.receitaBrutaTextBox, "ReceitaBrutaAnexoIV");
             this.receitaBrutaTextBox.CasasDecimais = ((byte)(2));
@@ -260,7 +260,7 @@ namespace FPRecBruta
             // 
             // mesAnoTextBox
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this.mesAnoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this.mesAnoTextBox, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this.mesAnoTextBox, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this.mesAnoTextBox, "MesAno");
             this.mesAnoTextBox.Location = new System.Drawing.Point(278, 18);
@@ -330,7 +330,7 @@ namespace FPRecBruta
             // 
             // ReceitaBrutaUserControl
             // 
-            this.receitaBrutaFormDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.receitaBrutaFormDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
             this.receitaBrutaFormDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.ToDataSource);
             this.receitaBrutaFormDataBinder.SetBindProperty(this, null);
             this.Controls.Add(this.receitaBrutaPanel);

@@ -46,6 +46,7 @@ namespace FPRecBruta
             // The editor needs the grid and the item type before it raises any action.
             this.receitasBrutasItensEditor.Grid = this.receitasBrutasGrid;
             this.receitasBrutasItensEditor.TipoDadoEdicao = typeof(ReceitaBruta);
+            this.receitasBrutasItensEditor.NovoItemNaInclusao = true;
             this.receitasBrutasItensEditor.Acao += this.OnAcao;
         }
 
@@ -95,7 +96,7 @@ namespace FPRecBruta
                 {
                     using (ReceitaBrutaBiz biz = new ReceitaBrutaBiz(RadarInstance.EmpresaAtual))
                     {
-                        this.periodos = ((BaseBiz)biz).LePeriodoMovimentacaoBloqueio();
+                        this.periodos = ((RadarBiz)biz).LePeriodoMovimentacaoBloqueio();
                     }
                 }
 
@@ -167,7 +168,7 @@ namespace FPRecBruta
         /// <param name="acao">O tipo de operação.</param>
         private void VerificarPeriodosBloqueio(ReceitaBruta receita, int itemIndex, TipoAcaoItensEditor acao)
         {
-            if (acao == TipoAcaoItensEditor.Alterar)
+            if (acao == TipoAcaoItensEditor.Alterando)
             {
                 // On a change, the item already in the list at that index is checked first. A row
                 // whose stored month lies outside the open period, or on or before the lock month,
@@ -229,7 +230,7 @@ namespace FPRecBruta
 
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Novo:
+                case TipoAcaoItensEditor.Editando:
                     this.receitaBrutaFormDataBinder.Mostra(receita);
                     // Keeps the entry being entered so the Validated handler can tell whether the
                     // revenue values have changed.
@@ -241,11 +242,11 @@ namespace FPRecBruta
                     }
 
                     break;
-                case TipoAcaoItensEditor.MostraDetalhes:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     this.receitaBrutaFormDataBinder.Recupera(receita);
                     break;
-                case TipoAcaoItensEditor.Adicionar:
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
                     try
                     {
                         if (this.receitaBrutaFormValidator.IsValid)
@@ -253,7 +254,7 @@ namespace FPRecBruta
                             // Period checks run only after the form validators pass. An error from
                             // them shows a message and puts the focus back on the month field.
                             this.VerificarPeriodosBloqueio(receita, e.ItemIndex, e.Acao);
-                            if (e.Acao == TipoAcaoItensEditor.Adicionar)
+                            if (e.Acao == TipoAcaoItensEditor.Incluindo)
                             {
                                 this.ReceitasBrutas.Add(receita);
                             }
@@ -271,7 +272,7 @@ namespace FPRecBruta
                             this.receitasBrutasGrid.DataSource = this.ReceitasBrutas.ToArray();
                             this.receitasBrutasGrid.Reload();
 
-                            if (e.Acao == TipoAcaoItensEditor.Adicionar)
+                            if (e.Acao == TipoAcaoItensEditor.Incluindo)
                             {
                                 // After an add the new item is the last row, so the grid scrolls
                                 // to RowCount to bring it into view.
@@ -288,7 +289,7 @@ namespace FPRecBruta
                     }
 
                     break;
-                case TipoAcaoItensEditor.Remover:
+                case TipoAcaoItensEditor.Removendo:
                     try
                     {
                         // On removal the entry's own month must also be inside the open period and

@@ -133,3 +133,11 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1401, '{"Id":1401,"Codigo":1708,"Descricao":"Serviços prestados por pessoa jurídica"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1402, '{"Id":1402,"Codigo":588,"Descricao":"Trabalho sem vínculo empregatício"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Conta', 1, 1401, '{"Id":1401,"Descricao":"Fornecedores"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 3401, '{"Id":3401,"Codigo":3401,"Nome":"Filial Centro","Cnpj":"11.222.333/0002-62"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 3402, '{"Id":3402,"Codigo":3402,"Nome":"Filial Norte","Cnpj":"11.222.333/0003-43"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 3403, '{"Id":3403,"Codigo":3403,"Nome":"Filial Sul (sem folha)","Cnpj":"11.222.333/0004-24"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FilialFolha', 1, 3401, '{"Id":3401}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FilialFolha', 1, 3402, '{"Id":3402}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ReceitaBrutaFilial', 1, 3401, '{"Id":3401,"ReceitasBrutas":[{"Id":3401,"MesAno":{"Mes":1,"Ano":2024},"ReceitaBrutaAnexoIV":2500.0,"ReceitaBrutaTotal":10000.0,"Fator":25.0},{"Id":3402,"MesAno":{"Mes":2,"Ano":2024},"ReceitaBrutaAnexoIV":3000.0,"ReceitaBrutaTotal":12000.0,"Fator":25.0}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3401, '{"Id":3401,"Usuario":"DEMO","Nome":"ConsultarReceitaBrutaFilial"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3402, '{"Id":3402,"Usuario":"DEMO","Nome":"IncluirReceitaBrutaFilial"}');

@@ -6,5 +6,7 @@ namespace WK.Radar
         PisosEstaduais_Pesquisar,
         PisosEstaduais_Incluir,
         Parametros,
+        ConsultarReceitaBrutaFilial,
+        IncluirReceitaBrutaFilial,
     }
 }

@@ -9,6 +9,10 @@ namespace WK.Radar.Objetos
 
         public string Nome { get; set; }
 
+        /// <summary>How the branch is identified on screen: its name.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string Identificacao => Nome;
+
         public string Cnpj { get; set; }
 
         /// <summary>The branch's logo, an image file's bytes.</summary>

@@ -184,7 +184,10 @@ namespace WK.Radar.Windows
                 command.Enabled = aberta;
             var editor = Grid?.Editor;
             foreach (var command in Commands)
+            {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                command.Atualiza();
+            }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;

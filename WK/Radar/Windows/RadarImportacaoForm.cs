@@ -1,6 +1,7 @@
 namespace WK.Radar.Windows
 {
     using System;
+    using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.Windows.Importacao;
 
@@ -19,9 +20,17 @@ namespace WK.Radar.Windows
 
         protected override FileDialog CriaDialogo() => new OpenFileDialog();
 
+        /// <summary>Where no ImportacaoType is set, the import class named after Funcao ("ReceitaBrutaImp": ImportacaoReceitaBruta).</summary>
+        private Type TipoDaFuncao()
+        {
+            string nome = "Importacao" + (Funcao.EndsWith("Imp") ? Funcao.Substring(0, Funcao.Length - 3) : Funcao);
+            return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => a.GetExportedTypes())
+                .FirstOrDefault(t => t.Name == nome && !t.IsAbstract && typeof(RadarImportacao).IsAssignableFrom(t));
+        }
+
         protected override string Executa()
         {
-            var importacao = (RadarImportacao) Activator.CreateInstance(ImportacaoType);
+            var importacao = (RadarImportacao) Activator.CreateInstance(ImportacaoType ?? TipoDaFuncao());
             importacao.Controle = Controle;
             int importados = importacao.Importa(Arquivo);
             ImportouRegistros = importados > 0;

@@ -70,12 +70,17 @@ namespace WK.Windows.Forms
                 novo.Click += clique;
         }
 
+        /// <summary>Inclusion shows a new, blank item: OnInclusao raises Editando with it.</summary>
+        public bool NovoItemNaInclusao { get; set; }
+
         public void OnInclusao()
         {
             ItemIndex = -1;
             ObjetoEmEdicao = null;
             grid?.Seleciona(new object[0]);
             AtualizaBotoes();
+            if (NovoItemNaInclusao)
+                Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao = Novo(), null);
         }
 
         private void AtualizaBotoes()

@@ -1,6 +1,10 @@
 namespace WK.Windows.Forms
 {
     using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Windows.Forms;
     using Syncfusion.Windows.Forms.Grid;
 
     /// <summary>The grid control inside a WKGrid; each row's Tag is the record it shows.</summary>
@@ -13,6 +17,21 @@ namespace WK.Windows.Forms
         public void MostraColuna(WKGridColumn coluna, bool mostra)
         {
             coluna.Visible = mostra;
+        }
+
+        /// <summary>Orders the rows by the column's values (1 is the first column), read from each row's record by the column's MappingName.</summary>
+        public void SortColumn(int coluna, ListSortDirection direcao)
+        {
+            string propriedade = ((WKGridColumn) Columns[coluna - 1].Tag).MappingName;
+            Func<object, object> valor = linha => ((DataGridViewRow) linha).Tag?.GetType().GetProperty(propriedade)?.GetValue(((DataGridViewRow) linha).Tag, null);
+            int sinal = direcao == ListSortDirection.Ascending ? 1 : -1;
+            Sort(Comparer<object>.Create((a, b) =>
+            {
+                object x = valor(a), y = valor(b);
+                // The values' own order (Comparer<T> takes IComparable<T>, as MesAno has).
+                var comparador = x == null ? Comparer.Default : (IComparer) typeof(Comparer<>).MakeGenericType(x.GetType()).GetProperty("Default").GetValue(null, null);
+                return sinal * comparador.Compare(x, y);
+            }));
         }
 
         // A grid filled before it is shown starts with no row selected, as one filled after.

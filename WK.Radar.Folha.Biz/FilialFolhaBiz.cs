@@ -1,0 +1,17 @@
+namespace WK.Radar.Folha.Biz
+{
+    using WK.Radar.Biz;
+    using WK.Radar.Folha.Objetos;
+    using WK.Radar.Objetos;
+
+    /// <summary>The company's branches, with their payroll settings.</summary>
+    public class FilialFolhaBiz : FilialBiz
+    {
+        public FilialFolhaBiz(Empresa empresa) : base(empresa)
+        {
+        }
+
+        /// <summary>The branch's payroll settings; null for a branch with no payroll.</summary>
+        public FilialFolha LeFilialFolha(int idFilial) => Le<FilialFolha>(idFilial);
+    }
+}
