@@ -21,6 +21,7 @@ namespace WK.Radar.Windows
         private readonly List<Command> precisamEmpresa = new List<Command>();
         private Control acaoLabel;
         private WKGrid grid;
+        private RegistroEditor editorLigado;
 
         public RadarCommandList()
         {
@@ -89,9 +90,17 @@ namespace WK.Radar.Windows
             set
             {
                 grid = value;
-                if (grid?.Editor != null)
-                    grid.Editor.MostraRegistros += (s, e) => AtualizaComandos();
+                LigaEditor();
             }
+        }
+
+        /// <summary>The commands follow the records the grid's editor shows; an editor given to the grid later is joined at the next update.</summary>
+        private void LigaEditor()
+        {
+            if (grid?.Editor == null || grid.Editor == editorLigado)
+                return;
+            editorLigado = grid.Editor;
+            editorLigado.MostraRegistros += (s, e) => AtualizaComandos();
         }
 
         private RadarMainForm Form => ((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() as RadarMainForm;
@@ -179,6 +188,7 @@ namespace WK.Radar.Windows
 
         public void AtualizaComandos()
         {
+            LigaEditor();
             bool aberta = RadarInstance.TemEmpresaAberta;
             foreach (var command in precisamEmpresa)
                 command.Enabled = aberta;

@@ -16,5 +16,10 @@ namespace WK.Radar.Folha.Objetos
         public void SetReceitas(ReceitaBruta[] receitasBrutas) => receitas = new List<ReceitaBruta>(receitasBrutas);
 
         public bool TemReceitas() => receitas.Count > 0;
+
+        /// <summary>One record a branch: a copy read again from the store is the same record.</summary>
+        public override bool Equals(object obj) => obj is ReceitaBrutaFilial outra && outra.Id == Id;
+
+        public override int GetHashCode() => Id;
     }
 }
