@@ -2,6 +2,7 @@ namespace WK
 {
     using System.Collections;
     using System.Collections.Generic;
+    using System.Linq;
 
     public static class CollectionHelper
     {
@@ -11,16 +12,13 @@ namespace WK
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);
         }
 
-        /// <summary>Whether the two share an item.</summary>
-        public static bool ContemGeneric<T>(System.Collections.Generic.IEnumerable<T> itens, System.Collections.Generic.IEnumerable<T> outros)
-        {
-            return System.Linq.Enumerable.Any(System.Linq.Enumerable.Intersect(itens, outros));
-        }
-
         /// <summary>A new list holding the same items.</summary>
         public static List<T> CloneGenericList<T>(this IEnumerable<T> list)
         {
             return new List<T>(list);
         }
+
+        /// <summary>Whether the two share any item.</summary>
+        public static bool ContemGeneric<T>(this IEnumerable<T> lista, IEnumerable<T> outra) => lista.Intersect(outra).Any();
     }
 }

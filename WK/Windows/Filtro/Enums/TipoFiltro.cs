@@ -1,11 +1,17 @@
 namespace WK.Windows.Filtro.Enums
 {
-    /// <summary>How a field is filtered: a number range (from, to), a number it equals (UshortIgual) or a text the field contains (String, LetraContem).</summary>
+    /// <summary>
+    /// How a field is filtered: a number range (from, to), a number it equals (UshortIgual), a text
+    /// the field contains (String, LetraContem), a text it starts with (QuantidadeCaracteres), or a
+    /// range whose blank end is open (Comparacao).
+    /// </summary>
     public enum TipoFiltro
     {
         String,
         Numero,
         UshortIgual,
         LetraContem,
+        QuantidadeCaracteres,
+        Comparacao,
     }
 }

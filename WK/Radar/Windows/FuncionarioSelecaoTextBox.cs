@@ -1,0 +1,32 @@
+namespace WK.Radar.Windows
+{
+    using System;
+    using System.Linq;
+    using WK.Radar.Objetos;
+
+    /// <summary>
+    /// Chooses employees by their ids, separated by commas; its label shows the name of the one
+    /// employee chosen, or how many.
+    /// </summary>
+    public class FuncionarioSelecaoTextBox : FuncionarioTextBoxSelecaoMultipla
+    {
+        public bool ValidarDemitidos { get; set; }
+
+        /// <summary>The ids of the employees chosen.</summary>
+        public uint[] Selecionados
+        {
+            get { return ItensSelecionados.Select(f => f.Id).ToArray(); }
+            set { SetIdsSelecionados(value); }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (DescricaoLabel == null)
+                return;
+            var funcionarios = ItensSelecionados;
+            DescricaoLabel.Text = funcionarios.Length == 1 ? funcionarios[0].Nome
+                : funcionarios.Length == 0 ? string.Empty : funcionarios.Length + " " + Funcionario.DescricaoTelaPlural;
+        }
+    }
+}
