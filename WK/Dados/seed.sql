@@ -175,3 +175,11 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 3501,
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 3501, '{"Id":3501,"Nome":"São Paulo","UF":"SP"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Pais', 0, 3501, '{"Id":3501,"Nome":"Portugal"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Endereco', 0, 3501, '{"Cep":"01310-100","TipoLogradouro":"Avenida","Logradouro":"Paulista","Bairro":"Bela Vista","Cidade":"São Paulo","Uf":"SP","IdCidade":3501}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 3401, '{"Id":3401,"Codigo":3401,"Nome":"Filial Centro","Cnpj":"11.222.333/0002-62"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 3402, '{"Id":3402,"Codigo":3402,"Nome":"Filial Norte","Cnpj":"11.222.333/0003-43"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 3403, '{"Id":3403,"Codigo":3403,"Nome":"Filial Sul (sem folha)","Cnpj":"11.222.333/0004-24"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FilialFolha', 1, 3401, '{"Id":3401}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FilialFolha', 1, 3402, '{"Id":3402}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ReceitaBrutaFilial', 1, 3401, '{"Id":3401,"ReceitasBrutas":[{"Id":3401,"MesAno":{"Mes":1,"Ano":2024},"ReceitaBrutaAnexoIV":2500.0,"ReceitaBrutaTotal":10000.0,"Fator":25.0},{"Id":3402,"MesAno":{"Mes":2,"Ano":2024},"ReceitaBrutaAnexoIV":3000.0,"ReceitaBrutaTotal":12000.0,"Fator":25.0}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3401, '{"Id":3401,"Usuario":"DEMO","Nome":"ConsultarReceitaBrutaFilial"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3402, '{"Id":3402,"Usuario":"DEMO","Nome":"IncluirReceitaBrutaFilial"}');
