@@ -94,7 +94,7 @@ namespace PNExcedente
             var intervalo = (IntervaloRegra)e.ObjetoEmEdicao;
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.SetObjeto:
+                case TipoAcaoItensEditor.Editando:
                     limiteTextBox.HoraValue = new Hora(intervalo.HoraInicio);
                     situacaoTextBox.IdSituacao = intervalo.IdSituacao;
                     converterCheckBox.Checked = intervalo.EhHoraDiferenciada;
@@ -105,19 +105,19 @@ namespace PNExcedente
                     if (e.ControleOrigem is Button)
                         DataForm.SetFocusIn(limiteTextBox);
                     break;
-                case TipoAcaoItensEditor.GetObjeto:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     intervalo.HoraInicio = limiteTextBox.HoraValue.ToTimeSpan();
                     intervalo.IdSituacao = situacaoTextBox.IdSituacao;
                     intervalo.EhHoraDiferenciada = converterCheckBox.Checked;
                     intervalo.LimiteSegundaSituacao = horaSegundaSituacaoTextBox.HoraValue.ToTimeSpan();
                     intervalo.IdSegundaSituacao = segundaSituacaoTextBox.IdSituacao;
                     break;
-                case TipoAcaoItensEditor.Adicionar:
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
                     // Invalid input leaves the list and grid unchanged.
                     if (formValidator.IsValid)
                     {
-                        if (e.Acao == TipoAcaoItensEditor.Alterar)
+                        if (e.Acao == TipoAcaoItensEditor.Alterando)
                         {
                             // ItemIndex matches the list because the grid is always bound to the
                             // sorted Intervalos.
@@ -133,7 +133,7 @@ namespace PNExcedente
                         AtualizaDataSource();
                     }
                     break;
-                case TipoAcaoItensEditor.Remover:
+                case TipoAcaoItensEditor.Removendo:
                     // List.Remove does nothing if no element matches.
                     Intervalos.Remove(intervalo);
                     AtualizaTerminos();

@@ -133,3 +133,8 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1401, '{"Id":1401,"Codigo":1708,"Descricao":"Serviços prestados por pessoa jurídica"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1402, '{"Id":1402,"Codigo":588,"Descricao":"Trabalho sem vínculo empregatício"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Conta', 1, 1401, '{"Id":1401,"Descricao":"Fornecedores"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5401, '{"Id":5401,"Descricao":"Horas extras 50%","Tipo":"SituacaoDias"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5402, '{"Id":5402,"Descricao":"Horas extras 100%","Tipo":"SituacaoDias"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5403, '{"Id":5403,"Descricao":"Horas excedentes ao banco","Tipo":"SituacaoDias"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 5401, '{"Id":5401,"Descricao":"Produção"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 5402, '{"Id":5402,"Descricao":"Administração"}');

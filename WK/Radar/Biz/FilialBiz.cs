@@ -15,6 +15,8 @@ namespace WK.Radar.Biz
 
         public Filial Le(int id) => Le<Filial>(id);
 
+        public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
+
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }
 

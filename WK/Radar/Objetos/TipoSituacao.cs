@@ -5,5 +5,8 @@ namespace WK.Radar.Objetos
     {
         Folha,
         ABonoBancoHoras,
+
+        /// <summary>A situation of the computed days, which the overtime bands put hours in.</summary>
+        SituacaoDias,
     }
 }

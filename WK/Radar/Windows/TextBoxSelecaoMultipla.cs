@@ -1,6 +1,7 @@
 namespace WK.Radar.Windows
 {
     using System;
+    using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
@@ -30,6 +31,9 @@ namespace WK.Radar.Windows
 
         protected abstract string Descricao(T item);
 
+        /// <summary>The item's id, which GetIdsSelecionados returns; by default its code.</summary>
+        protected virtual int IdItem(T item) => Codigo(item);
+
         private T[] Itens => BuscaItens().Where(i => FiltroItens == null || FiltroItens(i)).ToArray();
 
         private int[] Codigos => Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(Conversao.ParaInt).Where(c => c != 0).ToArray();
@@ -46,6 +50,16 @@ namespace WK.Radar.Windows
                 Text = string.Join(",", (value ?? new T[0]).Select(i => Codigo(i).ToString()));
                 MostraDescricao();
             }
+        }
+
+        /// <summary>The ids of the items chosen.</summary>
+        public List<TId> GetIdsSelecionados<TId>() => ItensSelecionados.Select(i => (TId) Convert.ChangeType(IdItem(i), typeof(TId))).ToList();
+
+        /// <summary>Chooses the items of these ids.</summary>
+        public void SetIdsSelecionados(IEnumerable ids)
+        {
+            var lista = ids.Cast<object>().Select(Convert.ToInt32).ToList();
+            ItensSelecionados = lista.Count == 0 ? new T[0] : Itens.Where(i => lista.Contains(IdItem(i))).ToArray();
         }
 
         protected override void OnTextChanged(EventArgs e)

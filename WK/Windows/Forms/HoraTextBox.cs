@@ -18,7 +18,8 @@ namespace WK.Windows.Forms
                 int minutos = partes.Length > 1 ? Conversao.ParaInt(partes[1]) : 0;
                 return new Hora(new TimeSpan(horas, minutos, 0));
             }
-            set { Text = string.Format("{0:000}:{1:00}", (int) value.Valor.TotalHours, value.Valor.Minutes); }
+            // As many hour places as the mask holds ("00:00" or "000:00").
+            set { Text = string.Format("{0:" + new string('0', Mask.IndexOf(':') > 0 ? Mask.IndexOf(':') : 3) + "}:{1:00}", (int) value.Valor.TotalHours, value.Valor.Minutes); }
         }
     }
 }

@@ -10,7 +10,7 @@ namespace WK.Radar.Ponto.Objetos
     /// </summary>
     public class IncidenciasExcedente
     {
-        public List<int> Empregados { get; set; } = new List<int>();
+        public List<uint> Empregados { get; set; } = new List<uint>();
 
         public List<ushort> Filiais { get; set; } = new List<ushort>();
 
@@ -25,7 +25,7 @@ namespace WK.Radar.Ponto.Objetos
         public bool IncideSobre(Funcionario funcionario, DateTime data)
         {
             if (Empregados.Count > 0)
-                return Empregados.Contains(funcionario.Id);
+                return Empregados.Contains((uint) funcionario.Id);
             return Inclui(Filiais, funcionario.IdFilial) && Inclui(Sindicatos, funcionario.IdSindicato) && Inclui(Departamentos, funcionario.IdDepartamento)
                 && Inclui(CentrosCusto, funcionario.IdCentroCusto) && Inclui(Cargos, funcionario.IdCargo);
         }
