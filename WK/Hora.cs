@@ -18,6 +18,11 @@ namespace WK
             Valor = valor;
         }
 
+        public Hora(int horas, int minutos, int segundos)
+        {
+            Valor = new TimeSpan(horas, minutos, segundos);
+        }
+
         public TimeSpan Valor { get; set; }
 
         public double TotalHoras => Valor.TotalHours;
@@ -26,5 +31,9 @@ namespace WK
 
         /// <summary>"HH:mm", the hours counted whole.</summary>
         public string ToStringHorasMinutos() => string.Format("{0:00}:{1:00}", (int) Valor.TotalHours, Valor.Minutes);
+
+        public static bool operator >(Hora a, Hora b) => a.Valor > b.Valor;
+
+        public static bool operator <(Hora a, Hora b) => a.Valor < b.Valor;
     }
 }

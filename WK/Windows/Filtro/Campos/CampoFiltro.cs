@@ -39,6 +39,8 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao;
+
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
 
@@ -86,6 +88,22 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        public CampoFiltro<T> DataTextBox()
+        {
+            CriaControle = () => new DataTextBox();
+            LeValor = c => ((DataTextBox) c).Data;
+            return this;
+        }
+
+        /// <summary>A look-up box; the field must equal the value chosen in it.</summary>
+        public CampoFiltro<T> F4TextBox<TTextBox>() where TTextBox : Control, IF4TextBox, new()
+        {
+            CriaControle = () => new TTextBox();
+            LeValor = c => ((TTextBox) c).ValorSelecionado;
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => Equals(Campo(x), a.CampoFiltro.Valores[0])));
+            return this;
+        }
+
         /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
         {
@@ -101,11 +119,12 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values, for a custom filter.</summary>
+        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values; without a custom filter the field must equal the key (chave) of one of them.</summary>
         public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, Func<TItem, bool> filtro = null)
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -120,7 +139,7 @@ namespace WK.Windows.Filtro.Campos
 
         internal Control[] CriaControles()
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
+            controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -137,11 +156,18 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.Comparacao)
+            {
+                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
+            }
             if (multiplo)
                 return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
+            if (TipoFiltro == TipoFiltro.QuantidadeCaracteres)
+                return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).StartsWith(texto, StringComparison.CurrentCultureIgnoreCase));
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }
