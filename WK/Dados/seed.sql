@@ -183,3 +183,8 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FilialFolha', 1, 3402, 
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ReceitaBrutaFilial', 1, 3401, '{"Id":3401,"ReceitasBrutas":[{"Id":3401,"MesAno":{"Mes":1,"Ano":2024},"ReceitaBrutaAnexoIV":2500.0,"ReceitaBrutaTotal":10000.0,"Fator":25.0},{"Id":3402,"MesAno":{"Mes":2,"Ano":2024},"ReceitaBrutaAnexoIV":3000.0,"ReceitaBrutaTotal":12000.0,"Fator":25.0}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3401, '{"Id":3401,"Usuario":"DEMO","Nome":"ConsultarReceitaBrutaFilial"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3402, '{"Id":3402,"Usuario":"DEMO","Nome":"IncluirReceitaBrutaFilial"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5401, '{"Id":5401,"Descricao":"Horas extras 50%","Tipo":"SituacaoDias"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5402, '{"Id":5402,"Descricao":"Horas extras 100%","Tipo":"SituacaoDias"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5403, '{"Id":5403,"Descricao":"Horas excedentes ao banco","Tipo":"SituacaoDias"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 5401, '{"Id":5401,"Descricao":"Produção"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 5402, '{"Id":5402,"Descricao":"Administração"}');
