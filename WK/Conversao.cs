@@ -35,5 +35,8 @@ namespace WK
             ulong resultado;
             return ulong.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
         }
+
+        /// <summary>"Sim" or "Não".</summary>
+        public static string ParaString(bool valor) => valor ? "Sim" : "Não";
     }
 }

@@ -28,6 +28,14 @@ namespace WK
 
         private int Chave => Ano * 12 + Mes;
 
+        /// <summary>The month's first day.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime DataInicial => new DateTime(Ano, Mes, 1);
+
+        /// <summary>The month's last day.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime DataFinal => DataInicial.AddMonths(1).AddDays(-1);
+
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
         public static MesAno Parse(string texto)
         {

@@ -19,6 +19,11 @@ namespace WK
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
         }
 
+        public static string FirstCharToUpper(this string valor)
+        {
+            return string.IsNullOrEmpty(valor) ? valor : char.ToUpper(valor[0]) + valor.Substring(1);
+        }
+
         public static bool IsEmpty(string valor)
         {
             return string.IsNullOrEmpty(valor);

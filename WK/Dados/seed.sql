@@ -133,3 +133,13 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1401, '{"Id":1401,"Codigo":1708,"Descricao":"Serviços prestados por pessoa jurídica"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1402, '{"Id":1402,"Codigo":588,"Descricao":"Trabalho sem vínculo empregatício"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Conta', 1, 1401, '{"Id":1401,"Descricao":"Fornecedores"}');
+UPDATE Registro SET Dados = json_set(Dados, '$.Modulos[#]', 'eSocial') WHERE Tipo = 'Empresa' AND Empresa = 0 AND Id = 1;
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2401, '{"Id":2401,"Usuario":"DEMO","Nome":"IncManDocDigitalizados"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2401, '{"Id":2401,"Tabela":"CodigosAcidente","Codigo":"1.0.01","Descricao":"Lesão corporal que deva ser comunicada"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2402, '{"Id":2402,"Tabela":"CodigosAcidente","Codigo":"2.0.01","Descricao":"Acidente de trajeto"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2403, '{"Id":2403,"Tabela":"Agentes1202","Codigo":"302010200","Descricao":"Escada móvel"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2404, '{"Id":2404,"Tabela":"Agentes1202","Codigo":"306010000","Descricao":"Ferramenta manual"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2405, '{"Id":2405,"Tabela":"Partes1206","Codigo":"755030000","Descricao":"Mão"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2406, '{"Id":2406,"Tabela":"Partes1206","Codigo":"758030000","Descricao":"Pé"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2407, '{"Id":2407,"Tabela":"Cids","Codigo":"S61","Descricao":"Ferimento do punho e da mão"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2408, '{"Id":2408,"Tabela":"SituacoesGeradoras","Codigo":"200004300","Descricao":"Impacto de pessoa contra objeto parado"}');

@@ -38,5 +38,15 @@ namespace WK.Radar
 
         [JsonIgnore]
         public bool SessaoAberta { get; internal set; }
+
+        private static int sessoes;
+
+        /// <summary>The user the company was opened by (the store's user).</summary>
+        [JsonIgnore]
+        public Usuario Usuario { get; } = WK.Dados.Repositorio.Lista<Usuario>(0).FirstOrDefault(u => u.Nome == WK.Dados.Repositorio.Usuario) ?? new Usuario { Nome = WK.Dados.Repositorio.Usuario };
+
+        /// <summary>The number of this opening of a company in the program.</summary>
+        [JsonIgnore]
+        public int NumeroSessao { get; } = System.Threading.Interlocked.Increment(ref sessoes);
     }
 }

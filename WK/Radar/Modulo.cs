@@ -21,5 +21,9 @@ namespace WK.Radar
         GCF_GrupoEmpresa,
         Atestados,
         BancoHoras,
+        CAT,
+        Seguranca,
+        eSocial,
+        Desenvolvimento,
     }
 }

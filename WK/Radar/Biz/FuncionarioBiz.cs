@@ -13,6 +13,18 @@ namespace WK.Radar.Biz
 
         public Funcionario Le(int id) => Le<Funcionario>(id);
 
+        public Funcionario Le(uint id) => Le<Funcionario>((int) id);
+
+        /// <summary>The employees the filter names (all where it names none), in short form.</summary>
+        public IEnumerable<FuncionarioSimplificado> BuscaSimplificado(FuncionarioFiltro filtro)
+        {
+            return Lista<Funcionario>().Where(f => filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
+                .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToList();
+        }
+
+        /// <summary>The employee of the id in short form, or null.</summary>
+        public FuncionarioSimplificado LeSimplificado(uint id) => BuscaSimplificado(new FuncionarioFiltro(id)).FirstOrDefault();
+
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 
         /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>

@@ -2,6 +2,7 @@ namespace WK.Radar.Objetos
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Security.Cryptography;
     using System.Text;
     using WK.Objetos;
@@ -9,6 +10,13 @@ namespace WK.Radar.Objetos
     /// <summary>An employee of the company.</summary>
     public class Funcionario
     {
+        /// <summary>How the screens name an employee.</summary>
+        public const string DescricaoTela = "empregado";
+
+        public const string DescricaoTelaPlural = "empregados";
+
+        public const string DescricaoTelaUpper = "Empregado";
+
         public int Id { get; set; }
 
         public int Codigo { get; set; }
@@ -64,6 +72,20 @@ namespace WK.Radar.Objetos
             using (var sha = SHA256.Create())
                 return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(senha ?? ""))).Replace("-", "").ToLowerInvariant();
         }
+
+        /// <summary>The CPF as "000.000.000-00".</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string CPFFormatado
+        {
+            get
+            {
+                var digitos = new string((Cpf ?? string.Empty).Where(char.IsDigit).ToArray()).PadLeft(11, '0');
+                return string.Format("{0}.{1}.{2}-{3}", digitos.Substring(0, 3), digitos.Substring(3, 3), digitos.Substring(6, 3), digitos.Substring(9, 2));
+            }
+        }
+
+        /// <summary>The code the employee's eSocial records carry.</summary>
+        public static string GetCodigoeSocial(uint id) => "FUN" + id.ToString("000000");
 
         /// <summary>Not dismissed by the day.</summary>
         public bool EstaAtivo(DateTime data) => DataDemissao == null || DataDemissao.Value.Date >= data.Date;

@@ -9,6 +9,10 @@ namespace WK.Radar.Objetos
 
         public string Nome { get; set; }
 
+        /// <summary>The user's number.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public uint Codigo => (uint) Id;
+
         public List<int> Empresas { get; set; } = new List<int>();
     }
 }

@@ -26,10 +26,36 @@ namespace WK.Radar.Windows
                     Mascara = "##.###.###/####-##";
                 else if (value == TipoMascaraPadrao.CPF)
                     Mascara = "###.###.###-##";
+                else if (value == TipoMascaraPadrao.PIS)
+                    Mascara = "###.#####.##-#";
             }
         }
 
         public string MensagemErro { get; set; }
+
+        public bool MostrarMascaraSempre { get; set; }
+
+        public TipoDigito TipoDigito { get; set; }
+
+        public bool ValidaZero { get; set; }
+
+        /// <summary>The digits of the text, without the mask.</summary>
+        public string TextoNaoFormatado
+        {
+            get { return new string(Text.Where(char.IsDigit).ToArray()); }
+            set { FormataTexto(value, '0'); }
+        }
+
+        /// <summary>Whether every digit of the mask is typed and, for a standard mask, the check digits are right.</summary>
+        public bool Valido
+        {
+            get
+            {
+                string digitos = TextoNaoFormatado;
+                return digitos.Trim('0').Length > 0 && digitos.Length == Mascara.Count(c => c == '#')
+                    && (mascaraPadrao == TipoMascaraPadrao.Nenhuma || DigitosValidos(digitos));
+            }
+        }
 
         /// <summary>Writes the digits of the text into the mask, filling the missing ones at the left.</summary>
         public void FormataTexto(string texto, char preenchimento)
@@ -68,6 +94,15 @@ namespace WK.Radar.Windows
         /// <summary>The two check digits of a CNPJ (weights 2 to 9 from the right) or a CPF (weights 2 upward).</summary>
         private bool DigitosValidos(string digitos)
         {
+            if (mascaraPadrao == TipoMascaraPadrao.PIS)
+            {
+                // NIT/PIS/PASEP: one check digit, weights 3, 2, 9, 8, ..., 2.
+                int[] pesos = { 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 };
+                if (digitos.Length != 11)
+                    return false;
+                int resto = pesos.Select((p, i) => p * (digitos[i] - '0')).Sum() % 11;
+                return digitos[10] - '0' == (resto < 2 ? 0 : 11 - resto);
+            }
             bool cnpj = mascaraPadrao == TipoMascaraPadrao.CNPJ;
             if (digitos.Length != (cnpj ? 14 : 11))
                 return false;

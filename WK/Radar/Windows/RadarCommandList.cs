@@ -45,6 +45,9 @@ namespace WK.Radar.Windows
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
+            VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
+            IntegrarGedBuscarDocCommand = Cria("Filtro documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.BuscarDocumentos());
+            IntegrarGedVincularDocCommand = Cria("Vincular documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.VincularDocumentos());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -74,6 +77,12 @@ namespace WK.Radar.Windows
         public Command EmptyCommand { get; }
         public Command FiltroCommand { get; }
         public Command ImprimirCommand { get; }
+        public Command VisualizarEventosCommand { get; }
+
+        /// <summary>Hands the shown record to the document module, to search or to link its digital documents.</summary>
+        public Command IntegrarGedBuscarDocCommand { get; }
+
+        public Command IntegrarGedVincularDocCommand { get; }
 
         /// <summary>The form's own commands; they need an open company too.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -157,6 +166,13 @@ namespace WK.Radar.Windows
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
             }
+            else if (component is ToolBarButton button)
+            {
+                // The toolbar runs the command in the button's Tag.
+                button.Tag = command;
+                button.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+            }
             else if (component is Control control)
             {
                 if (command == AlteracaoConsultaCommand)
@@ -184,7 +200,10 @@ namespace WK.Radar.Windows
                 command.Enabled = aberta;
             var editor = Grid?.Editor;
             foreach (var command in Commands)
+            {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                command.Atualiza();
+            }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;

@@ -17,6 +17,9 @@ namespace WK.Radar.Windows
 
         public bool ImportouRegistros { get; private set; }
 
+        /// <summary>Whether the import runs on the Radar server (kept for the callers; it runs here).</summary>
+        public bool ExecutarImportacaoRemota { get; set; }
+
         protected override FileDialog CriaDialogo() => new OpenFileDialog();
 
         protected override string Executa()

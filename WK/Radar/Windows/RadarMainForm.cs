@@ -40,6 +40,17 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
+        /// <summary>The /R: argument: the record a report asks the program to open.</summary>
+        public string ParametroRelatorio => RadarWinApp.GetArgumento("R");
+
+        /// <summary>The /SR: argument ("type|code"): the record another program asks this one to select.</summary>
+        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("SR");
+
+        /// <summary>Shows the eSocial events of the record shown; a form without them does nothing.</summary>
+        public virtual void VisualizaEventoseSocial()
+        {
+        }
+
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {

@@ -33,6 +33,46 @@ namespace WK.Radar.Windows
         /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
+        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
+
+        /// <summary>Shows the button that lists the eSocial events of the record shown.</summary>
+        public void HabilitarVisualizacaoEventoseSocial()
+        {
+            if (!Buttons.Contains(EventoseSocialToolBarButton))
+                Buttons.Add(EventoseSocialToolBarButton);
+            EventoseSocialToolBarButton.Visible = true;
+            if (radarCommandList != null)
+                Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
+        }
+
+        /// <summary>The button that generates the eSocial pending records of the record shown (its command is set by the form).</summary>
+        public ToolBarButton GerarPendenciaeSocialButton { get; } = new ToolBarButton("Gerar pendência eSocial") { Visible = false };
+
+        public ToolBarButton IntegracaoGedSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator, Visible = false };
+
+        public ToolBarButton IntegracaoGedBuscarDocToolBarButton { get; } = new ToolBarButton("Documentos digitais") { Visible = false };
+
+        public ToolBarButton IntegracaoGedVincularDocToolBarButton { get; } = new ToolBarButton("Vincular documentos") { Visible = false };
+
+        public void HabilitarGeracaoPendenciaseSocial() => Mostra(GerarPendenciaeSocialButton, null);
+
+        public void HabilitarSeparadorInicioIntegracaoGed() => Mostra(IntegracaoGedSeparatorToolBarButton, null);
+
+        /// <summary>Shows the button that searches the digital documents of the record shown.</summary>
+        public void HabilitarIntegracaoGedBuscarDoc() => Mostra(IntegracaoGedBuscarDocToolBarButton, radarCommandList?.IntegrarGedBuscarDocCommand);
+
+        /// <summary>Shows the button that links digital documents to the record shown.</summary>
+        public void HabilitarIntegracaoGedVincularDoc() => Mostra(IntegracaoGedVincularDocToolBarButton, radarCommandList?.IntegrarGedVincularDocCommand);
+
+        private void Mostra(ToolBarButton button, Command command)
+        {
+            if (!Buttons.Contains(button))
+                Buttons.Add(button);
+            button.Visible = true;
+            if (command != null)
+                Liga(button, command);
+        }
+
         public RadarCommandList RadarCommandList
         {
             get { return radarCommandList; }

@@ -6,5 +6,6 @@ namespace WK.Radar.Windows
         Nenhuma,
         CNPJ,
         CPF,
+        PIS,
     }
 }

@@ -16,6 +16,9 @@ namespace WK.Radar.eSocial
 
         public TipoIdentificacaoAmbiente Ambiente { get; set; }
 
+        /// <summary>The eSocial code of the record the events report (such as Ambiente.GetCodigoeSocial).</summary>
+        public string CodigoeSocial { get; set; }
+
         public List<EventoeSocial> Eventos { get; set; } = new List<EventoeSocial>();
 
         public IEnumerable<EventoeSocial> GetEventos(EventoeSocialFiltro filtro) => Eventos;

@@ -60,7 +60,7 @@ namespace WK.Windows.Filtro
         {
             var form = new FiltroForm(titulo);
             foreach (var campo in Campos)
-                form.AdicionaLinha(campo.Descricao, campo.CriaControles());
+                form.AdicionaLinha(campo.Descricao, campo.CriaControles(registros));
             return form;
         }
 

@@ -40,6 +40,19 @@ namespace WK.Windows.Forms
 
         public event EventHandler EnabledChanged;
 
+        /// <summary>Raised when the commands are brought up to date: its handler decides Enabled.</summary>
+        public event CommandUpdateEventHandler CommandUpdate;
+
+        /// <summary>Lets the CommandUpdate handler decide whether the command is enabled.</summary>
+        public void Atualiza()
+        {
+            if (CommandUpdate == null)
+                return;
+            var e = new CommandUpdateEventArgs(Enabled);
+            CommandUpdate(this, e);
+            Enabled = e.Enabled;
+        }
+
         public void Execute()
         {
             if (Enabled)

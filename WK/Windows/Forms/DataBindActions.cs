@@ -13,5 +13,8 @@ namespace WK.Windows.Forms
         Cancel,
         All,
         GridRead,
+        TwoWay,
+        OneWayFromSource,
+        FormatEnabled,
     }
 }

@@ -8,5 +8,6 @@ namespace WK.Windows.Forms
         Standard,
         String,
         Text,
+        Default,
     }
 }

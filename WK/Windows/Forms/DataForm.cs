@@ -17,15 +17,22 @@ namespace WK.Windows.Forms
             Limpa(this);
         }
 
-        private static void Limpa(Control pai)
+        private void Limpa(Control pai)
         {
             foreach (Control control in pai.Controls)
             {
-                if (control is TextBoxBase texto && !texto.ReadOnly)
-                    texto.Text = string.Empty;
+                if (control is TextBoxBase)
+                    LimpaCampoControle(control);
                 else if (!(control is WKGrid))
                     Limpa(control);
             }
+        }
+
+        /// <summary>Clears the text box, unless it is read-only.</summary>
+        protected virtual void LimpaCampoControle(Control control)
+        {
+            if (!((TextBoxBase) control).ReadOnly)
+                control.Text = string.Empty;
         }
 
         public void SetFocusIn(Control control)

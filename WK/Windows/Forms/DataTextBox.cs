@@ -9,7 +9,7 @@ namespace WK.Windows.Forms
     {
         public TipoDataTextBox Tipo { get; set; }
 
-        private bool EhMes => Tipo != TipoDataTextBox.Data;
+        private bool EhMes => Tipo != TipoDataTextBox.Data && Tipo != TipoDataTextBox.Dia;
 
         public MesAno MesAno
         {

@@ -136,6 +136,10 @@ namespace WK.Windows.Forms
                 return Enum.Parse(subjacente, texto);
             if (texto.Length == 0)
                 return subjacente.IsValueType && tipo == subjacente ? Activator.CreateInstance(subjacente) : null;
+            // A value of the suite's own (such as ChaveComposta) is read by its Parse.
+            var parse = typeof(IConvertible).IsAssignableFrom(subjacente) ? null : subjacente.GetMethod("Parse", new[] { typeof(string) });
+            if (parse != null && parse.IsStatic)
+                return parse.Invoke(null, new object[] { texto });
             try
             {
                 return Convert.ChangeType(texto, subjacente, Cultura);

@@ -5,5 +5,6 @@ namespace WK.Windows.Forms
         Data,
         Competencia,
         MesAno,
+        Dia,
     }
 }

@@ -6,6 +6,9 @@ namespace WK.Windows.Forms
     /// <summary>The grid control inside a WKGrid; each row's Tag is the record it shows.</summary>
     public class WKGridControl : GridControl
     {
+        /// <summary>Each cell's text is asked again (LoadCellStyle) whenever it is painted.</summary>
+        public bool ForcarLoadCellStyle { get; set; }
+
         /// <summary>Whether the control is being created or bound, when it selects its first row by itself.</summary>
         public bool CriandoControle { get; private set; }
 

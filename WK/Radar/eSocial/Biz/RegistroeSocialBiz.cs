@@ -62,6 +62,11 @@ namespace WK.Radar.eSocial.Biz
             }
         }
 
+        /// <summary>The events of the records of the eSocial code (the employee's code and the record's key are not needed to find them here).</summary>
+        public IEnumerable<DetalheEventoeSocial> GetDetalhesEventos(string codigoeSocial, string codigoFuncionarioeSocial, ChaveComposta chave) =>
+            Lista<RegistroeSocial>().Where(r => r.Ambiente == Ambiente && r.CodigoeSocial == codigoeSocial).SelectMany(r => r.Eventos)
+                .Select(e => new DetalheEventoeSocial { Evento = e, Ativo = e.OperacaoeSocial != TipoOperacaoEvento.Exclusao, Efetivo = e.Status == StatusEventoeSocial.Processado }).ToList();
+
         public RegistroeSocial Busca(TipoRegistroeSocial tipo, int idFilial) =>
             Lista<RegistroeSocial>().FirstOrDefault(r => r.Tipo == tipo && r.IdFilial == idFilial && r.Ambiente == Ambiente);
 

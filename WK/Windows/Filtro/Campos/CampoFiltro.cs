@@ -42,6 +42,64 @@ namespace WK.Windows.Filtro.Campos
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
 
+        /// <summary>The key of a chosen item that the field is compared with (the item itself unless told).</summary>
+        private Func<object, object> chaveItem = v => v;
+
+        /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
+        private IEnumerable<T> registrosView = new T[0];
+
+        public PrioridadeFiltro Prioridade { get; private set; } = PrioridadeFiltro.Segundo;
+
+        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+        {
+            Prioridade = prioridade;
+            return this;
+        }
+
+        /// <summary>A box written through the mask ('#' a digit); the field must contain what is typed.</summary>
+        public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre)
+        {
+            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara, MostrarMascaraSempre = mostrarMascaraSempre };
+            LeValor = c => c.Text.Trim();
+            Informado = c => c.Text.Any(char.IsDigit);
+            return this;
+        }
+
+        /// <summary>A date box (a range of two under TipoFiltro.Periodo); a blank one filters nothing.</summary>
+        public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
+        {
+            CriaControle = () => new DataTextBox { Tipo = tipo };
+            LeValor = c => ((DataTextBox) c).Data;
+            Informado = c => ((DataTextBox) c).Informado;
+            return this;
+        }
+
+        /// <summary>A choice of the enumeration's values (filtradosPelaView: only those of the records listed); the field must equal it.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica, bool filtradosPelaView = false) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
+                combo.Format += (s, e) => e.Value = e.ListItem is Enum valor ? valor.GetDescricao() : e.Value;
+                var valores = Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => !filtradosPelaView || registrosView.Any(r => Equals(Campo(r), v)));
+                combo.Items.Add(string.Empty);
+                combo.Items.AddRange((ordenacaoAlfabetica ? valores.OrderBy(v => v.GetDescricao()) : valores).Cast<object>().ToArray());
+                return combo;
+            };
+            LeValor = c => ((ComboBox) c).SelectedItem;
+            Informado = c => ((ComboBox) c).SelectedItem is Enum;
+            return this;
+        }
+
+        /// <summary>A box of several items of the eSocial table (chosen by id or with F4); the field must equal the key of one of them.</summary>
+        public CampoFiltro<T> ItensTabelaESocialSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, WK.Radar.Objetos.TipoTabelaESocial tabela)
+            where TItem : class
+            where TControl : WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla, new()
+        {
+            chaveItem = v => chave((TItem) v);
+            return Multiplo(() => new TControl { Tabela = tabela, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
         /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
         public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
 
@@ -106,6 +164,7 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
+            chaveItem = v => chave((TItem) v);
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -118,9 +177,10 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        internal Control[] CriaControles()
+        internal Control[] CriaControles(IEnumerable<T> registros = null)
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
+            registrosView = registros ?? new T[0];
+            controles = new Control[TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Periodo ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -137,8 +197,13 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.Periodo)
+            {
+                bool[] informados = controles.Select(Informado).ToArray();
+                return lista.Where(x => (!informados[0] || ((DateTime) Campo(x)).Date >= (DateTime) valores[0]) && (!informados[1] || ((DateTime) Campo(x)).Date <= (DateTime) valores[1]));
+            }
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(chaveItem(v)) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];

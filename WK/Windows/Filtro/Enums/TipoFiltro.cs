@@ -7,5 +7,7 @@ namespace WK.Windows.Filtro.Enums
         Numero,
         UshortIgual,
         LetraContem,
+        /// <summary>Days from one to another (either blank: open).</summary>
+        Periodo,
     }
 }

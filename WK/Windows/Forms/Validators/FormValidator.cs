@@ -13,6 +13,9 @@ namespace WK.Windows.Forms.Validators
         /// <summary>The message of the last validator that failed.</summary>
         public string ErrorMessage { get; private set; }
 
+        /// <summary>The module the form's rules belong to.</summary>
+        public WK.Radar.Modulo Modulo { get; set; }
+
         public bool IsValid
         {
             get

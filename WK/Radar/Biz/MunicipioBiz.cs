@@ -1,0 +1,12 @@
+namespace WK.Radar.Biz
+{
+    using WK.Radar.Objetos;
+
+    /// <summary>The company's municipalities.</summary>
+    public class MunicipioBiz : RadarBiz
+    {
+        public MunicipioBiz(Empresa empresa) : base(empresa)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar.Windows
+{
+    /// <summary>What a MascaraTextBox lets be typed.</summary>
+    public enum TipoDigito
+    {
+        OnlyNumber,
+        Texto,
+    }
+}

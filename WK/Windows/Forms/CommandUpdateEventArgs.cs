@@ -1,0 +1,15 @@
+namespace WK.Windows.Forms
+{
+    using System;
+
+    /// <summary>Asks a command's owner whether it may run now (Enabled).</summary>
+    public class CommandUpdateEventArgs : EventArgs
+    {
+        public CommandUpdateEventArgs(bool enabled)
+        {
+            Enabled = enabled;
+        }
+
+        public bool Enabled { get; set; }
+    }
+}
