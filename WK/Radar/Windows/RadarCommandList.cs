@@ -202,7 +202,9 @@ namespace WK.Radar.Windows
             foreach (var command in Commands)
             {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
-                command.Atualiza();
+                // The form's own rule runs once it shows a record (its handlers read the one shown).
+                if (Form?.Editor == null || Form.Editor.RegistroAtual != null)
+                    command.Atualiza();
             }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());

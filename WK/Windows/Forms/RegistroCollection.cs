@@ -8,5 +8,12 @@ namespace WK.Windows.Forms
         public object[] GetEditados() => this.Select(r => r.Editado).ToArray();
 
         public object[] GetIniciais() => this.Select(r => r.Inicial).ToArray();
+
+        /// <summary>The record at the index; null past the end (nothing selected).</summary>
+        public new Registro this[int index]
+        {
+            get { return index >= 0 && index < Count ? base[index] : null; }
+            set { base[index] = value; }
+        }
     }
 }
