@@ -32,9 +32,9 @@ namespace WK
         [Newtonsoft.Json.JsonIgnore]
         public DateTime DataInicial => new DateTime(Ano, Mes, 1);
 
-        /// <summary>The month's last day.</summary>
+        /// <summary>The month's last day, to its last moment (a time on that day is still within the month).</summary>
         [Newtonsoft.Json.JsonIgnore]
-        public DateTime DataFinal => DataInicial.AddMonths(1).AddDays(-1);
+        public DateTime DataFinal => DataInicial.AddMonths(1).AddTicks(-1);
 
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
         public static MesAno Parse(string texto)

@@ -39,7 +39,9 @@ namespace WK.Windows.Forms
         {
             if (control != null && control.CanFocus)
                 control.Focus();
-            ActiveControl = control;
+            // A control that can't be selected yet (hidden, or on a page not shown) is left as it is.
+            if (control == null || control.CanSelect)
+                ActiveControl = control;
         }
 
         /// <summary>Focuses the first enabled field, in tab order.</summary>
