@@ -117,6 +117,13 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RegistroeSocial', 1, 11
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RegistroeSocial', 1, 1102, '{"Id":1102,"Empresa":1,"IdFilial":1,"Tipo":"S2200","Ambiente":"Producao","Eventos":[{"Id":1,"IDEvento":"ID1112223330000002024010100000000000002","Status":"Validado","DataPrazo":"' || date('now', 'localtime', '+2 days') || 'T00:00:00"}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PendenciaeSocial', 1, 1101, '{"Id":1101,"Tipo":"S1200","DataPrazo":"' || date('now', 'localtime', '+6 days') || 'T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PropriedadesFolha', 1, 1101, '{"Id":1101,"EnvioAutomaticoLote":true,"ConfiguracaoEnvioAutomaticoLote":{"EnviosGrupo":[{"TiposGrupo":["Eventos_Periodicos_Tabelas"],"CriarLotesAutomaticamente":true,"DiasEnvioAntecipado":5,"IdResponsavel":2101},{"TiposGrupo":["Eventos_Nao_Periodicos_PENP","Registro_Eventos_SST_EPI"],"CriarLotesAutomaticamente":true,"DiasEnvioAntecipado":5,"IdResponsavel":2101}]}}');
+UPDATE Registro SET Dados = json_set(Dados, '$.IdGrupoHistoricoPontoPadrao', 4901) WHERE Tipo = 'PropriedadesRH' AND Empresa = 1 AND Id = 4601;
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4901, '{"Id":4901,"Codigo":1,"Descricao":"Atestado médico","IdGrupo":4901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4902, '{"Id":4902,"Codigo":2,"Descricao":"Treinamento externo","IdGrupo":4901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4903, '{"Id":4903,"Codigo":3,"Descricao":"Serviço externo","IdGrupo":4901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('OcorrenciaPonto', 1, 4901, '{"Id":4901,"Descricao":"Consulta médica","DataInicio":"2025-03-10T00:00:00","DataFim":"2025-03-10T00:00:00","IdHistorico":4901,"IdsFuncionarios":[1],"Marcacoes":[{"Hora":{"Valor":"08:00:00"}},{"Hora":{"Valor":"12:00:00"}}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('OcorrenciaPonto', 1, 4902, '{"Id":4902,"Descricao":"Curso de segurança","DataInicio":"2025-06-02T00:00:00","DataFim":"2025-06-04T00:00:00","IdHistorico":4902,"IdsFuncionarios":[2,3],"Marcacoes":[]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4901, '{"Id":4901,"Usuario":"DEMO","Nome":"FeriasMarcacoesOcorrenciasNaoPonto"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1901, '{"Id":1901,"Usuario":"DEMO","Nome":"BancoHoras"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 191, '{"Id":191,"Descricao":"Horas extras 50%","Tipo":"Folha"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 192, '{"Id":192,"Descricao":"Faltas","Tipo":"Folha"}');

@@ -12,5 +12,8 @@ namespace WK.Radar.Objetos
 
         /// <summary>The eSocial environment the company's web access works in.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; set; } = TipoIdentificacaoAmbiente.Producao;
+
+        /// <summary>The group of reasons (historicos) that time-keeping occurrences offer.</summary>
+        public int IdGrupoHistoricoPontoPadrao { get; set; }
     }
 }

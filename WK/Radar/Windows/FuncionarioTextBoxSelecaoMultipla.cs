@@ -8,7 +8,7 @@ namespace WK.Radar.Windows
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
 
-    /// <summary>A box for several employees' ids, separated by commas (F4 lists the open company's employees).</summary>
+    /// <summary>A box for several employees' ids, separated by commas.</summary>
     public class FuncionarioTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<FuncionarioSimplificado>
     {
         public TextBox FilialTextBox { get; set; }
@@ -26,8 +26,13 @@ namespace WK.Radar.Windows
             Text = string.Join(", ", ids.Cast<object>());
         }
 
-        protected override IEnumerable<FuncionarioSimplificado> BuscaItens() =>
-            RadarInstance.TemEmpresaAberta ? new FuncionarioBiz(RadarInstance.EmpresaAtual).BuscaSimplificado(new FuncionarioFiltro()) : new FuncionarioSimplificado[0];
+        /// <summary>The open company's employees (none while no company is open).</summary>
+        protected override IEnumerable<FuncionarioSimplificado> BuscaItens()
+        {
+            if (!RadarInstance.TemEmpresaAberta)
+                return new FuncionarioSimplificado[0];
+            return new FuncionarioBiz(RadarInstance.EmpresaAtual).BuscaSimplificado(new FuncionarioFiltro());
+        }
 
         protected override int Codigo(FuncionarioSimplificado item) => (int) item.Id;
 

@@ -39,11 +39,10 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Periodo;
+
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
-
-        /// <summary>The key of a chosen item that the field is compared with (the item itself unless told).</summary>
-        private Func<object, object> chaveItem = v => v;
 
         /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
         private IEnumerable<T> registrosView = new T[0];
@@ -96,7 +95,7 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla, new()
         {
-            chaveItem = v => chave((TItem) v);
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
             return Multiplo(() => new TControl { Tabela = tabela, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -144,6 +143,22 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        public CampoFiltro<T> DataTextBox()
+        {
+            CriaControle = () => new DataTextBox();
+            LeValor = c => ((DataTextBox) c).Data;
+            return this;
+        }
+
+        /// <summary>A look-up box; the field must equal the value chosen in it.</summary>
+        public CampoFiltro<T> F4TextBox<TTextBox>() where TTextBox : Control, IF4TextBox, new()
+        {
+            CriaControle = () => new TTextBox();
+            LeValor = c => ((TTextBox) c).ValorSelecionado;
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => Equals(Campo(x), a.CampoFiltro.Valores[0])));
+            return this;
+        }
+
         /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
         {
@@ -159,12 +174,12 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values, for a custom filter.</summary>
+        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values; without a custom filter the field must equal the key (chave) of one of them.</summary>
         public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, Func<TItem, bool> filtro = null)
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
-            chaveItem = v => chave((TItem) v);
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -180,7 +195,7 @@ namespace WK.Windows.Filtro.Campos
         internal Control[] CriaControles(IEnumerable<T> registros = null)
         {
             registrosView = registros ?? new T[0];
-            controles = new Control[TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Periodo ? 2 : 1];
+            controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -202,11 +217,18 @@ namespace WK.Windows.Filtro.Campos
                 bool[] informados = controles.Select(Informado).ToArray();
                 return lista.Where(x => (!informados[0] || ((DateTime) Campo(x)).Date >= (DateTime) valores[0]) && (!informados[1] || ((DateTime) Campo(x)).Date <= (DateTime) valores[1]));
             }
+            if (TipoFiltro == TipoFiltro.Comparacao)
+            {
+                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
+            }
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(chaveItem(v)) == 0));
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
+            if (TipoFiltro == TipoFiltro.QuantidadeCaracteres)
+                return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).StartsWith(texto, StringComparison.CurrentCultureIgnoreCase));
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }
