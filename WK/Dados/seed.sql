@@ -188,3 +188,13 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5402, '{"
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 5403, '{"Id":5403,"Descricao":"Horas excedentes ao banco","Tipo":"SituacaoDias"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 5401, '{"Id":5401,"Descricao":"Produção"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 5402, '{"Id":5402,"Descricao":"Administração"}');
+UPDATE Registro SET Dados = json_set(Dados, '$.Modulos[#]', 'eSocial') WHERE Tipo = 'Empresa' AND Empresa = 0 AND Id = 1;
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2401, '{"Id":2401,"Usuario":"DEMO","Nome":"IncManDocDigitalizados"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2401, '{"Id":2401,"Tabela":"CodigosAcidente","Codigo":"1.0.01","Descricao":"Lesão corporal que deva ser comunicada"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2402, '{"Id":2402,"Tabela":"CodigosAcidente","Codigo":"2.0.01","Descricao":"Acidente de trajeto"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2403, '{"Id":2403,"Tabela":"Agentes1202","Codigo":"302010200","Descricao":"Escada móvel"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2404, '{"Id":2404,"Tabela":"Agentes1202","Codigo":"306010000","Descricao":"Ferramenta manual"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2405, '{"Id":2405,"Tabela":"Partes1206","Codigo":"755030000","Descricao":"Mão"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2406, '{"Id":2406,"Tabela":"Partes1206","Codigo":"758030000","Descricao":"Pé"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2407, '{"Id":2407,"Tabela":"Cids","Codigo":"S61","Descricao":"Ferimento do punho e da mão"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ItemTabelaESocial', 0, 2408, '{"Id":2408,"Tabela":"SituacoesGeradoras","Codigo":"200004300","Descricao":"Impacto de pessoa contra objeto parado"}');

@@ -25,5 +25,8 @@ namespace WK.Radar
         BancoHoras,
         FPAmbiente,
         eSocial,
+        CAT,
+        Seguranca,
+        Desenvolvimento,
     }
 }

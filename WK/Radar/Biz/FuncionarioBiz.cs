@@ -22,6 +22,9 @@ namespace WK.Radar.Biz
                 .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToArray();
         }
 
+        /// <summary>The employee of the id in short form, or null.</summary>
+        public FuncionarioSimplificado LeSimplificado(uint id) => BuscaSimplificado(new FuncionarioFiltro(id)).FirstOrDefault();
+
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 
         /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>

@@ -24,6 +24,9 @@ namespace WK.Radar.Windows
 
         public DataGridView Grid => eventosGrid;
 
+        /// <summary>The events of the record's eSocial code (the employee's code and the record's key are not needed to find them here).</summary>
+        public void MostrarEventos(string codigoeSocial, string codigoFuncionarioeSocial, ChaveComposta chave) => MostrarEventos(codigoeSocial);
+
         public void MostrarEventos(string codigoeSocial)
         {
             eventosGrid.Rows.Clear();

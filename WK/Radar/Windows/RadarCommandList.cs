@@ -47,6 +47,8 @@ namespace WK.Radar.Windows
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
             VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
+            IntegrarGedBuscarDocCommand = Cria("Filtro documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.BuscarDocumentos());
+            IntegrarGedVincularDocCommand = Cria("Vincular documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.VincularDocumentos());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -77,6 +79,11 @@ namespace WK.Radar.Windows
         public Command FiltroCommand { get; }
         public Command ImprimirCommand { get; }
         public Command VisualizarEventosCommand { get; }
+
+        /// <summary>Hands the shown record to the document module, to search or to link its digital documents.</summary>
+        public Command IntegrarGedBuscarDocCommand { get; }
+
+        public Command IntegrarGedVincularDocCommand { get; }
 
         /// <summary>The form's own commands; they need an open company too.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -205,7 +212,9 @@ namespace WK.Radar.Windows
             foreach (var command in Commands)
             {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
-                command.Atualiza();
+                // The form's own rule runs once it shows a record (its handlers read the one shown).
+                if (Form?.Editor == null || Form.Editor.RegistroAtual != null)
+                    command.Atualiza();
             }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());

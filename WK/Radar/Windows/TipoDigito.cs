@@ -4,5 +4,6 @@ namespace WK.Radar.Windows
     public enum TipoDigito
     {
         OnlyNumber,
+        Texto,
     }
 }

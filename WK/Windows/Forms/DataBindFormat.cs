@@ -9,5 +9,6 @@ namespace WK.Windows.Forms
         String,
         Text,
         ToDataSource,
+        Default,
     }
 }

@@ -39,10 +39,57 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
-        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado;
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado || TipoFiltro == TipoFiltro.Periodo;
 
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
+
+        /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
+        private IEnumerable<T> registrosView = new T[0];
+
+        /// <summary>A box written through the mask ('#' a digit); the field must contain what is typed.</summary>
+        public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre)
+        {
+            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara, MostrarMascaraSempre = mostrarMascaraSempre };
+            LeValor = c => c.Text.Trim();
+            Informado = c => c.Text.Any(char.IsDigit);
+            return this;
+        }
+
+        /// <summary>A date box (a range of two under TipoFiltro.Periodo); a blank one filters nothing.</summary>
+        public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
+        {
+            CriaControle = () => new DataTextBox { Tipo = tipo };
+            LeValor = c => ((DataTextBox) c).Data;
+            Informado = c => ((DataTextBox) c).Informado;
+            return this;
+        }
+
+        /// <summary>A choice of the enumeration's values (filtradosPelaView: only those of the records listed); the field must equal it.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica, bool filtradosPelaView = false) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
+                combo.Format += (s, e) => e.Value = e.ListItem is Enum valor ? valor.GetDescricao() : e.Value;
+                var valores = Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => !filtradosPelaView || registrosView.Any(r => Equals(Campo(r), v)));
+                combo.Items.Add(string.Empty);
+                combo.Items.AddRange((ordenacaoAlfabetica ? valores.OrderBy(v => v.GetDescricao()) : valores).Cast<object>().ToArray());
+                return combo;
+            };
+            LeValor = c => ((ComboBox) c).SelectedItem;
+            Informado = c => ((ComboBox) c).SelectedItem is Enum;
+            return this;
+        }
+
+        /// <summary>A box of several items of the eSocial table (chosen by id or with F4); the field must equal the key of one of them.</summary>
+        public CampoFiltro<T> ItensTabelaESocialSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, WK.Radar.Objetos.TipoTabelaESocial tabela)
+            where TItem : class
+            where TControl : WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla, new()
+        {
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            return Multiplo(() => new TControl { Tabela = tabela, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
 
         /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
         public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
@@ -191,8 +238,9 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        internal Control[] CriaControles()
+        internal Control[] CriaControles(IEnumerable<T> registros = null)
         {
+            registrosView = registros ?? new T[0];
             controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
@@ -210,6 +258,11 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.Periodo)
+            {
+                bool[] informados = controles.Select(Informado).ToArray();
+                return lista.Where(x => (!informados[0] || ((DateTime) Campo(x)).Date >= (DateTime) valores[0]) && (!informados[1] || ((DateTime) Campo(x)).Date <= (DateTime) valores[1]));
+            }
             if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
             {
                 bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();

@@ -17,5 +17,7 @@ namespace WK.Windows.Filtro.Enums
         Intervalo,
         /// <summary>A range of the field's texts.</summary>
         IntervaloFormatado,
+        /// <summary>Days from one to another (either blank: open).</summary>
+        Periodo,
     }
 }
