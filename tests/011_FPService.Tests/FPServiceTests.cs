@@ -32,8 +32,25 @@ namespace FPService.Tests
             Environment.SetEnvironmentVariable("WK_ESOCIAL_ENDERECO", "http://127.0.0.1:8781/");
             // The seed's eSocial records are in production: the "eSocial" switch (on in the seed) would send to restricted production.
             Repositorio.Grava(0, 3501, new Funcionalidade { Id = 3501, Nome = "eSocial", Habilitada = false });
+            // 011's own demo records due within their days: an exam and two eSocial records.
+            Insere("Exame", 1, 1101, @"{""Id"":1101,""Descricao"":""Audiometria"",""TipoAtestado"":""ExamePeriodico""}");
+            Insere("RegistroeSocial", 1, 1101, @"{""Id"":1101,""Empresa"":1,""IdFilial"":1,""Tipo"":""S1010"",""Ambiente"":""Producao"",""Eventos"":[{""Id"":1,""IDEvento"":""ID1112223330000002024010100000000000001"",""Status"":""Confirmado"",""DataPrazo"":""" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd") + @"T00:00:00""}]}");
+            Insere("RegistroeSocial", 1, 1102, @"{""Id"":1102,""Empresa"":1,""IdFilial"":1,""Tipo"":""S2200"",""Ambiente"":""Producao"",""Eventos"":[{""Id"":1,""IDEvento"":""ID1112223330000002024010100000000000002"",""Status"":""Validado"",""DataPrazo"":""" + DateTime.Today.AddDays(2).ToString("yyyy-MM-dd") + @"T00:00:00""}]}");
             if (Directory.Exists(emails))
                 Directory.Delete(emails, true);
+        }
+
+        private static void Insere(string tipo, int empresa, int id, string dados)
+        {
+            using (var conexao = Repositorio.Abre())
+            using (var comando = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES (@tipo, @empresa, @id, @dados)", conexao))
+            {
+                comando.Parameters.AddWithValue("@tipo", tipo);
+                comando.Parameters.AddWithValue("@empresa", empresa);
+                comando.Parameters.AddWithValue("@id", id);
+                comando.Parameters.AddWithValue("@dados", dados);
+                comando.ExecuteNonQuery();
+            }
         }
 
         public void Dispose()
