@@ -5,7 +5,7 @@ using Syncfusion.Windows.Forms;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar.Windows;
-using WK.CollectionHelper;
+using WK;
 using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.Biz;

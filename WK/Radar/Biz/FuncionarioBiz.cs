@@ -15,11 +15,37 @@ namespace WK.Radar.Biz
 
         public Funcionario Le(uint id) => Le<Funcionario>((int) id);
 
+        /// <summary>The company open now's employees.</summary>
+        public FuncionarioBiz() : this(RadarInstance.EmpresaAtual)
+        {
+        }
+
         /// <summary>The employees the filter names (all where it names none), in short form.</summary>
-        public IEnumerable<FuncionarioSimplificado> BuscaSimplificado(FuncionarioFiltro filtro)
+        public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro)
         {
             return Lista<Funcionario>().Where(f => filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
-                .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToList();
+                .Where(f => filtro.Departamentos.Count == 0 || (filtro.Departamentos.Contains(f.IdDepartamento) && (filtro.IncluirDemitidos || f.EstaAtivo(System.DateTime.Today))))
+                .Select(f => new FuncionarioSimplificado(f)).ToArray();
+        }
+
+        public FuncionarioSimplificado[] BuscaSimplificado() => BuscaSimplificado(new FuncionarioFiltro());
+
+        /// <summary>The employee's stored movement, or a new one (Id 0) with no salaries.</summary>
+        public FuncionarioMovimento LeMovimento(Funcionario funcionario)
+        {
+            return Lista<FuncionarioMovimento>().FirstOrDefault(m => m.IdFuncionario == (uint) funcionario.Id)
+                ?? new FuncionarioMovimento { IdFuncionario = (uint) funcionario.Id };
+        }
+
+        /// <summary>Stores the movement (a new one gets its id) with the employee, and hands back the stored movement.</summary>
+        public void GravaMovimento(ref FuncionarioMovimento movimento, Funcionario funcionario)
+        {
+            var registro = movimento;
+            if (registro.Id == 0)
+                registro.Id = (uint) NovoId<FuncionarioMovimento>();
+            Grava((int) registro.Id, registro);
+            Grava(ref funcionario);
+            movimento = Le<FuncionarioMovimento>((int) registro.Id);
         }
 
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);

@@ -59,7 +59,7 @@ namespace WK.Radar.Objetos
         public WK.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional InformacaoAdicionalFolha { get; set; }
 
         /// <summary>What the module keeps of the employee, or null.</summary>
-        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento ? InformacaoAdicionalFolha : null;
+        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento || modulo == Modulo.ModuleReaSal ? InformacaoAdicionalFolha : null;
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;

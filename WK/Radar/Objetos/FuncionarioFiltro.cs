@@ -1,6 +1,11 @@
 namespace WK.Radar.Objetos
 {
-    /// <summary>Which employees to read: those of the ids given, or all where none is given.</summary>
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Which employees to read: those of the ids given, or all where none is given; where departments are added, only
+    /// theirs, and then the dismissed ones only with IncluirDemitidos.
+    /// </summary>
     public class FuncionarioFiltro
     {
         public FuncionarioFiltro(params uint[] ids)
@@ -9,5 +14,11 @@ namespace WK.Radar.Objetos
         }
 
         public uint[] Ids { get; }
+
+        public List<int> Departamentos { get; } = new List<int>();
+
+        public bool IncluirDemitidos { get; set; }
+
+        public void AdicionaDepartamento(int idDepartamento) => Departamentos.Add(idDepartamento);
     }
 }

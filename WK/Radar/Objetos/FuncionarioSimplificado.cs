@@ -1,12 +1,31 @@
 namespace WK.Radar.Objetos
 {
-    /// <summary>An employee in short form: what lists and look-ups show.</summary>
+    /// <summary>An employee in short form: what lists and look-ups show. Equal where id, code and name are.</summary>
     public class FuncionarioSimplificado
     {
+        public FuncionarioSimplificado()
+        {
+        }
+
+        public FuncionarioSimplificado(Funcionario funcionario)
+        {
+            Id = (uint) funcionario.Id;
+            Codigo = funcionario.Codigo;
+            Nome = funcionario.Nome;
+        }
+
         public uint Id { get; set; }
 
         public int Codigo { get; set; }
 
         public string Nome { get; set; }
+
+        public override bool Equals(object obj)
+        {
+            var outro = obj as FuncionarioSimplificado;
+            return outro != null && outro.Id == Id && outro.Codigo == Codigo && outro.Nome == Nome;
+        }
+
+        public override int GetHashCode() => (int) Id;
     }
 }

@@ -38,7 +38,7 @@ namespace WK.Radar.Windows
 
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
-            var funcionarios = new FuncionarioBiz(e.Empresa).BuscaSimplificado(new FuncionarioFiltro());
+            System.Collections.Generic.IEnumerable<FuncionarioSimplificado> funcionarios = new FuncionarioBiz(e.Empresa).BuscaSimplificado(new FuncionarioFiltro());
             if (Ordenar == TipoOrdenacaoTreeView.Codigo)
                 funcionarios = funcionarios.OrderBy(f => f.Codigo);
             BeginUpdate();

@@ -11,6 +11,9 @@ namespace WK.Windows.Forms
 
         public object Inicial { get; }
 
+        /// <summary>A record being included (not read from the store).</summary>
+        public bool IsNew { get; set; }
+
         /// <summary>The edited copy; an editor that clears it marks the record as deleted.</summary>
         public object Editado { get; set; }
     }

@@ -56,7 +56,7 @@ namespace WK.Windows.Forms
                 return;
             object novo = Activator.CreateInstance(RegistroType);
             EmInclusao = true;
-            Mostra(new RegistroCollection { new Registro(novo, Copia(novo)) });
+            Mostra(new RegistroCollection { new Registro(novo, Copia(novo)) { IsNew = true } });
         }
 
         public void EditaRegistros(params object[] registros)

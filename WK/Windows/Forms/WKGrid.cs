@@ -145,9 +145,12 @@ namespace WK.Windows.Forms
                 return;
             var selecionados = GetSelecionados();
             if (Editor != null && selecionados.Length > 0)
-                Editor.EditaRegistros(selecionados);
+                Editor.EditaRegistros(selecionados.Select(GetRegistroParaEdicao).ToArray());
             SelecaoAlterada?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>The record the editor is given for a selected row (the row's own by default).</summary>
+        protected virtual object GetRegistroParaEdicao(object registro) => registro;
 
         /// <summary>Adds one checked item per column to the menu, to show or hide it.</summary>
         public void AdicionaMenuConfiguracao(MenuItem menu)

@@ -18,6 +18,11 @@ namespace WK.Radar.Folha.Objetos
 
         public List<EstabilidadeFuncionario> Estabilidades { get; set; } = new List<EstabilidadeFuncionario>();
 
+        /// <summary>The salaries, one per branch the employee works in (the first is the main one).</summary>
+        public List<Salario> Salarios { get; set; } = new List<Salario>();
+
+        public Salario[] GetSalarios() => Salarios.ToArray();
+
         public List<DependenteFolha> GetDependentes() => Dependentes;
 
         public List<EstabilidadeFuncionario> GetEstabilidades() => Estabilidades;
