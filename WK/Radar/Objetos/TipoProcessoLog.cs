@@ -8,5 +8,6 @@ namespace WK.Radar.Objetos
         AlteracaoAtestado,
         AlteracaoExame,
         PontoOcorrencia,
+        Advertencia,
     }
 }
