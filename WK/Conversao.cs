@@ -30,6 +30,8 @@ namespace WK
             return long.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0L;
         }
 
+        public static string ParaString(object valor) => System.Convert.ToString(valor, Cultura) ?? string.Empty;
+
         public static decimal ParaDecimal(object valor)
         {
             decimal resultado;

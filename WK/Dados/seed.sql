@@ -124,6 +124,11 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 4903, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('OcorrenciaPonto', 1, 4901, '{"Id":4901,"Descricao":"Consulta médica","DataInicio":"2025-03-10T00:00:00","DataFim":"2025-03-10T00:00:00","IdHistorico":4901,"IdsFuncionarios":[1],"Marcacoes":[{"Hora":{"Valor":"08:00:00"}},{"Hora":{"Valor":"12:00:00"}}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('OcorrenciaPonto', 1, 4902, '{"Id":4902,"Descricao":"Curso de segurança","DataInicio":"2025-06-02T00:00:00","DataFim":"2025-06-04T00:00:00","IdHistorico":4902,"IdsFuncionarios":[2,3],"Marcacoes":[]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4901, '{"Id":4901,"Usuario":"DEMO","Nome":"FeriasMarcacoesOcorrenciasNaoPonto"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 701, '{"Id":701,"Usuario":"DEMO","Nome":"RepsPonto"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 701, '{"Id":701,"Codigo":701,"Nome":"Fábio Teixeira","IdFilial":1,"Pis":"123.45678.90-1","DataAdmissao":"2020-02-03T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 702, '{"Id":702,"Codigo":702,"Nome":"Gabriela Nunes","IdFilial":1,"Pis":"109.87654.32-1","DataAdmissao":"2021-06-01T00:00:00","InformacaoAdicionalPonto":{"InfoReferencias":["702"],"InfoBiometrias":["QklPLTcwMg=="]}}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Rep', 1, 701, '{"Id":701,"Codigo":1,"Descricao":"REP Portaria","Ip":"127.0.0.1","Porta":4700,"TipoIntegracao":"Rep670","NumeroFabricacao":"00004000040012345","IdsFuncionarios":[701,702]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Rep', 1, 702, '{"Id":702,"Codigo":2,"Descricao":"REP Fábrica","Ip":"127.0.0.1","Porta":4700,"TipoIntegracao":"Digicon","NumeroFabricacao":"00012000120054321","IdsFuncionarios":[701]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1901, '{"Id":1901,"Usuario":"DEMO","Nome":"BancoHoras"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 191, '{"Id":191,"Descricao":"Horas extras 50%","Tipo":"Folha"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 192, '{"Id":192,"Descricao":"Faltas","Tipo":"Folha"}');

@@ -20,6 +20,7 @@ namespace WK.Radar
         EmpresarialRH,
         GCF_GrupoEmpresa,
         Atestados,
+        REP,
         BancoHoras,
         FPAmbiente,
         eSocial,

@@ -20,15 +20,13 @@ namespace WK.Radar.Biz
         {
         }
 
-        /// <summary>The employees the filter names (all where it names none), in short form.</summary>
-        public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro)
+        /// <summary>The employees the filter names (all where there is no filter or it names none), in short form.</summary>
+        public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro = null)
         {
-            return Lista<Funcionario>().Where(f => filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
-                .Where(f => filtro.Departamentos.Count == 0 || (filtro.Departamentos.Contains(f.IdDepartamento) && (filtro.IncluirDemitidos || f.EstaAtivo(System.DateTime.Today))))
+            return Lista<Funcionario>().Where(f => filtro == null || filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
+                .Where(f => filtro == null || filtro.Departamentos.Count == 0 || (filtro.Departamentos.Contains(f.IdDepartamento) && (filtro.IncluirDemitidos || f.EstaAtivo(System.DateTime.Today))))
                 .Select(f => new FuncionarioSimplificado(f)).ToArray();
         }
-
-        public FuncionarioSimplificado[] BuscaSimplificado() => BuscaSimplificado(new FuncionarioFiltro());
 
         /// <summary>The employee's stored movement, or a new one (Id 0) with no salaries.</summary>
         public FuncionarioMovimento LeMovimento(Funcionario funcionario)
@@ -67,5 +65,11 @@ namespace WK.Radar.Biz
         }
 
         public List<Funcionario> Busca() => Lista<Funcionario>();
+
+        /// <summary>The filter's employees.</summary>
+        public Funcionario[] Busca(FuncionarioFiltro filtro, bool carregaHistoricos, bool carregaDependentes)
+        {
+            return Lista<Funcionario>().Where(f => filtro.Ids.Contains((uint) f.Id)).ToArray();
+        }
     }
 }

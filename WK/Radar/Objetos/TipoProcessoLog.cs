@@ -8,6 +8,7 @@ namespace WK.Radar.Objetos
         AlteracaoAtestado,
         AlteracaoExame,
         PontoOcorrencia,
+        ManutençãoSincronizacaoRep,
         Advertencia,
     }
 }

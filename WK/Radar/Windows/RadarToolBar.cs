@@ -30,7 +30,11 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
-        /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
+        /// <summary>Buttons this toolbar does not show; forms hide them.</summary>
+        public ToolBarButton AlterarToolBarButton { get; } = new ToolBarButton("Alterar");
+
+        public ToolBarButton LimparToolBarButton { get; } = new ToolBarButton("Limpar");
+
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
         public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
@@ -44,6 +48,8 @@ namespace WK.Radar.Windows
             if (radarCommandList != null)
                 Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
         }
+
+        public ToolBarButton EmpresaSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
         public RadarCommandList RadarCommandList
         {
