@@ -28,5 +28,6 @@ namespace WK.Radar
         CAT,
         Seguranca,
         Desenvolvimento,
+        ModuleReaSal,
     }
 }

@@ -62,7 +62,7 @@ namespace WK.Radar.Objetos
         public WK.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional InformacaoAdicionalFolha { get; set; }
 
         /// <summary>What the module keeps of the employee, or null.</summary>
-        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento ? InformacaoAdicionalFolha : null;
+        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento || modulo == Modulo.ModuleReaSal ? InformacaoAdicionalFolha : null;
 
         /// <summary>The time-keeping data (cards, fingerprints), through GetHistorico.</summary>
         public WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional InformacaoAdicionalPonto { get; set; }

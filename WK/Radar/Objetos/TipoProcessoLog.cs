@@ -10,5 +10,6 @@ namespace WK.Radar.Objetos
         AlteracaoExame,
         PontoOcorrencia,
         ManutençãoSincronizacaoRep,
+        Advertencia,
     }
 }
