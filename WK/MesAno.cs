@@ -3,6 +3,7 @@ namespace WK
     using System;
 
     /// <summary>A month of a year (a "competência"); the default value is MinValue.</summary>
+    [Serializable]
     public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>
     {
         public static readonly MesAno MinValue = new MesAno();

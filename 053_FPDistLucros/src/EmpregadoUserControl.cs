@@ -622,7 +622,7 @@ namespace FPDistLucros
 
             switch (e.Acao)
             {
-                case WK.Windows.Forms.TipoAcaoItensEditor.Recupera:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Editando:
                     
                     this.competenciaTextBox.MesAno = valor.MesAno;
                     this.valorTextBox.Valor = valor.Valor;
@@ -638,7 +638,7 @@ namespace FPDistLucros
                     }
 
                     break;
-                case WK.Windows.Forms.TipoAcaoItensEditor.Atualiza:
+                case WK.Windows.Forms.TipoAcaoItensEditor.EditandoFormCarregado:
                     
                     valor.MesAno = this.competenciaTextBox.MesAno;
                     valor.Valor = this.valorTextBox.Valor;
@@ -650,14 +650,14 @@ namespace FPDistLucros
                     }
 
                     break;
-                case WK.Windows.Forms.TipoAcaoItensEditor.Adiciona:
-                case WK.Windows.Forms.TipoAcaoItensEditor.AtualizaGrid:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Incluindo:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Alterando:
                     
                     try
                     {
                         if (this.valoresFormValidator.IsValid)
                         {
-                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Adiciona)
+                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Incluindo)
                             {
                                 // The same instance is reused for the new row, and SetValores
                                 // clones the list, so the grid and later edits do not share
@@ -673,7 +673,7 @@ namespace FPDistLucros
 
                             this.SetValores(this.Valores);
 
-                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Adiciona)
+                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Incluindo)
                             {
                                 // Scrolls to the last row, where the newly added value appears.
                                 this.valoresGrid.GridControl.ScrollCellInView(this.valoresGrid.RowCount, 1);
@@ -686,7 +686,7 @@ namespace FPDistLucros
                     }
                     
                     break;
-                case WK.Windows.Forms.TipoAcaoItensEditor.Remove:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Removendo:
                     
                     try
                     {

@@ -1,22 +1,12 @@
 using System;
 using System.Windows.Forms;
 using WK;
-using WK.DB;
 using WK.Radar;
 using WK.Radar.Biz;
-using WK.Core;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Forms;
-using WK.Radar.WebServices;
-using WK.Radar.Fabricas;
-using WK.Radar.Relatorios;
-using WK.Radar.Graficos;
-using WK.Radar.Graficos.Charting;
 using WK.Radar.Objetos;
-using WK.Radar.Obj;
-using WK.Radar.Folha.Obj;
 using WK.Radar.Folha.Biz;
 
 namespace FPDistLucros

@@ -4,17 +4,10 @@ using System.ComponentModel;
 using WK.Radar;
 using WK;
 using WK.Radar.Biz;
-using WK.Radar.Interface.WinForms;
-using WK.Radar.Fabricas;
 using WK.Radar.Objetos;
-using WK.Radar.Folha.Obj;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
-using WK.Radar.Biz.IntegracaoSEFIP;
-using WK.Radar.Folha.Biz.IntegracaoSEFIP;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Forms;
-using Syncfusion.Grid;
 using WK.Windows.Forms;
 
 namespace FPDistLucros

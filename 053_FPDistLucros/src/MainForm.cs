@@ -4,20 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WK;
-using WK.DB;
-using WK.Radar.RadarServices.Security;
 using WK.Radar;
 using WK.Radar.Biz;
-using WK.Radar.Interface.WinForms;
-using WK.Radar.Fabricas;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Forms;
-using WK.Radar.WebServices;
 using WK.Xml;
+using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar.Folha.Objetos;
-using WK.Radar.Folha.Obj;
 
 namespace FPDistLucros
 {

@@ -149,3 +149,8 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 3501,
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 3501, '{"Id":3501,"Nome":"São Paulo","UF":"SP"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Pais', 0, 3501, '{"Id":3501,"Nome":"Portugal"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Endereco', 0, 3501, '{"Cep":"01310-100","TipoLogradouro":"Avenida","Logradouro":"Paulista","Bairro":"Bela Vista","Cidade":"São Paulo","Uf":"SP","IdCidade":3501}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 5301, '{"Id":5301,"Usuario":"DEMO","Nome":"DistribuicaoLucros"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5301, '{"Id":5301,"Codigo":5301,"Nome":"Helena Duarte","IdFilial":1,"DataAdmissao":"2019-02-01T00:00:00","CodigoVinculo":80,"CodigoCategoria":11}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5302, '{"Id":5302,"Codigo":5302,"Nome":"Igor Nunes","IdFilial":1,"DataAdmissao":"2021-06-14T00:00:00","CodigoVinculo":10,"CodigoCategoria":1}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ValorDistribuicaoLucrosFolha', 1, 5301, '{"Id":5301,"IdFuncionario":5301,"MesAno":{"Mes":3,"Ano":2024},"Valor":2500.00}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('DistribuicaoLucros', 1, 5301, '{"Id":5301,"IdFuncionario":5301,"Ano":2024,"valores":[{"MesAno":{"Mes":7,"Ano":2024},"Valor":800.00,"TipoValor":"Manual"}]}');

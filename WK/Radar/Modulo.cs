@@ -23,5 +23,6 @@ namespace WK.Radar
         BancoHoras,
         FPAmbiente,
         eSocial,
+        DistribuicaoLucros,
     }
 }

@@ -7,5 +7,6 @@ namespace WK.Radar
         PisosEstaduais_Incluir,
         Parametros,
         CadastroTrabalhador,
+        DistribuicaoLucros,
     }
 }

@@ -22,6 +22,8 @@ namespace WK.Radar.Biz
                 .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToList();
         }
 
+        public FuncionarioSimplificado LeSimplificado(uint id) => BuscaSimplificado(new FuncionarioFiltro()).FirstOrDefault(f => f.Id == id);
+
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 
         /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>

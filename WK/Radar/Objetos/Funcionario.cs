@@ -48,6 +48,11 @@ namespace WK.Radar.Objetos
 
         public DateTime DataAdmissao { get; set; }
 
+        /// <summary>The employment bond (RAIS vínculo: 80 for directors with no employment contract) and the SEFIP category.</summary>
+        public ushort CodigoVinculo { get; set; }
+
+        public ushort CodigoCategoria { get; set; }
+
         public Endereco Endereco { get; set; }
 
         public List<Dependente> Dependentes { get; set; } = new List<Dependente>();

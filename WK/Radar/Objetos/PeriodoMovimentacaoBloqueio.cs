@@ -1,6 +1,7 @@
 namespace WK.Radar.Objetos
 {
     /// <summary>The months in which entries may move, and the month up to which they are locked.</summary>
+    [System.Serializable]
     public struct PeriodoMovimentacaoBloqueio
     {
         public MesAno InicioMovimentacao { get; set; }

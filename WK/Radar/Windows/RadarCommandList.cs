@@ -150,7 +150,7 @@ namespace WK.Radar.Windows
 
         public void SetCommand(Component component, Command command)
         {
-            if (command == null || GetCommand(component) == command)
+            if (component == null || command == null || GetCommand(component) == command)
                 return;
             comandos[component] = command;
             if (component is MenuItem menuItem)

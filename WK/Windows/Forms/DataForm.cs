@@ -17,15 +17,22 @@ namespace WK.Windows.Forms
             Limpa(this);
         }
 
-        private static void Limpa(Control pai)
+        private void Limpa(Control pai)
         {
             foreach (Control control in pai.Controls)
             {
-                if (control is TextBoxBase texto && !texto.ReadOnly)
-                    texto.Text = string.Empty;
+                if (control is TextBoxBase)
+                    LimpaCampoControle(control);
                 else if (!(control is WKGrid))
                     Limpa(control);
             }
+        }
+
+        /// <summary>Clears one field, where it is editable.</summary>
+        protected virtual void LimpaCampoControle(Control controle)
+        {
+            if (controle is TextBoxBase texto && !texto.ReadOnly)
+                texto.Text = string.Empty;
         }
 
         public void SetFocusIn(Control control)

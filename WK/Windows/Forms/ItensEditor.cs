@@ -29,6 +29,22 @@ namespace WK.Windows.Forms
 
         public bool EmInclusao => ItemIndex < 0;
 
+        private bool podeAlterar = true;
+        private bool podeRemover = true;
+
+        /// <summary>Whether the item shown may be altered; the Alterar button follows it.</summary>
+        public bool PodeAlterar
+        {
+            get { return podeAlterar; }
+            set { podeAlterar = value; AtualizaBotoes(); }
+        }
+
+        public bool PodeRemover
+        {
+            get { return podeRemover; }
+            set { podeRemover = value; AtualizaBotoes(); }
+        }
+
         /// <summary>The item under edit: the selected one while altering, the new one while adding.</summary>
         public object ObjetoEmEdicao { get; private set; }
 
@@ -81,9 +97,9 @@ namespace WK.Windows.Forms
         private void AtualizaBotoes()
         {
             if (alterarButton != null)
-                alterarButton.Enabled = !EmInclusao;
+                alterarButton.Enabled = !EmInclusao && podeAlterar;
             if (removerButton != null)
-                removerButton.Enabled = !EmInclusao;
+                removerButton.Enabled = !EmInclusao && podeRemover;
         }
 
         private void OnSelecaoAlterada(object sender, EventArgs e)
@@ -107,7 +123,7 @@ namespace WK.Windows.Forms
 
         public void Altera()
         {
-            if (EmInclusao)
+            if (EmInclusao || !podeAlterar)
                 return;
             ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
             object item = Novo();
@@ -117,7 +133,7 @@ namespace WK.Windows.Forms
 
         public void Remove()
         {
-            if (EmInclusao || grid == null)
+            if (EmInclusao || !podeRemover || grid == null)
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)
