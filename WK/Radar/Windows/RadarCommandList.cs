@@ -21,6 +21,7 @@ namespace WK.Radar.Windows
         private readonly List<Command> precisamEmpresa = new List<Command>();
         private Control acaoLabel;
         private WKGrid grid;
+        private RegistroEditor editorForm;
 
         public RadarCommandList()
         {
@@ -184,7 +185,7 @@ namespace WK.Radar.Windows
             bool aberta = RadarInstance.TemEmpresaAberta;
             foreach (var command in precisamEmpresa)
                 command.Enabled = aberta;
-            var editor = Grid?.Editor;
+            var editor = Grid?.Editor ?? EditorForm();
             foreach (var command in Commands)
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
             var form = Form;
@@ -192,6 +193,18 @@ namespace WK.Radar.Windows
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;
             if (acaoLabel != null && editor != null)
                 acaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
+        }
+
+        /// <summary>The editor of a form with no grid of records; the commands follow the records it shows.</summary>
+        private RegistroEditor EditorForm()
+        {
+            var editor = Form?.Editor;
+            if (editor != null && editor != editorForm)
+            {
+                editorForm = editor;
+                editor.MostraRegistros += (s, e) => AtualizaComandos();
+            }
+            return editor;
         }
 
         private void OnEmpresa(object sender, EmpresaEventArgs e) => AtualizaComandos();
