@@ -15,11 +15,11 @@ namespace WK.Radar.Biz
 
         public Funcionario Le(uint id) => Le<Funcionario>((int) id);
 
-        /// <summary>The employees the filter names (all where it names none), in short form.</summary>
-        public IEnumerable<FuncionarioSimplificado> BuscaSimplificado(FuncionarioFiltro filtro)
+        /// <summary>The employees the filter names (all where there is no filter or it names none), in short form.</summary>
+        public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro = null)
         {
-            return Lista<Funcionario>().Where(f => filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
-                .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToList();
+            return Lista<Funcionario>().Where(f => filtro == null || filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
+                .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToArray();
         }
 
         public FuncionarioSimplificado LeSimplificado(uint id) => BuscaSimplificado(new FuncionarioFiltro()).FirstOrDefault(f => f.Id == id);
@@ -43,5 +43,11 @@ namespace WK.Radar.Biz
         }
 
         public List<Funcionario> Busca() => Lista<Funcionario>();
+
+        /// <summary>The filter's employees.</summary>
+        public Funcionario[] Busca(FuncionarioFiltro filtro, bool carregaHistoricos, bool carregaDependentes)
+        {
+            return Lista<Funcionario>().Where(f => filtro.Ids.Contains((uint) f.Id)).ToArray();
+        }
     }
 }

@@ -14,6 +14,24 @@ namespace WK.Windows.Forms
 
         public bool Visible { get; set; } = true;
 
+        public WKGridColumn()
+        {
+        }
+
+        public WKGridColumn(string text, int defaultWidth, string mappingName)
+        {
+            Text = text;
+            DefaultWidth = defaultWidth;
+            MappingName = mappingName;
+        }
+
+        /// <summary>Kept at its place when the columns scroll.</summary>
+        public bool FixedPosition { get; set; }
+
+        public int MaximumWidth { get; set; }
+
+        public int MinimumWidth { get; set; }
+
         /// <summary>Whether the column shows before the program shows or hides it.</summary>
         public bool DefaultVisible
         {
@@ -22,5 +40,8 @@ namespace WK.Windows.Forms
         }
 
         public Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment HorizontalAlignment { get; set; }
+
+        /// <summary>How the column's values are ordered.</summary>
+        public System.Collections.IComparer Comparer { get; set; }
     }
 }
