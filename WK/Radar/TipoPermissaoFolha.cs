@@ -8,5 +8,7 @@ namespace WK.Radar
         Parametros,
         CadastroTrabalhador,
         DistribuicaoLucros,
+        ConsultarReceitaBrutaFilial,
+        IncluirReceitaBrutaFilial,
     }
 }

@@ -5,6 +5,7 @@ namespace WK.Radar.Objetos
     {
         NaoInformado,
         ESCALA_CONSULTA_ESCALA,
+        PastasRubricas,
         AlteracaoAtestado,
         AlteracaoExame,
         PontoOcorrencia,

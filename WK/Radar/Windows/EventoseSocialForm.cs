@@ -1,5 +1,6 @@
 namespace WK.Radar.Windows
 {
+    using System;
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
@@ -29,6 +30,18 @@ namespace WK.Radar.Windows
             var registros = WK.Dados.Repositorio.Lista<RegistroeSocial>(RadarInstance.EmpresaAtual.Id).Where(r => r.CodigoeSocial == codigoeSocial);
             foreach (var evento in registros.SelectMany(r => r.Eventos.Select(e => new { r.Tipo, Evento = e })).OrderBy(x => x.Evento.DataGeracao))
                 eventosGrid.Rows.Add(RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.Evento.OperacaoeSocial.ToString(), evento.Evento.Periodo.ToString(), evento.Evento.Status.ToString(), evento.Evento.DataGeracao.ToString("dd/MM/yyyy HH:mm"));
+        }
+
+        /// <summary>Lists the eSocial events (by type code, such as "S-1010") a record is reported in, and the eSocial tables considered.</summary>
+        public void MostrarEventos(string[] codigos, ushort[] tabelas)
+        {
+            eventosGrid.Rows.Clear();
+            foreach (var codigo in codigos)
+            {
+                TipoRegistroeSocial tipo;
+                eventosGrid.Rows.Add(Enum.TryParse(codigo.Replace("-", string.Empty), out tipo) ? tipo.GetDescricao() : codigo);
+            }
+            eventosGrid.Rows.Add("Tabelas consideradas: " + (tabelas.Length == 0 ? "(nenhuma)" : string.Join(", ", tabelas.Select(t => t.ToString()))));
         }
     }
 }

@@ -25,6 +25,8 @@ namespace WK.Radar.Windows
 
         public virtual WKGrid WKGrid => null;
 
+        protected virtual WK.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro() => WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Pequeno;
+
         public virtual void AdicionaCamposFiltro()
         {
         }
@@ -69,7 +71,10 @@ namespace WK.Radar.Windows
             if (filtroHelper == null)
                 return false;
             if (filtroForm == null)
+            {
                 filtroForm = filtroHelper.MontarForm(TituloFiltro);
+                filtroForm.Width += (int) TamanhoTelaFiltro();
+            }
             if (filtroForm.ShowDialog(this) == DialogResult.OK)
                 Filtra();
             return true;

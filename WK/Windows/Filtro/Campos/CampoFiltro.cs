@@ -49,6 +49,8 @@ namespace WK.Windows.Filtro.Campos
 
         public bool Ativo => controles != null && controles.Any(Informado);
 
+        public PrioridadeFiltro Prioridade { get; private set; }
+
         public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
         {
             TipoFiltro = tipoFiltro;
@@ -114,6 +116,35 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos) where TEnum : struct
         {
             return CheckableTextBox<TEnum>(digitos, null);
+        }
+
+        /// <summary>A box of any values of the enumeration.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(0, null);
+
+        /// <summary>A box of the values of the enumeration whose names or descriptions filtro gives.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, bool porDescricao, string[] filtro) where TEnum : struct =>
+            CheckableTextBox<TEnum>(digitos, porDescricao ? Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => filtro.Contains(v.GetDescricao())).Select(v => v.ToString()).ToArray() : filtro);
+
+        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+        {
+            Prioridade = prioridade;
+            return this;
+        }
+
+        /// <summary>A list of the enum's values (less those named in ocultos), blank first where vazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool multiplo, string[] ocultos, bool vazio) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                if (vazio)
+                    combo.Items.Add(string.Empty);
+                foreach (var valor in Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => !ocultos.Contains(v.ToString())))
+                    combo.Items.Add(valor);
+                return combo;
+            };
+            LeValor = c => ((ComboBox) c).SelectedItem as IComparable ?? string.Empty;
+            return this;
         }
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
