@@ -29,5 +29,6 @@ namespace WK.Radar
         Seguranca,
         Desenvolvimento,
         ModuleReaSal,
+        DistribuicaoLucros,
     }
 }

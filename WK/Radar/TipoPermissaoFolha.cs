@@ -9,5 +9,6 @@ namespace WK.Radar
         CadastroTrabalhador,
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
+        DistribuicaoLucros,
     }
 }

@@ -14,7 +14,7 @@ namespace WK.Radar.Windows
     /// </summary>
     public class FuncionarioTextBox : WKTextBox
     {
-        private FuncionarioSimplificado selecionado;
+        private Funcionario selecionado;
 
         public Label DescricaoLabel { get; set; }
 
@@ -27,12 +27,12 @@ namespace WK.Radar.Windows
         public event EventHandler RegistroChanged;
 
         /// <summary>The employee of the code typed, or null.</summary>
-        public FuncionarioSimplificado FuncionarioSelecionado => selecionado;
+        public Funcionario FuncionarioSelecionado => selecionado;
 
         /// <summary>The chosen employee's id (0: none); setting it shows his code.</summary>
         public uint IdFuncionario
         {
-            get { return selecionado?.Id ?? 0; }
+            get { return selecionado == null ? 0 : (uint) selecionado.Id; }
             set
             {
                 var funcionario = value == 0 || !RadarInstance.TemEmpresaAberta ? null : new FuncionarioBiz(RadarInstance.EmpresaAtual).LeSimplificado(value);
@@ -44,13 +44,10 @@ namespace WK.Radar.Windows
         {
             base.OnTextChanged(e);
             int codigo;
-            FuncionarioSimplificado funcionario = null;
+            Funcionario funcionario = null;
             if (int.TryParse(Text.Trim(), out codigo) && RadarInstance.TemEmpresaAberta)
             {
-                var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual);
-                var encontrado = biz.Busca().FirstOrDefault(f => f.Codigo == codigo && (ExibirDemitidos || f.EstaAtivo(DateTime.Today)));
-                if (encontrado != null)
-                    funcionario = biz.LeSimplificado((uint) encontrado.Id);
+                funcionario = new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca().FirstOrDefault(f => f.Codigo == codigo && (ExibirDemitidos || f.EstaAtivo(DateTime.Today)));
             }
             if (DescricaoLabel != null)
                 DescricaoLabel.Text = funcionario?.Nome ?? string.Empty;
