@@ -7,6 +7,8 @@ namespace WK
     {
         public static readonly Hora Zero = new Hora();
 
+        public static readonly Hora UM_DIA = new Hora(TimeSpan.FromDays(1));
+
         /// <summary>The time of day of the moment.</summary>
         public Hora(DateTime data)
         {
@@ -25,6 +27,16 @@ namespace WK
         public TimeSpan ToTimeSpan() => Valor;
 
         /// <summary>"HH:mm", the hours counted whole.</summary>
+        public static Hora operator +(Hora a, Hora b) => new Hora(a.Valor + b.Valor);
+
+        public static Hora operator -(Hora a, Hora b) => new Hora(a.Valor - b.Valor);
+
+        public static bool operator >(Hora a, Hora b) => a.Valor > b.Valor;
+
+        public static bool operator <(Hora a, Hora b) => a.Valor < b.Valor;
+
+        public override string ToString() => ToStringHorasMinutos();
+
         public string ToStringHorasMinutos() => string.Format("{0:00}:{1:00}", (int) Valor.TotalHours, Valor.Minutes);
     }
 }

@@ -8,7 +8,6 @@ using WK;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Biz.Comparers;
-using WK.Radar.Exceptions;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows;

@@ -6,6 +6,7 @@ using WK.Radar.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Biz;
 using WK.Radar.Biz.Comparers;
+using WK.Radar.eSocial;
 using WK.Windows.Forms;
 
 namespace ObveVex

@@ -1281,7 +1281,7 @@ namespace ObveVex
             if (RadarInstance.TemEmpresaAberta)
             {
                 TemRadarPonto = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarPonto);
-                TemRadarFolha = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolhaPagamento);
+                TemRadarFolha = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha);
 
                 SetDataSourceFiltro();
 
@@ -1331,14 +1331,14 @@ namespace ObveVex
 
             //caso seja horario original na inclusão manda alteração, caso contrario alteração será enviada
             //somente alguma alteração ocorra
-            if(historicoEmEdicao.OperacaoeSocial == WK.TipoOperacaoEvento.Inclusao)
+            if(historicoEmEdicao.OperacaoeSocial == WK.Radar.eSocial.TipoOperacaoEvento.Inclusao)
             {
                 // A schedule with no history is always sent as an alteration. Otherwise the
                 // comparer decides whether the edited entry differs enough from the original to
                 // need an S-1050 alteration.
                 if (this.horarioComparer.GeraAlteracaoS1050(historicoEmEdicao, historicoOriginal) || horarioSelecionado.Historicos.Count == 0)
                 {
-                    historicoEmEdicao.OperacaoeSocial = WK.TipoOperacaoEvento.Alteracao;
+                    historicoEmEdicao.OperacaoeSocial = WK.Radar.eSocial.TipoOperacaoEvento.Alteracao;
                 }
             }
 

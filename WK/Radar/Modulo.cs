@@ -21,5 +21,8 @@ namespace WK.Radar
         GCF_GrupoEmpresa,
         Atestados,
         BancoHoras,
+        Horario,
+        FuncionarioHorario,
+        RadarPontoBH,
     }
 }

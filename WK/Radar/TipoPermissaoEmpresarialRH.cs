@@ -4,5 +4,7 @@ namespace WK.Radar
     public enum TipoPermissaoEmpresarialRH
     {
         GrupoEmpresas,
+        Consultar,
+        Ilimitado,
     }
 }

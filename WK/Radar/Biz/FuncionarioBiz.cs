@@ -32,5 +32,18 @@ namespace WK.Radar.Biz
         }
 
         public List<Funcionario> Busca() => Lista<Funcionario>();
+
+        /// <summary>The employees; with somenteAtivos, only those not dismissed today.</summary>
+        public IEnumerable<Funcionario> Busca(bool somenteAtivos) => Lista<Funcionario>().Where(f => !somenteAtivos || f.EstaAtivo(System.DateTime.Today));
+
+        /// <summary>Records, for each employee, that his contract's eSocial data must be sent again from the schedule entry's start.</summary>
+        public void GeraPendenciasIndiretas(Funcionario[] funcionarios, HistoricoHorario historico)
+        {
+            foreach (var funcionario in funcionarios)
+            {
+                int id = NovoId<WK.Radar.eSocial.PendenciaeSocial>();
+                Grava(id, new WK.Radar.eSocial.PendenciaeSocial { Id = id, Tipo = WK.Radar.eSocial.TipoRegistroeSocial.S2200, DataPrazo = historico.Inicio });
+            }
+        }
     }
 }

@@ -2,6 +2,8 @@ namespace WK.Radar.Biz
 {
     using System.Collections.Generic;
     using System.Linq;
+    using WK.Radar.eSocial;
+    using WK.Radar.eSocial.Biz;
     using WK.Radar.Objetos;
 
     /// <summary>The company's work schedules.</summary>
@@ -13,15 +15,34 @@ namespace WK.Radar.Biz
 
         public IList<Horario> Busca() => Lista<Horario>();
 
+        /// <summary>The schedules the filter lets through, by code.</summary>
+        public List<Horario> Busca(HorarioFiltro filtro)
+        {
+            return Lista<Horario>()
+                .Where(h => filtro.TrazerHorarioSistema || h.TipoHorarioSistema == TipoHorarioSistema.Nenhum)
+                .Where(h => filtro.Codigos.Count == 0 || filtro.Codigos.Contains(h.Codigo))
+                .OrderBy(h => h.Codigo).ToList();
+        }
+
         public Horario Le(int id) => Le<Horario>(id);
 
-        /// <summary>Stores the record (a new one, id 0, gets its id) and hands back the stored copy.</summary>
+        /// <summary>The schedule of the code.</summary>
+        public Horario Le(ushort codigo) => Existe(codigo);
+
+        /// <summary>Stores the record (a new one, id 0, gets its id; new history entries theirs) and hands back the stored copy.</summary>
         public void Grava(ref Horario registro)
         {
             if (string.IsNullOrWhiteSpace(registro.Descricao))
                 throw new WKConsistenciaException("A descrição deve ser informada.");
             if (registro.Id == 0)
                 registro.Id = NovoId<Horario>();
+            int proximo = registro.Historicos.Count == 0 ? 1 : registro.Historicos.Max(h => h.IdHistorico) + 1;
+            foreach (var historico in registro.Historicos)
+            {
+                historico.Id = registro.Id;
+                if (historico.IdHistorico == 0)
+                    historico.IdHistorico = proximo++;
+            }
             Grava(registro.Id, registro);
             registro = Le<Horario>(registro.Id);
         }
@@ -29,6 +50,34 @@ namespace WK.Radar.Biz
         public Horario Existe(ushort codigo)
         {
             return Lista<Horario>().FirstOrDefault(h => h.Codigo == codigo);
+        }
+
+        /// <summary>The lowest code no schedule has.</summary>
+        public ushort SugereCodigo()
+        {
+            var codigos = new HashSet<ushort>(Lista<Horario>().Select(h => h.Codigo));
+            ushort codigo = 1;
+            while (codigos.Contains(codigo))
+                codigo++;
+            return codigo;
+        }
+
+        /// <summary>Stores an S-1050 event of the history entry (its operation), pending generation.</summary>
+        public void GravaRegistroeSocial(HistoricoHorario historico)
+        {
+            using (var biz = new RegistroeSocialBiz(Empresa))
+            {
+                var registro = biz.Busca(TipoRegistroeSocial.S1050, 0) ?? new RegistroeSocial { Tipo = TipoRegistroeSocial.S1050 };
+                registro.Eventos.Add(new EventoeSocial
+                {
+                    Tipo = TipoRegistroeSocial.S1050,
+                    OperacaoeSocial = historico.OperacaoeSocial,
+                    Periodo = new MesAno(historico.Inicio),
+                    Status = StatusEventoeSocial.Gerado,
+                    CodigoRegistro = Horario.GetCodigoeSocial((uint) historico.Id)
+                });
+                biz.Grava(ref registro);
+            }
         }
     }
 }

@@ -57,6 +57,9 @@ namespace WK.Radar.Objetos
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
 
+        /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
+        public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };
+
         public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
 
         public static string Hash(string senha)

@@ -6,6 +6,8 @@ namespace WK.Radar.Objetos
         Fixo,
         Flexivel,
         MovimentoEntrada,
-        MovimentoSaida
+        MovimentoSaida,
+        Movel,
+        MovelIntervalo,
     }
 }

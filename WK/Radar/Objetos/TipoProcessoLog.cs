@@ -7,5 +7,6 @@ namespace WK.Radar.Objetos
         ESCALA_CONSULTA_ESCALA,
         AlteracaoAtestado,
         AlteracaoExame,
+        Horario,
     }
 }

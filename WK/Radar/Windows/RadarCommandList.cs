@@ -45,6 +45,7 @@ namespace WK.Radar.Windows
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
+            VisualizarEventosCommand = Cria("Visualizar eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -74,6 +75,7 @@ namespace WK.Radar.Windows
         public Command EmptyCommand { get; }
         public Command FiltroCommand { get; }
         public Command ImprimirCommand { get; }
+        public Command VisualizarEventosCommand { get; }
 
         /// <summary>The form's own commands; they need an open company too.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

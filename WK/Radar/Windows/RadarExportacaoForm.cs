@@ -15,10 +15,23 @@ namespace WK.Radar.Windows
             Text = "Exportação";
         }
 
+        /// <summary>The export (a RadarExportacao) that writes the file; none writes the form's records.</summary>
+        public System.Type ExportacaoType { get; set; }
+
+        /// <summary>Which records the export writes, as the export takes it.</summary>
+        public object Filtro { get; set; }
+
         protected override FileDialog CriaDialogo() => new SaveFileDialog();
 
         protected override string Executa()
         {
+            if (ExportacaoType != null)
+            {
+                var exportacao = (Importacao.RadarExportacao) System.Activator.CreateInstance(ExportacaoType);
+                exportacao.Controle = Controle;
+                exportacao.Filtro = Filtro;
+                return string.Format("{0} registro(s) exportado(s).", exportacao.Exporta(Arquivo));
+            }
             var registros = ((Controle as DataForm)?.Editor?.DataSource as IEnumerable)?.Cast<object>().ToList();
             if (registros == null)
                 throw new WKConsistenciaException("Não há registros para exportar.");

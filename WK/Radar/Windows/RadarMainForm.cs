@@ -40,6 +40,17 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
+        /// <summary>The record to select on start ("prefix|key"), given as the argument /R.</summary>
+        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("R");
+
+        /// <summary>How the installation takes part in eSocial.</summary>
+        public ImportacaoeSocial ImportacaoeSocial { get; } = new ImportacaoeSocial();
+
+        /// <summary>Shows the eSocial events of the record shown (the command Visualizar Eventos).</summary>
+        public virtual void VisualizaEventoseSocial()
+        {
+        }
+
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {

@@ -18,6 +18,9 @@ namespace WK.Radar.Windows
         /// <summary>Logs the inclusion of a record (keyed by the number the caller gives) under the process.</summary>
         public void LogInclusao(int registro, TipoProcessoLog processo, string mensagem) => Log(registro, processo, "Inclusão: " + mensagem);
 
+        /// <summary>Logs the deletion of a record under the process.</summary>
+        public void LogExclusao(int registro, TipoProcessoLog processo, string mensagem) => Log(registro, processo, "Exclusão: " + mensagem);
+
         /// <summary>Logs a changed record as it was; AlteracaoPara logs it as it is.</summary>
         public void AlteracaoDe(int registro, TipoProcessoLog processo, string mensagem) => Log(registro, processo, "Alteração (de): " + mensagem);
 

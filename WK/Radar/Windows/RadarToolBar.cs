@@ -33,6 +33,18 @@ namespace WK.Radar.Windows
         /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
+        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial");
+
+        /// <summary>Adds the button that shows the record's eSocial events.</summary>
+        public void HabilitarVisualizacaoEventoseSocial()
+        {
+            if (Buttons.Contains(EventoseSocialToolBarButton))
+                return;
+            Buttons.Add(EventoseSocialToolBarButton);
+            if (radarCommandList != null)
+                Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
+        }
+
         public RadarCommandList RadarCommandList
         {
             get { return radarCommandList; }

@@ -37,6 +37,9 @@ namespace WK.Radar.eSocial
         /// <summary>The receipt eSocial gave the processed event.</summary>
         public string NroRecibo { get; set; }
 
+        /// <summary>The eSocial code of the record the event is about (a table entry such as a schedule).</summary>
+        public string CodigoRegistro { get; set; }
+
         public Type GetTypeArquivo() => typeof(ArquivoeSocial);
 
         public ArquivoeSocial GetArquivo() => arquivo;

@@ -1,9 +1,10 @@
 namespace WK.Radar.eSocial
 {
-    /// <summary>What an event does to its record: include (or rectify) it, or exclude it.</summary>
+    /// <summary>What an event does to its record: include (or rectify) it, exclude it, or alter it.</summary>
     public enum TipoOperacaoEvento
     {
         Inclusao,
         Exclusao,
+        Alteracao,
     }
 }

@@ -24,5 +24,7 @@ namespace WK.Radar.eSocial
         S1200,
         [Description("S-2200 - Admissão de Trabalhador")]
         S2200,
+        [Description("S-1050 - Tabela de Horários/Turnos de Trabalho")]
+        S1050,
     }
 }

@@ -13,5 +13,6 @@ namespace WK.Windows.Forms
         Cancel,
         All,
         GridRead,
+        Recupera,
     }
 }

@@ -5,7 +5,7 @@ namespace WK.Windows.Forms
     using System.Windows.Forms;
 
     /// <summary>A text box for a date ("dd/MM/yyyy") or a month ("MM/yyyy"), as its Tipo says.</summary>
-    public class DataTextBox : TextBox
+    public class DataTextBox : WKTextBox
     {
         public TipoDataTextBox Tipo { get; set; }
 

@@ -110,7 +110,7 @@ namespace WK.Windows.Forms
             else if (control is CheckBox check)
                 check.Checked = valor is bool && (bool) valor;
             else if (control is HoraTextBox hora)
-                hora.HoraValue = valor is Hora ? (Hora) valor : Hora.Zero;
+                hora.HoraValue = valor is Hora ? (Hora) valor : valor is TimeSpan ? new Hora((TimeSpan) valor) : Hora.Zero;
             else if (control is ComboBox combo)
                 combo.SelectedItem = valor;
             else
@@ -125,7 +125,7 @@ namespace WK.Windows.Forms
             if (control is CheckBox check)
                 return check.Checked;
             if (control is HoraTextBox hora)
-                return hora.HoraValue;
+                return subjacente == typeof(TimeSpan) ? (object) hora.HoraValue.ToTimeSpan() : hora.HoraValue;
             if (control is ComboBox combo)
                 return combo.SelectedItem;
 

@@ -9,6 +9,11 @@ namespace WK.Windows.Forms
             Editado = editado;
         }
 
+        /// <summary>A record shown as it is, with no separate edited copy.</summary>
+        public Registro(object registro) : this(registro, registro)
+        {
+        }
+
         public object Inicial { get; }
 
         public object Editado { get; }

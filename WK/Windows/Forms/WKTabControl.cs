@@ -5,6 +5,13 @@ namespace WK.Windows.Forms
     /// <summary>The suite's tab control: owner-drawn tabs show their text.</summary>
     public class WKTabControl : TabControl
     {
+        /// <summary>Enables or disables the fields of the page.</summary>
+        public void EnableTab(TabPage page, bool enable)
+        {
+            foreach (Control control in page.Controls)
+                control.Enabled = enable;
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, e.Bounds, ForeColor);

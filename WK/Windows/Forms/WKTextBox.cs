@@ -7,6 +7,22 @@ namespace WK.Windows.Forms
         /// <summary>Only digits may be typed.</summary>
         public bool Numerico { get; set; }
 
+        /// <summary>Puts a button beside the box that runs the handler (to show the record's history).</summary>
+        public void AtivaExibicaoHistorico(System.EventHandler exibe)
+        {
+            var button = new WKButton { Name = Name + "HistoricoButton", Text = "...", Size = new System.Drawing.Size(24, Height), Anchor = Anchor, TabStop = false };
+            button.Click += exibe;
+            System.EventHandler posiciona = (s, e) =>
+            {
+                button.Location = new System.Drawing.Point(Right + 2, Top);
+                if (Parent != null && button.Parent != Parent)
+                    Parent.Controls.Add(button);
+            };
+            ParentChanged += posiciona;
+            LocationChanged += posiciona;
+            posiciona(this, System.EventArgs.Empty);
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (Numerico && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))

@@ -86,6 +86,26 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>Hour boxes ("HH:mm"); the field's text is compared with the hours typed.</summary>
+        public CampoFiltro<T> HoraTextBox()
+        {
+            CriaControle = () => new HoraTextBox { Mask = "00:00", PromptChar = '0' };
+            LeValor = c => ((HoraTextBox) c).HoraValue.ToStringHorasMinutos();
+            Informado = c => ((HoraTextBox) c).HoraValue.Valor != TimeSpan.Zero;
+            return this;
+        }
+
+        /// <summary>A check box with the caption; ticked, the field must be true.</summary>
+        public CampoFiltro<T> CheckBox(string texto)
+        {
+            CriaControle = () => new CheckBox { Text = texto, AutoSize = true };
+            LeValor = c => ((CheckBox) c).Checked;
+            Informado = c => ((CheckBox) c).Checked;
+            return this;
+        }
+
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(1, null);
+
         /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
         {
@@ -120,7 +140,7 @@ namespace WK.Windows.Filtro.Campos
 
         internal Control[] CriaControles()
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
+            controles = new Control[TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Between ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -137,11 +157,19 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.Between)
+            {
+                // A blank bound leaves its side open.
+                bool de = Informado(controles[0]), ate = Informado(controles[1]);
+                return lista.Where(x => (!de || Campo(x).CompareTo(valores[0]) >= 0) && (!ate || Campo(x).CompareTo(valores[1]) <= 0));
+            }
             if (multiplo)
                 return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
+            if (TipoFiltro == TipoFiltro.StartsWith)
+                return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).StartsWith(texto, StringComparison.CurrentCultureIgnoreCase));
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }

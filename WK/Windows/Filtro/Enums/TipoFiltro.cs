@@ -7,5 +7,7 @@ namespace WK.Windows.Filtro.Enums
         Numero,
         UshortIgual,
         LetraContem,
+        Between,
+        StartsWith,
     }
 }

@@ -4,5 +4,6 @@ namespace WK.Windows.Forms.Validators
     public enum NumericDataType
     {
         Integer,
+        UnsignedShort,
     }
 }

@@ -24,6 +24,8 @@ namespace WK.Windows.Forms.Validators
                 return false;
             if (NumericDataType == NumericDataType.Integer && valor != decimal.Truncate(valor))
                 return false;
+            if (NumericDataType == NumericDataType.UnsignedShort && (valor != decimal.Truncate(valor) || valor < ushort.MinValue || valor > ushort.MaxValue))
+                return false;
             return (string.IsNullOrEmpty(MinValue) || valor >= decimal.Parse(MinValue, Cultura))
                 && (string.IsNullOrEmpty(MaxValue) || valor <= decimal.Parse(MaxValue, Cultura));
         }
