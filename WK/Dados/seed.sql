@@ -133,3 +133,5 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 1402, '{
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1401, '{"Id":1401,"Codigo":1708,"Descricao":"Serviços prestados por pessoa jurídica"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RetencaoIRRF', 0, 1402, '{"Id":1402,"Codigo":588,"Descricao":"Trabalho sem vínculo empregatício"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Conta', 1, 1401, '{"Id":1401,"Descricao":"Fornecedores"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2001, '{"Id":2001,"Usuario":"DEMO","Nome":"Ilimitado"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Horario', 1, 2001, '{"Id":2001,"Codigo":255,"Descricao":"Folga (sistema)","TipoMarcacao":"Fixo","TipoHorarioSistema":"CJD","Turnos":[]}');

@@ -60,9 +60,13 @@ namespace WK.Radar.Objetos
         [JsonIgnore]
         public Hora HoraTermino => Turnos.Count > 0 ? Turnos[Turnos.Count - 1].AntesFim : Hora.Zero;
 
-        /// <summary>The hours of all shifts, start to end.</summary>
+        /// <summary>The hours of all shifts, start to end (the mandatory end where no end is kept; an end before the start is the next day's).</summary>
         [JsonIgnore]
-        public Hora TotalHoras => Turnos.Aggregate(Hora.Zero, (total, t) => total + (t.HoraFim - t.HoraInicio));
+        public Hora TotalHoras => Turnos.Aggregate(Hora.Zero, (total, t) =>
+        {
+            var fim = t.HoraFim.Valor == TimeSpan.Zero ? t.AntesFim : t.HoraFim;
+            return total + (fim < t.HoraInicio ? fim + Hora.UM_DIA : fim) - t.HoraInicio;
+        });
 
         [JsonIgnore]
         public string TotalHorasFormatado => TotalHoras.ToStringHorasMinutos();

@@ -18,7 +18,17 @@ namespace WK.Radar.Windows
             {
                 RadarInstance.InicializouEmpresa += OnEmpresaInicializada;
                 RadarInstance.FechouEmpresa += OnEmpresaFechada;
+                Load += (s, e) => AbreEmpresaArgumento();
             }
+        }
+
+        /// <summary>A program started by another with /E:code opens that company before its form loads the rest.</summary>
+        private void AbreEmpresaArgumento()
+        {
+            var codigo = RadarWinApp.GetArgumento("E");
+            var empresa = codigo == null ? null : RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString() == codigo);
+            if (empresa != null)
+                AbreEmpresa(empresa);
         }
 
         /// <summary>Whether the user may use this program in the open company.</summary>

@@ -18,7 +18,12 @@ namespace WK.Windows.Forms
                 int minutos = partes.Length > 1 ? Conversao.ParaInt(partes[1]) : 0;
                 return new Hora(new TimeSpan(horas, minutos, 0));
             }
-            set { Text = string.Format("{0:000}:{1:00}", (int) value.Valor.TotalHours, value.Valor.Minutes); }
+            set
+            {
+                // As many hour places as the mask has ("000:00" by default).
+                int horas = string.IsNullOrEmpty(Mask) || Mask.IndexOf(':') < 0 ? 3 : Mask.IndexOf(':');
+                Text = ((int) value.Valor.TotalHours).ToString(new string('0', horas)) + ":" + value.Valor.Minutes.ToString("00");
+            }
         }
     }
 }
