@@ -24,6 +24,14 @@ namespace WK
             return int.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0;
         }
 
+        public static long ParaLong<T>(T valor)
+        {
+            long resultado;
+            return long.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0L;
+        }
+
+        public static string ParaString(object valor) => System.Convert.ToString(valor, Cultura) ?? string.Empty;
+
         public static decimal ParaDecimal(object valor)
         {
             decimal resultado;

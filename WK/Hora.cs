@@ -20,23 +20,28 @@ namespace WK
             Valor = valor;
         }
 
+        public Hora(int horas, int minutos, int segundos)
+        {
+            Valor = new TimeSpan(horas, minutos, segundos);
+        }
+
         public TimeSpan Valor { get; set; }
 
         public double TotalHoras => Valor.TotalHours;
 
         public TimeSpan ToTimeSpan() => Valor;
 
-        /// <summary>"HH:mm", the hours counted whole.</summary>
         public static Hora operator +(Hora a, Hora b) => new Hora(a.Valor + b.Valor);
 
         public static Hora operator -(Hora a, Hora b) => new Hora(a.Valor - b.Valor);
 
+        public override string ToString() => ToStringHorasMinutos();
+
+        /// <summary>"HH:mm", the hours counted whole.</summary>
+        public string ToStringHorasMinutos() => string.Format("{0:00}:{1:00}", (int) Valor.TotalHours, Valor.Minutes);
+
         public static bool operator >(Hora a, Hora b) => a.Valor > b.Valor;
 
         public static bool operator <(Hora a, Hora b) => a.Valor < b.Valor;
-
-        public override string ToString() => ToStringHorasMinutos();
-
-        public string ToStringHorasMinutos() => string.Format("{0:00}:{1:00}", (int) Valor.TotalHours, Valor.Minutes);
     }
 }

@@ -7,6 +7,8 @@ namespace WK
     {
         public static readonly MesAno MinValue = new MesAno();
 
+        public static readonly MesAno MaxValue = new MesAno(12, 9999);
+
         public MesAno(int mes, int ano)
         {
             Mes = mes;
@@ -27,6 +29,14 @@ namespace WK
         public int Ano { get; set; }
 
         private int Chave => Ano * 12 + Mes;
+
+        /// <summary>The month's first day.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime DataInicial => new DateTime(Ano, Mes, 1);
+
+        /// <summary>The month's last day.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime DataFinal => DataInicial.AddMonths(1).AddDays(-1);
 
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
         public static MesAno Parse(string texto)

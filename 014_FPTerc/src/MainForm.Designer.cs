@@ -2,6 +2,7 @@ namespace FPTerc
 {
     using System.Windows.Forms;
     using WK.Radar.Folha.Objetos;
+    using WK.Radar.Objetos;
 
     public partial class MainForm
     {

@@ -20,9 +20,12 @@ namespace WK.Radar
         EmpresarialRH,
         GCF_GrupoEmpresa,
         Atestados,
+        REP,
         BancoHoras,
         Horario,
         FuncionarioHorario,
         RadarPontoBH,
+        FPAmbiente,
+        eSocial,
     }
 }

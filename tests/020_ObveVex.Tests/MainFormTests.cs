@@ -188,6 +188,8 @@ namespace ObveVex.Tests
         [Fact]
         public void AlteraHorarioComHistoricoPerguntaELogaAntesEDepois()
         {
+            // With eSocial enabled (as in the seed) the question is skipped.
+            Repositorio.Exclui<Funcionalidade>(0, 3501);
             AbreEmpresa();
             IncluiComercial();
 
@@ -234,8 +236,9 @@ namespace ObveVex.Tests
             });
             Chama("historicoButton_Click", null, EventArgs.Empty);
 
-            var evento = new WK.Radar.eSocial.Biz.RegistroeSocialBiz(RadarInstance.EmpresaAtual).Busca(TipoRegistroeSocial.S1050, 0).Eventos.Single();
-            Assert.Equal(Horario.GetCodigoeSocial((uint) horario.Id), evento.CodigoRegistro);
+            var registro = Repositorio.Lista<RegistroeSocial>(1).Single(r => r.Tipo == TipoRegistroeSocial.S1050);
+            Assert.Equal(Horario.GetCodigoeSocial((uint) horario.Id), registro.CodigoeSocial);
+            var evento = registro.Eventos.Single();
             Assert.Equal(TipoOperacaoEvento.Inclusao, evento.OperacaoeSocial);
             Assert.Empty(((Horario) form.Editor.Selecionados[0].Editado).Historicos);
         }
@@ -272,7 +275,7 @@ namespace ObveVex.Tests
             Biz.GravaRegistroeSocial(new HistoricoHorario(Biz.Le(5602)));
 
             int eventos = -1;
-            ambiente.Ao<EventoseSocialForm>(f => { eventos = f.Itens.Count; f.Close(); });
+            ambiente.Ao<EventoseSocialForm>(f => { eventos = f.Grid.Rows.Count; f.Close(); });
             form.VisualizaEventoseSocial();
             Assert.Equal(1, eventos);
         }
@@ -296,6 +299,7 @@ namespace ObveVex.Tests
         [Fact]
         public void HistoricosPosterioresTomamOTipoDoPrimeiroEInativoDispensaTurnos()
         {
+            Repositorio.Exclui<Funcionalidade>(0, 3501);
             AbreEmpresa();
             IncluiComercial();
             Seleciona(4);

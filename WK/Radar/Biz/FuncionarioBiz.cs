@@ -13,6 +13,15 @@ namespace WK.Radar.Biz
 
         public Funcionario Le(int id) => Le<Funcionario>(id);
 
+        public Funcionario Le(uint id) => Le<Funcionario>((int) id);
+
+        /// <summary>The employees the filter names (all where there is no filter or it names none), in short form.</summary>
+        public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro = null)
+        {
+            return Lista<Funcionario>().Where(f => filtro == null || filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id))
+                .Select(f => new FuncionarioSimplificado { Id = (uint) f.Id, Codigo = f.Codigo, Nome = f.Nome }).ToArray();
+        }
+
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 
         /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>
@@ -44,6 +53,12 @@ namespace WK.Radar.Biz
                 int id = NovoId<WK.Radar.eSocial.PendenciaeSocial>();
                 Grava(id, new WK.Radar.eSocial.PendenciaeSocial { Id = id, Tipo = WK.Radar.eSocial.TipoRegistroeSocial.S2200, DataPrazo = historico.Inicio });
             }
+        }
+
+        /// <summary>The filter's employees.</summary>
+        public Funcionario[] Busca(FuncionarioFiltro filtro, bool carregaHistoricos, bool carregaDependentes)
+        {
+            return Lista<Funcionario>().Where(f => filtro.Ids.Contains((uint) f.Id)).ToArray();
         }
     }
 }

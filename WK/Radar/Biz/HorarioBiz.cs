@@ -1,9 +1,9 @@
 namespace WK.Radar.Biz
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
     using WK.Radar.eSocial;
-    using WK.Radar.eSocial.Biz;
     using WK.Radar.Objetos;
 
     /// <summary>The company's work schedules.</summary>
@@ -62,22 +62,24 @@ namespace WK.Radar.Biz
             return codigo;
         }
 
-        /// <summary>Stores an S-1050 event of the history entry (its operation), pending generation.</summary>
+        /// <summary>Writes the pending S-1050 event of the history entry, with the entry's operation.</summary>
         public void GravaRegistroeSocial(HistoricoHorario historico)
         {
-            using (var biz = new RegistroeSocialBiz(Empresa))
+            string codigo = Horario.GetCodigoeSocial((uint) historico.Id);
+            var registro = Lista<RegistroeSocial>().FirstOrDefault(r => r.Tipo == TipoRegistroeSocial.S1050 && r.CodigoeSocial == codigo)
+                ?? new RegistroeSocial { Id = NovoId<RegistroeSocial>(), Empresa = EmpresaId, Tipo = TipoRegistroeSocial.S1050, CodigoeSocial = codigo };
+            registro.Eventos.Add(new EventoeSocial
             {
-                var registro = biz.Busca(TipoRegistroeSocial.S1050, 0) ?? new RegistroeSocial { Tipo = TipoRegistroeSocial.S1050 };
-                registro.Eventos.Add(new EventoeSocial
-                {
-                    Tipo = TipoRegistroeSocial.S1050,
-                    OperacaoeSocial = historico.OperacaoeSocial,
-                    Periodo = new MesAno(historico.Inicio),
-                    Status = StatusEventoeSocial.Gerado,
-                    CodigoRegistro = Horario.GetCodigoeSocial((uint) historico.Id)
-                });
-                biz.Grava(ref registro);
-            }
+                Id = registro.Eventos.Select(e => e.Id).DefaultIfEmpty(0).Max() + 1,
+                IdRegistro = registro.Id,
+                Tipo = TipoRegistroeSocial.S1050,
+                IdHistorico = historico.IdHistorico,
+                Periodo = new MesAno(historico.Inicio),
+                OperacaoeSocial = historico.OperacaoeSocial,
+                Status = StatusEventoeSocial.Pendente,
+                DataGeracao = DateTime.Now
+            });
+            Grava(registro.Id, registro);
         }
     }
 }

@@ -7,6 +7,8 @@ namespace WK.Radar.Objetos
         ESCALA_CONSULTA_ESCALA,
         AlteracaoAtestado,
         AlteracaoExame,
+        PontoOcorrencia,
+        ManutençãoSincronizacaoRep,
         Horario,
     }
 }

@@ -4,41 +4,31 @@ namespace WK.Radar.Windows
     using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.eSocial;
-    using WK.Radar.eSocial.Biz;
     using WK.Windows.Forms;
 
-    /// <summary>Lists the open company's eSocial events of one record: type, operation, period, status, receipt.</summary>
+    /// <summary>Lists the eSocial events of a record of the open company, by the record's eSocial code.</summary>
     public class EventoseSocialForm : BaseForm
     {
-        private readonly ListView eventosListView = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
+        private readonly DataGridView eventosGrid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
 
         public EventoseSocialForm(string titulo)
         {
             Text = "Eventos eSocial - " + titulo;
-            ClientSize = new Size(560, 260);
+            ClientSize = new Size(640, 280);
             StartPosition = FormStartPosition.CenterParent;
-            foreach (var coluna in new[] { "Evento", "Operação", "Período", "Geração", "Situação", "Recibo" })
-                eventosListView.Columns.Add(coluna, coluna == "Evento" ? 180 : 75);
-            Controls.Add(eventosListView);
+            foreach (var coluna in new[] { "Evento", "Operação", "Período", "Situação", "Geração" })
+                eventosGrid.Columns.Add(coluna, coluna);
+            Controls.Add(eventosGrid);
         }
 
-        public ListView.ListViewItemCollection Itens => eventosListView.Items;
+        public DataGridView Grid => eventosGrid;
 
-        /// <summary>Shows the events about the record of the eSocial code.</summary>
         public void MostrarEventos(string codigoeSocial)
         {
-            eventosListView.Items.Clear();
-            using (var biz = new RegistroeSocialBiz(RadarInstance.EmpresaAtual))
-            {
-                var filtro = new RegistroeSocialFiltro();
-                filtro.AdicionaTipoRegistro((TipoRegistroeSocial[]) System.Enum.GetValues(typeof(TipoRegistroeSocial)));
-                foreach (var evento in biz.BuscaRegistros(filtro).SelectMany(r => r.Eventos).Where(e => e.CodigoRegistro == codigoeSocial))
-                    eventosListView.Items.Add(new ListViewItem(new[]
-                    {
-                        RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.OperacaoeSocial.ToString(), evento.Periodo.ToString(),
-                        evento.DataGeracao.ToString("dd/MM/yyyy"), evento.Status.ToString(), evento.NroRecibo ?? string.Empty
-                    }));
-            }
+            eventosGrid.Rows.Clear();
+            var registros = WK.Dados.Repositorio.Lista<RegistroeSocial>(RadarInstance.EmpresaAtual.Id).Where(r => r.CodigoeSocial == codigoeSocial);
+            foreach (var evento in registros.SelectMany(r => r.Eventos.Select(e => new { r.Tipo, Evento = e })).OrderBy(x => x.Evento.DataGeracao))
+                eventosGrid.Rows.Add(RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.Evento.OperacaoeSocial.ToString(), evento.Evento.Periodo.ToString(), evento.Evento.Status.ToString(), evento.Evento.DataGeracao.ToString("dd/MM/yyyy HH:mm"));
         }
     }
 }

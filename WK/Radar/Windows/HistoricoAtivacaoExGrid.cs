@@ -2,7 +2,7 @@ namespace WK.Radar.Windows
 {
     using WK.Windows.Forms;
 
-    /// <summary>The grid of records that have a dated history.</summary>
+    /// <summary>The grid of records that carry a history and may be inactive.</summary>
     public class HistoricoAtivacaoExGrid : WKGrid
     {
     }

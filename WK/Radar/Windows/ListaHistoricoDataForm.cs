@@ -11,7 +11,7 @@ namespace WK.Radar.Windows
 
     /// <summary>
     /// A record's dated history: its entries by start. In Todos a new entry (a copy of the record's
-    /// data) is included from a date and entries are deleted (marked until OK); in Selecionar OK
+    /// data) is included from a date and entries are deleted (marked until OK); in IncluirAlterar OK
     /// hands back the entry chosen, or the new one included.
     /// </summary>
     public class ListaHistoricoDataForm<T> : BaseForm where T : class, IHistoricoData
@@ -117,7 +117,7 @@ namespace WK.Radar.Windows
         private void Confirma()
         {
             var selecionado = GetSelecionado();
-            if (modo == ModoListaHistorico.Selecionar && (selecionado == null || selecionado.Excluido))
+            if (modo == ModoListaHistorico.IncluirAlterar && (selecionado == null || selecionado.Excluido))
             {
                 MessageBox("Selecione o histórico a alterar.", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                 return;

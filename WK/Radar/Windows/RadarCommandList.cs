@@ -45,7 +45,7 @@ namespace WK.Radar.Windows
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
-            VisualizarEventosCommand = Cria("Visualizar eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
+            VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;

@@ -56,7 +56,7 @@ namespace WK.Radar.Windows
         /// <summary>How the installation takes part in eSocial.</summary>
         public ImportacaoeSocial ImportacaoeSocial { get; } = new ImportacaoeSocial();
 
-        /// <summary>Shows the eSocial events of the record shown (the command Visualizar Eventos).</summary>
+        /// <summary>Lists the eSocial events of the record shown; a form with no events does nothing.</summary>
         public virtual void VisualizaEventoseSocial()
         {
         }

@@ -30,20 +30,26 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
-        /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
+        /// <summary>Buttons this toolbar does not show; forms hide them.</summary>
+        public ToolBarButton AlterarToolBarButton { get; } = new ToolBarButton("Alterar");
+
+        public ToolBarButton LimparToolBarButton { get; } = new ToolBarButton("Limpar");
+
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
-        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial");
+        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
 
-        /// <summary>Adds the button that shows the record's eSocial events.</summary>
+        /// <summary>Shows the button that lists the eSocial events of the record shown.</summary>
         public void HabilitarVisualizacaoEventoseSocial()
         {
-            if (Buttons.Contains(EventoseSocialToolBarButton))
-                return;
-            Buttons.Add(EventoseSocialToolBarButton);
+            if (!Buttons.Contains(EventoseSocialToolBarButton))
+                Buttons.Add(EventoseSocialToolBarButton);
+            EventoseSocialToolBarButton.Visible = true;
             if (radarCommandList != null)
                 Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
         }
+
+        public ToolBarButton EmpresaSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
         public RadarCommandList RadarCommandList
         {

@@ -29,6 +29,9 @@ namespace WK.Radar.eSocial
 
         public byte[] XmlImportacao { get; set; }
 
+        /// <summary>The history entry of the record that the event reports.</summary>
+        public int IdHistorico { get; set; }
+
         public StatusEventoeSocial Status { get; set; }
 
         /// <summary>The last day the event may be sent.</summary>
@@ -36,9 +39,6 @@ namespace WK.Radar.eSocial
 
         /// <summary>The receipt eSocial gave the processed event.</summary>
         public string NroRecibo { get; set; }
-
-        /// <summary>The eSocial code of the record the event is about (a table entry such as a schedule).</summary>
-        public string CodigoRegistro { get; set; }
 
         public Type GetTypeArquivo() => typeof(ArquivoeSocial);
 

@@ -24,6 +24,8 @@ namespace WK.Radar.eSocial
         S1200,
         [Description("S-2200 - Admissão de Trabalhador")]
         S2200,
+        [Description("S-1060 - Tabela de Ambientes de Trabalho")]
+        S1060,
         [Description("S-1050 - Tabela de Horários/Turnos de Trabalho")]
         S1050,
     }

@@ -7,7 +7,7 @@ namespace WK.Windows.Forms
         /// <summary>Only digits may be typed.</summary>
         public bool Numerico { get; set; }
 
-        /// <summary>Puts a button beside the box that runs the handler (to show the record's history).</summary>
+        /// <summary>Puts a "..." button beside the box that runs the handler (the record's history).</summary>
         public void AtivaExibicaoHistorico(System.EventHandler exibe)
         {
             var button = new WKButton { Name = Name + "HistoricoButton", Text = "...", Size = new System.Drawing.Size(24, Height), Anchor = Anchor, TabStop = false };

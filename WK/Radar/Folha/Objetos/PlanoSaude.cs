@@ -1,5 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
+    using WK.Radar.Objetos;
+
     /// <summary>A health plan (medical or dental).</summary>
     public class PlanoSaude : PrestadorComBeneficio
     {

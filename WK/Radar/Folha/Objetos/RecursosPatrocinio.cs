@@ -1,5 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
+    using WK.Radar.Objetos;
+
     /// <summary>A sports body the company sponsors.</summary>
     public class RecursosPatrocinio : Terceiro
     {

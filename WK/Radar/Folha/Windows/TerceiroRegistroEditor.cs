@@ -5,6 +5,7 @@ namespace WK.Radar.Folha.Windows
     using WK.Radar.Folha.Objetos;
     using WK.Radar.Windows;
     using WK.Windows.Forms;
+    using WK.Radar.Objetos;
 
     /// <summary>
     /// Edits the open company's third parties and groups. RegistroType is the kind now edited (the

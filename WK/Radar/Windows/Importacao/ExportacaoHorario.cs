@@ -1,15 +1,7 @@
 namespace WK.Radar.Windows.Importacao
 {
-    using WK.Radar.Biz;
-    using WK.Radar.Objetos;
-
-    /// <summary>Exports the work schedules the filter (a HorarioFiltro) picks, with their history.</summary>
-    public class ExportacaoHorario : RadarExportacao
+    /// <summary>The export of work schedules: the records the form lists (with their history), in the format ImportacaoHorario reads.</summary>
+    public class ExportacaoHorario
     {
-        public override int Exporta(string arquivo)
-        {
-            using (var biz = new HorarioBiz(RadarInstance.EmpresaAtual))
-                return Grava(arquivo, biz.Busca(Filtro as HorarioFiltro ?? new HorarioFiltro()));
-        }
     }
 }

@@ -39,6 +39,8 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado;
+
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
 
@@ -95,21 +97,34 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        /// <summary>A check box with the caption; ticked, the field must be true.</summary>
-        public CampoFiltro<T> CheckBox(string texto)
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(1, null);
+
+        public CampoFiltro<T> DataTextBox()
         {
-            CriaControle = () => new CheckBox { Text = texto, AutoSize = true };
-            LeValor = c => ((CheckBox) c).Checked;
-            Informado = c => ((CheckBox) c).Checked;
+            CriaControle = () => new DataTextBox();
+            LeValor = c => ((DataTextBox) c).Data;
             return this;
         }
 
-        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(1, null);
+        /// <summary>A look-up box; the field must equal the value chosen in it.</summary>
+        public CampoFiltro<T> F4TextBox<TTextBox>() where TTextBox : Control, IF4TextBox, new()
+        {
+            CriaControle = () => new TTextBox();
+            LeValor = c => ((TTextBox) c).ValorSelecionado;
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => Equals(Campo(x), a.CampoFiltro.Valores[0])));
+            return this;
+        }
 
         /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
         {
             return Multiplo(() => new CheckableTextBox<TEnum>(digitos, filtro), c => ((CheckableTextBox<TEnum>) c).ItensSelecionados);
+        }
+
+        /// <summary>A box of several values of the enumeration, all of them offered.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos) where TEnum : struct
+        {
+            return CheckableTextBox<TEnum>(digitos, null);
         }
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
@@ -121,12 +136,30 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values, for a custom filter.</summary>
+        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values; without a custom filter the field must equal the key (chave) of one of them.</summary>
         public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, Func<TItem, bool> filtro = null)
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
+        /// <summary>As above, with the Biz's filter object of the items (TerceiroFiltro, which names no criterion): all items offered.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, object filtro)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            return F4TextBoxSelecaoMultipla<TItem, TControl>(chave, (Func<TItem, bool>) null);
+        }
+
+        /// <summary>A check box; checked, the field keeps the records where it is true.</summary>
+        public CampoFiltro<T> CheckBox(string texto)
+        {
+            CriaControle = () => new CheckBox { Text = texto, AutoSize = true };
+            LeValor = c => ((CheckBox) c).Checked;
+            Filtro = (s, e) => (bool) e.CampoFiltro.Valores[0] ? e.ListaFiltrada.Where(x => true.Equals(Campo(x))) : e.ListaFiltrada;
+            return this;
         }
 
         private CampoFiltro<T> Multiplo(Func<Control> criaControle, Func<Control, System.Collections.IEnumerable> itens)
@@ -140,7 +173,7 @@ namespace WK.Windows.Filtro.Campos
 
         internal Control[] CriaControles()
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Between ? 2 : 1];
+            controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -157,18 +190,17 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
-            if (TipoFiltro == TipoFiltro.Between)
+            if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
             {
-                // A blank bound leaves its side open.
-                bool de = Informado(controles[0]), ate = Informado(controles[1]);
-                return lista.Where(x => (!de || Campo(x).CompareTo(valores[0]) >= 0) && (!ate || Campo(x).CompareTo(valores[1]) <= 0));
+                bool[] abertas = controles.Select(c => !Informado(c)).ToArray();
+                return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)
                 return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
-            if (TipoFiltro == TipoFiltro.StartsWith)
+            if (TipoFiltro == TipoFiltro.QuantidadeCaracteres)
                 return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).StartsWith(texto, StringComparison.CurrentCultureIgnoreCase));
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }

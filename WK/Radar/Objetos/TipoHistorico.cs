@@ -1,0 +1,9 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>Which record's history a history list shows.</summary>
+    public enum TipoHistorico
+    {
+        Ambiente,
+        Horario,
+    }
+}
