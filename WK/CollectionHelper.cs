@@ -29,6 +29,6 @@ namespace WK
         }
 
         /// <summary>Whether the two share any item.</summary>
-        public static bool ContemGeneric<T>(this IEnumerable<T> lista, IEnumerable<T> outra) => lista.Intersect(outra).Any();
+        public static bool ContemGeneric<T>(this IEnumerable<T> lista, IEnumerable<T> outra) => outra != null && lista.Intersect(outra).Any();
     }
 }

@@ -19,6 +19,7 @@ namespace WK.Radar
         DF,
         EmpresarialRH,
         GCF_GrupoEmpresa,
+        Incidencias,
         Atestados,
         REP,
         BancoHoras,

@@ -7,5 +7,7 @@ namespace WK.Radar
         PisosEstaduais_Incluir,
         Parametros,
         CadastroTrabalhador,
+        ConsultarReceitaBrutaFilial,
+        IncluirReceitaBrutaFilial,
     }
 }

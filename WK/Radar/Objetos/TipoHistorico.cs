@@ -4,6 +4,7 @@ namespace WK.Radar.Objetos
     public enum TipoHistorico
     {
         Ambiente,
+        Rubrica,
         Horario,
     }
 }

@@ -8,6 +8,13 @@ namespace WK.Radar.Windows
     {
         public bool SomenteMatriz { get; set; }
 
+        /// <summary>The branch typed; 0 where none.</summary>
+        public ushort IdFilial
+        {
+            get { return (ushort) Conversao.ParaUlong(Text); }
+            set { Text = value.ToString(); }
+        }
+
         protected override string Descricao(int id) => Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
     }
 }

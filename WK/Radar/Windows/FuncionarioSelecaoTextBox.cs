@@ -6,11 +6,16 @@ namespace WK.Radar.Windows
 
     /// <summary>
     /// Chooses employees by their ids, separated by commas; its label shows the name of the one
-    /// employee chosen, or how many.
+    /// employee chosen, or how many. RegistroChanged tells of each change.
     /// </summary>
     public class FuncionarioSelecaoTextBox : FuncionarioTextBoxSelecaoMultipla
     {
+        public event EventHandler RegistroChanged;
+
         public bool ValidarDemitidos { get; set; }
+
+        /// <summary>Dismissed employees may be chosen too (the look-up lists every employee).</summary>
+        public bool ExibirDemitidos { get; set; }
 
         /// <summary>The ids of the employees chosen.</summary>
         public uint[] Selecionados
@@ -19,14 +24,19 @@ namespace WK.Radar.Windows
             set { SetIdsSelecionados(value); }
         }
 
+        /// <summary>The ids of the employees chosen, whatever their branch (the store keeps no inactive branches).</summary>
+        public uint[] GetSelecionadosConsiderandoFiliaisInativas() => Selecionados;
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (DescricaoLabel == null)
-                return;
-            var funcionarios = ItensSelecionados;
-            DescricaoLabel.Text = funcionarios.Length == 1 ? funcionarios[0].Nome
-                : funcionarios.Length == 0 ? string.Empty : funcionarios.Length + " " + Funcionario.DescricaoTelaPlural;
+            if (DescricaoLabel != null)
+            {
+                var funcionarios = ItensSelecionados;
+                DescricaoLabel.Text = funcionarios.Length == 1 ? funcionarios[0].Nome
+                    : funcionarios.Length == 0 ? string.Empty : funcionarios.Length + " " + Funcionario.DescricaoTelaPlural;
+            }
+            RegistroChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -21,6 +21,7 @@ namespace WK.Radar.Windows
         private readonly List<Command> precisamEmpresa = new List<Command>();
         private Control acaoLabel;
         private WKGrid grid;
+        private RegistroEditor editorLigado;
 
         public RadarCommandList()
         {
@@ -91,9 +92,17 @@ namespace WK.Radar.Windows
             set
             {
                 grid = value;
-                if (grid?.Editor != null)
-                    grid.Editor.MostraRegistros += (s, e) => AtualizaComandos();
+                LigaEditor();
             }
+        }
+
+        /// <summary>The commands follow the records the grid's editor shows; an editor given to the grid later is joined at the next update.</summary>
+        private void LigaEditor()
+        {
+            if (grid?.Editor == null || grid.Editor == editorLigado)
+                return;
+            editorLigado = grid.Editor;
+            editorLigado.MostraRegistros += (s, e) => AtualizaComandos();
         }
 
         private RadarMainForm Form => ((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() as RadarMainForm;
@@ -159,6 +168,13 @@ namespace WK.Radar.Windows
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
             }
+            else if (component is ToolBarButton button)
+            {
+                // The toolbar runs the command in the button's Tag.
+                button.Tag = command;
+                button.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+            }
             else if (component is Control control)
             {
                 if (command == AlteracaoConsultaCommand)
@@ -181,12 +197,16 @@ namespace WK.Radar.Windows
 
         public void AtualizaComandos()
         {
+            LigaEditor();
             bool aberta = RadarInstance.TemEmpresaAberta;
             foreach (var command in precisamEmpresa)
                 command.Enabled = aberta;
             var editor = Grid?.Editor;
             foreach (var command in Commands)
+            {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                command.Atualiza();
+            }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;

@@ -50,8 +50,11 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
-        /// <summary>The record to select on start ("prefix|key"), given as the argument /R.</summary>
-        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("R");
+        /// <summary>The /R: argument: the record a report asks the program to open.</summary>
+        public string ParametroRelatorio => RadarWinApp.GetArgumento("R");
+
+        /// <summary>The /SR: argument ("type|code"): the record another program asks this one to select.</summary>
+        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("SR");
 
         /// <summary>How the installation takes part in eSocial.</summary>
         public ImportacaoeSocial ImportacaoeSocial { get; } = new ImportacaoeSocial();

@@ -23,6 +23,7 @@ namespace WK.Windows.Forms
         {
             GridControl = new WKGridControl { Dock = DockStyle.Fill };
             GridControl.SelectionChanged += OnSelectionChanged;
+            GridControl.CellFormatting += OnCellFormatting;
             Controls.Add(GridControl);
         }
 
@@ -97,8 +98,7 @@ namespace WK.Windows.Forms
         {
             for (int i = 0; i < colunas.Count; i++)
             {
-                var style = new GridStyleInfo { Text = TextoMapeado(row.Tag, colunas[i].MappingName) };
-                LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(colunas[i], row.Tag, style, linha + 1, i + 1));
+                var style = Estilo(row.Tag, colunas[i], linha, i);
                 if (style.CellType == "CheckBox")
                 {
                     if (!(row.Cells[i] is DataGridViewCheckBoxCell))
@@ -107,11 +107,31 @@ namespace WK.Windows.Forms
                 }
                 else
                     row.Cells[i].Value = style.Text;
+                row.Cells[i].Tag = style.CellType;
                 if (!style.TextColor.IsEmpty)
                     row.Cells[i].Style.ForeColor = style.TextColor;
                 if (!style.BackColor.IsEmpty)
                     row.Cells[i].Style.BackColor = style.BackColor;
             }
+        }
+
+        private GridStyleInfo Estilo(object registro, WKGridColumn coluna, int linha, int indice)
+        {
+            var style = new GridStyleInfo { Text = TextoMapeado(registro, coluna.MappingName) };
+            LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(coluna, registro, style, linha + 1, indice + 1));
+            return style;
+        }
+
+        // With ForcarLoadCellStyle each cell is asked again whenever it is painted.
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (carregando || !GridControl.ForcarLoadCellStyle || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            var coluna = GridControl.Columns[e.ColumnIndex].Tag as WKGridColumn;
+            if (coluna == null)
+                return;
+            var style = Estilo(GridControl.Rows[e.RowIndex].Tag, coluna, e.RowIndex, e.ColumnIndex);
+            e.Value = style.CellType == "CheckBox" ? (object) Equals(style.CellValue, "1") : style.Text;
         }
 
         /// <summary>Lists the records again, as the grid asks its cells on each paint; the selected rows stay selected.</summary>

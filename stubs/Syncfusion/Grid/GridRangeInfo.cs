@@ -4,13 +4,18 @@ namespace Syncfusion.Windows.Forms.Grid
 {
     public class GridRangeInfo
     {
-        private GridRangeInfo(int top)
+        private GridRangeInfo(int top, int bottom)
         {
             Top = top;
+            Bottom = bottom;
         }
 
         public int Top { get; }
 
-        public static GridRangeInfo Row(int rowIndex) => new GridRangeInfo(rowIndex);
+        public int Bottom { get; }
+
+        public static GridRangeInfo Row(int rowIndex) => new GridRangeInfo(rowIndex, rowIndex);
+
+        public static GridRangeInfo Rows(int top, int bottom) => new GridRangeInfo(top, bottom);
     }
 }
