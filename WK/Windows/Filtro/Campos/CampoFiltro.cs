@@ -99,8 +99,6 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(1, null);
-
         public CampoFiltro<T> DataTextBox()
         {
             CriaControle = () => new DataTextBox();
