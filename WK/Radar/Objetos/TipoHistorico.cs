@@ -5,5 +5,6 @@ namespace WK.Radar.Objetos
     {
         Ambiente,
         Rubrica,
+        Horario,
     }
 }

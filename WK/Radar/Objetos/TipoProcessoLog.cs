@@ -11,5 +11,6 @@ namespace WK.Radar.Objetos
         PontoOcorrencia,
         ManutençãoSincronizacaoRep,
         Advertencia,
+        Horario,
     }
 }

@@ -16,5 +16,6 @@ namespace WK.Windows.Forms
         TwoWay,
         OneWayFromSource,
         FormatEnabled,
+        Recupera,
     }
 }

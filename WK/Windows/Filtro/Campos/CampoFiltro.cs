@@ -137,6 +137,15 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>Hour boxes ("HH:mm"); the field's text is compared with the hours typed.</summary>
+        public CampoFiltro<T> HoraTextBox()
+        {
+            CriaControle = () => new HoraTextBox { Mask = "00:00", PromptChar = '0' };
+            LeValor = c => ((HoraTextBox) c).HoraValue.ToStringHorasMinutos();
+            Informado = c => ((HoraTextBox) c).HoraValue.Valor != TimeSpan.Zero;
+            return this;
+        }
+
         public CampoFiltro<T> DataTextBox()
         {
             CriaControle = () => new DataTextBox();
@@ -265,7 +274,7 @@ namespace WK.Windows.Filtro.Campos
             }
             if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
             {
-                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                bool[] abertas = controles.Select(c => !Informado(c)).ToArray();
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)
