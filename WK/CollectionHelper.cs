@@ -30,5 +30,8 @@ namespace WK
 
         /// <summary>Whether the two share any item.</summary>
         public static bool ContemGeneric<T>(this IEnumerable<T> lista, IEnumerable<T> outra) => outra != null && lista.Intersect(outra).Any();
+
+        /// <summary>Whether the two share any item (as ContemGeneric).</summary>
+        public static bool Contem<T>(this T[] lista, T[] outra) => lista.ContemGeneric(outra);
     }
 }

@@ -21,7 +21,7 @@ namespace FPVlrCon
 			app.Titulo = "Valores Contábeis";
 			app.Nome   = "Valores Contábeis";
 
-			RadarInstance.Modulo = Modulo.RadarFolha;
+			RadarInstance.Modulo = Modulo.FolhaPagamento;
 
 			app.Run(typeof(MainForm));
 		}

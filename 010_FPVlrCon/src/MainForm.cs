@@ -77,7 +77,7 @@ namespace FPVlrCon
 		private WK.Radar.Windows.EventoTextBoxSelecaoMultipla eventoTextBox;
 		private System.Windows.Forms.Label descEventoLabel;
 		private System.Windows.Forms.Label label5;
-		private WK.Radar.Windows.TipoOperacaoComboBox tipoOperacaoComboBox;
+		private WK.Radar.Folha.Windows.TipoOperacaoComboBox tipoOperacaoComboBox;
 		private System.Windows.Forms.Button removerButton;
 		private System.Windows.Forms.Button alterarButton;
 		private System.Windows.Forms.Button adicionarButton;
@@ -117,12 +117,12 @@ namespace FPVlrCon
 		public override bool PossuiPermissao()
 		{
 			return PodeIncluirRegistros() 
-				|| RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso( Modulo.ModuloFolha, TipoPermissaoFolha.ValorContabilConsulta));
+				|| RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso( Modulo.FolhaPagamento, TipoPermissaoFolha.ValorContabilConsulta));
 		}
 
 		public override bool PodeIncluirRegistros()
 		{
-			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso( Modulo.ModuloFolha, TipoPermissaoFolha.ValorContabilInclusao));
+			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso( Modulo.FolhaPagamento, TipoPermissaoFolha.ValorContabilInclusao));
 		}
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace FPVlrCon
             this.removerButton = new System.Windows.Forms.Button();
             this.alterarButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.tipoOperacaoComboBox = new WK.Radar.Windows.TipoOperacaoComboBox();
+            this.tipoOperacaoComboBox = new WK.Radar.Folha.Windows.TipoOperacaoComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.descEventoLabel = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -1221,7 +1221,7 @@ namespace FPVlrCon
 		{
 			using (var f = new RadarExportacaoForm())
 			{
-				f.Modulo = Modulo.ModuloFolha;
+				f.Modulo = Modulo.FolhaPagamento;
 				f.Funcao = "VlrConExp";
 				f.Controle = this;
 				f.Text = "Exportação Valores Contábeis";
@@ -1234,7 +1234,7 @@ namespace FPVlrCon
         {
             using (var f = new RadarImportacaoForm())
             {
-                f.Modulo = Modulo.ModuloFolha;
+                f.Modulo = Modulo.FolhaPagamento;
                 f.Funcao = "VlrConImp";
                 f.ImportacaoType = typeof(ImportacaoValorContabil);
                 f.Controle = this;
@@ -1275,14 +1275,14 @@ namespace FPVlrCon
 
             // Editing a row while the editor is in inclusion first sets the operation to add, and
             // then the row's own operation overwrites it below.
-            if (e.EmInclusao && e.Acao == TipoAcaoItensEditor.Alterado)
+            if (e.EmInclusao && e.Acao == TipoAcaoItensEditor.Editando)
             {
-                this.tipoOperacaoComboBox.TipoOperacaoSelecionado = TipoOperacao.Acrescenta;
+                this.tipoOperacaoComboBox.TipoOperacaoSelecionado = TipoOperacao.Soma;
             }
 
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Alterado:
+                case TipoAcaoItensEditor.Editando:
                     this.eventoTextBox.SetIdsSelecionados(new ushort[] { itemEditado.IdEvento });
                     this.tipoOperacaoComboBox.TipoOperacaoSelecionado = itemEditado.TipoOperacao;
                     if (e.ControleOrigem is System.Windows.Forms.Button)
@@ -1290,8 +1290,8 @@ namespace FPVlrCon
                         ((DataForm)this.FindForm()).SetFocusIn(this.eventoTextBox);
                     }
                     break;
-                case TipoAcaoItensEditor.Novo:
-                case TipoAcaoItensEditor.Atualizado:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
 
                     try
                     {
@@ -1331,7 +1331,7 @@ namespace FPVlrCon
                             {
                                 this.listEventos.Add(itemEditado);
                             }
-                            else if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Atualizado)
+                            else if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Alterando)
                             {
                                 this.listEventos[indice] = itemEditado;
                             }
@@ -1347,7 +1347,7 @@ namespace FPVlrCon
                         ((BaseForm)this.FindForm()).MessageBox(exRe.Message);
                     }
                     break;
-                case TipoAcaoItensEditor.Removido:
+                case TipoAcaoItensEditor.Removendo:
 
                     try
                     {

@@ -32,7 +32,7 @@ namespace WK.Radar.Windows
                 exportacao.Filtro = Filtro;
                 return string.Format("{0} registro(s) exportado(s).", exportacao.Exporta(Arquivo));
             }
-            var registros = ((Controle as DataForm)?.Editor?.DataSource as IEnumerable)?.Cast<object>().ToList();
+            var registros = ((Controle as DataForm)?.Editor?.DataSource as IEnumerable)?.Cast<object>().Where(r => !(Filtro is IFiltro filtro) || filtro.EhValido(r)).ToList();
             if (registros == null)
                 throw new WKConsistenciaException("Não há registros para exportar.");
             File.WriteAllText(Arquivo, JsonConvert.SerializeObject(registros, Formatting.Indented));

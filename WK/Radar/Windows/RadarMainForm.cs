@@ -86,6 +86,11 @@ namespace WK.Radar.Windows
                 grid.GridControl.Rows.Clear();
         }
 
+        /// <summary>Takes the user's sign-in off the screen as the form closes (the suite shows none here: nothing to hide).</summary>
+        public void HideLoginStatus()
+        {
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -18,7 +18,20 @@ namespace WK.Radar.Windows
             }
         }
 
-        public bool ExibirFiltro { get; set; }
+        private readonly StatusBarPanel filtroPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Contents, Text = "Filtro ativo" };
+
+        /// <summary>Shows a panel telling that the list is filtered.</summary>
+        public bool ExibirFiltro
+        {
+            get { return Panels.Contains(filtroPanel); }
+            set
+            {
+                if (value && !Panels.Contains(filtroPanel))
+                    Panels.Add(filtroPanel);
+                else if (!value)
+                    Panels.Remove(filtroPanel);
+            }
+        }
 
         public string TextoEmpresa => empresaPanel.Text;
 

@@ -52,7 +52,7 @@ namespace WK.Windows.Filtro
             IEnumerable<T> lista = registros.ToList();
             foreach (var campo in Campos.Where(c => c.Ativo))
                 lista = campo.Filtra(this, lista).ToList();
-            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista));
+            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista) { CamposFiltrados = Campos.Where(c => c.Ativo).ToList() });
             return lista;
         }
 

@@ -39,6 +39,15 @@ namespace WK.Windows.Forms
             set { podeAlterar = value; AtualizaBotoes(); }
         }
 
+        private bool readOnly;
+
+        /// <summary>Items may only be looked at: the buttons are off and add, alter and remove do nothing.</summary>
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; AtualizaBotoes(); }
+        }
+
         public bool PodeRemover
         {
             get { return podeRemover; }
@@ -101,10 +110,12 @@ namespace WK.Windows.Forms
 
         private void AtualizaBotoes()
         {
+            if (adicionarButton != null)
+                adicionarButton.Enabled = !readOnly;
             if (alterarButton != null)
-                alterarButton.Enabled = !EmInclusao && podeAlterar;
+                alterarButton.Enabled = !EmInclusao && podeAlterar && !readOnly;
             if (removerButton != null)
-                removerButton.Enabled = !EmInclusao && podeRemover;
+                removerButton.Enabled = !EmInclusao && podeRemover && !readOnly;
         }
 
         private void OnSelecaoAlterada(object sender, EventArgs e)
@@ -120,6 +131,8 @@ namespace WK.Windows.Forms
 
         public void Adiciona()
         {
+            if (readOnly)
+                return;
             object item = Novo();
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
@@ -128,7 +141,7 @@ namespace WK.Windows.Forms
 
         public void Altera()
         {
-            if (EmInclusao || !podeAlterar)
+            if (EmInclusao || !podeAlterar || readOnly)
                 return;
             ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
             object item = Novo();
@@ -138,7 +151,7 @@ namespace WK.Windows.Forms
 
         public void Remove()
         {
-            if (EmInclusao || !podeRemover || grid == null)
+            if (EmInclusao || !podeRemover || readOnly || grid == null)
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)

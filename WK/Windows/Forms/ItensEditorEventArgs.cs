@@ -18,6 +18,9 @@ namespace WK.Windows.Forms
 
         public int ItemIndex { get; }
 
+        /// <summary>Whether the editor was adding (no item selected) when the step began.</summary>
+        public bool EmInclusao => ItemIndex < 0;
+
         /// <summary>The grid or button that started the step.</summary>
         public object ControleOrigem { get; }
     }

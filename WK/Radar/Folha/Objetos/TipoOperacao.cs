@@ -7,5 +7,9 @@ namespace WK.Radar.Folha.Objetos
     {
         Soma,
         Subtracao,
+
+        /// <summary>No operation chosen.</summary>
+        [Description("(Nenhum)")]
+        Nenhuma,
     }
 }

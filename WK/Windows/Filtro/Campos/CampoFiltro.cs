@@ -229,6 +229,20 @@ namespace WK.Windows.Filtro.Campos
             return F4TextBoxSelecaoMultipla<TItem, TControl>(chave, (Func<TItem, bool>) null);
         }
 
+        /// <summary>Sets a property of the field's control (of type TControl) as it is made.</summary>
+        public CampoFiltro<T> SetaPropriedadeControl<TControl, TValor>(Expression<Func<TControl, TValor>> propriedade, TValor valor) where TControl : Control
+        {
+            var cria = CriaControle;
+            var info = (System.Reflection.PropertyInfo) ((MemberExpression) propriedade.Body).Member;
+            CriaControle = () =>
+            {
+                var controle = cria();
+                info.SetValue(controle, valor);
+                return controle;
+            };
+            return this;
+        }
+
         /// <summary>A check box; checked, the field keeps the records where it is true.</summary>
         public CampoFiltro<T> CheckBox(string texto)
         {

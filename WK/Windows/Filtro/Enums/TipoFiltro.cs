@@ -19,5 +19,9 @@ namespace WK.Windows.Filtro.Enums
         IntervaloFormatado,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
+        /// <summary>A value the field equals.</summary>
+        Igual,
+        /// <summary>A text the field contains.</summary>
+        Contem,
     }
 }

@@ -12,5 +12,8 @@ namespace WK.Windows.Filtro.Objetos
         }
 
         public IEnumerable<T> ListaFiltrada { get; }
+
+        /// <summary>The fields that were filled in (and so filtered).</summary>
+        public IEnumerable<Campos.CampoFiltro<T>> CamposFiltrados { get; set; } = new Campos.CampoFiltro<T>[0];
     }
 }
