@@ -293,7 +293,7 @@ namespace FPGrupoVlrCon
 
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.AlterandoItem:
+                case TipoAcaoItensEditor.Editando:
                     // An Id of 0 means an empty row, so the selection box is cleared rather than
                     // showing a value with Id 0.
                     if (valorContabil.Id != 0)
@@ -314,12 +314,12 @@ namespace FPGrupoVlrCon
                     }
                     break;
 
-                case TipoAcaoItensEditor.Confirmando:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     // Ler código do valor contábil selecionado
                     this.valoresSelecionados = this.valorContabilTextBox.ItensSelecionados.ToList();
                     break;
 
-                case TipoAcaoItensEditor.ItemIncluido:
+                case TipoAcaoItensEditor.Incluindo:
                     // adiciona
                     try
                     {
@@ -330,8 +330,8 @@ namespace FPGrupoVlrCon
                         // is read, or a value already in the group could be added again.
                         if (this.formValidatorValorContabil.IsValid)
                         {
-                            // valoresSelecionados is filled in the Confirmando step, so this
-                            // relies on Confirmando arriving before ItemIncluido and ItemAlterado.
+                            // valoresSelecionados is filled in the EditandoFormCarregado step, so this
+                            // relies on EditandoFormCarregado arriving before Incluindo and Alterando.
                             this.Valores.AddRange(this.valoresSelecionados);
 
                             this.valoresContabeisGrid.DataSource = this.Valores.ToArray();
@@ -351,7 +351,7 @@ namespace FPGrupoVlrCon
 
                     break;
 
-                case TipoAcaoItensEditor.ItemAlterado:
+                case TipoAcaoItensEditor.Alterando:
                     // altera
                     try
                     {
@@ -381,7 +381,7 @@ namespace FPGrupoVlrCon
                     }
                     break;
 
-                case TipoAcaoItensEditor.ItemRemovido:
+                case TipoAcaoItensEditor.Removendo:
                     try
                     {
                         // remove
