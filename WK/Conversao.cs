@@ -18,6 +18,22 @@ namespace WK
             return uint.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : 0u;
         }
 
+        /// <summary>The number, or the default where the text is none.</summary>
+        public static uint ParaUint(object valor, uint padrao)
+        {
+            uint resultado;
+            return uint.TryParse(System.Convert.ToString(valor, Cultura)?.Trim(), NumberStyles.Integer, Cultura, out resultado) ? resultado : padrao;
+        }
+
+        /// <summary>A month from "MMAA" (the year within 2000-2099); MinValue where it is none.</summary>
+        public static MesAno ParaMesAno(string texto)
+        {
+            int mes, ano;
+            if (texto == null || texto.Length != 4 || !int.TryParse(texto.Substring(0, 2), out mes) || !int.TryParse(texto.Substring(2), out ano) || mes < 1 || mes > 12)
+                return MesAno.MinValue;
+            return new MesAno(mes, 2000 + ano);
+        }
+
         public static int ParaInt(object valor)
         {
             int resultado;

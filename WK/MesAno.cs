@@ -4,7 +4,7 @@ namespace WK
 
     /// <summary>A month of a year (a "competência"); the default value is MinValue.</summary>
     [Serializable]
-    public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>
+    public struct MesAno : IComparable, IComparable<MesAno>, IEquatable<MesAno>
     {
         public static readonly MesAno MinValue = new MesAno();
 
@@ -51,6 +51,8 @@ namespace WK
         }
 
         public int CompareTo(MesAno other) => Chave.CompareTo(other.Chave);
+
+        public int CompareTo(object obj) => obj is MesAno ? CompareTo((MesAno) obj) : 1;
 
         public bool Equals(MesAno other) => Chave == other.Chave;
 

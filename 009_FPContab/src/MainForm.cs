@@ -48,7 +48,7 @@ namespace FPContab
 
         public override bool PossuiPermissao()
         {
-            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Folha, TipoPermissaoFolha.ContabilizacaoDePagamentos));
+            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.ContabilizacaoDePagamentos));
         }
 
         public ChaveComposta ChaveRegistro
@@ -577,7 +577,7 @@ namespace FPContab
                 new WKGridColumn("Informação", 120, "Informacao"),
             });
 
-            WK.Windows.Forms.OcorrenciaForm.MostraOcorrencias(ocorrenciaCollection, colunasOcorrencias, this, "");
+            OcorrenciaForm.MostraOcorrencias(ocorrenciaCollection, colunasOcorrencias, this, "");
         }
         private void exibirConfigurarListaMenuItem_Select(object sender, System.EventArgs e)
         {
@@ -589,9 +589,10 @@ namespace FPContab
 
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
-            PreencheTree();
-
+            // The filter is made first: filling the tree selects its root, which fills the filter.
             CriaFiltro(e);
+
+            PreencheTree();
 
             calculos.Clear();
 
@@ -806,7 +807,7 @@ namespace FPContab
         private void MainForm_Load(object sender, EventArgs e)
         {
             RadarPersonalizacaoBaseInfo personalizacaoAtual = RadarInstance.LePersonalizacaoEmpresaAtual(RadarInstance.EmpresaAtual);
-            string t = RadarWinApp.GetArgumento("T");
+            string t = RadarWinApp.GetArgumento("T") ?? "";
 
             // The "T" argument picks the export format. Without it, the Simpro export is used only
             // for the client code tested below, and otherwise postings are plain accounting.
@@ -877,7 +878,7 @@ namespace FPContab
                  "FiltroContabilizacao", e.Empresa);
             this.filtroHelper.OnFiltrar += filtroHelper_OnFiltrar;
 
-            var tipos = new[] { TipoFolha.Complementar.ToString(), TipoFolha.Rescisao.ToString(), TipoFolha.Normal.ToString() };
+            var tipos = new[] { TipoFolha.Complementar.ToString(), TipoFolha.Rescisao.ToString(), TipoFolha.Mensal.ToString() };
 
             this.filtroHelper.AdicionaCampo(x => x.Codigo)
                 .ComDescricao("Código: ")
@@ -1119,7 +1120,7 @@ namespace FPContab
                 {
                     Editor.ContabilizacaoBiz.DesfazContabilizacao(calculo, ref registro, filiais);
                     Editor.LogExclusao(inicial.GetHashCode(), WK.Radar.Objetos.TipoProcessoLog.FolhaIntegradorExclusao,
-                        LogFPBiz.CriaMensagem(inicial, "", WK.Radar.Modulo.Folha));
+                        LogFPBiz.CriaMensagem(inicial, "", WK.Radar.Modulo.FolhaPagamento));
 
                     MessageBox("Integração excluída com sucesso.", "Radar Folha", MessageBoxIcon.Information,
                         MessageBoxButtons.OK);
@@ -1135,7 +1136,7 @@ namespace FPContab
                 {
                     Editor.ContabilizacaoBiz.DesfazContabilizacao(calculo, ref registro);
                     Editor.LogExclusao(inicial.GetHashCode(), WK.Radar.Objetos.TipoProcessoLog.FolhaIntegradorExclusao,
-                        LogFPBiz.CriaMensagem(inicial, "", WK.Radar.Modulo.Folha));
+                        LogFPBiz.CriaMensagem(inicial, "", WK.Radar.Modulo.FolhaPagamento));
 
                     MessageBox("Integração excluída com sucesso.", "Radar Folha", MessageBoxIcon.Information,
                         MessageBoxButtons.OK);

@@ -41,6 +41,10 @@ namespace WK.Radar
 
         private static int sessoes;
 
+        /// <summary>The ids of the company's branches.</summary>
+        [JsonIgnore]
+        public System.Collections.Generic.List<ushort> FiliaisAtivas => WK.Dados.Repositorio.Lista<Filial>(Id).Select(f => (ushort) f.Id).ToList();
+
         /// <summary>The user the company was opened by (the store's user).</summary>
         [JsonIgnore]
         public Usuario Usuario { get; } = WK.Dados.Repositorio.Lista<Usuario>(0).FirstOrDefault(u => u.Nome == WK.Dados.Repositorio.Usuario) ?? new Usuario { Nome = WK.Dados.Repositorio.Usuario };

@@ -69,6 +69,12 @@ namespace WK.Radar
                 InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
         }
 
+        /// <summary>The company's personalisation, null where it has none.</summary>
+        public static RadarPersonalizacaoBaseInfo LePersonalizacaoEmpresaAtual(Empresa empresa)
+        {
+            return empresa == null ? null : Repositorio.Lista<RadarPersonalizacaoBaseInfo>(empresa.Id).FirstOrDefault();
+        }
+
         public static void FechaEmpresa()
         {
             var empresa = EmpresaAtual;

@@ -10,7 +10,14 @@ namespace WK.Radar.Biz
         {
         }
 
+        /// <summary>For the open company.</summary>
+        public CalculoBiz() : base(RadarInstance.EmpresaAtual)
+        {
+        }
+
         public Calculo Le(int id) => Le<Calculo>(id);
+
+        public Calculo Le(uint id) => Le<Calculo>((int) id);
 
         /// <summary>The first and last payroll months calculated.</summary>
         public LimitesCalculos GetLimitesCalculos()

@@ -17,6 +17,15 @@ namespace WK.Radar.Biz
 
         public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
 
+        /// <summary>The branches by code and name, one a line; none stands for all.</summary>
+        public string GetIdentificacaoFiliais(System.Collections.Generic.IEnumerable<ushort> filiais)
+        {
+            var ids = System.Linq.Enumerable.ToList(filiais);
+            if (ids.Count == 0)
+                return "Todas";
+            return string.Join(System.Environment.NewLine, System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Busca(), f => ids.Contains((ushort) f.Id)), f => f.Codigo + " - " + f.Nome));
+        }
+
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }
 

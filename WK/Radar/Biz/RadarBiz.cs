@@ -44,7 +44,8 @@ namespace WK.Radar.Biz
         /// <summary>The company's business periods, which the month trees show.</summary>
         public PeriodosEmpresarial GetPeriodosEmpresarial()
         {
-            return new PeriodosEmpresarial();
+            var empresa = Repositorio.Le<Empresa>(0, EmpresaId) ?? Empresa;
+            return new PeriodosEmpresarial { MesAnoBloqueioIntegracao = empresa == null ? MesAno.MinValue : empresa.BloquearIntegracaoAte };
         }
 
         public virtual void Dispose()

@@ -19,6 +19,9 @@ namespace WK.Radar.Objetos
 
         public MesAno BloquearAte { get; set; }
 
+        /// <summary>The month up to which postings into accounting are locked.</summary>
+        public MesAno BloquearIntegracaoAte { get; set; }
+
         /// <summary>The modules installed for the company (Radar Ponto, Radar Folha).</summary>
         public List<Modulo> Modulos { get; set; } = new List<Modulo>();
 

@@ -6,5 +6,7 @@ namespace WK.Radar.Objetos
     /// </summary>
     public class PeriodosEmpresarial
     {
+        /// <summary>The month up to which postings into accounting are locked (the company's BloquearIntegracaoAte).</summary>
+        public MesAno MesAnoBloqueioIntegracao { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace WK.Radar.Objetos
         [Description("Férias")] Ferias,
         [Description("13º Salário")] DecimoTerceiro,
         [Description("Rescisão")] Rescisao,
+        [Description("Complementar")] Complementar,
     }
 }

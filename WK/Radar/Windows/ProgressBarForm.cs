@@ -23,13 +23,19 @@ namespace WK.Radar.Windows
             Controls.Add(descricaoLabel);
         }
 
+        /// <summary>Whether the user may abort the task (this window offers no abort).</summary>
+        public bool FormPodeAbortar { get; set; }
+
+        /// <summary>What the task is given to report its progress with.</summary>
+        public ParametrosProgressBar ParametrosProgressBar { get; set; }
+
         public RemoteEventHandler GetRemoteEventHandler()
         {
             return new RemoteEventHandler(descricao => Executa(() => descricaoLabel.Text = descricao), () =>
             {
                 lock (trava)
                     finalizado = true;
-                Executa(Close);
+                Executa(Fecha);
             });
         }
 
@@ -40,12 +46,39 @@ namespace WK.Radar.Windows
                     BeginInvoke(acao);
         }
 
+        /// <summary>Ends the dialog (a modal loop ends by its result) or closes the window.</summary>
+        private void Fecha()
+        {
+            if (Modal)
+                DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        /// Under Mono a close posted while the dialog is still opening can be lost, so once loaded
+        /// the window also looks every 50 ms whether the task ended.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            var relogio = new Timer { Interval = 50 };
+            relogio.Tick += (s, a) =>
+            {
+                lock (trava)
+                    if (!finalizado)
+                        return;
+                relogio.Dispose();
+                Fecha();
+            };
+            relogio.Start();
+        }
+
         protected override void OnShown(System.EventArgs e)
         {
             base.OnShown(e);
             lock (trava)
                 if (finalizado)
-                    BeginInvoke((MethodInvoker) Close);
+                    BeginInvoke((MethodInvoker) Fecha);
         }
     }
 }

@@ -19,6 +19,9 @@ namespace WK.Radar.Windows
 
         public PeriodosEmpresarial PeriodosEmpresarial { get; set; }
 
+        /// <summary>Whether the months list their days (this tree lists none).</summary>
+        public bool MostrarData { get; set; }
+
         public event DataTreeViewAnoEventHandler SelecionouAno;
 
         public event DataTreeViewMesAnoEventHandler SelecionouMesAno;

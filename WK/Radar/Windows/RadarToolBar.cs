@@ -11,6 +11,7 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
         }
 

@@ -45,6 +45,24 @@ namespace WK.Radar.Windows
             System.Diagnostics.Process.Start("mono", $"\"{arquivo}\"");
         }
 
+        /// <summary>
+        /// Starts a program of the module from the module's folder (RadarInstalacao), its name
+        /// matched in any case, with the arguments as /NAME:value.
+        /// </summary>
+        public static System.Diagnostics.Process ExecutaProgramaRadar(Modulo modulo, string programa, System.Collections.Generic.Dictionary<string, string> argumentos)
+        {
+            var pasta = RadarInstalacao.GetDiretorioModulo(modulo);
+            var arquivo = System.IO.Directory.Exists(pasta) ? System.IO.Directory.GetFiles(pasta).FirstOrDefault(f => string.Equals(System.IO.Path.GetFileName(f), programa, StringComparison.OrdinalIgnoreCase)) : null;
+            if (arquivo == null)
+            {
+                System.Windows.Forms.MessageBox.Show($"O programa {programa} ({modulo}) não está instalado.", Current?.Titulo ?? string.Empty,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return null;
+            }
+            var texto = string.Join(" ", argumentos.Select(a => $"\"/{a.Key}:{a.Value}\""));
+            return System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", $"\"{arquivo}\" {texto}") { UseShellExecute = false });
+        }
+
         /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>
         public override void Atualiza()
         {

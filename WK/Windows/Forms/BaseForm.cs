@@ -7,6 +7,15 @@ namespace WK.Windows.Forms
     {
         private static string Titulo => WinApp.Current?.Titulo ?? string.Empty;
 
+        /// <summary>Program arguments from names and values given in turn.</summary>
+        public static System.Collections.Generic.Dictionary<string, string> GetParametros(params string[] nomesValores)
+        {
+            var parametros = new System.Collections.Generic.Dictionary<string, string>();
+            for (int i = 0; i + 1 < nomesValores.Length; i += 2)
+                parametros[nomesValores[i]] = nomesValores[i + 1];
+            return parametros;
+        }
+
         public DialogResult MessageBox(string text)
         {
             return MessageBox(text, Titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);

@@ -128,6 +128,9 @@ namespace WK.Windows.Forms
             return true;
         }
 
+        /// <summary>Tells that records were saved, for an editor that saves them by its own way.</summary>
+        protected void DisparaRegistrosGravados(RegistroEventArgs e) => RegistrosGravados?.Invoke(this, e);
+
         /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
         public virtual bool Exclui()
         {

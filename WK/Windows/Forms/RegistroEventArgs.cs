@@ -10,5 +10,8 @@ namespace WK.Windows.Forms
         }
 
         public RegistroCollection Registros { get; }
+
+        /// <summary>What the caller of a save passed along with it.</summary>
+        public object Tag { get; set; }
     }
 }

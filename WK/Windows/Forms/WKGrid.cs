@@ -160,6 +160,13 @@ namespace WK.Windows.Forms
             return valor == null ? string.Empty : valor.ToString();
         }
 
+        /// <summary>Scrolls to show the last row.</summary>
+        public void ScrollToLastRow()
+        {
+            if (GridControl.Rows.Count > 0)
+                GridControl.FirstDisplayedScrollingRowIndex = GridControl.Rows.Count - 1;
+        }
+
         /// <summary>The selected rows, top to bottom, numbered from 1.</summary>
         public int[] GetSelectedRows()
         {

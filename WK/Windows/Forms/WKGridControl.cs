@@ -30,6 +30,27 @@ namespace WK.Windows.Forms
         /// <summary>Whether the control is being created or bound, when it selects its first row by itself.</summary>
         public bool CriandoControle { get; private set; }
 
+        /// <summary>The selection is kept when the records are reloaded.</summary>
+        public bool ManterRegistroSelecionado { get; set; }
+
+        /// <summary>The column's number (1-based), -1 where it is not shown.</summary>
+        public int GetColumnIndex(WKGridColumn coluna)
+        {
+            foreach (DataGridViewColumn c in Columns)
+                if (c.Tag == coluna)
+                    return c.Index + 1;
+            return -1;
+        }
+
+        /// <summary>Selects the rows (1-based).</summary>
+        public void SetSelectedRows(int[] linhas)
+        {
+            ClearSelection();
+            foreach (int linha in linhas)
+                if (linha >= 1 && linha <= Rows.Count)
+                    Rows[linha - 1].Selected = true;
+        }
+
         /// <summary>Shows or hides the column from the next reload of its grid.</summary>
         public void MostraColuna(WKGridColumn coluna, bool mostra)
         {

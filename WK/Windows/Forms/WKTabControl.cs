@@ -12,6 +12,12 @@ namespace WK.Windows.Forms
                 control.Enabled = enable;
         }
 
+        public void SelectFirstTabPage()
+        {
+            if (TabPages.Count > 0)
+                SelectedIndex = 0;
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, e.Bounds, ForeColor);

@@ -21,6 +21,15 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridModelSelections Selections => new GridModelSelections(this);
 
+        /// <summary>Raised when the pointer enters a cell.</summary>
+        public event GridCellMouseEventHandler CellMouseHoverEnter;
+
+        protected override void OnCellMouseEnter(DataGridViewCellEventArgs e)
+        {
+            base.OnCellMouseEnter(e);
+            CellMouseHoverEnter?.Invoke(this, new GridCellMouseEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+        }
+
         /// <summary>Raised when a check box cell is clicked, after its box is toggled.</summary>
         public event GridCellClickEventHandler CheckBoxClick;
 

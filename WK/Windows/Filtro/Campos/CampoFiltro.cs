@@ -195,7 +195,7 @@ namespace WK.Windows.Filtro.Campos
                 var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
                 if (vazio)
                     combo.Items.Add(string.Empty);
-                foreach (var valor in Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => !ocultos.Contains(v.ToString())))
+                foreach (var valor in Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => ocultos == null || !ocultos.Contains(v.ToString())))
                     combo.Items.Add(valor);
                 return combo;
             };

@@ -1,0 +1,19 @@
+// Stand-in for Syncfusion's GridCellMouseEventArgs (no registry serves Syncfusion): the cell under
+// the pointer, in the grid's own 1-based numbering (row 0 and column 0 are the headers).
+namespace Syncfusion.Windows.Forms.Grid
+{
+    using System;
+
+    public class GridCellMouseEventArgs : EventArgs
+    {
+        public GridCellMouseEventArgs(int rowIndex, int colIndex)
+        {
+            RowIndex = rowIndex;
+            ColIndex = colIndex;
+        }
+
+        public int RowIndex { get; }
+
+        public int ColIndex { get; }
+    }
+}
