@@ -71,7 +71,7 @@ namespace FPTerc
     /// <summary>The transporter kind applies only to the eSocial categories of autonomous transporters (711 and 712).</summary>
     private void AtualizaComboTransportadorAutonomo()
     {
-      ushort categoria = this.tipoCategoriaeSocialTextBox.CategoriaeSocial;
+      ushort categoria = (ushort) this.tipoCategoriaeSocialTextBox.CategoriaeSocial;
       this.transportadorComboBox.Enabled = categoria == 711 || categoria == 712;
       if (!this.transportadorComboBox.Enabled)
         this.transportadorComboBox.SelectedEnumValue = TipoTransportadorAutonomo.Nenhum;

@@ -12,6 +12,7 @@ using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Radar.Windows.Importacao;
+using WK.Windows;
 using WK.Windows.Filtro.Campos;
 using WK.Windows.Filtro.Enums;
 using WK.Windows.Filtro.Extensions;
@@ -427,7 +428,7 @@ namespace DFAdmPre
 			return
 				permAdmissao != null
 				&& ((PermissaoFuncionario)permAdmissao).PodeAbrirTelaFuncionarioMovimento()
-				&& RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Empresarial, TipoPermissaoEmpresarialRH.AdmissaoPreliminar));
+				&& RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.EmpresarialRH, TipoPermissaoEmpresarialRH.AdmissaoPreliminar));
 		}
 
 		public override WKGrid WKGrid { get { return this.wkGrid; } }
@@ -510,7 +511,7 @@ namespace DFAdmPre
 				try
 				{
 					this.Cursor = Cursors.WaitCursor;
-					this.Editor.AdmissaoPreliminarBiz.GravaRegistroseSocial(admissaoPreliminar, TipoOperacaoEvento.Exclusao);
+					this.Editor.AdmissaoPreliminarBiz.GravaRegistroseSocial(admissaoPreliminar, WK.Radar.eSocial.TipoOperacaoEvento.Exclusao);
 				}
 				finally
 				{

@@ -38,5 +38,9 @@ namespace WK.Radar
 
         [JsonIgnore]
         public bool SessaoAberta { get; internal set; }
+
+        /// <summary>The signed-in user's permissions in the RH module.</summary>
+        [JsonIgnore]
+        public UsuarioRH UsuarioRH => new UsuarioRH(WK.Dados.Repositorio.Usuario);
     }
 }

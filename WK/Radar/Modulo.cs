@@ -21,5 +21,7 @@ namespace WK.Radar
         GCF_GrupoEmpresa,
         Atestados,
         BancoHoras,
+        eSocial,
+        RH,
     }
 }

@@ -4,5 +4,6 @@ namespace WK.Radar
     public enum TipoPermissaoEmpresarialRH
     {
         GrupoEmpresas,
+        AdmissaoPreliminar,
     }
 }

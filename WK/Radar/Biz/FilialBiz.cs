@@ -7,13 +7,20 @@ namespace WK.Radar.Biz
     using WK.Radar.Objetos;
 
     /// <summary>The company's branches.</summary>
-    public class FilialBiz : RadarBiz
+    public class FilialBiz : RadarBiz, WK.Importacao.ISupportChaveImportacao
     {
         public FilialBiz(Empresa empresa) : base(empresa)
         {
         }
 
         public Filial Le(int id) => Le<Filial>(id);
+
+        /// <summary>The branch of the id, or null.</summary>
+        public Filial Existe(ushort id) => Le<Filial>(id);
+
+        public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
+
+        public object LeChaveImportacao(object chave) => Le<Filial>(System.Convert.ToInt32(chave));
 
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }

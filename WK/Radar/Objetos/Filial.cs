@@ -13,5 +13,11 @@ namespace WK.Radar.Objetos
 
         /// <summary>The branch's logo, an image file's bytes.</summary>
         public byte[] Logotipo { get; set; }
+
+        /// <summary>Whether the branch is the company's head office.</summary>
+        public bool Matriz { get; set; }
+
+        /// <summary>The branch as lists show it: its code and name.</summary>
+        public string Identificacao => string.Format("{0} - {1}", Codigo, Nome);
     }
 }

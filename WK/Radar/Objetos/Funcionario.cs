@@ -57,6 +57,12 @@ namespace WK.Radar.Objetos
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
 
+        /// <summary>How the screens call an employee.</summary>
+        public static string DescricaoTela => "empregado";
+
+        /// <summary>The code the employee's eSocial records are kept under.</summary>
+        public static string GetCodigoeSocial(int id) => id == 0 ? null : "FU" + id;
+
         public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
 
         public static string Hash(string senha)

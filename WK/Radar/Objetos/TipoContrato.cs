@@ -11,5 +11,11 @@ namespace WK.Radar.Objetos
         Experiencia,
         [Description("Determinado")]
         Determinado,
+        [Description("Temporário")]
+        Temporario,
+        [Description("Sucessão de empregador")]
+        SucessaoEmpregador,
+        [Description("Indeterminado - sempre do empregador")]
+        IndeterminadoSempreEmpregador,
     }
 }

@@ -5,22 +5,15 @@ namespace WK.Radar.Windows
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using WK.Windows.Forms;
+    using WK.Radar.Biz;
+    using WK.Radar.Objetos;
 
-    /// <summary>A box for several employees' ids, separated by commas.</summary>
-    public class FuncionarioTextBoxSelecaoMultipla : WKTextBox
+    /// <summary>A box for several employees of the open company, by their ids separated by commas.</summary>
+    public class FuncionarioTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<FuncionarioSimplificado>
     {
-        public Label DescricaoLabel { get; set; }
-
         public TextBox FilialTextBox { get; set; }
 
         public object Filtro { get; set; }
-
-        public bool GeneroMasculino { get; set; }
-
-        public bool TemBotaoF4 { get; set; }
-
-        public bool ZeroComoTodos { get; set; }
 
         public List<T> GetIdsSelecionados<T>()
         {
@@ -32,5 +25,12 @@ namespace WK.Radar.Windows
         {
             Text = string.Join(", ", ids.Cast<object>());
         }
+
+        protected override IEnumerable<FuncionarioSimplificado> BuscaItens() =>
+            new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca().Select(f => new FuncionarioSimplificado { Id = f.Id, Codigo = f.Codigo, Nome = f.Nome });
+
+        protected override int Codigo(FuncionarioSimplificado item) => item.Id;
+
+        protected override string Descricao(FuncionarioSimplificado item) => item.Nome;
     }
 }

@@ -31,6 +31,38 @@ namespace WK.Radar.Windows
 
         public string MensagemErro { get; set; }
 
+        /// <summary>Which check digits DigitoValido verifies.</summary>
+        public TipoDigito TipoDigito { get; set; }
+
+        /// <summary>Whether a number of zeros only is checked too (kept for the designer).</summary>
+        public bool ValidaZero { get; set; }
+
+        /// <summary>Whether the mask shows while the box is empty (kept for the designer).</summary>
+        public bool MostrarMascaraSempre { get; set; }
+
+        /// <summary>The digits of the text, without the mask.</summary>
+        public string TextoNaoFormatado
+        {
+            get { return new string(Text.Where(char.IsDigit).ToArray()); }
+            set { }
+        }
+
+        /// <summary>Whether the number's check digits (of TipoDigito, or of MascaraPadrao) are right.</summary>
+        public bool DigitoValido()
+        {
+            var padrao = mascaraPadrao;
+            if (TipoDigito != TipoDigito.Nenhum)
+                mascaraPadrao = TipoDigito == TipoDigito.CNPJ ? TipoMascaraPadrao.CNPJ : TipoMascaraPadrao.CPF;
+            try
+            {
+                return DigitosValidos(TextoNaoFormatado);
+            }
+            finally
+            {
+                mascaraPadrao = padrao;
+            }
+        }
+
         /// <summary>Writes the digits of the text into the mask, filling the missing ones at the left.</summary>
         public void FormataTexto(string texto, char preenchimento)
         {

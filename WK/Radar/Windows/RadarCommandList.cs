@@ -45,6 +45,7 @@ namespace WK.Radar.Windows
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
+            VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -74,6 +75,7 @@ namespace WK.Radar.Windows
         public Command EmptyCommand { get; }
         public Command FiltroCommand { get; }
         public Command ImprimirCommand { get; }
+        public Command VisualizarEventosCommand { get; }
 
         /// <summary>The form's own commands; they need an open company too.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -151,7 +153,14 @@ namespace WK.Radar.Windows
             if (command == null || GetCommand(component) == command)
                 return;
             comandos[component] = command;
-            if (component is MenuItem menuItem)
+            if (component is ToolBarButton button)
+            {
+                button.Tag = command;
+                button.ToolTipText = command.ToolTipText;
+                button.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+            }
+            else if (component is MenuItem menuItem)
             {
                 menuItem.Click += (s, e) => command.Execute();
                 menuItem.Enabled = command.Enabled;
@@ -184,7 +193,14 @@ namespace WK.Radar.Windows
                 command.Enabled = aberta;
             var editor = Grid?.Editor;
             foreach (var command in Commands)
-                command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+            {
+                bool enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                // The form's own rule (CommandUpdate) reads the record shown, so it runs only while one is.
+                if (command.TemCommandUpdate && aberta && editor != null && editor.Selecionados.Count > 0)
+                    command.Update(enabled);
+                else
+                    command.Enabled = enabled && !command.TemCommandUpdate;
+            }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;

@@ -15,11 +15,16 @@ namespace WK.Radar.Windows
             Text = "Exportação";
         }
 
+        /// <summary>Which of the records listed are exported (a WK.Importacao.IFiltroExportacao); all where null.</summary>
+        public object Filtro { get; set; }
+
         protected override FileDialog CriaDialogo() => new SaveFileDialog();
 
         protected override string Executa()
         {
             var registros = ((Controle as DataForm)?.Editor?.DataSource as IEnumerable)?.Cast<object>().ToList();
+            if (registros != null && Filtro is WK.Importacao.IFiltroExportacao filtro)
+                registros = registros.Where(filtro.Exporta).ToList();
             if (registros == null)
                 throw new WKConsistenciaException("Não há registros para exportar.");
             File.WriteAllText(Arquivo, JsonConvert.SerializeObject(registros, Formatting.Indented));

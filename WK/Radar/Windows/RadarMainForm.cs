@@ -40,6 +40,27 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
+        /// <summary>Shows the eSocial events of the record shown (the VisualizarEventos command); nothing where the form has none.</summary>
+        public virtual void VisualizaEventoseSocial()
+        {
+        }
+
+        /// <summary>The record another program asked this one to open ("/V:prefix|key", see GetParametros); null where none.</summary>
+        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("V");
+
+        /// <summary>Started by another program with its company ("/E:code"), the program opens that company first.</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            var codigo = RadarWinApp.GetArgumento("E");
+            if (!string.IsNullOrEmpty(codigo) && !RadarInstance.TemEmpresaAberta)
+            {
+                var empresa = RadarInstance.GetEmpresas().FirstOrDefault(x => x.Codigo.ToString() == codigo);
+                if (empresa != null)
+                    AbreEmpresa(empresa);
+            }
+            base.OnLoad(e);
+        }
+
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {

@@ -11,6 +11,7 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
         }
 
@@ -32,6 +33,31 @@ namespace WK.Radar.Windows
 
         /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
+        public ToolBarButton GerarPendenciaeSocialButton { get; } = new ToolBarButton("Gerar pendência eSocial");
+
+        public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
+
+        public ToolBarButton VisualizarEventoseSocialButton { get; } = new ToolBarButton("Eventos eSocial");
+
+        /// <summary>Puts the button that generates the record's pending eSocial events on the bar.</summary>
+        public void HabilitarGeracaoPendenciaseSocial() => Adiciona(GerarPendenciaeSocialButton);
+
+        public void HabilitarQualificacaoCadastral() => Adiciona(VisualizarQualificacaoCadastralButton);
+
+        /// <summary>Puts the button that shows the record's eSocial events on the bar.</summary>
+        public void HabilitarVisualizacaoEventoseSocial()
+        {
+            Adiciona(VisualizarEventoseSocialButton);
+            if (radarCommandList != null)
+                Liga(VisualizarEventoseSocialButton, radarCommandList.VisualizarEventosCommand);
+        }
+
+        private void Adiciona(ToolBarButton button)
+        {
+            if (!Buttons.Contains(button))
+                Buttons.Add(button);
+        }
 
         public RadarCommandList RadarCommandList
         {

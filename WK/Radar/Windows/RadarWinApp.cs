@@ -29,6 +29,19 @@ namespace WK.Radar.Windows
         /// <summary>The argument's value, empty for a bare switch, null when it is not given.</summary>
         public static string GetArgumento(string nome) => Argumentos.Select(a => Valor(a, nome)).FirstOrDefault(v => v != null);
 
+        /// <summary>Starts another program of the suite from this one's folder; one that is not installed here is told plainly.</summary>
+        public static void ExecutaProgramaRadar(Modulo modulo, string programa, string parametros = null)
+        {
+            var caminho = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+            if (!System.IO.File.Exists(caminho))
+            {
+                System.Windows.Forms.MessageBox.Show(string.Format("O programa {0} não está instalado.", programa), Current?.Titulo ?? string.Empty,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return;
+            }
+            System.Diagnostics.Process.Start(caminho, parametros ?? string.Empty);
+        }
+
         /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>
         public override void Atualiza()
         {

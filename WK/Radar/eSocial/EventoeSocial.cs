@@ -37,6 +37,12 @@ namespace WK.Radar.eSocial
         /// <summary>The receipt eSocial gave the processed event.</summary>
         public string NroRecibo { get; set; }
 
+        /// <summary>Whether the event still stands (not replaced by a later one).</summary>
+        public bool Ativo { get; set; } = true;
+
+        /// <summary>Whether eSocial processed the event.</summary>
+        public bool Efetivo => Status == StatusEventoeSocial.Processado;
+
         public Type GetTypeArquivo() => typeof(ArquivoeSocial);
 
         public ArquivoeSocial GetArquivo() => arquivo;

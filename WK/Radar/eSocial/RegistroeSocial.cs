@@ -12,6 +12,9 @@ namespace WK.Radar.eSocial
 
         public int IdFilial { get; set; }
 
+        /// <summary>The code of the record of the company it is about (a hiring's, an employee's), where it is about one.</summary>
+        public string Codigo { get; set; }
+
         public TipoRegistroeSocial Tipo { get; set; }
 
         public TipoIdentificacaoAmbiente Ambiente { get; set; }

@@ -24,5 +24,7 @@ namespace WK.Radar.eSocial
         S1200,
         [Description("S-2200 - Admissão de Trabalhador")]
         S2200,
+        [Description("S-2190 - Registro Preliminar de Trabalhador")]
+        S2190,
     }
 }

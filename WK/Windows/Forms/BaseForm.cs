@@ -7,6 +7,13 @@ namespace WK.Windows.Forms
     {
         private static string Titulo => WinApp.Current?.Titulo ?? string.Empty;
 
+        /// <summary>The command line that hands a value to another program of the suite ("/T:value"), with the open company ("/E:code").</summary>
+        public static string GetParametros<T>(string parametro, T valor)
+        {
+            var empresa = WK.Radar.RadarInstance.EmpresaAtual;
+            return (empresa == null ? string.Empty : "/E:" + empresa.Codigo + " ") + string.Format("\"/{0}:{1}\"", parametro, valor);
+        }
+
         public DialogResult MessageBox(string text)
         {
             return MessageBox(text, Titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);

@@ -40,6 +40,19 @@ namespace WK.Windows.Forms
 
         public event EventHandler EnabledChanged;
 
+        /// <summary>Raised when the commands are brought up to date, to let the form decide whether this one may run.</summary>
+        public event CommandUpdateEventHandler CommandUpdate;
+
+        /// <summary>Enables the command as the rule given says, unless the form's CommandUpdate decides otherwise.</summary>
+        public void Update(bool enabled)
+        {
+            var e = new CommandUpdateEventArgs(enabled);
+            CommandUpdate?.Invoke(this, e);
+            Enabled = e.Enabled;
+        }
+
+        internal bool TemCommandUpdate => CommandUpdate != null;
+
         public void Execute()
         {
             if (Enabled)

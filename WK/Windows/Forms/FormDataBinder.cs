@@ -133,7 +133,7 @@ namespace WK.Windows.Forms
             if (subjacente == typeof(string))
                 return texto;
             if (subjacente.IsEnum)
-                return Enum.Parse(subjacente, texto);
+                return texto.Length == 0 ? Activator.CreateInstance(subjacente) : Enum.Parse(subjacente, texto);
             if (texto.Length == 0)
                 return subjacente.IsValueType && tipo == subjacente ? Activator.CreateInstance(subjacente) : null;
             try

@@ -9,6 +9,9 @@ namespace WK.Windows.Forms
         /// <summary>Whether the control is being created or bound, when it selects its first row by itself.</summary>
         public bool CriandoControle { get; private set; }
 
+        /// <summary>Whether LoadCellStyle runs for every cell, columns without a mapping too (it always does here).</summary>
+        public bool ForcarLoadCellStyle { get; set; }
+
         /// <summary>Shows or hides the column from the next reload of its grid.</summary>
         public void MostraColuna(WKGridColumn coluna, bool mostra)
         {

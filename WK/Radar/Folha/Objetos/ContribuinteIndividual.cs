@@ -24,7 +24,7 @@ namespace WK.Radar.Folha.Objetos
 
         public ushort CodigoCategoria { get; set; }
 
-        public ushort CategoriaeSocial { get; set; }
+        public WK.Radar.Objetos.TipoCategoriaeSocial CategoriaeSocial { get; set; }
 
         public ushort CodigoOcorrencia { get; set; }
 

@@ -62,6 +62,10 @@ namespace WK.Radar.eSocial.Biz
             }
         }
 
+        /// <summary>The events of the environment kept under the code of a record of the company.</summary>
+        public IEnumerable<EventoeSocial> GetDetalhesEventos(string codigo) =>
+            Lista<RegistroeSocial>().Where(r => r.Ambiente == Ambiente && codigo != null && r.Codigo == codigo).SelectMany(r => r.Eventos).ToList();
+
         public RegistroeSocial Busca(TipoRegistroeSocial tipo, int idFilial) =>
             Lista<RegistroeSocial>().FirstOrDefault(r => r.Tipo == tipo && r.IdFilial == idFilial && r.Ambiente == Ambiente);
 

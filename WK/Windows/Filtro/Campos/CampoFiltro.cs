@@ -42,6 +42,9 @@ namespace WK.Windows.Filtro.Campos
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
 
+        /// <summary>The key of an item chosen, which the field equals (F4TextBoxSelecaoMultipla's chave).</summary>
+        private Func<object, IComparable> chaveItem = item => (IComparable) item;
+
         /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
         public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
 
@@ -50,6 +53,34 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
         {
             TipoFiltro = tipoFiltro;
+            return this;
+        }
+
+        public PrioridadeFiltro Prioridade { get; private set; }
+
+        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+        {
+            Prioridade = prioridade;
+            return this;
+        }
+
+        private bool EhFaixa => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas;
+
+        /// <summary>Date boxes; a blank one is not filled in.</summary>
+        public CampoFiltro<T> DataTextBox()
+        {
+            CriaControle = () => new DataTextBox();
+            LeValor = c => ((DataTextBox) c).Data;
+            Informado = c => ((DataTextBox) c).Data != DateTime.MinValue;
+            return this;
+        }
+
+        /// <summary>A box with the mask ('#' a digit); its digits are the value, compared with the field's digits.</summary>
+        public CampoFiltro<T> MaskedTextBox(string mascara, bool somenteNumeros)
+        {
+            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara };
+            LeValor = c => somenteNumeros ? StringHelper.OnlyNumbers(c.Text) : c.Text.Trim();
+            Informado = c => c.Text.Any(char.IsDigit);
             return this;
         }
 
@@ -75,7 +106,8 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> NumericTextBox<TNumero>() where TNumero : struct
         {
             CriaControle = () => new NumericTextBox<TNumero>();
-            LeValor = c => ((NumericTextBox<TNumero>) c).Valor;
+            // A range of the chart-of-accounts kind reads its numbers as decimals.
+            LeValor = c => TipoFiltro == TipoFiltro.FiltroPlanoContas ? Convert.ToDecimal(((NumericTextBox<TNumero>) c).Valor) : (object) ((NumericTextBox<TNumero>) c).Valor;
             return this;
         }
 
@@ -106,6 +138,7 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
+            chaveItem = item => chave((TItem) item);
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -120,7 +153,7 @@ namespace WK.Windows.Filtro.Campos
 
         internal Control[] CriaControles()
         {
-            controles = new Control[TipoFiltro == TipoFiltro.Numero ? 2 : 1];
+            controles = new Control[EhFaixa ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -137,8 +170,11 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.FiltroPlanoContas)
+                // A bound left blank leaves that end of the range open.
+                return lista.Where(x => (!Informado(controles[0]) || Campo(x).Compara(valores[0]) >= 0) && (!Informado(controles[1]) || Campo(x).Compara(valores[1]) <= 0));
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+                return lista.Where(x => valores.Any(v => Campo(x).Compara(chaveItem(v)) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];

@@ -7,5 +7,9 @@ namespace WK.Windows.Filtro.Enums
         Numero,
         UshortIgual,
         LetraContem,
+        /// <summary>A range (from, to) of numbers or dates, as a chart of accounts is filtered.</summary>
+        FiltroPlanoContas,
+        /// <summary>A text the field contains.</summary>
+        FiltroContains,
     }
 }

@@ -1,0 +1,16 @@
+namespace WK.Helpers
+{
+    using System.Collections.Generic;
+    using WK.Importacao;
+
+    public static class RepositoryHelper
+    {
+        /// <summary>The record of the key from the cache, read through the Biz (and kept) the first time; null where none exists.</summary>
+        public static TValue ReadFromCache<TKey, TValue>(TKey chave, ISupportChaveImportacao biz, IDictionary<TKey, TValue> cache) where TValue : class
+        {
+            if (!cache.TryGetValue(chave, out var valor))
+                cache[chave] = valor = biz.LeChaveImportacao(chave) as TValue;
+            return valor;
+        }
+    }
+}
