@@ -19,6 +19,7 @@ namespace WK.Objetos
 
         public string Complemento { get; set; }
 
+        /// <summary>The municipality (Municipio) of the address.</summary>
         public ushort IdCidade { get; set; }
     }
 }

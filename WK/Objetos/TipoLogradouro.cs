@@ -2,20 +2,18 @@ namespace WK.Objetos
 {
     using System.ComponentModel;
 
-    /// <summary>The kind of a street.</summary>
+    /// <summary>The kind of a street (eSocial's table of street types).</summary>
     public enum TipoLogradouro
     {
-        [Description("Rua")]
+        [Description("")]
+        Nenhum,
         Rua,
-        [Description("Avenida")]
         Avenida,
-        [Description("Travessa")]
-        Travessa,
-        [Description("Rodovia")]
-        Rodovia,
-        [Description("Estrada")]
-        Estrada,
+        Alameda,
         [Description("Praça")]
         Praca,
+        Travessa,
+        Rodovia,
+        Estrada,
     }
 }

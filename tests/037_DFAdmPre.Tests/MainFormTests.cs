@@ -233,10 +233,10 @@ namespace DFAdmPre.Tests
             Assert.Equal(WK.Radar.eSocial.TipoRegistroeSocial.S2190, eventos.Single().Tipo);
 
             Seleciona(0);
-            EventoseSocialForm visto = null;
-            ambiente.Ao<EventoseSocialForm>(f => { visto = f; f.Close(); });
+            int eventosVistos = -1;
+            ambiente.Ao<EventoseSocialForm>(f => { eventosVistos = f.Grid.Rows.Count; f.Close(); });
             Campo<MenuItem>("exibirEventoseSocialMenuItem").PerformClick();
-            Assert.Single(visto.Eventos);
+            Assert.Equal(1, eventosVistos);
 
             QualificacaoCadastralForm qualificacao = null;
             ambiente.Ao<QualificacaoCadastralForm>(f => { qualificacao = f; f.Close(); });

@@ -58,8 +58,8 @@ namespace WK.Radar.Biz
             using (var registroeSocialBiz = new RegistroeSocialBiz(Empresa))
             {
                 var codigo = AdmissaoPreliminar.GetCodigoeSocial(admissao.Id);
-                var registro = Lista<RegistroeSocial>().FirstOrDefault(r => r.Codigo == codigo && r.Ambiente == registroeSocialBiz.Ambiente)
-                    ?? new RegistroeSocial { Codigo = codigo, Tipo = TipoRegistroeSocial.S2190, IdFilial = admissao.IdFilial };
+                var registro = Lista<RegistroeSocial>().FirstOrDefault(r => r.CodigoeSocial == codigo && r.Ambiente == registroeSocialBiz.Ambiente)
+                    ?? new RegistroeSocial { CodigoeSocial = codigo, Tipo = TipoRegistroeSocial.S2190, IdFilial = admissao.IdFilial };
                 registro.Eventos.Add(new EventoeSocial
                 {
                     Tipo = TipoRegistroeSocial.S2190,

@@ -9,6 +9,13 @@ namespace WK.Radar.Objetos
     /// <summary>An employee of the company.</summary>
     public class Funcionario
     {
+        /// <summary>How the screens name an employee.</summary>
+        public const string DescricaoTela = "empregado";
+
+        public const string DescricaoTelaPlural = "empregados";
+
+        public const string DescricaoTelaUpper = "Empregado";
+
         public int Id { get; set; }
 
         public int Codigo { get; set; }
@@ -56,9 +63,6 @@ namespace WK.Radar.Objetos
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
-
-        /// <summary>How the screens call an employee.</summary>
-        public static string DescricaoTela => "empregado";
 
         /// <summary>The code the employee's eSocial records are kept under.</summary>
         public static string GetCodigoeSocial(int id) => id == 0 ? null : "FU" + id;

@@ -1,9 +1,9 @@
 namespace WK.Radar.Objetos
 {
-    /// <summary>An employee's id, code and name, as the lists of employees show them.</summary>
+    /// <summary>An employee in short form: what lists and look-ups show.</summary>
     public class FuncionarioSimplificado
     {
-        public int Id { get; set; }
+        public uint Id { get; set; }
 
         public int Codigo { get; set; }
 

@@ -1,45 +1,47 @@
 namespace WK.Radar.Windows
 {
-    using System.Collections.Generic;
+    using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.eSocial;
-    using WK.Radar.eSocial.Biz;
     using WK.Windows.Forms;
 
-    /// <summary>Lists the eSocial events of a record of the company (and of its employee): type, operation, status, dates and receipt.</summary>
+    /// <summary>Lists the eSocial events of a record of the open company, by the record's eSocial code.</summary>
     public class EventoseSocialForm : BaseForm
     {
-        private readonly ListView lista = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
+        private readonly DataGridView eventosGrid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
 
         public EventoseSocialForm(string titulo)
         {
             Text = "Eventos eSocial - " + titulo;
-            Width = 760;
-            Height = 320;
+            ClientSize = new Size(640, 280);
             StartPosition = FormStartPosition.CenterParent;
-            foreach (var coluna in new[] { "Evento", "Operação", "Situação", "Geração", "Prazo", "Recibo" })
-                lista.Columns.Add(coluna, coluna == "Evento" ? 260 : 90);
-            var fechar = new Button { Text = "Fechar", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            Controls.Add(lista);
-            Controls.Add(fechar);
-            AcceptButton = CancelButton = fechar;
+            foreach (var coluna in new[] { "Evento", "Operação", "Período", "Situação", "Geração" })
+                eventosGrid.Columns.Add(coluna, coluna);
+            Controls.Add(eventosGrid);
         }
 
-        /// <summary>The events shown.</summary>
-        public List<EventoeSocial> Eventos { get; } = new List<EventoeSocial>();
+        public DataGridView Grid => eventosGrid;
 
-        /// <summary>Shows the events kept under the record's code and under its employee's (where it has one).</summary>
+        /// <summary>Shows the events of the record and of its employee (where it has one).</summary>
         public void MostrarEventos(string codigoRegistro, string codigoFuncionario, object filtro)
         {
-            using (var biz = new RegistroeSocialBiz(RadarInstance.EmpresaAtual))
-                Eventos.AddRange(new[] { codigoRegistro, codigoFuncionario }.Where(c => c != null).SelectMany(biz.GetDetalhesEventos));
-            foreach (var evento in Eventos)
-                lista.Items.Add(new ListViewItem(new[]
-                {
-                    RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.OperacaoeSocial.ToString(), evento.Status.ToString(),
-                    evento.DataGeracao.ToString("dd/MM/yyyy"), evento.DataPrazo.ToString("dd/MM/yyyy"), evento.NroRecibo ?? string.Empty,
-                }));
+            MostrarEventos(codigoRegistro);
+            if (codigoFuncionario != null)
+                Adiciona(codigoFuncionario);
+        }
+
+        public void MostrarEventos(string codigoeSocial)
+        {
+            eventosGrid.Rows.Clear();
+            Adiciona(codigoeSocial);
+        }
+
+        private void Adiciona(string codigoeSocial)
+        {
+            var registros = WK.Dados.Repositorio.Lista<RegistroeSocial>(RadarInstance.EmpresaAtual.Id).Where(r => r.CodigoeSocial == codigoeSocial);
+            foreach (var evento in registros.SelectMany(r => r.Eventos.Select(e => new { r.Tipo, Evento = e })).OrderBy(x => x.Evento.DataGeracao))
+                eventosGrid.Rows.Add(RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.Evento.OperacaoeSocial.ToString(), evento.Evento.Periodo.ToString(), evento.Evento.Status.ToString(), evento.Evento.DataGeracao.ToString("dd/MM/yyyy HH:mm"));
         }
     }
 }

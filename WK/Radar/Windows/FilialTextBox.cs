@@ -1,34 +1,22 @@
 namespace WK.Radar.Windows
 {
-    using System;
-    using System.Windows.Forms;
-    using WK.Radar.Biz;
+    using WK.Dados;
     using WK.Radar.Objetos;
-    using WK.Windows.Forms;
 
-    /// <summary>A branch of the open company, typed by its id; DescricaoLabel shows its name. SomenteMatriz takes head offices only.</summary>
-    public class FilialTextBox : WKTextBox
+    /// <summary>A box for a branch of the open company, by id.</summary>
+    public class FilialTextBox : F4TextBox
     {
-        private FilialBiz filialBiz;
-
-        public FilialTextBox()
-        {
-            Numerico = true;
-        }
-
-        public Label DescricaoLabel { get; set; }
-
-        public bool GeneroMasculino { get; set; }
+        private WK.Radar.Biz.FilialBiz filialBiz;
 
         public bool SomenteMatriz { get; set; }
 
         /// <summary>The branches of the company open now.</summary>
-        public FilialBiz FilialBiz
+        public WK.Radar.Biz.FilialBiz FilialBiz
         {
             get
             {
                 if (filialBiz == null || filialBiz.Empresa != RadarInstance.EmpresaAtual)
-                    filialBiz = new FilialBiz(RadarInstance.EmpresaAtual);
+                    filialBiz = new WK.Radar.Biz.FilialBiz(RadarInstance.EmpresaAtual);
                 return filialBiz;
             }
         }
@@ -42,11 +30,6 @@ namespace WK.Radar.Windows
         /// <summary>The branch typed, or null where none of the company matches.</summary>
         public Filial FilialSelecionada => IdFilial == 0 || !RadarInstance.TemEmpresaAberta ? null : FilialBiz.Existe(IdFilial);
 
-        protected override void OnTextChanged(EventArgs e)
-        {
-            if (DescricaoLabel != null)
-                DescricaoLabel.Text = FilialSelecionada?.Nome ?? string.Empty;
-            base.OnTextChanged(e);
-        }
+        protected override string Descricao(int id) => Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
     }
 }

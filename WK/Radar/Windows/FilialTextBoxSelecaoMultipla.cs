@@ -1,17 +1,13 @@
 namespace WK.Radar.Windows
 {
     using System.Collections.Generic;
-    using System.Linq;
-    using WK.Radar.Biz;
+    using WK.Dados;
     using WK.Radar.Objetos;
 
-    /// <summary>A box where several of the open company's branches are chosen; SomenteMatriz offers head offices only.</summary>
+    /// <summary>A box where several of the open company's branches (Filial) are chosen, by their ids separated by commas.</summary>
     public class FilialTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Filial>
     {
-        public bool SomenteMatriz { get; set; }
-
-        protected override IEnumerable<Filial> BuscaItens() =>
-            new FilialBiz(RadarInstance.EmpresaAtual).Busca().Where(f => !SomenteMatriz || f.Matriz);
+        protected override IEnumerable<Filial> BuscaItens() => RadarInstance.TemEmpresaAberta ? Repositorio.Lista<Filial>(RadarInstance.EmpresaAtual.Id) : new List<Filial>();
 
         protected override int Codigo(Filial item) => item.Id;
 

@@ -8,7 +8,7 @@ namespace WK.Radar.Windows
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
 
-    /// <summary>A box for several employees of the open company, by their ids separated by commas.</summary>
+    /// <summary>A box for several employees' ids, separated by commas.</summary>
     public class FuncionarioTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<FuncionarioSimplificado>
     {
         public TextBox FilialTextBox { get; set; }
@@ -26,10 +26,15 @@ namespace WK.Radar.Windows
             Text = string.Join(", ", ids.Cast<object>());
         }
 
-        protected override IEnumerable<FuncionarioSimplificado> BuscaItens() =>
-            new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca().Select(f => new FuncionarioSimplificado { Id = f.Id, Codigo = f.Codigo, Nome = f.Nome });
+        /// <summary>The open company's employees (none while no company is open).</summary>
+        protected override IEnumerable<FuncionarioSimplificado> BuscaItens()
+        {
+            if (!RadarInstance.TemEmpresaAberta)
+                return new FuncionarioSimplificado[0];
+            return new FuncionarioBiz(RadarInstance.EmpresaAtual).BuscaSimplificado(new FuncionarioFiltro());
+        }
 
-        protected override int Codigo(FuncionarioSimplificado item) => item.Id;
+        protected override int Codigo(FuncionarioSimplificado item) => (int) item.Id;
 
         protected override string Descricao(FuncionarioSimplificado item) => item.Nome;
     }

@@ -26,32 +26,31 @@ namespace WK.Radar.Windows
                     Mascara = "##.###.###/####-##";
                 else if (value == TipoMascaraPadrao.CPF)
                     Mascara = "###.###.###-##";
+                else if (value == TipoMascaraPadrao.PIS)
+                    Mascara = "###.#####.##-#";
             }
         }
 
         public string MensagemErro { get; set; }
 
-        /// <summary>Which check digits DigitoValido verifies.</summary>
+        public bool MostrarMascaraSempre { get; set; }
+
         public TipoDigito TipoDigito { get; set; }
 
-        /// <summary>Whether a number of zeros only is checked too (kept for the designer).</summary>
         public bool ValidaZero { get; set; }
-
-        /// <summary>Whether the mask shows while the box is empty (kept for the designer).</summary>
-        public bool MostrarMascaraSempre { get; set; }
 
         /// <summary>The digits of the text, without the mask.</summary>
         public string TextoNaoFormatado
         {
             get { return new string(Text.Where(char.IsDigit).ToArray()); }
-            set { }
+            set { FormataTexto(value, '0'); }
         }
 
-        /// <summary>Whether the number's check digits (of TipoDigito, or of MascaraPadrao) are right.</summary>
+        /// <summary>Whether the number's check digits (of TipoDigito CPF or CNPJ, or of MascaraPadrao) are right.</summary>
         public bool DigitoValido()
         {
             var padrao = mascaraPadrao;
-            if (TipoDigito != TipoDigito.Nenhum)
+            if (TipoDigito == TipoDigito.CPF || TipoDigito == TipoDigito.CNPJ)
                 mascaraPadrao = TipoDigito == TipoDigito.CNPJ ? TipoMascaraPadrao.CNPJ : TipoMascaraPadrao.CPF;
             try
             {
@@ -60,6 +59,17 @@ namespace WK.Radar.Windows
             finally
             {
                 mascaraPadrao = padrao;
+            }
+        }
+
+        /// <summary>Whether every digit of the mask is typed and, for a standard mask, the check digits are right.</summary>
+        public bool Valido
+        {
+            get
+            {
+                string digitos = TextoNaoFormatado;
+                return digitos.Trim('0').Length > 0 && digitos.Length == Mascara.Count(c => c == '#')
+                    && (mascaraPadrao == TipoMascaraPadrao.Nenhuma || DigitosValidos(digitos));
             }
         }
 
@@ -100,6 +110,15 @@ namespace WK.Radar.Windows
         /// <summary>The two check digits of a CNPJ (weights 2 to 9 from the right) or a CPF (weights 2 upward).</summary>
         private bool DigitosValidos(string digitos)
         {
+            if (mascaraPadrao == TipoMascaraPadrao.PIS)
+            {
+                // NIT/PIS/PASEP: one check digit, weights 3, 2, 9, 8, ..., 2.
+                int[] pesos = { 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 };
+                if (digitos.Length != 11)
+                    return false;
+                int resto = pesos.Select((p, i) => p * (digitos[i] - '0')).Sum() % 11;
+                return digitos[10] - '0' == (resto < 2 ? 0 : 11 - resto);
+            }
             bool cnpj = mascaraPadrao == TipoMascaraPadrao.CNPJ;
             if (digitos.Length != (cnpj ? 14 : 11))
                 return false;

@@ -15,6 +15,9 @@ namespace WK.Radar.Windows
             Text = "Exportação";
         }
 
+        /// <summary>The part's export type; the records are those the form lists, whatever it is.</summary>
+        public System.Type ExportacaoType { get; set; }
+
         /// <summary>Which of the records listed are exported (a WK.Importacao.IFiltroExportacao); all where null.</summary>
         public object Filtro { get; set; }
 

@@ -40,11 +40,12 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
-        /// <summary>Shows the eSocial events of the record shown (the VisualizarEventos command); nothing where the form has none.</summary>
+        /// <summary>Lists the eSocial events of the record shown; a form with no events does nothing.</summary>
         public virtual void VisualizaEventoseSocial()
         {
         }
 
+        /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         /// <summary>The record another program asked this one to open ("/V:prefix|key", see GetParametros); null where none.</summary>
         public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("V");
 
@@ -61,7 +62,6 @@ namespace WK.Radar.Windows
             base.OnLoad(e);
         }
 
-        /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
         public bool AbreEmpresa(Empresa empresa)
         {
             if (RadarInstance.AbreEmpresa(empresa, PossuiPermissao))

@@ -38,25 +38,29 @@ namespace WK.Radar.Windows
 
         public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
 
-        public ToolBarButton VisualizarEventoseSocialButton { get; } = new ToolBarButton("Eventos eSocial");
-
         /// <summary>Puts the button that generates the record's pending eSocial events on the bar.</summary>
-        public void HabilitarGeracaoPendenciaseSocial() => Adiciona(GerarPendenciaeSocialButton);
-
-        public void HabilitarQualificacaoCadastral() => Adiciona(VisualizarQualificacaoCadastralButton);
-
-        /// <summary>Puts the button that shows the record's eSocial events on the bar.</summary>
-        public void HabilitarVisualizacaoEventoseSocial()
+        public void HabilitarGeracaoPendenciaseSocial()
         {
-            Adiciona(VisualizarEventoseSocialButton);
-            if (radarCommandList != null)
-                Liga(VisualizarEventoseSocialButton, radarCommandList.VisualizarEventosCommand);
+            if (!Buttons.Contains(GerarPendenciaeSocialButton))
+                Buttons.Add(GerarPendenciaeSocialButton);
         }
 
-        private void Adiciona(ToolBarButton button)
+        public void HabilitarQualificacaoCadastral()
         {
-            if (!Buttons.Contains(button))
-                Buttons.Add(button);
+            if (!Buttons.Contains(VisualizarQualificacaoCadastralButton))
+                Buttons.Add(VisualizarQualificacaoCadastralButton);
+        }
+
+        public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
+
+        /// <summary>Shows the button that lists the eSocial events of the record shown.</summary>
+        public void HabilitarVisualizacaoEventoseSocial()
+        {
+            if (!Buttons.Contains(EventoseSocialToolBarButton))
+                Buttons.Add(EventoseSocialToolBarButton);
+            EventoseSocialToolBarButton.Visible = true;
+            if (radarCommandList != null)
+                Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
         }
 
         public RadarCommandList RadarCommandList

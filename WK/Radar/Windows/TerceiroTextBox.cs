@@ -1,14 +1,39 @@
 namespace WK.Radar.Windows
 {
-    using WK.Windows.Forms;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using WK.Dados;
+    using WK.Radar.Objetos;
 
-    /// <summary>A third party of the open company, typed by its id.</summary>
-    public class TerceiroTextBox : WKTextBox
+    /// <summary>A box for a registered third party of the open company, by id, with a "..." button (BotaoEstendido) beside it.</summary>
+    public class TerceiroTextBox : F4TextBox
     {
+        public Button BotaoEstendido { get; } = new Button { Text = "...", Size = new Size(22, 20) };
+
         public ushort IdTerceiro
         {
             get { return (ushort) Conversao.ParaUlong(Text); }
             set { Text = value == 0 ? string.Empty : value.ToString(); }
+        }
+
+        public List<object> ObjetosSelecionados { get; } = new List<object>();
+
+        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+
+        protected override void OnParentChanged(System.EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null)
+                return;
+            BotaoEstendido.Location = new Point(Right + 2, Top);
+            Parent.Controls.Add(BotaoEstendido);
+        }
+
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            BotaoEstendido.Visible = Enabled;
         }
     }
 }

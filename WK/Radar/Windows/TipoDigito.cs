@@ -1,9 +1,9 @@
 namespace WK.Radar.Windows
 {
-    /// <summary>The check digits a MascaraTextBox verifies.</summary>
+    /// <summary>What a MascaraTextBox lets be typed.</summary>
     public enum TipoDigito
     {
-        Nenhum,
+        OnlyNumber,
         CPF,
         CNPJ,
     }

@@ -12,12 +12,13 @@ namespace WK.Radar.eSocial
 
         public int IdFilial { get; set; }
 
-        /// <summary>The code of the record of the company it is about (a hiring's, an employee's), where it is about one.</summary>
-        public string Codigo { get; set; }
 
         public TipoRegistroeSocial Tipo { get; set; }
 
         public TipoIdentificacaoAmbiente Ambiente { get; set; }
+
+        /// <summary>The eSocial code of the record the events report (such as Ambiente.GetCodigoeSocial).</summary>
+        public string CodigoeSocial { get; set; }
 
         public List<EventoeSocial> Eventos { get; set; } = new List<EventoeSocial>();
 

@@ -30,6 +30,14 @@ namespace WK.Windows.Filtro
 
         public List<CampoFiltro<T>> Campos { get; } = new List<CampoFiltro<T>>();
 
+        /// <summary>Adds a field of the records to the filter window, after those already added.</summary>
+        public CampoFiltro<T> AdicionaCampo(Expression<Func<T, IComparable>> campo)
+        {
+            var campoFiltro = new CampoFiltro<T>(campo);
+            Campos.Add(campoFiltro);
+            return campoFiltro;
+        }
+
         public void SetDataSource(IEnumerable<T> lista)
         {
             registros.Clear();
@@ -46,14 +54,6 @@ namespace WK.Windows.Filtro
                 lista = campo.Filtra(this, lista).ToList();
             OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista));
             return lista;
-        }
-
-        /// <summary>Adds a field of the records to the filter window, after those already added.</summary>
-        public CampoFiltro<T> AdicionaCampo(Expression<Func<T, IComparable>> campo)
-        {
-            var campoFiltro = new CampoFiltro<T>(campo);
-            Campos.Add(campoFiltro);
-            return campoFiltro;
         }
 
         public FiltroForm MontarForm(string titulo)

@@ -39,11 +39,10 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado;
+
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
-
-        /// <summary>The key of an item chosen, which the field equals (F4TextBoxSelecaoMultipla's chave).</summary>
-        private Func<object, IComparable> chaveItem = item => (IComparable) item;
 
         /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
         public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
@@ -61,26 +60,6 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
         {
             Prioridade = prioridade;
-            return this;
-        }
-
-        private bool EhFaixa => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas;
-
-        /// <summary>Date boxes; a blank one is not filled in.</summary>
-        public CampoFiltro<T> DataTextBox()
-        {
-            CriaControle = () => new DataTextBox();
-            LeValor = c => ((DataTextBox) c).Data;
-            Informado = c => ((DataTextBox) c).Data != DateTime.MinValue;
-            return this;
-        }
-
-        /// <summary>A box with the mask ('#' a digit); its digits are the value, compared with the field's digits.</summary>
-        public CampoFiltro<T> MaskedTextBox(string mascara, bool somenteNumeros)
-        {
-            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara };
-            LeValor = c => somenteNumeros ? StringHelper.OnlyNumbers(c.Text) : c.Text.Trim();
-            Informado = c => c.Text.Any(char.IsDigit);
             return this;
         }
 
@@ -111,6 +90,15 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>A box with the mask ('#' a digit); its digits are the value, compared with the field's digits.</summary>
+        public CampoFiltro<T> MaskedTextBox(string mascara, bool somenteNumeros)
+        {
+            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara };
+            LeValor = c => somenteNumeros ? StringHelper.OnlyNumbers(c.Text) : c.Text.Trim();
+            Informado = c => c.Text.Any(char.IsDigit);
+            return this;
+        }
+
         public CampoFiltro<T> WKTextBox()
         {
             CriaControle = () => new WKTextBox();
@@ -118,10 +106,32 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        public CampoFiltro<T> DataTextBox()
+        {
+            CriaControle = () => new DataTextBox();
+            LeValor = c => ((DataTextBox) c).Data;
+            return this;
+        }
+
+        /// <summary>A look-up box; the field must equal the value chosen in it.</summary>
+        public CampoFiltro<T> F4TextBox<TTextBox>() where TTextBox : Control, IF4TextBox, new()
+        {
+            CriaControle = () => new TTextBox();
+            LeValor = c => ((TTextBox) c).ValorSelecionado;
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => Equals(Campo(x), a.CampoFiltro.Valores[0])));
+            return this;
+        }
+
         /// <summary>A box of several values of the enumeration (CheckableTextBox); the field equals one of them.</summary>
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, string[] filtro) where TEnum : struct
         {
             return Multiplo(() => new CheckableTextBox<TEnum>(digitos, filtro), c => ((CheckableTextBox<TEnum>) c).ItensSelecionados);
+        }
+
+        /// <summary>A box of several values of the enumeration, all of them offered.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos) where TEnum : struct
+        {
+            return CheckableTextBox<TEnum>(digitos, null);
         }
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
@@ -133,13 +143,30 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values, for a custom filter.</summary>
+        /// <summary>A box of several items (TControl) chosen by code or with F4; filtro, where given, limits the items offered. Its items are the field's values; without a custom filter the field must equal the key (chave) of one of them.</summary>
         public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, Func<TItem, bool> filtro = null)
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
-            chaveItem = item => chave((TItem) item);
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
+        /// <summary>As above, with the Biz's filter object of the items (TerceiroFiltro, which names no criterion): all items offered.</summary>
+        public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, object filtro)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            return F4TextBoxSelecaoMultipla<TItem, TControl>(chave, (Func<TItem, bool>) null);
+        }
+
+        /// <summary>A check box; checked, the field keeps the records where it is true.</summary>
+        public CampoFiltro<T> CheckBox(string texto)
+        {
+            CriaControle = () => new CheckBox { Text = texto, AutoSize = true };
+            LeValor = c => ((CheckBox) c).Checked;
+            Filtro = (s, e) => (bool) e.CampoFiltro.Valores[0] ? e.ListaFiltrada.Where(x => true.Equals(Campo(x))) : e.ListaFiltrada;
+            return this;
         }
 
         private CampoFiltro<T> Multiplo(Func<Control> criaControle, Func<Control, System.Collections.IEnumerable> itens)
@@ -153,7 +180,7 @@ namespace WK.Windows.Filtro.Campos
 
         internal Control[] CriaControles()
         {
-            controles = new Control[EhFaixa ? 2 : 1];
+            controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
                 controles[i] = CriaControle();
@@ -171,13 +198,20 @@ namespace WK.Windows.Filtro.Campos
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
             if (TipoFiltro == TipoFiltro.FiltroPlanoContas)
-                // A bound left blank leaves that end of the range open.
+                // A bound left blank leaves that end of the range open; numbers of other types compare as decimals.
                 return lista.Where(x => (!Informado(controles[0]) || Campo(x).Compara(valores[0]) >= 0) && (!Informado(controles[1]) || Campo(x).Compara(valores[1]) <= 0));
+            if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
+            {
+                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
+            }
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).Compara(chaveItem(v)) == 0));
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];
+            if (TipoFiltro == TipoFiltro.QuantidadeCaracteres)
+                return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).StartsWith(texto, StringComparison.CurrentCultureIgnoreCase));
             return lista.Where(x => (Campo(x)?.ToString() ?? string.Empty).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }

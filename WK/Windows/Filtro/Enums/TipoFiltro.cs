@@ -1,13 +1,23 @@
 namespace WK.Windows.Filtro.Enums
 {
-    /// <summary>How a field is filtered: a number range (from, to), a number it equals (UshortIgual) or a text the field contains (String, LetraContem).</summary>
+    /// <summary>
+    /// How a field is filtered: a number range (from, to), a number it equals (UshortIgual), a text
+    /// the field contains (String, LetraContem), a text it starts with (QuantidadeCaracteres), or a
+    /// range whose blank end is open (Comparacao).
+    /// </summary>
     public enum TipoFiltro
     {
         String,
         Numero,
         UshortIgual,
         LetraContem,
-        /// <summary>A range (from, to) of numbers or dates, as a chart of accounts is filtered.</summary>
+        QuantidadeCaracteres,
+        Comparacao,
+        /// <summary>A range (from, to) of the field's values; a blank end leaves that side open.</summary>
+        Intervalo,
+        /// <summary>A range of the field's texts.</summary>
+        IntervaloFormatado,
+        /// <summary>A range (from, to) of numbers or dates, as a chart of accounts is filtered; a blank end leaves that side open.</summary>
         FiltroPlanoContas,
         /// <summary>A text the field contains.</summary>
         FiltroContains,

@@ -1,8 +1,8 @@
-namespace WK.Radar.Folha.Objetos
+namespace WK.Radar.Objetos
 {
     using System.ComponentModel;
 
-    /// <summary>A third party's kind (its characteristic); each is stored as its own record type.</summary>
+    /// <summary>A third party's kind (its characteristic), each stored as its own record type; also the kind of a cost centre that stands for a building site or a service taker.</summary>
     public enum TipoTerceiro
     {
         [Description("Empresa")]
@@ -29,5 +29,7 @@ namespace WK.Radar.Folha.Objetos
         ObraConstrucaoCivil,
         [Description("Treinamento")]
         Treinamento,
+        [Description("Tomador de serviço")]
+        TomadorServico,
     }
 }
