@@ -3,10 +3,12 @@ namespace WK
     using System;
 
     /// <summary>A month of a year (a "competência"); the default value is MinValue.</summary>
+    [Serializable]
     public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>
     {
         public static readonly MesAno MinValue = new MesAno();
 
+        /// <summary>A month after any other.</summary>
         public static readonly MesAno MaxValue = new MesAno(12, 9999);
 
         public MesAno(int mes, int ano)
@@ -34,9 +36,9 @@ namespace WK
         [Newtonsoft.Json.JsonIgnore]
         public DateTime DataInicial => new DateTime(Ano, Mes, 1);
 
-        /// <summary>The month's last day.</summary>
+        /// <summary>The month's last day, to its last moment (a time on that day is still within the month).</summary>
         [Newtonsoft.Json.JsonIgnore]
-        public DateTime DataFinal => DataInicial.AddMonths(1).AddDays(-1);
+        public DateTime DataFinal => DataInicial.AddMonths(1).AddTicks(-1);
 
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
         public static MesAno Parse(string texto)

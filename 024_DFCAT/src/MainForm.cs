@@ -414,38 +414,38 @@ namespace DFCAT
         public override void AdicionaCamposFiltro()
         {
             filtroHelper.AdicionaCampo(x => x.Codigo)
-                .ComPrioridade(PrioridadeFiltro.Primeiro)
+                .ComPrioridade(PrioridadeFiltro.Alto)
                 .ComDescricao("Código: ")
                 .ComControl("cat_cod")
                 .MaskedTextBox("####-######", true);
 
             filtroHelper.AdicionaCampo(x => (IComparable)x.IdFuncionario)
-                .ComPrioridade(PrioridadeFiltro.Segundo)
+                .ComPrioridade(PrioridadeFiltro.Normal)
                 .ComDescricao($"{Funcionario.DescricaoTelaUpper}: ")
                 .ComControl("cat_func")
                 .F4TextBoxSelecaoMultipla<FuncionarioSimplificado, FuncionarioTextBoxSelecaoMultipla>(x => x.Id);
 
             filtroHelper.AdicionaCampo(x => x.DataHoraAcidente)
-                .ComPrioridade(PrioridadeFiltro.Segundo)
+                .ComPrioridade(PrioridadeFiltro.Normal)
                 .ParaFiltragem(TipoFiltro.Periodo)
                 .ComDescricao("Data: ")
                 .ComControl("cat_dt")
                 .DataTextBox(TipoDataTextBox.Dia);
 
             filtroHelper.AdicionaCampo(x => (IComparable)x.TipoCAT)
-                .ComPrioridade(PrioridadeFiltro.Segundo)
+                .ComPrioridade(PrioridadeFiltro.Normal)
                 .ComDescricao("Tipo: ")
                 .ComControl("cat_tpcat")
                 .BaseEnumComboBox<TipoCAT>(false, filtradosPelaView: true);
 
             filtroHelper.AdicionaCampo(x => (IComparable)x.TipoAcidente)
-                .ComPrioridade(PrioridadeFiltro.Segundo)
+                .ComPrioridade(PrioridadeFiltro.Normal)
                 .ComDescricao("Tipo acidente: ")
                 .ComControl("cat_tpac")
                 .BaseEnumComboBox<TipoAcidente>(false, filtradosPelaView: true);
 
 		    filtroHelper.AdicionaCampo(x => (IComparable)x.CodigoAcidente)
-				.ComPrioridade(PrioridadeFiltro.Segundo)
+				.ComPrioridade(PrioridadeFiltro.Normal)
 				.ComDescricao("Código acidente: ")
 				.ComControl("cat_cdac")
                 .ItensTabelaESocialSelecaoMultipla<ItemTabelaESocial, ItensTabelaESocialTextBoxSelecaoMultipla>(x => x.Id, TipoTabelaESocial.CodigosAcidente);
@@ -453,21 +453,21 @@ namespace DFCAT
 			// The agent and body-part filters key on Id only as a placeholder. The matching is
 			// done by the custom callbacks below.
 			filtroHelper.AdicionaCampo(x => (IComparable)x.Id)
-				.ComPrioridade(PrioridadeFiltro.Segundo)
+				.ComPrioridade(PrioridadeFiltro.Normal)
                 .ComDescricao("Agente causador: ")
 				.FiltroCustom(OnFiltrarAgenteCausador)
                 .ComControl("cat_ac")
                 .ItensTabelaESocialSelecaoMultipla<ItemTabelaESocial, ItensTabelaESocialTextBoxSelecaoMultipla>(x => x.Id, TipoTabelaESocial.Agentes1202);
             
             filtroHelper.AdicionaCampo(x => (IComparable)x.Id)
-				.ComPrioridade(PrioridadeFiltro.Segundo)
+				.ComPrioridade(PrioridadeFiltro.Normal)
                 .ComDescricao("Parte atingida: ")
 				.FiltroCustom(OnFiltrarParteAtingida)
                 .ComControl("cat_pa")
                 .ItensTabelaESocialSelecaoMultipla<ItemTabelaESocial, ItensTabelaESocialTextBoxSelecaoMultipla>(x => x.Id, TipoTabelaESocial.Partes1206);
 			
             filtroHelper.AdicionaCampo(x => (IComparable)x.IdCID)
-                .ComPrioridade(PrioridadeFiltro.Segundo)
+                .ComPrioridade(PrioridadeFiltro.Normal)
                 .ComDescricao("CID: ")
                 .ComControl("cat_cid")
                 .ItensTabelaESocialSelecaoMultipla<ItemTabelaESocial, ItensTabelaESocialTextBoxSelecaoMultipla>(x => x.Id, TipoTabelaESocial.Cids);

@@ -1,5 +1,6 @@
 namespace WK.Helpers
 {
+    using System;
     using System.Collections.Generic;
     using WK.Importacao;
 
@@ -10,6 +11,18 @@ namespace WK.Helpers
         {
             if (!cache.TryGetValue(chave, out var valor))
                 cache[chave] = valor = biz.LeChaveImportacao(chave) as TValue;
+            return valor;
+        }
+
+        /// <summary>The cached value of the key; one not cached yet is read and kept (a null read is not kept).</summary>
+        public static TValue ReadFromCache<TKey, TValue>(TKey chave, Func<TKey, TValue> le, Dictionary<TKey, TValue> cache) where TValue : class
+        {
+            TValue valor;
+            if (cache.TryGetValue(chave, out valor))
+                return valor;
+            valor = le(chave);
+            if (valor != null)
+                cache[chave] = valor;
             return valor;
         }
     }

@@ -42,5 +42,14 @@ namespace WK.Radar
         /// <summary>The signed-in user's permissions in the RH module.</summary>
         [JsonIgnore]
         public UsuarioRH UsuarioRH => new UsuarioRH(WK.Dados.Repositorio.Usuario);
+        private static int sessoes;
+
+        /// <summary>The user the company was opened by (the store's user).</summary>
+        [JsonIgnore]
+        public Usuario Usuario { get; } = WK.Dados.Repositorio.Lista<Usuario>(0).FirstOrDefault(u => u.Nome == WK.Dados.Repositorio.Usuario) ?? new Usuario { Nome = WK.Dados.Repositorio.Usuario };
+
+        /// <summary>The number of this opening of a company in the program.</summary>
+        [JsonIgnore]
+        public int NumeroSessao { get; } = System.Threading.Interlocked.Increment(ref sessoes);
     }
 }

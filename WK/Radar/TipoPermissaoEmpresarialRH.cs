@@ -5,5 +5,9 @@ namespace WK.Radar
     {
         GrupoEmpresas,
         AdmissaoPreliminar,
+        ManDocDigitalizados,
+        IncManDocDigitalizados,
+        Consultar,
+        Ilimitado,
     }
 }

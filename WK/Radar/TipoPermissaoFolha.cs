@@ -7,5 +7,8 @@ namespace WK.Radar
         PisosEstaduais_Incluir,
         Parametros,
         CadastroTrabalhador,
+        ConsultarReceitaBrutaFilial,
+        IncluirReceitaBrutaFilial,
+        DistribuicaoLucros,
     }
 }

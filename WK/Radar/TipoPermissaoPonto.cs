@@ -5,5 +5,6 @@ namespace WK.Radar
     {
         BancoHoras,
         FeriasMarcacoesOcorrenciasNaoPonto,
+        RepsPonto,
     }
 }

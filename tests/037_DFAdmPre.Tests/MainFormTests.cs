@@ -91,7 +91,7 @@ namespace DFAdmPre.Tests
 
             Assert.Equal(3, Grid.RowCount);
             Assert.Equal("Helena Duarte", Grid.GridControl.Rows[0].Cells[3].Value);
-            Assert.Equal("1 - Matriz", Grid.GridControl.Rows[0].Cells[1].Value);
+            Assert.Equal("Matriz", Grid.GridControl.Rows[0].Cells[1].Value);
             Assert.Equal("1 - Ana Souza", Grid.GridControl.Rows[1].Cells[7].Value);
             Assert.Equal("4", Campo<WKTextBox>("codigoTextBox").Text);
         }
@@ -230,7 +230,7 @@ namespace DFAdmPre.Tests
             Assert.True(Campo<MenuItem>("exibirCadastroEmpregadoMenuItem").Enabled);
             Campo<MenuItem>("gerarPendenciaeSocialMenuItem").PerformClick();
             var eventos = new RegistroeSocialBiz(RadarInstance.EmpresaAtual).GetDetalhesEventos(AdmissaoPreliminar.GetCodigoeSocial(3701));
-            Assert.Equal(WK.Radar.eSocial.TipoRegistroeSocial.S2190, eventos.Single().Tipo);
+            Assert.Equal(WK.Radar.eSocial.TipoRegistroeSocial.S2190, eventos.Single().Evento.Tipo);
 
             Seleciona(0);
             int eventosVistos = -1;

@@ -29,7 +29,7 @@ namespace WK.Radar.Objetos
 
         public string CPF { get; set; }
 
-        public int IdFuncionario { get; set; }
+        public uint IdFuncionario { get; set; }
 
         /// <summary>Deleted after its eSocial events were sent: kept, but no longer edited.</summary>
         public bool Excluido { get; set; }
@@ -43,7 +43,7 @@ namespace WK.Radar.Objetos
 
         public ushort Vinculo { get; set; }
 
-        public TipoSalario TipoSalario { get; set; }
+        public UnidadeSalario TipoSalario { get; set; }
 
         public decimal ValorSalario { get; set; }
 

@@ -4,5 +4,13 @@ namespace WK.Radar.Objetos
     public class CBO
     {
         public string Codigo { get; set; }
+
+        public int Id { get; set; }
+
+        public string Descricao { get; set; }
+
+        public string GetDescricao() => string.IsNullOrEmpty(Descricao) ? Codigo : $"{Codigo} - {Descricao}";
+
+        public override string ToString() => GetDescricao();
     }
 }

@@ -9,6 +9,10 @@ namespace WK.Radar.Objetos
 
         public string Nome { get; set; }
 
+        /// <summary>How the branch is identified on screen: its name.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string Identificacao => Nome;
+
         public string Cnpj { get; set; }
 
         /// <summary>The branch's logo, an image file's bytes.</summary>
@@ -16,8 +20,5 @@ namespace WK.Radar.Objetos
 
         /// <summary>Whether the branch is the company's head office.</summary>
         public bool Matriz { get; set; }
-
-        /// <summary>The branch as lists show it: its code and name.</summary>
-        public string Identificacao => string.Format("{0} - {1}", Codigo, Nome);
     }
 }

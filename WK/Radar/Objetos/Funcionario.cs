@@ -2,6 +2,7 @@ namespace WK.Radar.Objetos
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Security.Cryptography;
     using System.Text;
     using WK.Objetos;
@@ -15,6 +16,8 @@ namespace WK.Radar.Objetos
         public const string DescricaoTelaPlural = "empregados";
 
         public const string DescricaoTelaUpper = "Empregado";
+
+        public const string DescricaoTelaPluralUpper = "Empregados";
 
         public int Id { get; set; }
 
@@ -48,6 +51,11 @@ namespace WK.Radar.Objetos
 
         public DateTime DataAdmissao { get; set; }
 
+        /// <summary>The employment bond (RAIS vínculo: 80 for directors with no employment contract) and the SEFIP category.</summary>
+        public ushort CodigoVinculo { get; set; }
+
+        public ushort CodigoCategoria { get; set; }
+
         public Endereco Endereco { get; set; }
 
         public List<Dependente> Dependentes { get; set; } = new List<Dependente>();
@@ -59,13 +67,22 @@ namespace WK.Radar.Objetos
         public WK.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional InformacaoAdicionalFolha { get; set; }
 
         /// <summary>What the module keeps of the employee, or null.</summary>
-        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento ? InformacaoAdicionalFolha : null;
+        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento || modulo == Modulo.ModuleReaSal ? InformacaoAdicionalFolha : null;
+
+        /// <summary>The time-keeping data (cards, fingerprints), through GetHistorico.</summary>
+        public WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional InformacaoAdicionalPonto { get; set; }
+
+        /// <summary>The first day of the employee's history: the admission.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime InicioHistorico => DataAdmissao;
+
+        public FuncionarioHistorico GetHistorico(DateTime data) => new FuncionarioHistorico(this);
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
 
-        /// <summary>The code the employee's eSocial records are kept under.</summary>
-        public static string GetCodigoeSocial(int id) => id == 0 ? null : "FU" + id;
+        /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
+        public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };
 
         public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
 
@@ -74,6 +91,20 @@ namespace WK.Radar.Objetos
             using (var sha = SHA256.Create())
                 return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(senha ?? ""))).Replace("-", "").ToLowerInvariant();
         }
+
+        /// <summary>The CPF as "000.000.000-00".</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string CPFFormatado
+        {
+            get
+            {
+                var digitos = new string((Cpf ?? string.Empty).Where(char.IsDigit).ToArray()).PadLeft(11, '0');
+                return string.Format("{0}.{1}.{2}-{3}", digitos.Substring(0, 3), digitos.Substring(3, 3), digitos.Substring(6, 3), digitos.Substring(9, 2));
+            }
+        }
+
+        /// <summary>The code the employee's eSocial records carry.</summary>
+        public static string GetCodigoeSocial(uint id) => "FUN" + id.ToString("000000");
 
         /// <summary>Not dismissed by the day.</summary>
         public bool EstaAtivo(DateTime data) => DataDemissao == null || DataDemissao.Value.Date >= data.Date;

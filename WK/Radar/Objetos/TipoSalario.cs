@@ -2,22 +2,14 @@ namespace WK.Radar.Objetos
 {
     using System.ComponentModel;
 
-    /// <summary>The unit a salary is paid by.</summary>
+    /// <summary>The kinds of salary a payroll item may be restricted to.</summary>
     public enum TipoSalario
     {
-        [Description("Mensal")]
-        Mensal,
-        [Description("Quinzenal")]
-        Quinzenal,
-        [Description("Semanal")]
-        Semanal,
-        [Description("Diário")]
-        Diario,
-        [Description("Horista")]
-        Horista,
-        [Description("Tarefa")]
-        Tarefa,
-        [Description("Outros")]
-        Outros,
+        Base,
+        Diferenciado,
+        Eventual,
+        FBPonto,
+        FGTS,
+        SubstitutoSindical,
     }
 }

@@ -21,14 +21,15 @@ namespace WK.Radar.Windows
             }
         }
 
-        public ushort IdFilial
-        {
-            get { return Conversao.ParaUshort(Text); }
-            set { Text = value == 0 ? string.Empty : value.ToString(); }
-        }
-
         /// <summary>The branch typed, or null where none of the company matches.</summary>
         public Filial FilialSelecionada => IdFilial == 0 || !RadarInstance.TemEmpresaAberta ? null : FilialBiz.Existe(IdFilial);
+
+        /// <summary>The branch typed; 0 where none.</summary>
+        public ushort IdFilial
+        {
+            get { return (ushort) Conversao.ParaUlong(Text); }
+            set { Text = value.ToString(); }
+        }
 
         protected override string Descricao(int id) => Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
     }

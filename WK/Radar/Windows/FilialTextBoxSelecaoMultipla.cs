@@ -1,15 +1,21 @@
 namespace WK.Radar.Windows
 {
     using System.Collections.Generic;
-    using WK.Dados;
+    using System.Linq;
+    using WK.Radar.Biz;
     using WK.Radar.Objetos;
 
-    /// <summary>A box where several of the open company's branches (Filial) are chosen, by their ids separated by commas.</summary>
+    /// <summary>A box where several of the open company's branches are chosen by their codes.</summary>
     public class FilialTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Filial>
     {
-        protected override IEnumerable<Filial> BuscaItens() => RadarInstance.TemEmpresaAberta ? Repositorio.Lista<Filial>(RadarInstance.EmpresaAtual.Id) : new List<Filial>();
+        /// <summary>Offers the head office alone (the CNPJ's order number 0001).</summary>
+        public bool SomenteMatriz { get; set; }
 
-        protected override int Codigo(Filial item) => item.Id;
+        protected override IEnumerable<Filial> BuscaItens() => !RadarInstance.TemEmpresaAberta ? new List<Filial>() : new FilialBiz(RadarInstance.EmpresaAtual).Busca().Where(f => !SomenteMatriz || (f.Cnpj ?? string.Empty).Contains("/0001-"));
+
+        protected override int Codigo(Filial item) => item.Codigo;
+
+        protected override int IdItem(Filial item) => item.Id;
 
         protected override string Descricao(Filial item) => item.Nome;
     }

@@ -13,11 +13,13 @@ namespace WK.Radar.Windows
     /// The month-dated history of a record: a list of entries (month and note) to add to, change
     /// and, in the Todos mode, delete (an entry deleted stays listed, marked, until the record is
     /// saved). OK hands back the entry selected (Selecionado) and the entries (GetHistoricos).
+    /// A month within the calculated months (LimitesCalculos) can't be added or deleted.
     /// </summary>
     public abstract class ListaHistoricoMesAnoForm<T> : BaseForm where T : class, IHistoricoMesAno
     {
         private readonly List<T> historicos = new List<T>();
         private readonly T modelo;
+        private readonly LimitesCalculos limites;
         private readonly WKGrid historicosGrid = new WKGrid { Location = new Point(12, 12), Size = new Size(460, 200) };
         private readonly DataTextBox inicioTextBox = new DataTextBox { Tipo = TipoDataTextBox.MesAno, Location = new Point(60, 224), Size = new Size(70, 20) };
         private readonly WKTextBox observacaoTextBox = new WKTextBox { Location = new Point(210, 224), Size = new Size(262, 20) };
@@ -32,10 +34,11 @@ namespace WK.Radar.Windows
         {
         }
 
-        protected ListaHistoricoMesAnoForm(ModoListaHistorico modo, IEnumerable<T> historicos, T modelo, LimitesCalculos limites, Modulo modulo)
+        protected ListaHistoricoMesAnoForm(ModoListaHistorico modo, IEnumerable<T> historicos, T modelo, LimitesCalculos limites, params Modulo[] modulos)
         {
             Modo = modo;
             this.modelo = modelo;
+            this.limites = limites ?? new LimitesCalculos();
             this.historicos.AddRange(historicos.Select(Copia));
             ClientSize = new Size(484, 331);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -118,9 +121,17 @@ namespace WK.Radar.Windows
             return true;
         }
 
+        private bool Consiste(MesAno mesAno, string acao)
+        {
+            if (!limites.Contem(mesAno))
+                return true;
+            MessageBox($"O mês/ano {mesAno} está dentro dos limites de cálculos ({limites}) e não pode ser {acao}.", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+            return false;
+        }
+
         private void Inclui()
         {
-            if (!MesValido(null))
+            if (!MesValido(null) || !Consiste(inicioTextBox.MesAno, "incluído"))
                 return;
             var novo = Copia(modelo);
             novo.IdHistorico = historicos.Select(h => h.IdHistorico).DefaultIfEmpty(0).Max() + 1;
@@ -144,7 +155,7 @@ namespace WK.Radar.Windows
         private void Exclui()
         {
             var selecionado = GetSelecionado();
-            if (selecionado == null)
+            if (selecionado == null || !Consiste(selecionado.Inicio, "excluído"))
                 return;
             if (!PodeExcluirHistorico(selecionado))
             {

@@ -21,6 +21,8 @@ namespace WK.Radar.Windows
         private readonly List<Command> precisamEmpresa = new List<Command>();
         private Control acaoLabel;
         private WKGrid grid;
+        private RegistroEditor editorLigado;
+        private RegistroEditor editorForm;
 
         public RadarCommandList()
         {
@@ -46,6 +48,8 @@ namespace WK.Radar.Windows
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
             VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
+            IntegrarGedBuscarDocCommand = Cria("Filtro documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.BuscarDocumentos());
+            IntegrarGedVincularDocCommand = Cria("Vincular documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.VincularDocumentos());
             if (DesignModeHelper.Nao)
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
@@ -77,6 +81,11 @@ namespace WK.Radar.Windows
         public Command ImprimirCommand { get; }
         public Command VisualizarEventosCommand { get; }
 
+        /// <summary>Hands the shown record to the document module, to search or to link its digital documents.</summary>
+        public Command IntegrarGedBuscarDocCommand { get; }
+
+        public Command IntegrarGedVincularDocCommand { get; }
+
         /// <summary>The form's own commands; they need an open company too.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public CommandCollection Commands { get; } = new CommandCollection();
@@ -91,9 +100,17 @@ namespace WK.Radar.Windows
             set
             {
                 grid = value;
-                if (grid?.Editor != null)
-                    grid.Editor.MostraRegistros += (s, e) => AtualizaComandos();
+                LigaEditor();
             }
+        }
+
+        /// <summary>The commands follow the records the grid's editor shows; an editor given to the grid later is joined at the next update.</summary>
+        private void LigaEditor()
+        {
+            if (grid?.Editor == null || grid.Editor == editorLigado)
+                return;
+            editorLigado = grid.Editor;
+            editorLigado.MostraRegistros += (s, e) => AtualizaComandos();
         }
 
         private RadarMainForm Form => ((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() as RadarMainForm;
@@ -150,21 +167,22 @@ namespace WK.Radar.Windows
 
         public void SetCommand(Component component, Command command)
         {
-            if (command == null || GetCommand(component) == command)
+            if (component == null || command == null || GetCommand(component) == command)
                 return;
             comandos[component] = command;
-            if (component is ToolBarButton button)
-            {
-                button.Tag = command;
-                button.ToolTipText = command.ToolTipText;
-                button.Enabled = command.Enabled;
-                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
-            }
-            else if (component is MenuItem menuItem)
+            if (component is MenuItem menuItem)
             {
                 menuItem.Click += (s, e) => command.Execute();
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
+            }
+            else if (component is ToolBarButton button)
+            {
+                // The toolbar runs the command in the button's Tag.
+                button.Tag = command;
+                button.ToolTipText = command.ToolTipText;
+                button.Enabled = command.Enabled;
+                command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
             }
             else if (component is Control control)
             {
@@ -186,26 +204,38 @@ namespace WK.Radar.Windows
                 item.Enabled = RadarInstance.TemEmpresaAberta;
         }
 
-        public void AtualizaComandos()
+        /// <summary>Enables the commands; the form's own rules run too, except while the form is being made (EndInit: its editor is not set yet).</summary>
+        public void AtualizaComandos(bool regrasDoForm = true)
         {
+            LigaEditor();
             bool aberta = RadarInstance.TemEmpresaAberta;
             foreach (var command in precisamEmpresa)
                 command.Enabled = aberta;
-            var editor = Grid?.Editor;
+            var editor = Grid?.Editor ?? EditorForm();
             foreach (var command in Commands)
             {
-                bool enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
-                // The form's own rule (CommandUpdate) reads the record shown, so it runs only while one is.
-                if (command.TemCommandUpdate && aberta && editor != null && editor.Selecionados.Count > 0)
-                    command.Update(enabled);
-                else
-                    command.Enabled = enabled && !command.TemCommandUpdate;
+                command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                // The form's own rule runs once it shows a record (its handlers read the one shown).
+                if (regrasDoForm && (Form?.Editor == null || Form.Editor.RegistroAtual != null))
+                    command.Atualiza();
             }
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;
             if (acaoLabel != null && editor != null)
                 acaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
+        }
+
+        /// <summary>The editor of a form with no grid of records; the commands follow the records it shows.</summary>
+        private RegistroEditor EditorForm()
+        {
+            var editor = Form?.Editor;
+            if (editor != null && editor != editorForm)
+            {
+                editorForm = editor;
+                editor.MostraRegistros += (s, e) => AtualizaComandos();
+            }
+            return editor;
         }
 
         private void OnEmpresa(object sender, EmpresaEventArgs e) => AtualizaComandos();
@@ -217,7 +247,7 @@ namespace WK.Radar.Windows
         public void EndInit()
         {
             if (DesignModeHelper.Nao)
-                AtualizaComandos();
+                AtualizaComandos(false);
         }
 
         protected override void Dispose(bool disposing)

@@ -15,16 +15,23 @@ namespace WK.Radar.Windows
             Text = "Exportação";
         }
 
-        /// <summary>The part's export type; the records are those the form lists, whatever it is.</summary>
+        /// <summary>The part's export type: a RadarExportacao writes the file; for any other (or none) the records are those the form lists.</summary>
         public System.Type ExportacaoType { get; set; }
 
-        /// <summary>Which of the records listed are exported (a WK.Importacao.IFiltroExportacao); all where null.</summary>
+        /// <summary>Which records the export writes, as the export takes it.</summary>
         public object Filtro { get; set; }
 
         protected override FileDialog CriaDialogo() => new SaveFileDialog();
 
         protected override string Executa()
         {
+            if (ExportacaoType != null && typeof(Importacao.RadarExportacao).IsAssignableFrom(ExportacaoType))
+            {
+                var exportacao = (Importacao.RadarExportacao) System.Activator.CreateInstance(ExportacaoType);
+                exportacao.Controle = Controle;
+                exportacao.Filtro = Filtro;
+                return string.Format("{0} registro(s) exportado(s).", exportacao.Exporta(Arquivo));
+            }
             var registros = ((Controle as DataForm)?.Editor?.DataSource as IEnumerable)?.Cast<object>().ToList();
             if (registros != null && Filtro is WK.Importacao.IFiltroExportacao filtro)
                 registros = registros.Where(filtro.Exporta).ToList();

@@ -18,7 +18,17 @@ namespace WK.Radar.Windows
             {
                 RadarInstance.InicializouEmpresa += OnEmpresaInicializada;
                 RadarInstance.FechouEmpresa += OnEmpresaFechada;
+                Load += (s, e) => AbreEmpresaArgumento();
             }
+        }
+
+        /// <summary>A program started by another with /E:code opens that company before its form loads the rest.</summary>
+        private void AbreEmpresaArgumento()
+        {
+            var codigo = RadarWinApp.GetArgumento("E");
+            var empresa = codigo == null ? null : RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString() == codigo);
+            if (empresa != null)
+                AbreEmpresa(empresa);
         }
 
         /// <summary>Whether the user may use this program in the open company.</summary>
@@ -40,14 +50,21 @@ namespace WK.Radar.Windows
         /// <summary>The window of the form's own filter, which applies it; null where it has none.</summary>
         public virtual System.Windows.Forms.Form GetFiltroForm() => null;
 
+        /// <summary>The /R: argument: the record a report asks the program to open.</summary>
+        public string ParametroRelatorio => RadarWinApp.GetArgumento("R");
+
+        /// <summary>The /SR: argument ("type|code"), or the /V: one GetParametros writes ("prefix|key"): the record another program asks this one to select.</summary>
+        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("SR") ?? RadarWinApp.GetArgumento("V");
+
+        /// <summary>How the installation takes part in eSocial.</summary>
+        public ImportacaoeSocial ImportacaoeSocial { get; } = new ImportacaoeSocial();
+
         /// <summary>Lists the eSocial events of the record shown; a form with no events does nothing.</summary>
         public virtual void VisualizaEventoseSocial()
         {
         }
 
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
-        /// <summary>The record another program asked this one to open ("/V:prefix|key", see GetParametros); null where none.</summary>
-        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("V");
 
         /// <summary>Started by another program with its company ("/E:code"), the program opens that company first.</summary>
         protected override void OnLoad(System.EventArgs e)

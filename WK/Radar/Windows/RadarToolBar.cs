@@ -31,19 +31,14 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
-        /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
+        /// <summary>Buttons this toolbar does not show; forms hide them.</summary>
+        public ToolBarButton AlterarToolBarButton { get; } = new ToolBarButton("Alterar");
+
+        public ToolBarButton LimparToolBarButton { get; } = new ToolBarButton("Limpar");
+
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
-        public ToolBarButton GerarPendenciaeSocialButton { get; } = new ToolBarButton("Gerar pendência eSocial");
-
         public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
-
-        /// <summary>Puts the button that generates the record's pending eSocial events on the bar.</summary>
-        public void HabilitarGeracaoPendenciaseSocial()
-        {
-            if (!Buttons.Contains(GerarPendenciaeSocialButton))
-                Buttons.Add(GerarPendenciaeSocialButton);
-        }
 
         public void HabilitarQualificacaoCadastral()
         {
@@ -61,6 +56,36 @@ namespace WK.Radar.Windows
             EventoseSocialToolBarButton.Visible = true;
             if (radarCommandList != null)
                 Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
+        }
+
+        public ToolBarButton EmpresaSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
+        /// <summary>The button that generates the eSocial pending records of the record shown (its command is set by the form).</summary>
+        public ToolBarButton GerarPendenciaeSocialButton { get; } = new ToolBarButton("Gerar pendência eSocial") { Visible = false };
+
+        public ToolBarButton IntegracaoGedSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator, Visible = false };
+
+        public ToolBarButton IntegracaoGedBuscarDocToolBarButton { get; } = new ToolBarButton("Documentos digitais") { Visible = false };
+
+        public ToolBarButton IntegracaoGedVincularDocToolBarButton { get; } = new ToolBarButton("Vincular documentos") { Visible = false };
+
+        public void HabilitarGeracaoPendenciaseSocial() => Mostra(GerarPendenciaeSocialButton, null);
+
+        public void HabilitarSeparadorInicioIntegracaoGed() => Mostra(IntegracaoGedSeparatorToolBarButton, null);
+
+        /// <summary>Shows the button that searches the digital documents of the record shown.</summary>
+        public void HabilitarIntegracaoGedBuscarDoc() => Mostra(IntegracaoGedBuscarDocToolBarButton, radarCommandList?.IntegrarGedBuscarDocCommand);
+
+        /// <summary>Shows the button that links digital documents to the record shown.</summary>
+        public void HabilitarIntegracaoGedVincularDoc() => Mostra(IntegracaoGedVincularDocToolBarButton, radarCommandList?.IntegrarGedVincularDocCommand);
+
+        private void Mostra(ToolBarButton button, Command command)
+        {
+            if (!Buttons.Contains(button))
+                Buttons.Add(button);
+            button.Visible = true;
+            if (command != null)
+                Liga(button, command);
         }
 
         public RadarCommandList RadarCommandList

@@ -6,5 +6,6 @@ namespace WK.Radar.Windows
         OnlyNumber,
         CPF,
         CNPJ,
+        Texto,
     }
 }

@@ -6,7 +6,7 @@ namespace WK.Radar.Windows
     /// <summary>Lists the units a salary is paid by.</summary>
     public class TipoSalarioComboBox : EnumComboBox
     {
-        public TipoSalarioComboBox() : base(typeof(TipoSalario))
+        public TipoSalarioComboBox() : base(typeof(UnidadeSalario))
         {
         }
     }

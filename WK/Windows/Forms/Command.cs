@@ -40,18 +40,18 @@ namespace WK.Windows.Forms
 
         public event EventHandler EnabledChanged;
 
-        /// <summary>Raised when the commands are brought up to date, to let the form decide whether this one may run.</summary>
+        /// <summary>Raised when the commands are brought up to date: its handler decides Enabled.</summary>
         public event CommandUpdateEventHandler CommandUpdate;
 
-        /// <summary>Enables the command as the rule given says, unless the form's CommandUpdate decides otherwise.</summary>
-        public void Update(bool enabled)
+        /// <summary>Lets the CommandUpdate handler decide whether the command is enabled.</summary>
+        public void Atualiza()
         {
-            var e = new CommandUpdateEventArgs(enabled);
-            CommandUpdate?.Invoke(this, e);
+            if (CommandUpdate == null)
+                return;
+            var e = new CommandUpdateEventArgs(Enabled);
+            CommandUpdate(this, e);
             Enabled = e.Enabled;
         }
-
-        internal bool TemCommandUpdate => CommandUpdate != null;
 
         public void Execute()
         {

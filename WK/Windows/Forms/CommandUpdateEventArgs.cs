@@ -2,7 +2,7 @@ namespace WK.Windows.Forms
 {
     using System;
 
-    /// <summary>Asks the form whether a command may run now: it leaves or changes Enabled.</summary>
+    /// <summary>Asks a command's owner whether it may run now (Enabled).</summary>
     public class CommandUpdateEventArgs : EventArgs
     {
         public CommandUpdateEventArgs(bool enabled)

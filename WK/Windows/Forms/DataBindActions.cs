@@ -13,5 +13,9 @@ namespace WK.Windows.Forms
         Cancel,
         All,
         GridRead,
+        TwoWay,
+        OneWayFromSource,
+        FormatEnabled,
+        Recupera,
     }
 }

@@ -8,5 +8,7 @@ namespace WK.Windows.Forms
         Standard,
         String,
         Text,
+        ToDataSource,
+        Default,
     }
 }

@@ -45,6 +45,14 @@ namespace WK.Windows.Forms
 
         public void SetBindFormat(Control control, DataBindFormat formato) => formatos[control] = formato;
 
+        /// <summary>Stops binding the control.</summary>
+        public void RemoveControl(Control control)
+        {
+            propriedades.Remove(control);
+            acoes.Remove(control);
+            formatos.Remove(control);
+        }
+
         public void Mostra(object registro)
         {
             foreach (var par in propriedades)
@@ -110,7 +118,7 @@ namespace WK.Windows.Forms
             else if (control is CheckBox check)
                 check.Checked = valor is bool && (bool) valor;
             else if (control is HoraTextBox hora)
-                hora.HoraValue = valor is Hora ? (Hora) valor : Hora.Zero;
+                hora.HoraValue = valor is Hora ? (Hora) valor : valor is TimeSpan ? new Hora((TimeSpan) valor) : Hora.Zero;
             else if (control is ComboBox combo)
                 combo.SelectedItem = valor;
             else
@@ -125,7 +133,7 @@ namespace WK.Windows.Forms
             if (control is CheckBox check)
                 return check.Checked;
             if (control is HoraTextBox hora)
-                return hora.HoraValue;
+                return subjacente == typeof(TimeSpan) ? (object) hora.HoraValue.ToTimeSpan() : hora.HoraValue;
             if (control is ComboBox combo)
                 return combo.SelectedItem;
 
@@ -136,6 +144,10 @@ namespace WK.Windows.Forms
                 return texto.Length == 0 ? Activator.CreateInstance(subjacente) : Enum.Parse(subjacente, texto);
             if (texto.Length == 0)
                 return subjacente.IsValueType && tipo == subjacente ? Activator.CreateInstance(subjacente) : null;
+            // A value of the suite's own (such as ChaveComposta) is read by its Parse.
+            var parse = typeof(IConvertible).IsAssignableFrom(subjacente) ? null : subjacente.GetMethod("Parse", new[] { typeof(string) });
+            if (parse != null && parse.IsStatic)
+                return parse.Invoke(null, new object[] { texto });
             try
             {
                 return Convert.ChangeType(texto, subjacente, Cultura);

@@ -23,6 +23,7 @@ namespace WK.Windows.Forms
         {
             GridControl = new WKGridControl { Dock = DockStyle.Fill };
             GridControl.SelectionChanged += OnSelectionChanged;
+            GridControl.CellFormatting += OnCellFormatting;
             Controls.Add(GridControl);
         }
 
@@ -81,16 +82,7 @@ namespace WK.Windows.Forms
                     int indice = GridControl.Rows.Add();
                     var row = GridControl.Rows[indice];
                     row.Tag = registro;
-                    for (int i = 0; i < colunas.Count; i++)
-                    {
-                        var style = new GridStyleInfo { Text = TextoMapeado(registro, colunas[i].MappingName) };
-                        LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(colunas[i], registro, style, linha + 1, i + 1));
-                        row.Cells[i].Value = style.Text;
-                        if (!style.TextColor.IsEmpty)
-                            row.Cells[i].Style.ForeColor = style.TextColor;
-                        if (!style.BackColor.IsEmpty)
-                            row.Cells[i].Style.BackColor = style.BackColor;
-                    }
+                    Preenche(row, colunas, linha);
                     linha++;
                 }
                 GridControl.ClearSelection();
@@ -101,12 +93,77 @@ namespace WK.Windows.Forms
             }
         }
 
+        /// <summary>Asks each cell of the row its text and look again; a "CheckBox" cell shows a box, ticked for CellValue "1".</summary>
+        private void Preenche(DataGridViewRow row, List<WKGridColumn> colunas, int linha)
+        {
+            for (int i = 0; i < colunas.Count; i++)
+            {
+                var style = Estilo(row.Tag, colunas[i], linha, i);
+                if (style.CellType == "CheckBox")
+                {
+                    if (!(row.Cells[i] is DataGridViewCheckBoxCell))
+                        row.Cells[i] = new DataGridViewCheckBoxCell();
+                    row.Cells[i].Value = Equals(style.CellValue, "1");
+                }
+                else
+                    row.Cells[i].Value = style.Text;
+                row.Cells[i].Tag = style.CellType;
+                if (!style.TextColor.IsEmpty)
+                    row.Cells[i].Style.ForeColor = style.TextColor;
+                if (!style.BackColor.IsEmpty)
+                    row.Cells[i].Style.BackColor = style.BackColor;
+            }
+        }
+
+        private GridStyleInfo Estilo(object registro, WKGridColumn coluna, int linha, int indice)
+        {
+            var style = new GridStyleInfo { Text = TextoMapeado(registro, coluna.MappingName) };
+            LoadCellStyle?.Invoke(this, new LoadCellStyleEventArgs(coluna, registro, style, linha + 1, indice + 1));
+            return style;
+        }
+
+        // With ForcarLoadCellStyle each cell is asked again whenever it is painted.
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (carregando || !GridControl.ForcarLoadCellStyle || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            var coluna = GridControl.Columns[e.ColumnIndex].Tag as WKGridColumn;
+            if (coluna == null)
+                return;
+            var style = Estilo(GridControl.Rows[e.RowIndex].Tag, coluna, e.RowIndex, e.ColumnIndex);
+            e.Value = style.CellType == "CheckBox" ? (object) Equals(style.CellValue, "1") : style.Text;
+        }
+
+        /// <summary>Lists the records again, as the grid asks its cells on each paint; the selected rows stay selected.</summary>
+        public override void Refresh()
+        {
+            var selecionadas = GetSelectedRows();
+            Reload();
+            carregando = true;
+            try
+            {
+                foreach (int linha in selecionadas.Where(l => l <= GridControl.Rows.Count))
+                    GridControl.Rows[linha - 1].Selected = true;
+            }
+            finally
+            {
+                carregando = false;
+            }
+            base.Refresh();
+        }
+
         private static string TextoMapeado(object registro, string propriedade)
         {
             if (registro == null || string.IsNullOrEmpty(propriedade))
                 return string.Empty;
             var valor = registro.GetType().GetProperty(propriedade)?.GetValue(registro, null);
             return valor == null ? string.Empty : valor.ToString();
+        }
+
+        /// <summary>The selected rows, top to bottom, numbered from 1.</summary>
+        public int[] GetSelectedRows()
+        {
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(i => i).ToArray();
         }
 
         /// <summary>The records of the selected rows, top to bottom.</summary>
@@ -145,9 +202,12 @@ namespace WK.Windows.Forms
                 return;
             var selecionados = GetSelecionados();
             if (Editor != null && selecionados.Length > 0)
-                Editor.EditaRegistros(selecionados);
+                Editor.EditaRegistros(selecionados.Select(GetRegistroParaEdicao).ToArray());
             SelecaoAlterada?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>The record the editor is given for a selected row (the row's own by default).</summary>
+        protected virtual object GetRegistroParaEdicao(object registro) => registro;
 
         /// <summary>Adds one checked item per column to the menu, to show or hide it.</summary>
         public void AdicionaMenuConfiguracao(MenuItem menu)

@@ -39,27 +39,68 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
-        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado;
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado || TipoFiltro == TipoFiltro.Periodo;
 
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
+
+        /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
+        private IEnumerable<T> registrosView = new T[0];
+
+        /// <summary>A box written through the mask ('#' a digit); the field must contain what is typed.</summary>
+        public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre)
+        {
+            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara, MostrarMascaraSempre = mostrarMascaraSempre };
+            LeValor = c => c.Text.Trim();
+            Informado = c => c.Text.Any(char.IsDigit);
+            return this;
+        }
+
+        /// <summary>A date box (a range of two under TipoFiltro.Periodo); a blank one filters nothing.</summary>
+        public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
+        {
+            CriaControle = () => new DataTextBox { Tipo = tipo };
+            LeValor = c => ((DataTextBox) c).Data;
+            Informado = c => ((DataTextBox) c).Informado;
+            return this;
+        }
+
+        /// <summary>A choice of the enumeration's values (filtradosPelaView: only those of the records listed); the field must equal it.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica, bool filtradosPelaView = false) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
+                combo.Format += (s, e) => e.Value = e.ListItem is Enum valor ? valor.GetDescricao() : e.Value;
+                var valores = Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => !filtradosPelaView || registrosView.Any(r => Equals(Campo(r), v)));
+                combo.Items.Add(string.Empty);
+                combo.Items.AddRange((ordenacaoAlfabetica ? valores.OrderBy(v => v.GetDescricao()) : valores).Cast<object>().ToArray());
+                return combo;
+            };
+            LeValor = c => ((ComboBox) c).SelectedItem;
+            Informado = c => ((ComboBox) c).SelectedItem is Enum;
+            return this;
+        }
+
+        /// <summary>A box of several items of the eSocial table (chosen by id or with F4); the field must equal the key of one of them.</summary>
+        public CampoFiltro<T> ItensTabelaESocialSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, WK.Radar.Objetos.TipoTabelaESocial tabela)
+            where TItem : class
+            where TControl : WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla, new()
+        {
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            return Multiplo(() => new TControl { Tabela = tabela, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
 
         /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
         public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
 
         public bool Ativo => controles != null && controles.Any(Informado);
 
+        public PrioridadeFiltro Prioridade { get; private set; }
+
         public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
         {
             TipoFiltro = tipoFiltro;
-            return this;
-        }
-
-        public PrioridadeFiltro Prioridade { get; private set; }
-
-        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
-        {
-            Prioridade = prioridade;
             return this;
         }
 
@@ -90,19 +131,19 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        /// <summary>A box with the mask ('#' a digit); its digits are the value, compared with the field's digits.</summary>
-        public CampoFiltro<T> MaskedTextBox(string mascara, bool somenteNumeros)
-        {
-            CriaControle = () => new WK.Radar.Windows.MascaraTextBox { Mascara = mascara };
-            LeValor = c => somenteNumeros ? StringHelper.OnlyNumbers(c.Text) : c.Text.Trim();
-            Informado = c => c.Text.Any(char.IsDigit);
-            return this;
-        }
-
         public CampoFiltro<T> WKTextBox()
         {
             CriaControle = () => new WKTextBox();
             LeValor = c => c.Text.Trim();
+            return this;
+        }
+
+        /// <summary>Hour boxes ("HH:mm"); the field's text is compared with the hours typed.</summary>
+        public CampoFiltro<T> HoraTextBox()
+        {
+            CriaControle = () => new HoraTextBox { Mask = "00:00", PromptChar = '0' };
+            LeValor = c => ((HoraTextBox) c).HoraValue.ToStringHorasMinutos();
+            Informado = c => ((HoraTextBox) c).HoraValue.Valor != TimeSpan.Zero;
             return this;
         }
 
@@ -132,6 +173,35 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos) where TEnum : struct
         {
             return CheckableTextBox<TEnum>(digitos, null);
+        }
+
+        /// <summary>A box of any values of the enumeration.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(0, null);
+
+        /// <summary>A box of the values of the enumeration whose names or descriptions filtro gives.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, bool porDescricao, string[] filtro) where TEnum : struct =>
+            CheckableTextBox<TEnum>(digitos, porDescricao ? Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => filtro.Contains(v.GetDescricao())).Select(v => v.ToString()).ToArray() : filtro);
+
+        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+        {
+            Prioridade = prioridade;
+            return this;
+        }
+
+        /// <summary>A list of the enum's values (less those named in ocultos), blank first where vazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool multiplo, string[] ocultos, bool vazio) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                if (vazio)
+                    combo.Items.Add(string.Empty);
+                foreach (var valor in Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => !ocultos.Contains(v.ToString())))
+                    combo.Items.Add(valor);
+                return combo;
+            };
+            LeValor = c => ((ComboBox) c).SelectedItem as IComparable ?? string.Empty;
+            return this;
         }
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
@@ -178,8 +248,9 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
-        internal Control[] CriaControles()
+        internal Control[] CriaControles(IEnumerable<T> registros = null)
         {
+            registrosView = registros ?? new T[0];
             controles = new Control[TemDuasPontas ? 2 : 1];
             for (int i = 0; i < controles.Length; i++)
             {
@@ -200,9 +271,14 @@ namespace WK.Windows.Filtro.Campos
             if (TipoFiltro == TipoFiltro.FiltroPlanoContas)
                 // A bound left blank leaves that end of the range open; numbers of other types compare as decimals.
                 return lista.Where(x => (!Informado(controles[0]) || Campo(x).Compara(valores[0]) >= 0) && (!Informado(controles[1]) || Campo(x).Compara(valores[1]) <= 0));
+            if (TipoFiltro == TipoFiltro.Periodo)
+            {
+                bool[] informados = controles.Select(Informado).ToArray();
+                return lista.Where(x => (!informados[0] || ((DateTime) Campo(x)).Date >= (DateTime) valores[0]) && (!informados[1] || ((DateTime) Campo(x)).Date <= (DateTime) valores[1]));
+            }
             if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
             {
-                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                bool[] abertas = controles.Select(c => !Informado(c)).ToArray();
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)

@@ -1,9 +1,9 @@
 namespace WK.Windows.Filtro.Enums
 {
-    /// <summary>Where a field stands in the filter window: the main fields first.</summary>
+    /// <summary>How prominent a field is in the filter window.</summary>
     public enum PrioridadeFiltro
     {
-        Alto,
         Normal,
+        Alto,
     }
 }

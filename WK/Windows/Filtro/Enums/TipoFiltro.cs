@@ -21,5 +21,7 @@ namespace WK.Windows.Filtro.Enums
         FiltroPlanoContas,
         /// <summary>A text the field contains.</summary>
         FiltroContains,
+        /// <summary>Days from one to another (either blank: open).</summary>
+        Periodo,
     }
 }
