@@ -17,5 +17,8 @@ namespace WK.Radar.Objetos
 
         /// <summary>The branch's logo, an image file's bytes.</summary>
         public byte[] Logotipo { get; set; }
+
+        /// <summary>Whether the branch is the company's head office.</summary>
+        public bool Matriz { get; set; }
     }
 }

@@ -17,6 +17,10 @@ namespace WK.Windows.Filtro.Enums
         Intervalo,
         /// <summary>A range of the field's texts.</summary>
         IntervaloFormatado,
+        /// <summary>A range (from, to) of numbers or dates, as a chart of accounts is filtered; a blank end leaves that side open.</summary>
+        FiltroPlanoContas,
+        /// <summary>A text the field contains.</summary>
+        FiltroContains,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
         /// <summary>A value the field equals.</summary>
