@@ -3,6 +3,7 @@ namespace WK
     using System;
     using System.ComponentModel;
     using System.Globalization;
+    using System.Linq;
 
     public static class EnumHelper
     {
@@ -27,6 +28,15 @@ namespace WK
             var campo = valor.GetType().GetField(valor.ToString());
             var descricao = campo == null ? null : (DescriptionAttribute) Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
             return descricao == null ? valor.ToString() : descricao.Description;
+        }
+
+        /// <summary>The descriptions of the flags set, joined by commas; no flag set shows the zero member's description only where comNenhum.</summary>
+        public static string GetDescricaoFlags(this Enum valor, bool comNenhum)
+        {
+            long flags = Convert.ToInt64(valor);
+            if (flags == 0)
+                return comNenhum ? valor.GetDescricao() : string.Empty;
+            return string.Join(", ", Enum.GetValues(valor.GetType()).Cast<Enum>().Where(v => Convert.ToInt64(v) != 0 && (Convert.ToInt64(v) & flags) == Convert.ToInt64(v)).Select(v => v.GetDescricao()));
         }
 
         /// <summary>Whether the two flag values share any flag.</summary>

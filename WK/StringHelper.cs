@@ -50,6 +50,12 @@ namespace WK
             return string.IsNullOrEmpty(valor);
         }
 
+        /// <summary>Whether the text is an e-mail address (name@domain.tld).</summary>
+        public static bool ValidaEmail(string valor)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(valor ?? string.Empty, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+        }
+
         /// <summary>The digits of the text, in order.</summary>
         public static string OnlyNumbers(string valor)
         {

@@ -150,8 +150,8 @@ namespace MiraBex
             formDataBinder.Recupera(sofHouse);
             // A history read back with no eSocial operation is treated as an alteration, so every
             // recovered history carries an operation.
-            if (sofHouse.OperacaoeSocial == TipoOperacaoEvento.Nenhum) 
-                sofHouse.OperacaoeSocial = TipoOperacaoEvento.Alteracao;
+            if (sofHouse.OperacaoeSocial == WK.Radar.eSocial.TipoOperacaoEvento.Nenhum) 
+                sofHouse.OperacaoeSocial = WK.Radar.eSocial.TipoOperacaoEvento.Alteracao;
 
             return sofHouse;
         }
@@ -286,7 +286,7 @@ namespace MiraBex
                     // list, and the form values are stored under that history's start and id.
                     if (result == DialogResult.No)
                     {
-                        using (var form = new ListaHistoricoSoftwareHouseForm(ModoListaHistorico.Edicao, modificado, new LimitesCalculos()))
+                        using (var form = new ListaHistoricoSoftwareHouseForm(ModoListaHistorico.IncluirAlterar, modificado, new LimitesCalculos()))
                         {
                             if (form.ShowDialog(this) != DialogResult.OK) return false;
                             historicoTextBox.MesAno = form.Selecionado.Inicio;
@@ -338,7 +338,7 @@ namespace MiraBex
                 }
             }
 
-            using (var form = new ListaHistoricoSoftwareHouseForm(ModoListaHistorico.Multiplo, sofHouse, new LimitesCalculos()))
+            using (var form = new ListaHistoricoSoftwareHouseForm(ModoListaHistorico.Todos, sofHouse, new LimitesCalculos()))
             {
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {

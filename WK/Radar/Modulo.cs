@@ -33,5 +33,8 @@ namespace WK.Radar
         Desenvolvimento,
         ModuleReaSal,
         DistribuicaoLucros,
+        SoftwareHouse,
+        SoftwareHousePlus,
+        Contabil,
     }
 }

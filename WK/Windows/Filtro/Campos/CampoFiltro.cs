@@ -278,7 +278,8 @@ namespace WK.Windows.Filtro.Campos
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+                // A value of flags is kept where it holds any flag chosen.
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0 || (v is Enum e && e.GetType().IsDefined(typeof(FlagsAttribute), false) && EnumHelper.AnyFlagEquals(e, (Enum) Campo(x)))));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];

@@ -19,5 +19,9 @@ namespace WK.Windows.Filtro.Enums
         IntervaloFormatado,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
+        /// <summary>The value itself.</summary>
+        EqualTo,
+        /// <summary>A text the field contains.</summary>
+        Contains,
     }
 }

@@ -1,0 +1,43 @@
+namespace WK.Radar.Objetos
+{
+    using WK.Radar.eSocial;
+
+    /// <summary>A software house as it was from a month on, with the eSocial operation that reports it.</summary>
+    public class HistoricoSoftwareHouse : SoftwareHouse, IHistoricoMesAno
+    {
+        public HistoricoSoftwareHouse()
+        {
+        }
+
+        /// <summary>A copy of the software house's (or another entry's) data, with no history of its own.</summary>
+        public HistoricoSoftwareHouse(SoftwareHouse softwareHouse)
+        {
+            Id = softwareHouse.Id;
+            AplicaHistorico(softwareHouse);
+            var historico = softwareHouse as HistoricoSoftwareHouse;
+            if (historico != null)
+            {
+                IdHistorico = historico.IdHistorico;
+                Inicio = historico.Inicio;
+                Observacao = historico.Observacao;
+                OperacaoeSocial = historico.OperacaoeSocial;
+                Excluido = historico.Excluido;
+            }
+        }
+
+        public int IdHistorico { get; set; }
+
+        public MesAno Inicio { get; set; }
+
+        public string Observacao { get; set; }
+
+        public TipoOperacaoEvento OperacaoeSocial { get; set; }
+
+        public bool Excluido { get; set; }
+
+        /// <summary>An entry is equal to another copy of the same entry of the same software house.</summary>
+        public override bool Equals(object obj) => ReferenceEquals(this, obj) || (base.Equals(obj) && IdHistorico != 0 && ((HistoricoSoftwareHouse) obj).IdHistorico == IdHistorico);
+
+        public override int GetHashCode() => Id * 397 ^ IdHistorico;
+    }
+}
