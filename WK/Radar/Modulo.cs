@@ -35,5 +35,8 @@ namespace WK.Radar
         ModuleReaSal,
         DistribuicaoLucros,
         VlrContabeis,
+        SoftwareHouse,
+        SoftwareHousePlus,
+        Contabil,
     }
 }

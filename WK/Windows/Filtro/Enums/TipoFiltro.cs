@@ -27,5 +27,9 @@ namespace WK.Windows.Filtro.Enums
         Igual,
         /// <summary>A text the field contains.</summary>
         Contem,
+        /// <summary>Igual, as some forms spell it.</summary>
+        EqualTo = Igual,
+        /// <summary>Contem, as some forms spell it.</summary>
+        Contains = Contem,
     }
 }
