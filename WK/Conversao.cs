@@ -45,6 +45,6 @@ namespace WK
         }
 
         /// <summary>"Sim" or "Não".</summary>
-        public static string ParaString(bool valor) => valor ? "Sim" : "Não";
+        public static string ParaString(this bool valor) => valor ? "Sim" : "Não";
     }
 }

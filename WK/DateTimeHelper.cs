@@ -16,6 +16,15 @@ namespace WK
             return dataHora >= inicio && dataHora <= fim;
         }
 
+        /// <summary>A date never set (DateTime.MinValue).</summary>
+        public static bool EhDataZerada(this DateTime data) => data == DateTime.MinValue;
+
+        /// <summary>Whether the days from inicio to fim share a day with those from outroInicio to outroFim (both ends included).</summary>
+        public static bool TemInterseccaoPeriodo(this DateTime inicio, DateTime fim, DateTime outroInicio, DateTime outroFim)
+        {
+            return inicio.Date <= outroFim.Date && outroInicio.Date <= fim.Date;
+        }
+
         /// <summary>Whether the day lies between the two days, both ends included; the times are ignored.</summary>
         public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
         {

@@ -34,11 +34,11 @@ namespace WK
 
         /// <summary>The month's first day.</summary>
         [Newtonsoft.Json.JsonIgnore]
-        public DateTime DataInicial => new DateTime(Ano, Mes, 1);
+        public DateTime DataInicial => this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, 1);
 
         /// <summary>The month's last day, to its last moment (a time on that day is still within the month).</summary>
         [Newtonsoft.Json.JsonIgnore]
-        public DateTime DataFinal => DataInicial.AddMonths(1).AddTicks(-1);
+        public DateTime DataFinal => this == MinValue ? DateTime.MinValue : DataInicial.AddMonths(1).AddTicks(-1);
 
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
         public static MesAno Parse(string texto)

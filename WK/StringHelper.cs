@@ -50,6 +50,16 @@ namespace WK
             return string.IsNullOrEmpty(valor);
         }
 
+        /// <summary>The mask with each '*' replaced, in order, by the complements typed (a '*' with none left stays).</summary>
+        public static string MontaComplemento(this string mascara, Complementos complementos)
+        {
+            var texto = new System.Text.StringBuilder();
+            int i = 0;
+            foreach (char c in mascara ?? string.Empty)
+                texto.Append(c == '*' && i < complementos.Itens.Count ? complementos.Itens[i++] : c.ToString());
+            return texto.ToString();
+        }
+
         /// <summary>Whether the text is an e-mail address (name@domain.tld).</summary>
         public static bool ValidaEmail(string valor)
         {

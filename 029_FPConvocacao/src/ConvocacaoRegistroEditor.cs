@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using WK;
-using WK.Core;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Biz.Helpers;
-using WK.Radar.EstadoExecucao;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Biz.Helpers;
 using WK.Radar.Objetos;

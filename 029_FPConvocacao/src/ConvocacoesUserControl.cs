@@ -14,7 +14,6 @@ using WK.Windows.Filtro;
 using WK.Radar.Biz;
 using WK.Windows.Forms.Validators;
 using WK.Radar.Folha.Windows;
-using Syncfusion.Drawing;
 using WK.Radar.Windows;
 
 namespace FPConvocacao

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WK;
-using WK.Core;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;

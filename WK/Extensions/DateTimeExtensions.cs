@@ -19,8 +19,5 @@ namespace WK.Extensions
 
         /// <summary>The date, or an empty text for a zeroed date.</summary>
         public static string ToShortStringEx(this DateTime data) => data.EhDataZerada() ? string.Empty : data.ToShortString();
-
-        /// <summary>A date never set (DateTime.MinValue).</summary>
-        public static bool EhDataZerada(this DateTime data) => data == DateTime.MinValue;
     }
 }

@@ -56,6 +56,12 @@ namespace WK.Radar.Objetos
 
         public ushort CodigoCategoria { get; set; }
 
+        /// <summary>The employee's eSocial category (Intermitente: an intermittent contract).</summary>
+        public TipoCategoriaeSocial CategoriaeSocial { get; set; }
+
+        /// <summary>Whether the employee's contract is intermittent on the day.</summary>
+        public bool EhIntermitente(DateTime data) => CategoriaeSocial == TipoCategoriaeSocial.Intermitente;
+
         public Endereco Endereco { get; set; }
 
         public List<Dependente> Dependentes { get; set; } = new List<Dependente>();

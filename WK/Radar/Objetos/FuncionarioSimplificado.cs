@@ -12,7 +12,15 @@ namespace WK.Radar.Objetos
             Id = (uint) funcionario.Id;
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
+            CategoriaeSocial = funcionario.CategoriaeSocial;
         }
+
+        /// <summary>The employee chosen in a box, in short form.</summary>
+        public static implicit operator FuncionarioSimplificado(Funcionario funcionario) => funcionario == null ? null : new FuncionarioSimplificado(funcionario);
+
+        public TipoCategoriaeSocial CategoriaeSocial { get; set; }
+
+        public bool EhIntermitente() => CategoriaeSocial == TipoCategoriaeSocial.Intermitente;
 
         public uint Id { get; set; }
 

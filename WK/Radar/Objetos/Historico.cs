@@ -5,7 +5,7 @@ namespace WK.Radar.Objetos
     {
         public int Id { get; set; }
 
-        public int Codigo { get; set; }
+        public string Codigo { get; set; }
 
         public string Descricao { get; set; }
 

@@ -15,5 +15,8 @@ namespace WK.Radar.Objetos
 
         /// <summary>The group of reasons (historicos) that time-keeping occurrences offer.</summary>
         public int IdGrupoHistoricoPontoPadrao { get; set; }
+
+        /// <summary>The group of the payroll's reasons (means of contact, refusals).</summary>
+        public int IdGrupoHistoricoFolhaPadrao { get; set; }
     }
 }

@@ -24,6 +24,9 @@ namespace WK.Radar.Windows
 
         public bool GeneroMasculino { get; set; }
 
+        /// <summary>The category of the employees the box is meant for (Nenhum: any).</summary>
+        public TipoCategoriaeSocial CategoriaeSocial { get; set; }
+
         public event EventHandler RegistroChanged;
 
         /// <summary>The employees of the company open now.</summary>

@@ -28,6 +28,8 @@ namespace WK.Radar.eSocial
         S1060,
         [Description("S-2190 - Registro Preliminar de Trabalhador")]
         S2190,
+        [Description("S-2260 - Convocação para Trabalho Intermitente")]
+        S2260,
         [Description("S-1050 - Tabela de Horários/Turnos de Trabalho")]
         S1050,
     }
