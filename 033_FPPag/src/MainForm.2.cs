@@ -917,7 +917,7 @@ namespace FPPag
             this.radarCommandList.SetCommand(this.indicativoeSocialTextBox, null);
             this.indicativoeSocialTextBox.DescricaoLabel = this.indicativoeSocialLabel;
             this.indicativoeSocialTextBox.Enabled = false;
-            this.indicativoeSocialTextBox.FiltroRegistros = new WK.TipoRegistroeSocial[0];
+            this.indicativoeSocialTextBox.FiltroRegistros = new WK.Radar.eSocial.TipoRegistroeSocial[0];
             this.indicativoeSocialTextBox.GeneroMasculino = true;
             this.indicativoeSocialTextBox.IndicativoSelecionado = null;
             this.indicativoeSocialTextBox.Location = new System.Drawing.Point(133, 162);
@@ -1150,7 +1150,7 @@ namespace FPPag
             this.tipoServicoTabelaESocialF4TextBox.Name = "tipoServicoTabelaESocialF4TextBox";
             this.tipoServicoTabelaESocialF4TextBox.Size = new System.Drawing.Size(88, 20);
             this.tipoServicoTabelaESocialF4TextBox.TabIndex = 12;
-            this.tipoServicoTabelaESocialF4TextBox.TipoTabela = WK.TipoTabelaESocial.TipoServico;
+            this.tipoServicoTabelaESocialF4TextBox.TipoTabela = WK.Radar.Objetos.TipoTabelaESocial.Tipo_de_Servico_para_pessoas_fisicas;
             // 
             // tipoServicoToolTipLabel
             // 

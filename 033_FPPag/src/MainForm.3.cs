@@ -4,24 +4,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using WK.Collections;
 using WK.Configurations;
-using WK.Html;
-using WK.Layout;
 using WK.Objetos;
-using WK.Persistencia;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Windows;
-using WK.Radar.Folha.Windows.TreeViews;
 using WK.Radar.Objetos;
-using WK.Radar.Validates;
 using WK.Radar.Windows;
-using WK.Validates;
 using WK.Windows;
-using WK.Windows.Dialogs;
 using WK.Windows.Forms;
-using WK.Windows.Viewer;
 
 namespace FPPag
 {
@@ -173,7 +165,7 @@ namespace FPPag
         {
             if (editadoIdTerceiro != idTerceiro)
             {
-                TipoTerceiro = TipoTerceiro.None;
+                TipoTerceiro = TipoTerceiro.Nenhum;
                 
                 if (idTerceiro != 0)
                 {
@@ -219,7 +211,7 @@ namespace FPPag
         {
             using (var form = new RadarExportacaoForm())
             {
-                form.Modulo = Modulo.Folha;
+                form.Modulo = Modulo.FolhaPagamento;
                 form.Funcao = "PagtoContribuinteIndividualExp";
                 form.Controle = this;
                 form.Text = "Exportação de pagamentos de contribuinte individual";
@@ -237,7 +229,7 @@ namespace FPPag
         {
             using (var form = new RadarImportacaoForm())
             {
-                form.Modulo = Modulo.Folha;
+                form.Modulo = Modulo.FolhaPagamento;
                 form.Funcao = "PagtoContribuinteIndividualImp";
                 form.Controle = this;
                 form.ImportacaoType = typeof(ImportacaoContribuinteIndividual);
@@ -260,7 +252,7 @@ namespace FPPag
         {
             using (var form = new RadarExportacaoForm())
             {
-                form.Modulo = Modulo.Folha;
+                form.Modulo = Modulo.FolhaPagamento;
                 form.Funcao = "PagtoProdutorRuralExp";
                 form.Controle = this;
                 form.Text = "Exportação de pagamentos de produtor rural";
@@ -277,7 +269,7 @@ namespace FPPag
         {
             using (var form = new RadarImportacaoForm())
             {
-                form.Modulo = Modulo.Folha;
+                form.Modulo = Modulo.FolhaPagamento;
                 form.Funcao = "PagtoProdutorRuralImp";
                 form.Controle = this;
                 form.ImportacaoType = typeof(ImportacaoProdutorRural);
@@ -297,7 +289,7 @@ namespace FPPag
         {
             using (var form = new RadarExportacaoForm())
             {
-                form.Modulo = Modulo.Folha;
+                form.Modulo = Modulo.FolhaPagamento;
                 form.Funcao = "PagtoCooperativaTrabalhoExp";
                 form.Controle = this;
                 form.Text = "Exportação de pagamentos de cooperativa de trabalho";
@@ -314,7 +306,7 @@ namespace FPPag
         {
             using (var form = new RadarImportacaoForm())
             {
-                form.Modulo = Modulo.Folha;
+                form.Modulo = Modulo.FolhaPagamento;
                 form.Funcao = "PagtoCooperativaTrabalhoImp";
                 form.Controle = this;
                 form.ImportacaoType = typeof(ImportacaoCooperativaTrabalho);
@@ -477,7 +469,7 @@ namespace FPPag
                 // A zero cost-centre id means none, so the lookup is skipped and the cell is left
                 // empty.
                 CentroCusto centroCusto = pagamento.IdCentroCusto != 0 ? centroCustoTextBox.CentroCustoBiz.Le(pagamento.IdCentroCusto) : null;
-                e.Style.Text = (centroCusto != null) ? centroCusto.Nome : string.Empty;
+                e.Style.Text = (centroCusto != null) ? centroCusto.Descricao : string.Empty;
             }
             else if (e.Column == terceiroGridColumn)
             {
@@ -615,7 +607,7 @@ namespace FPPag
         {
             AtualizaTipoTerceiro(terceiroTextBox.IdTerceiro);
 
-            TipoTerceiro tipoTerceiro = TipoTerceiro.None;
+            TipoTerceiro tipoTerceiro = TipoTerceiro.Nenhum;
 
             if (terceiroTextBox.IdTerceiro != 0)
             {
@@ -794,7 +786,7 @@ namespace FPPag
         {
             if (departamentoTextBox.IdDepartamento != 0)
             {
-                PagtoTerceiroEditado.IdDepartamento = departamentoTextBox.IdDepartamento;
+                PagtoTerceiroEditado.IdDepartamento = (ushort)departamentoTextBox.IdDepartamento;
 
                 bool valorAlterado = editadoIdDepartamento != PagtoTerceiroEditado.IdDepartamento;
 

@@ -202,13 +202,13 @@ namespace FPPag
         {
             // The cooperative's INSS base is services minus deductions, for example 700 - 100 =
             // 600. It is only suggested while the user has not changed the base by hand.
-            if (TipoTerceiro == WK.Radar.Objetos.TipoTerceiro.Cooperativa && !pagto.INSSBase.Alterado)
+            if (TipoTerceiro == WK.Radar.Objetos.TipoTerceiro.CooperativaTrabalho && !pagto.INSSBase.Alterado)
                 pagto.INSSBase.Vlr = PagtoTerceiroCooperativa.ValorServicos - PagtoTerceiroCooperativa.ValorDeducoes;
         }
 
         private void AtualizaValorServicos()
         {
-            if (TipoTerceiro != WK.Radar.Objetos.TipoTerceiro.Cooperativa)
+            if (TipoTerceiro != WK.Radar.Objetos.TipoTerceiro.CooperativaTrabalho)
                 return;
 
             if (PagtoTerceiroCooperativa == null)
@@ -486,7 +486,7 @@ namespace FPPag
             filtroHelper.AdicionaCampo(x => x.IdTipoServico)
                 .ComDescricao("Tipo de Serviço: ")
                 .ComControl("pagto_serv")
-                .ItensTabelaESocialSelecaoMultipla<WK.Radar.Objetos.ItemTabelaESocial, WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla>(x => x.Id, WK.TipoTabelaESocial.Tipo_de_Servico_para_pessoas_fisicas);
+                .ItensTabelaESocialSelecaoMultipla<WK.Radar.Objetos.ItemTabelaESocial, WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla>(x => x.Id, WK.Radar.Objetos.TipoTabelaESocial.Tipo_de_Servico_para_pessoas_fisicas);
 
             //documento
             filtroHelper.AdicionaCampo(x => x.IdDocumento)
@@ -506,14 +506,14 @@ namespace FPPag
                 .ComDescricao("Emissão: ")
                 .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.AcharCampos)
                 .ComControl("pagto_emi")
-                .DataTextBox(WK.Windows.Forms.TipoDataTextBox.Completa);
+                .DataTextBox(WK.Windows.Forms.TipoDataTextBox.Data);
 
             //data pagamento
             filtroHelper.AdicionaCampo(x => x.DataPagamento)
                 .ComDescricao("Pagamento: ")
                 .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.AcharCampos)
                 .ComControl("pagto_pag")
-                .DataTextBox(WK.Windows.Forms.TipoDataTextBox.Completa);
+                .DataTextBox(WK.Windows.Forms.TipoDataTextBox.Data);
 
             // indicativo do pagamento (eSocial)
             filtroHelper.AdicionaCampo(x => x.IndicativoPagto)
@@ -648,7 +648,7 @@ namespace FPPag
         {
             using (RadarExportacaoForm exportacaoForm = new RadarExportacaoForm())
             {
-                exportacaoForm.Modulo = WK.Radar.Modulo.Folha;
+                exportacaoForm.Modulo = WK.Radar.Modulo.FolhaPagamento;
                 exportacaoForm.Funcao = "PagtoOutrasEmpresasExp";
                 exportacaoForm.Controle = this;
                 exportacaoForm.Text = "Exportação de pagamentos de outras empresas";
@@ -665,7 +665,7 @@ namespace FPPag
         {
             using (RadarImportacaoForm importacaoForm = new RadarImportacaoForm())
             {
-                importacaoForm.Modulo = WK.Radar.Modulo.Folha;
+                importacaoForm.Modulo = WK.Radar.Modulo.FolhaPagamento;
                 importacaoForm.Funcao = "PagtoOutrasEmpresasImp";
                 importacaoForm.Controle = this;
                 importacaoForm.ImportacaoType = typeof(WK.Radar.Folha.Windows.ImportacaoOutrasEmpresas);

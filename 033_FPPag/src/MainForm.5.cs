@@ -36,7 +36,7 @@ namespace FPPag
             var terceiro = terceiroTextBox.TerceiroSelecionado;
             // Indicators that map to SemInscricao accept any contractor; every other indicator
             // requires the contractor's registration type to match exactly.
-            if (tipoInscricaoIndicativo != TipoInscricao.SemInscricao && terceiro.TipoInscricao != tipoInscricaoIndicativo)
+            if (tipoInscricaoIndicativo != TipoInscricao.Nenhum && terceiro.TipoInscricao != tipoInscricaoIndicativo)
             {
                 e.IsValid = false;
                 e.ErrorMessage = "Para o indicativo '" + EnumHelper.GetDescricao(tipo.Value) + "' o terceiro deve ter inscrição " + EnumHelper.GetDescricao(tipoInscricaoIndicativo) + ".";

@@ -10,12 +10,12 @@ using WK.Radar.Folha.Windows;
 
 using WK.Radar.Objetos;
 using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
 
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using WK.Windows.Filtro;
-using WK.Windows.Forms.Overlay;
 
 namespace FPPag {
 	///	<summary>
@@ -284,7 +284,7 @@ namespace FPPag {
 		public override bool PossuiPermissao() {
 			// Access is granted only with the payroll payments permission of the currently open
 			// company.
-			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Folha, TipoPermissaoFolha.LancamentosPagamentos));
+			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.LancamentosPagamentos));
 		}
 		private void WKInitializeForm() {
 			//

@@ -126,7 +126,7 @@ namespace FPPag
             {
                 var filial = FilialBiz.Le(id);
                 if (filial != null)
-                { cacheFiliais.Add(filial.Id, filial); }
+                { cacheFiliais.Add((ushort)filial.Id, filial); }
             }
 
             if (!cacheFiliais.ContainsKey(id))
@@ -156,7 +156,7 @@ namespace FPPag
             {
                 var terceiro = TerceiroBiz.Le(id);
                 if (terceiro != null)
-                { cacheTerceiros.Add(terceiro.Id, terceiro); }
+                { cacheTerceiros.Add((ushort)terceiro.Id, terceiro); }
             }
 
             if (!cacheTerceiros.ContainsKey(id))
@@ -194,7 +194,7 @@ namespace FPPag
             {
                 var doc = DepartamentoBiz.Le(id);
                 if (doc != null)
-                { cacheDepartamento.Add(doc.Id, doc); }
+                { cacheDepartamento.Add((ushort)doc.Id, doc); }
             }
 
             if (!cacheDepartamento.ContainsKey(id))
@@ -390,7 +390,7 @@ namespace FPPag
         {
             // Returns null when the contractor is not an individual contributor, so callers must
             // handle a null array.
-            var contrib = TerceiroBiz.Le(idCI) as WK.Radar.Objetos.ContribuinteIndividual;
+            var contrib = TerceiroBiz.Le(idCI) as ContribuinteIndividual;
 
             if (contrib == null)
                 return null;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WK.Radar.Windows;
 using WK.Windows.Forms;
 
 namespace FPPag

@@ -41,6 +41,17 @@ namespace WK.Radar
 
         private static int sessoes;
 
+        /// <summary>The ids of the company's branches.</summary>
+        [JsonIgnore]
+        public int[] FiliaisAtivas => WK.Dados.Repositorio.Lista<Filial>(Id).Select(f => f.Id).ToArray();
+
+        /// <summary>Whether the month lies in the validity of the company's licence of use (none: it does not).</summary>
+        public bool VerificaLimiteLUT(MesAno mesAno)
+        {
+            var licenca = WK.Dados.Repositorio.Le<LicencaUso>(0, Id);
+            return licenca != null && licenca.Inicio.CompareTo(mesAno) <= 0 && mesAno.CompareTo(licenca.Termino) <= 0;
+        }
+
         /// <summary>The user the company was opened by (the store's user).</summary>
         [JsonIgnore]
         public Usuario Usuario { get; } = WK.Dados.Repositorio.Lista<Usuario>(0).FirstOrDefault(u => u.Nome == WK.Dados.Repositorio.Usuario) ?? new Usuario { Nome = WK.Dados.Repositorio.Usuario };

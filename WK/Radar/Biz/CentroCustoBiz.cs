@@ -11,5 +11,7 @@ namespace WK.Radar.Biz
         }
 
         public IList<CentroCusto> Busca() => Lista<CentroCusto>();
+
+        public CentroCusto Le(int id) => Le<CentroCusto>(id);
     }
 }

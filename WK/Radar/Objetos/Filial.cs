@@ -15,6 +15,9 @@ namespace WK.Radar.Objetos
 
         public string Cnpj { get; set; }
 
+        /// <summary>The branch's settings of a module (FilialFolha: payroll), kept by the branch's id; null where none.</summary>
+        public T GetFilial<T>() => WK.Dados.Repositorio.Le<T>(RadarInstance.EmpresaAtual?.Id ?? 0, Id);
+
         /// <summary>The branch's logo, an image file's bytes.</summary>
         public byte[] Logotipo { get; set; }
     }

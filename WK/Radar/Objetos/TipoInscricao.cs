@@ -10,5 +10,6 @@ namespace WK.Radar.Objetos
         CNO = 4,
         CAEPF = 5,
         NIT_PIS_PASEP = 6,
+        ANIMAL = 7,
     }
 }

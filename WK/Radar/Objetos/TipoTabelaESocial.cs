@@ -8,5 +8,6 @@ namespace WK.Radar.Objetos
         Partes1206,
         Cids,
         SituacoesGeradoras,
+        Tipo_de_Servico_para_pessoas_fisicas,
     }
 }

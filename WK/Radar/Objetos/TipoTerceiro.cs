@@ -31,5 +31,18 @@ namespace WK.Radar.Objetos
         Treinamento,
         [Description("Tomador de serviço")]
         TomadorServico,
+        [Description("Cooperativa de trabalho")]
+        CooperativaTrabalho = 1 << 16,
+        [Description("Outras empresas"), Browsable(false)]
+        OutrasEmpresas = 1 << 17,
+        [Description("Evento desportivo"), Browsable(false)]
+        EventoDesportivo = 1 << 18,
+        /// <summary>Filter flags: the third parties with an INSS status, payment terms, fixed assets.</summary>
+        [Browsable(false)]
+        StatusINSS = 1 << 19,
+        [Browsable(false)]
+        CondicaoPagamento = 1 << 20,
+        [Browsable(false)]
+        AtivoFixo = 1 << 21,
     }
 }

@@ -9,6 +9,8 @@ namespace WK.Radar.Windows
     {
         private readonly List<TipoTerceiro> tipos = new List<TipoTerceiro>();
 
+        public WK.Radar.Biz.CentroCustoBiz CentroCustoBiz => new WK.Radar.Biz.CentroCustoBiz(RadarInstance.EmpresaAtual);
+
         public void LimpaTiposCentrosCustos() => tipos.Clear();
 
         public void AdicionaTipoCentroCusto(TipoTerceiro tipo) => tipos.Add(tipo);

@@ -8,7 +8,7 @@ namespace WK.Radar.Windows
     /// A box for the id of a record of the suite's tables; its DescricaoLabel shows the record's
     /// description (blank for an id that finds none), and RegistroChanged tells of each change.
     /// </summary>
-    public abstract class F4TextBox : WKTextBox
+    public class F4TextBox : WKTextBox
     {
         public Control DescricaoLabel { get; set; }
 
@@ -25,8 +25,19 @@ namespace WK.Radar.Windows
             set { base.Text = value == "0" ? string.Empty : value; }
         }
 
+        /// <summary>Whether the box offers an F4 button.</summary>
+        public bool TemBotaoF4 { get; set; } = true;
+
         /// <summary>The description of the record of that id, null where none.</summary>
-        protected abstract string Descricao(int id);
+        protected virtual string Descricao(int id) => null;
+
+        /// <summary>Raises RegistroChanged.</summary>
+        protected virtual void OnRegistroChanged(EventArgs e) => RegistroChanged?.Invoke(this, e);
+
+        /// <summary>Runs when the box's extended ("...") button is clicked.</summary>
+        protected virtual void BotaoEstendido_Click(object sender, EventArgs e)
+        {
+        }
 
         public void UpdateLabelText()
         {
@@ -38,7 +49,7 @@ namespace WK.Radar.Windows
         {
             base.OnTextChanged(e);
             UpdateLabelText();
-            RegistroChanged?.Invoke(this, EventArgs.Empty);
+            OnRegistroChanged(EventArgs.Empty);
         }
     }
 }

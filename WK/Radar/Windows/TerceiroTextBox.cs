@@ -19,6 +19,13 @@ namespace WK.Radar.Windows
 
         public List<object> ObjetosSelecionados { get; } = new List<object>();
 
+        /// <summary>Which third parties the box is for.</summary>
+        public TerceiroFiltro Filtro { get; set; }
+
+        /// <summary>The third party typed (the full record of its kind), null where none.</summary>
+        public WK.Radar.Folha.Objetos.Terceiro TerceiroSelecionado =>
+            IdTerceiro == 0 || !RadarInstance.TemEmpresaAberta ? null : new WK.Radar.Folha.Biz.TerceiroBiz(RadarInstance.EmpresaAtual).Le(IdTerceiro) as WK.Radar.Folha.Objetos.Terceiro;
+
         protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
 
         protected override void OnParentChanged(System.EventArgs e)

@@ -1,6 +1,7 @@
 namespace WK.Windows.Filtro
 {
     using System;
+    using WK.Radar;
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
@@ -21,12 +22,12 @@ namespace WK.Windows.Filtro
         public FiltroHelper(string nome, Empresa empresa)
         {
             Nome = nome;
-            EmpresaAtual = empresa;
+            EmpresaAtual = empresa as AbreEmpresaResult ?? (empresa == null ? null : new AbreEmpresaResult(empresa, RadarInstance.Modulo));
         }
 
         public string Nome { get; }
 
-        public Empresa EmpresaAtual { get; }
+        public AbreEmpresaResult EmpresaAtual { get; }
 
         public List<CampoFiltro<T>> Campos { get; } = new List<CampoFiltro<T>>();
 
@@ -45,14 +46,16 @@ namespace WK.Windows.Filtro
         }
 
         /// <summary>Raised with what each run of the filter kept.</summary>
-        public event EventHandler<OnFiltrarEventArgs<T>> OnFiltrar;
+        public event OnFiltrarEvent OnFiltrar;
+
+        public delegate void OnFiltrarEvent(object sender, OnFiltrarEventArgs<T> args);
 
         public IEnumerable<T> FiltrarCampos()
         {
             IEnumerable<T> lista = registros.ToList();
             foreach (var campo in Campos.Where(c => c.Ativo))
                 lista = campo.Filtra(this, lista).ToList();
-            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista));
+            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista) { CamposFiltrados = Campos.Where(c => c.Ativo).ToList() });
             return lista;
         }
 
@@ -85,6 +88,16 @@ namespace WK.Windows.Filtro
                 registros.Add(registro);
             else
                 registros[i] = registro;
+        }
+
+        public void AtualizaRegistros<TRegistro>(Func<TRegistro, IComparable> chave, TRegistro registro) where TRegistro : T
+        {
+            AtualizaRegistros(r => chave((TRegistro) r), registro);
+        }
+
+        public void ExcluiRegistro<TRegistro>(Func<TRegistro, IComparable> chave, TRegistro registro) where TRegistro : T
+        {
+            ExcluiRegistro(r => chave((TRegistro) r), registro);
         }
 
         public void ExcluiRegistro(Func<T, IComparable> chave, T registro)

@@ -1,6 +1,7 @@
 namespace WK.Windows.Forms
 {
     using System;
+    using System.ComponentModel;
     using System.Linq;
     using System.Windows.Forms;
 
@@ -50,7 +51,8 @@ namespace WK.Windows.Forms
             Items.Clear();
             if (enumType == null)
                 return;
-            var valores = Enum.GetValues(enumType).Cast<Enum>().Where(v => filtro.Length == 0 || filtro.Contains(v.ToString()));
+            var valores = Enum.GetValues(enumType).Cast<Enum>().Where(v => filtro.Length == 0 || filtro.Contains(v.ToString()))
+                .Where(v => enumType.GetField(v.ToString())?.GetCustomAttributes(typeof(BrowsableAttribute), false).Cast<BrowsableAttribute>().All(b => b.Browsable) != false);
             if (OrdenacaoAlfabetica)
                 valores = valores.OrderBy(v => v.GetDescricao());
             foreach (var valor in valores)

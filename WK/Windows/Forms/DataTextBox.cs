@@ -27,6 +27,20 @@ namespace WK.Windows.Forms
             set { Text = value == DateTime.MinValue ? "00/00/0000" : value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
         }
 
+        /// <summary>A label that shows the day of the week of the date.</summary>
+        public Control DescricaoLabel { get; set; }
+
+        /// <summary>Raised when the text changes.</summary>
+        public event EventHandler DataChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (DescricaoLabel != null)
+                DescricaoLabel.Text = Data == DateTime.MinValue ? string.Empty : Data.ToString("dddd", CultureInfo.GetCultureInfo("pt-BR"));
+            DataChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         /// <summary>Whether a valid date or month is entered.</summary>
         public bool Informado => EhMes ? MesAno != MesAno.MinValue : Data != DateTime.MinValue;
     }

@@ -140,7 +140,7 @@ namespace WK.Windows.Forms
             string texto = control is WKValorTextBox valor ? valor.Valor.ToString(Cultura) : control.Text.Trim();
             if (subjacente == typeof(string))
                 return texto;
-            if (subjacente.IsEnum)
+            if (subjacente.IsEnum && texto.Length > 0)
                 return Enum.Parse(subjacente, texto);
             if (texto.Length == 0)
                 return subjacente.IsValueType && tipo == subjacente ? Activator.CreateInstance(subjacente) : null;

@@ -10,5 +10,8 @@ namespace WK.Windows.Forms
         }
 
         public RegistroCollection Registros { get; }
+
+        /// <summary>What the caller of Grava handed along with the records (such as extra fields' values).</summary>
+        public object Tag { get; set; }
     }
 }

@@ -156,7 +156,9 @@ namespace WK.Windows.Forms
         {
             if (registro == null || string.IsNullOrEmpty(propriedade))
                 return string.Empty;
-            var valor = registro.GetType().GetProperty(propriedade)?.GetValue(registro, null);
+            object valor = registro;
+            foreach (var nome in propriedade.Split('.'))
+                valor = valor?.GetType().GetProperty(nome)?.GetValue(valor, null);
             return valor == null ? string.Empty : valor.ToString();
         }
 

@@ -20,7 +20,7 @@ namespace WK.Radar.Folha.Biz
         {
             typeof(GrupoTerceiro), typeof(Terceiro), typeof(ContribuinteIndividual), typeof(PrestadorServico), typeof(PlanoSaude),
             typeof(ProdutorRural), typeof(InformacoesEstagio), typeof(RecursosPatrocinio), typeof(Facultativo), typeof(PrevidenciaPrivada),
-            typeof(SaudeSegurancaTrabalhador), typeof(ObraConstrucaoCivil), typeof(TerceiroTreinamento)
+            typeof(SaudeSegurancaTrabalhador), typeof(ObraConstrucaoCivil), typeof(TerceiroTreinamento), typeof(CooperativaTrabalho)
         };
 
         public TerceiroBiz(Empresa empresa) : base(empresa)
@@ -69,6 +69,13 @@ namespace WK.Radar.Folha.Biz
                 Repo("Exclui", tipo, EmpresaId, (long) registro.Id);
             Repo("Grava", registro.GetType(), EmpresaId, (long) registro.Id, registro);
             terceiro = Le(registro.Id);
+        }
+
+        /// <summary>The ids of the third parties with the registration (kind and number) of the one given.</summary>
+        public ushort[] BuscaTerceirosPelaInscricao(Terceiro terceiro)
+        {
+            return Busca().OfType<Terceiro>().Where(t => t.TipoInscricao == terceiro.TipoInscricao && t.NumeroInscricao == terceiro.NumeroInscricao)
+                .Select(t => (ushort) t.Id).ToArray();
         }
 
         public void Exclui(int id)

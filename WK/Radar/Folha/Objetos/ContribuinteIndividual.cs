@@ -42,7 +42,7 @@ namespace WK.Radar.Folha.Objetos
 
         public void AdicionaDependente(IEnumerable<Dependente> dependentes) => Dependentes.AddRange(dependentes);
 
-        public List<Dependente> GetDependentes() => Dependentes;
+        public Dependente[] GetDependentes() => Dependentes.ToArray();
 
         public override TipoTerceiro GetTipoTerceiro() => TipoTerceiro.ContribuinteIndividual;
     }

@@ -4,5 +4,7 @@ namespace WK.Radar.Folha.Objetos
     public class FilialFolha
     {
         public int Id { get; set; }
+
+        public GPSFilial GPS { get; set; } = new GPSFilial();
     }
 }

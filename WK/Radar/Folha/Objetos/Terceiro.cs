@@ -10,6 +10,9 @@ namespace WK.Radar.Folha.Objetos
     /// </summary>
     public class Terceiro : TerceiroBase
     {
+        /// <summary>The kinds of third party that are work cooperatives.</summary>
+        public const TipoTerceiro TiposTerceirosCooperativasTrabalho = TipoTerceiro.CooperativaTrabalho;
+
         public TipoInscricao TipoInscricao { get; set; }
 
         public string NumeroInscricao { get; set; }

@@ -87,7 +87,7 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla, new()
         {
-            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => Compara(chave(o), Campo(x)) == 0)));
             return Multiplo(() => new TControl { Tabela = tabela, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -217,8 +217,22 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
-            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => Compara(chave(o), Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
+        /// <summary>A box of several third parties (TControl), chosen by code or with F4; the field must equal the key of one of them.</summary>
+        public CampoFiltro<T> TerceiroSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, object filtro)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            return F4TextBoxSelecaoMultipla<TItem, TControl>(chave, filtro);
+        }
+
+        /// <summary>Compares a key with a field of another numeric type (an int id with a ushort one).</summary>
+        private static int Compara(IComparable chave, object valor)
+        {
+            return chave.CompareTo(valor != null && valor.GetType() != chave.GetType() && valor is IConvertible && chave is IConvertible ? Convert.ChangeType(valor, chave.GetType()) : valor);
         }
 
         /// <summary>As above, with the Biz's filter object of the items (TerceiroFiltro, which names no criterion): all items offered.</summary>

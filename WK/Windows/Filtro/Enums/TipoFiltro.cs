@@ -19,5 +19,7 @@ namespace WK.Windows.Filtro.Enums
         IntervaloFormatado,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
+        /// <summary>The value typed that the field equals.</summary>
+        AcharCampos,
     }
 }

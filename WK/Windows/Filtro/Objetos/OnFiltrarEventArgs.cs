@@ -12,5 +12,8 @@ namespace WK.Windows.Filtro.Objetos
         }
 
         public IEnumerable<T> ListaFiltrada { get; }
+
+        /// <summary>The fields that filtered (those with a value).</summary>
+        public IList<WK.Windows.Filtro.Campos.CampoFiltro<T>> CamposFiltrados { get; set; } = new List<WK.Windows.Filtro.Campos.CampoFiltro<T>>();
     }
 }

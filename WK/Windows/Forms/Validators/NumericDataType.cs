@@ -5,5 +5,6 @@ namespace WK.Windows.Forms.Validators
     {
         Integer,
         UnsignedShort,
+        Money,
     }
 }

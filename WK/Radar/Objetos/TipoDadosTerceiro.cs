@@ -1,0 +1,10 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>Which data of third parties a look-up reads.</summary>
+    public enum TipoDadosTerceiro
+    {
+        Todos,
+        Inscricao,
+        Contabeis,
+    }
+}
