@@ -11,6 +11,8 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            // The buttons show their texts; forms may add their own images to this list.
+            ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
         }
 

@@ -27,7 +27,7 @@ namespace WK.Radar.Folha.Biz
         /// <summary>Whether a payment to the filter's third party exists.</summary>
         public bool Existe(PagtoTerceiroFiltro filtro)
         {
-            return Todos().Any(p => p.IdTerceiro == filtro.IdTerceiro);
+            return Todos().Concat(Lista<PagtoTerceiro>()).Any(p => p.IdTerceiro == filtro.IdTerceiro);
         }
 
         public PagtoTerceiro[] Busca() => Todos().ToArray();
