@@ -394,6 +394,9 @@ namespace FPPag
 
         void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
+            // Made first: choosing the tree's root (SetPeriodo) reapplies the filter.
+            CriaFiltro(e);
+
             var intervalo = Editor.PagtoTerceiroBiz.LePeriodoMovimentacaoBloqueio();
             treeView.SetPeriodo(intervalo.InicioVisualizacao, intervalo.TerminoVisualizacao);
 
@@ -406,8 +409,6 @@ namespace FPPag
             {
                 treeView.Nodes[0].Expand();
             }
-
-            CriaFiltro(e);
 
             treeView.Select();
 
