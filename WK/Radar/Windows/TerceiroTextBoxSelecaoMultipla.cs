@@ -1,13 +1,15 @@
 namespace WK.Radar.Windows
 {
     using System.Collections.Generic;
+    using System.Linq;
     using WK.Dados;
     using WK.Radar.Objetos;
 
     /// <summary>A box where several of the open company's third parties (TerceiroBase) are chosen, by their ids separated by commas.</summary>
     public class TerceiroTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<TerceiroBase>
     {
-        protected override IEnumerable<TerceiroBase> BuscaItens() => RadarInstance.TemEmpresaAberta ? Repositorio.Lista<TerceiroBase>(RadarInstance.EmpresaAtual.Id) : new List<TerceiroBase>();
+        protected override IEnumerable<TerceiroBase> BuscaItens() => RadarInstance.TemEmpresaAberta
+            ? Repositorio.Lista<TerceiroBase>(RadarInstance.EmpresaAtual.Id).Concat(new WK.Radar.Folha.Biz.TerceiroBiz(RadarInstance.EmpresaAtual).Busca()) : new List<TerceiroBase>();
 
         protected override int Codigo(TerceiroBase item) => item.Id;
 

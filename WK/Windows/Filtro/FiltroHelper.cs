@@ -92,12 +92,12 @@ namespace WK.Windows.Filtro
 
         public void AtualizaRegistros<TRegistro>(Func<TRegistro, IComparable> chave, TRegistro registro) where TRegistro : T
         {
-            AtualizaRegistros(r => chave((TRegistro) r), registro);
+            AtualizaRegistros(r => chave((TRegistro) r), (T) registro);
         }
 
         public void ExcluiRegistro<TRegistro>(Func<TRegistro, IComparable> chave, TRegistro registro) where TRegistro : T
         {
-            ExcluiRegistro(r => chave((TRegistro) r), registro);
+            ExcluiRegistro(r => chave((TRegistro) r), (T) registro);
         }
 
         public void ExcluiRegistro(Func<T, IComparable> chave, T registro)
