@@ -497,21 +497,21 @@ namespace FPPag
             //numero rpa
             filtroHelper.AdicionaCampo(x => x.NumeroRPA)
                 .ComDescricao("Número: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.AcharCampos)
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Igual)
                 .ComControl("pagto_num")
                 .NumericTextBox<ulong>();
 
             //data emissao
             filtroHelper.AdicionaCampo(x => x.DataEmissao)
                 .ComDescricao("Emissão: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.AcharCampos)
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Igual)
                 .ComControl("pagto_emi")
                 .DataTextBox(WK.Windows.Forms.TipoDataTextBox.Data);
 
             //data pagamento
             filtroHelper.AdicionaCampo(x => x.DataPagamento)
                 .ComDescricao("Pagamento: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.AcharCampos)
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Igual)
                 .ComControl("pagto_pag")
                 .DataTextBox(WK.Windows.Forms.TipoDataTextBox.Data);
 

@@ -11,5 +11,7 @@ namespace WK.Radar
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
         LancamentosPagamentos,
+        ValorContabilConsulta,
+        ValorContabilInclusao,
     }
 }

@@ -13,7 +13,7 @@ namespace WK.Windows.Filtro.Objetos
 
         public IEnumerable<T> ListaFiltrada { get; }
 
-        /// <summary>The fields that filtered (those with a value).</summary>
-        public IList<WK.Windows.Filtro.Campos.CampoFiltro<T>> CamposFiltrados { get; set; } = new List<WK.Windows.Filtro.Campos.CampoFiltro<T>>();
+        /// <summary>The fields that were filled in (and so filtered).</summary>
+        public IEnumerable<Campos.CampoFiltro<T>> CamposFiltrados { get; set; } = new Campos.CampoFiltro<T>[0];
     }
 }
