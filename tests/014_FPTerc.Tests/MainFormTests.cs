@@ -63,7 +63,7 @@ namespace FPTerc.Tests
         [Fact]
         public void AbrirEmpresaListaTerceirosEGrupos()
         {
-            Assert.Equal(3, Grid.RowCount);
+            Assert.Equal(6, Grid.RowCount);
             Assert.Equal("Grupo", Grid.GridControl.Rows[0].Cells[3].Value);
             Assert.Equal("Limpeza Demonstração Ltda", Grid.GridControl.Rows[1].Cells[1].Value);
         }
@@ -71,14 +71,14 @@ namespace FPTerc.Tests
         [Fact]
         public void IncluiGrupoEEmpresaComCodigoSugerido()
         {
-            Assert.Equal("4", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("3304", Campo<WKTextBox>("codigoTextBox").Text);
             Campo<RadioButton>("grupoRadioButton").Checked = true;
             Texto("classificacaoTextBox", "2");
             Texto("nomeTextBox", "Planos");
             Ok();
             Assert.IsType<GrupoTerceiro>(Biz.Busca().Single(t => t.Nome == "Planos"));
 
-            Assert.Equal("5", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("3305", Campo<WKTextBox>("codigoTextBox").Text);
             Campo<RadioButton>("terceiroRadioButton").Checked = true;
             Texto("codigoTextBox", "20");
             Texto("nomeTextBox", "Transportes Beta SA");
