@@ -10,6 +10,7 @@ namespace WK.Radar
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
+        LancamentosPagamentos,
         ValorContabilConsulta,
         ValorContabilInclusao,
         Convocacao,
