@@ -37,7 +37,7 @@ namespace WK
 
         public static string FormatDateTimeToString(this DateTime data)
         {
-            return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            return data == DateTime.MinValue ? string.Empty : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         public static string FormatDecimalToString(this decimal valor, int casasDecimais)

@@ -17,12 +17,13 @@ namespace WK.Radar.Biz
 
         public Convocacao[] Busca(ConvocacaoFiltro filtro) => Lista<Convocacao>().Where(filtro.EhValido).OrderBy(c => c.Codigo).ToArray();
 
-        /// <summary>Stores the call-up; a new one gets its id and its code (the call's month and its position in it).</summary>
+        /// <summary>Stores the call-up; a new one gets its id, one with no code its code (the call's month and its position in it).</summary>
         public void Grava(ref Convocacao convocacao)
         {
             if (convocacao.Id == 0)
-            {
                 convocacao.Id = (uint) NovoId<Convocacao>();
+            if (convocacao.Codigo.Equals(ChaveComposta.MinValue))
+            {
                 var mes = new MesAno(convocacao.DataConvocacao);
                 uint posicao = Lista<Convocacao>().Where(c => c.Codigo.MesAno == mes).Select(c => c.Codigo.Posicao).DefaultIfEmpty(0u).Max() + 1;
                 convocacao.Codigo = new ChaveComposta(mes, posicao);

@@ -24,6 +24,9 @@ namespace WK.Radar.Windows
 
         public int IdGrupo { get; set; }
 
+        /// <summary>The box of the complement the reason's '*' asks for.</summary>
+        public ComplementoTextBox ComplementoTextBox { get; set; }
+
         public int IdHistorico
         {
             get { return Historico?.Id ?? 0; }

@@ -6,5 +6,7 @@ namespace WK.Windows.Forms
         Competencia,
         MesAno,
         Dia,
+        /// <summary>Data (day, month and year), as some forms spell it.</summary>
+        DataDiaMesAno = Data,
     }
 }

@@ -66,7 +66,7 @@ namespace WK.Windows.Filtro.Campos
         }
 
         /// <summary>A choice of the enumeration's values (filtradosPelaView: only those of the records listed); the field must equal it.</summary>
-        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica, bool filtradosPelaView = false) where TEnum : struct
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica = false, bool filtradosPelaView = false) where TEnum : struct
         {
             CriaControle = () =>
             {

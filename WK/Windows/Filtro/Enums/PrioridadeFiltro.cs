@@ -5,5 +5,7 @@ namespace WK.Windows.Filtro.Enums
     {
         Normal,
         Alto,
+        /// <summary>Alto, as some forms spell it.</summary>
+        Alta = Alto,
     }
 }

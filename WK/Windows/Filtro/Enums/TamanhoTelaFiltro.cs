@@ -6,5 +6,7 @@ namespace WK.Windows.Filtro.Enums
         Pequeno = 0,
         Medio = 120,
         Normal = 240,
+        /// <summary>Medio, as some forms spell it.</summary>
+        Medium = Medio,
     }
 }

@@ -26,9 +26,17 @@ namespace WK.Windows.Forms.Validators
                     var control = validator.ControlToValidate;
                     if (control != null && !control.Enabled)
                         continue;
-                    if (validator.Valida())
-                        continue;
-                    ErrorMessage = validator.ErrorMessage;
+                    // A rule that breaks a consistency (WKConsistenciaException) fails with the exception's message.
+                    try
+                    {
+                        if (validator.Valida())
+                            continue;
+                        ErrorMessage = validator.ErrorMessage;
+                    }
+                    catch (WKConsistenciaException ex)
+                    {
+                        ErrorMessage = ex.Message;
+                    }
                     MessageBox.Show(control?.FindForm(), ErrorMessage, WinApp.Current?.Titulo ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     if (control != null && control.CanFocus)
                         control.Focus();
