@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
-using WK.Collections;
 using WK.Configurations;
 using WK.Objetos;
 using WK.Radar;

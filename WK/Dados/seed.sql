@@ -242,9 +242,9 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SoftwareHouse', 1, 3102
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2901, '{"Id":2901,"Usuario":"DEMO","Nome":"Convocacao"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2901, '{"Id":2901,"Codigo":29,"Nome":"Paula Ramos","IdFilial":1,"DataAdmissao":"2019-03-01T00:00:00","CategoriaeSocial":111}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2902, '{"Id":2902,"Codigo":92,"Nome":"Otávio Reis","IdFilial":1,"DataAdmissao":"2016-05-02T00:00:00","CategoriaeSocial":111}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 2901, '{"Id":2901,"Codigo":"1","Descricao":"Telefone","IdGrupo":2901}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 2902, '{"Id":2902,"Codigo":"2","Descricao":"E-mail para *","IdGrupo":2901}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 2903, '{"Id":2903,"Codigo":"3","Descricao":"Indisponível","IdGrupo":2901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 2901, '{"Id":2901,"Codigo":"21","Descricao":"Telefone","IdGrupo":2901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 2902, '{"Id":2902,"Codigo":"22","Descricao":"E-mail para *","IdGrupo":2901}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Historico', 1, 2903, '{"Id":2903,"Codigo":"23","Descricao":"Indisponível","IdGrupo":2901}');
 UPDATE Registro SET Dados = json_set(Dados, '$.IdGrupoHistoricoFolhaPadrao', 2901) WHERE Tipo = 'PropriedadesRH' AND Empresa = 1 AND Id = 4601;
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Ferias', 1, 2901, '{"Id":2901,"IdFuncionario":2901,"InicioAquisitivo":"2023-03-01T00:00:00","FimAquisitivo":"2024-02-29T00:00:00","InicioGozo":"2024-07-01T00:00:00","FimGozo":"2024-07-30T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Convocacao', 1, 2901, '{"Id":2901,"Codigo":{"MesAno":{"Mes":2,"Ano":2024},"Posicao":1},"IdFuncionario":2901,"DataConvocacao":"2024-02-01T00:00:00","DataAceite":"2024-02-02T00:00:00","IdMeioComunicacao":2901,"Pagamento":"2024-02-10T00:00:00","InicioPrestacao":"2024-02-05T00:00:00","TerminoPrestacao":"2024-02-09T00:00:00","DescricaoJornada":"08:00 às 17:00","DiasSemana":[1,2,3,4,5],"LocalTrabalho":1,"IdCalculo":1301}');

@@ -79,7 +79,7 @@ namespace FPConvocacao.Tests
             CampoControle<FuncionarioTextBox>("funcionarioTextBox").Text = funcionario;
             Data("convocacaoTextBox", convocacao);
             Data("aceiteTextBox", "03/05/2024");
-            CampoControle<HistoricoTextBox>("comunicacaoTextBox").Text = "1";
+            CampoControle<HistoricoTextBox>("comunicacaoTextBox").Text = "21";
             Data("inicioPrestacaoTextBox", inicio);
             Data("terminoPrestacaoTextBox", termino);
             Data("pagamentoTextBox", pagamento);
@@ -281,7 +281,7 @@ namespace FPConvocacao.Tests
             Data("recusaTextBox", "03/05/2024");
             Assert.True(CampoControle<DataTextBox>("aceiteTextBox").ReadOnly);
             Assert.False(CampoControle<HistoricoTextBox>("motivoTextBox").ReadOnly);
-            CampoControle<HistoricoTextBox>("motivoTextBox").Text = "3";
+            CampoControle<HistoricoTextBox>("motivoTextBox").Text = "23";
             Data("recusaTextBox", "");
             Assert.Equal("", CampoControle<HistoricoTextBox>("motivoTextBox").Text);
         }
