@@ -4,6 +4,7 @@ namespace WK.Radar
     public enum TipoPermissaoEmpresarialRH
     {
         GrupoEmpresas,
+        AdmissaoPreliminar,
         ManDocDigitalizados,
         IncManDocDigitalizados,
         Consultar,

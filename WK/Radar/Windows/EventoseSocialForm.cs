@@ -25,11 +25,16 @@ namespace WK.Radar.Windows
         public DataGridView Grid => eventosGrid;
 
         /// <summary>The events of the record's eSocial code (the employee's code and the record's key are not needed to find them here).</summary>
-        public void MostrarEventos(string codigoeSocial, string codigoFuncionarioeSocial, ChaveComposta chave) => MostrarEventos(codigoeSocial);
+        public void MostrarEventos(string codigoeSocial, string codigoFuncionarioeSocial, object chave) => MostrarEventos(codigoeSocial);
 
         public void MostrarEventos(string codigoeSocial)
         {
             eventosGrid.Rows.Clear();
+            Adiciona(codigoeSocial);
+        }
+
+        private void Adiciona(string codigoeSocial)
+        {
             var registros = WK.Dados.Repositorio.Lista<RegistroeSocial>(RadarInstance.EmpresaAtual.Id).Where(r => r.CodigoeSocial == codigoeSocial);
             foreach (var evento in registros.SelectMany(r => r.Eventos.Select(e => new { r.Tipo, Evento = e })).OrderBy(x => x.Evento.DataGeracao))
                 eventosGrid.Rows.Add(RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.Evento.OperacaoeSocial.ToString(), evento.Evento.Periodo.ToString(), evento.Evento.Status.ToString(), evento.Evento.DataGeracao.ToString("dd/MM/yyyy HH:mm"));

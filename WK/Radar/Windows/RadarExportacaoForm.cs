@@ -33,6 +33,8 @@ namespace WK.Radar.Windows
                 return string.Format("{0} registro(s) exportado(s).", exportacao.Exporta(Arquivo));
             }
             var registros = ((Controle as DataForm)?.Editor?.DataSource as IEnumerable)?.Cast<object>().Where(r => !(Filtro is IFiltro filtro) || filtro.EhValido(r)).ToList();
+            if (registros != null && Filtro is WK.Importacao.IFiltroExportacao filtroExportacao)
+                registros = registros.Where(filtroExportacao.Exporta).ToList();
             if (registros == null)
                 throw new WKConsistenciaException("Não há registros para exportar.");
             File.WriteAllText(Arquivo, JsonConvert.SerializeObject(registros, Formatting.Indented));

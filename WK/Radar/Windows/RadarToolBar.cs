@@ -39,6 +39,14 @@ namespace WK.Radar.Windows
 
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
+        public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
+
+        public void HabilitarQualificacaoCadastral()
+        {
+            if (!Buttons.Contains(VisualizarQualificacaoCadastralButton))
+                Buttons.Add(VisualizarQualificacaoCadastralButton);
+        }
+
         public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
 
         /// <summary>Shows the button that lists the eSocial events of the record shown.</summary>

@@ -4,6 +4,8 @@ namespace WK.Radar.Windows
     public enum TipoDigito
     {
         OnlyNumber,
+        CPF,
+        CNPJ,
         Texto,
     }
 }

@@ -26,6 +26,8 @@ namespace WK.Radar.eSocial
         S2200,
         [Description("S-1060 - Tabela de Ambientes de Trabalho")]
         S1060,
+        [Description("S-2190 - Registro Preliminar de Trabalhador")]
+        S2190,
         [Description("S-1050 - Tabela de Horários/Turnos de Trabalho")]
         S1050,
     }

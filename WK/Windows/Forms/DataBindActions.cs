@@ -18,5 +18,6 @@ namespace WK.Windows.Forms
         FormatEnabled,
         Recupera,
         DataToControl,
+        MostraRecupera,
     }
 }

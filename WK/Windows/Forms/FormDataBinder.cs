@@ -140,8 +140,8 @@ namespace WK.Windows.Forms
             string texto = control is WKValorTextBox valor ? valor.Valor.ToString(Cultura) : control.Text.Trim();
             if (subjacente == typeof(string))
                 return texto;
-            if (subjacente.IsEnum && texto.Length > 0)
-                return Enum.Parse(subjacente, texto);
+            if (subjacente.IsEnum)
+                return texto.Length == 0 ? Activator.CreateInstance(subjacente) : Enum.Parse(subjacente, texto);
             if (texto.Length == 0)
                 return subjacente.IsValueType && tipo == subjacente ? Activator.CreateInstance(subjacente) : null;
             // A value of the suite's own (such as ChaveComposta) is read by its Parse.

@@ -17,11 +17,19 @@ namespace WK.Windows.Filtro.Enums
         Intervalo,
         /// <summary>A range of the field's texts.</summary>
         IntervaloFormatado,
+        /// <summary>A range (from, to) of numbers or dates, as a chart of accounts is filtered; a blank end leaves that side open.</summary>
+        FiltroPlanoContas,
+        /// <summary>A text the field contains.</summary>
+        FiltroContains,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
         /// <summary>A value the field equals.</summary>
         Igual,
         /// <summary>A text the field contains.</summary>
         Contem,
+        /// <summary>Igual, as some forms spell it.</summary>
+        EqualTo = Igual,
+        /// <summary>Contem, as some forms spell it.</summary>
+        Contains = Contem,
     }
 }
