@@ -10,6 +10,8 @@ namespace WK
 
         public static DateTime Today => Now.Date;
 
+        public static DateTime MontaData(int ano, int mes, int dia) => new DateTime(ano, mes, dia);
+
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>
         public static bool DataHoraNoPeriodo(DateTime dataHora, DateTime inicio, DateTime fim)
         {

@@ -60,6 +60,11 @@ namespace WK
 
         public override string ToString() => string.Format("{0:00}/{1:0000}", Mes, Ano);
 
+        /// <summary>With extenso, the month by name ("Março/2024"); otherwise as ToString().</summary>
+        public string ToString(bool extenso) => extenso && Mes >= 1 && Mes <= 12
+            ? System.Globalization.CultureInfo.GetCultureInfo("pt-BR").TextInfo.ToTitleCase(System.Globalization.CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetMonthName(Mes)) + "/" + Ano.ToString("0000")
+            : ToString();
+
         public static bool operator ==(MesAno a, MesAno b) => a.Equals(b);
 
         public static bool operator !=(MesAno a, MesAno b) => !a.Equals(b);

@@ -47,12 +47,13 @@ namespace FPRem
 
             InitializeComponent();
             competenciasItensEditor.TipoDadoEdicao = typeof(Remuneracao);
+            competenciasItensEditor.NovoItemNaInclusao = true;
             this.WKInitializeForm();
         }
 
         public override bool PossuiPermissao()
         {
-            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FP, TipoPermissaoFolha.RemuneracaoComplementar));
+            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.RemuneracaoComplementar));
         }
 
         private void WKInitializeForm()
@@ -170,7 +171,7 @@ namespace FPRem
 
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.DefineCamposEdicao:
+                case TipoAcaoItensEditor.Editando:
                     if (remuneracao != null)
                         formDataBinderRemuneracao.Mostra(remuneracao);
 
@@ -181,11 +182,11 @@ namespace FPRem
                     if (e.ControleOrigem as Button != null)
                         ((DataForm)FindForm()).SetFocusIn(competenciaTextBox);
                     break;
-                case TipoAcaoItensEditor.RecuperaObjetoEmEdicao:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     if (remuneracao != null)
                         formDataBinderRemuneracao.Recupera(remuneracao);
                     break;
-                case TipoAcaoItensEditor.Adicionar:
+                case TipoAcaoItensEditor.Incluindo:
                     try
                     {
                         // The duplicate-month check applies only when adding; when altering, the
@@ -211,7 +212,7 @@ namespace FPRem
                         ((BaseForm)FindForm()).MessageBox(catched.Message, "Não foi possível adicionar a remuneração ", MessageBoxIcon.Warning, MessageBoxButtons.OK);
                     }
                     break;
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Alterando:
                     try
                     {
                         competenciaIgualCustomValidator.Enabled = false;
@@ -233,7 +234,7 @@ namespace FPRem
                         ((BaseForm)FindForm()).MessageBox(catched.Message, "Não foi possível alterar a remuneração ", MessageBoxIcon.Warning, MessageBoxButtons.OK);
                     }
                     break;
-                case TipoAcaoItensEditor.Remover:
+                case TipoAcaoItensEditor.Removendo:
                     try
                     {
                         Remuneracoes.Remove(remuneracao);
@@ -551,7 +552,7 @@ namespace FPRem
         {
             using (RadarImportacaoForm importacaoForm = new RadarImportacaoForm())
             {
-                importacaoForm.Modulo = Modulo.FP;
+                importacaoForm.Modulo = Modulo.FolhaPagamento;
                 importacaoForm.Funcao = "RemuneracaoImp";
                 importacaoForm.ImportacaoType = typeof(WK.Radar.Folha.Windows.Importacao.ImportacaoRemuneracao);
                 importacaoForm.Controle = this;
@@ -568,7 +569,7 @@ namespace FPRem
         {
             using (RadarExportacaoForm exportacaoForm = new RadarExportacaoForm())
             {
-                exportacaoForm.Modulo = Modulo.FP;
+                exportacaoForm.Modulo = Modulo.FolhaPagamento;
                 exportacaoForm.Funcao = "RemuneracaoExp";
                 exportacaoForm.ExportacaoType = typeof(WK.Radar.Folha.Windows.Importacao.ExportacaoRemuneracao);
 

@@ -13,5 +13,6 @@ namespace WK.Radar
         LancamentosPagamentos,
         ValorContabilConsulta,
         ValorContabilInclusao,
+        RemuneracaoComplementar,
     }
 }

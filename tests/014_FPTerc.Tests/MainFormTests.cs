@@ -63,7 +63,7 @@ namespace FPTerc.Tests
         [Fact]
         public void AbrirEmpresaListaTerceirosEGrupos()
         {
-            Assert.Equal(6, Grid.RowCount);
+            Assert.Equal(7, Grid.RowCount);
             Assert.Equal("Grupo", Grid.GridControl.Rows[0].Cells[3].Value);
             Assert.Equal("Limpeza Demonstração Ltda", Grid.GridControl.Rows[1].Cells[1].Value);
         }

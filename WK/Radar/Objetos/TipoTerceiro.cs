@@ -44,5 +44,8 @@ namespace WK.Radar.Objetos
         CondicaoPagamento = 1 << 20,
         [Browsable(false)]
         AtivoFixo = 1 << 21,
+        /// <summary>Filter flag: the third parties that are employees.</summary>
+        [Browsable(false)]
+        Empregado = 1 << 22,
     }
 }

@@ -31,8 +31,6 @@ namespace WK.Radar.Windows
             set { Text = value.ToString(); }
         }
 
-        public Filial FilialSelecionada => RadarInstance.TemEmpresaAberta ? Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, IdFilial) : null;
-
         protected override string Descricao(int id) => Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
     }
 }

@@ -21,7 +21,15 @@ namespace WK.Windows.Forms
         protected override void OnLeave(System.EventArgs e)
         {
             Valor = Valor;
-            base.OnLeave(e);
+            // A rule of a Leave handler that refuses (WKException) is told to the person, not left to end the program.
+            try
+            {
+                base.OnLeave(e);
+            }
+            catch (WKException ex)
+            {
+                MessageBox.Show(FindForm(), ex.Message, WK.Windows.WinApp.Current?.Titulo ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
     }
 }

@@ -6,5 +6,7 @@ namespace WK.Windows.Forms.Validators
         Integer,
         UnsignedShort,
         Money,
+        /// <summary>A number with at most two decimal places.</summary>
+        Decimal2Casas,
     }
 }

@@ -26,6 +26,8 @@ namespace WK.Windows.Forms.Validators
                 return false;
             if (NumericDataType == NumericDataType.UnsignedShort && (valor != decimal.Truncate(valor) || valor < ushort.MinValue || valor > ushort.MaxValue))
                 return false;
+            if (NumericDataType == NumericDataType.Decimal2Casas && valor != decimal.Round(valor, 2))
+                return false;
             return (string.IsNullOrEmpty(MinValue) || valor >= decimal.Parse(MinValue, Cultura))
                 && (string.IsNullOrEmpty(MaxValue) || valor <= decimal.Parse(MaxValue, Cultura));
         }
