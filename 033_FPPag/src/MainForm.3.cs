@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
-using WK.Collections;
+using WK.Helpers;
 using WK.Configurations;
 using WK.Objetos;
 using WK.Radar;

@@ -5,7 +5,7 @@ namespace WK.Radar.Folha.Objetos
     {
         public TipoContribuinteIndividual TipoContribuinte { get; set; }
 
-        public ushort TipoCategoriaeSocial { get; set; }
+        public WK.Radar.Objetos.TipoCategoriaeSocial TipoCategoriaeSocial { get; set; }
 
         public int DiasTrabalhados { get; set; }
 
