@@ -14,5 +14,6 @@ namespace WK.Radar
         ValorContabilConsulta,
         ValorContabilInclusao,
         RemuneracaoComplementar,
+        Convocacao,
     }
 }

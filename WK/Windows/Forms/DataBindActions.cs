@@ -17,7 +17,7 @@ namespace WK.Windows.Forms
         OneWayFromSource,
         FormatEnabled,
         Recupera,
-        DataToControl,
         MostraRecupera,
+        DataToControl,
     }
 }

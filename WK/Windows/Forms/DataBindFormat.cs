@@ -10,7 +10,7 @@ namespace WK.Windows.Forms
         Text,
         ToDataSource,
         Default,
-        Selecionado,
         Nenhum,
+        Selecionado,
     }
 }
