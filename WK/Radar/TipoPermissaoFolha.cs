@@ -13,6 +13,7 @@ namespace WK.Radar
         LancamentosPagamentos,
         ValorContabilConsulta,
         ValorContabilInclusao,
+        RemuneracaoComplementar,
         Convocacao,
     }
 }
