@@ -32,13 +32,20 @@ namespace WK
 
         private int Chave => Ano * 12 + Mes;
 
-        /// <summary>The month's first day.</summary>
+        /// <summary>The month's first day; MinValue's is DateTime.MinValue (no date).</summary>
         [Newtonsoft.Json.JsonIgnore]
-        public DateTime DataInicial => new DateTime(Ano, Mes, 1);
+        public DateTime DataInicial => Ano == 0 ? DateTime.MinValue : new DateTime(Ano, Mes, 1);
 
-        /// <summary>The month's last day, to its last moment (a time on that day is still within the month).</summary>
+        /// <summary>The month's last day, to its last moment (a time on that day is still within the month); MinValue's is DateTime.MinValue.</summary>
         [Newtonsoft.Json.JsonIgnore]
-        public DateTime DataFinal => DataInicial.AddMonths(1).AddTicks(-1);
+        public DateTime DataFinal => Ano == 0 ? DateTime.MinValue : DataInicial.AddMonths(1).AddTicks(-1);
+
+        /// <summary>The last moment of the year's December.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime DataFinalAno => new MesAno(12, Ano).DataFinal;
+
+        /// <summary>The month that many months later (earlier where negative).</summary>
+        public MesAno Adiciona(int meses) => new MesAno(DataInicial.AddMonths(meses));
 
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
         public static MesAno Parse(string texto)

@@ -670,7 +670,7 @@ namespace FPConSin
             //--------------------------------------------------------------------------------
            filtroHelper.AdicionaCampo(x => x.IdSindicato)
                 .ComDescricao("Sindicato:").ComControl("cs_sind")
-                .F4TextBoxSelecaoMultipla<SindicatoBase, SindicatoTextBoxSelecaoMultipla>(x => x.Id, null);
+                .F4TextBoxSelecaoMultipla<Sindicato, SindicatoTextBoxSelecaoMultipla>(x => x.Id, null);
             //--------------------------------------------------------------------------------
             filtroHelper.AdicionaCampo(x => x.IdSindicato)
                 .ComDescricao("Empregado:")
@@ -871,7 +871,7 @@ namespace FPConSin
             {
                 switch (e.Acao)
                 {
-                    case TipoAcaoItensEditor.Selecionado:
+                    case TipoAcaoItensEditor.Editando:
                         // Id 0 marks an empty row. It clears the selection and defaults to
                         // "authorized".
                         if (contribuicaoSindicalEmpregado.IdFuncionario != 0)
@@ -899,8 +899,8 @@ namespace FPConSin
                         }
                         break;
 
-                    case TipoAcaoItensEditor.Add:
-                    case TipoAcaoItensEditor.Alterar:
+                    case TipoAcaoItensEditor.Incluindo:
+                    case TipoAcaoItensEditor.Alterando:
                             OcorrenciaCollection ocorrencias = new OcorrenciaCollection();
                             // Selected employees are processed in code order, so additions and
                             // error messages follow that order.
@@ -909,7 +909,7 @@ namespace FPConSin
                                 // When adding, employees already in the list are not added again.
                                 // Each one becomes an occurrence, and the rest are still added.
                                 // All occurrences are shown together afterwards.
-                                if (e.Acao == TipoAcaoItensEditor.Add && Contribuicoes.Any(x => x.IdFuncionario == funcionario.Id))
+                                if (e.Acao == TipoAcaoItensEditor.Incluindo && Contribuicoes.Any(x => x.IdFuncionario == funcionario.Id))
                                 {
                                     ocorrencias.Add(new OcorrenciaFuncionarioSimplificadoException(funcionario, Funcionario.DescricaoTelaUpper + " já possui autorização cadastrada."));
                                 }
@@ -917,7 +917,7 @@ namespace FPConSin
                                 {
                                     ContribuicaoSindical.ContribuicaoSindicalEmpregado autorizado = new ContribuicaoSindical.ContribuicaoSindicalEmpregado(funcionario.Id,
                                         simRadioButton.Checked);
-                                    if (e.Acao == TipoAcaoItensEditor.Add)
+                                    if (e.Acao == TipoAcaoItensEditor.Incluindo)
                                     {
                                         Contribuicoes.Add(autorizado);
                                     }
@@ -936,7 +936,7 @@ namespace FPConSin
                         funcionariosGrid.GridControl.ScrollCellInView(funcionariosGrid.RowCount, 1);
                         break;
 
-                    case TipoAcaoItensEditor.Remove:
+                    case TipoAcaoItensEditor.Removendo:
                         // Removal relies on the list's equality for the item being edited.
                         Contribuicoes.Remove(contribuicaoSindicalEmpregado);
                         AtualizaValores(Contribuicoes);
@@ -1041,12 +1041,12 @@ namespace FPConSin
                 {
                     if (funcionario.GetSindicato(datacalulo.DataFinal) == idSindicato)
                     {
-                        funcionarios.Add(funcionario.Id);
+                        funcionarios.Add((uint) funcionario.Id);
                     }
                 }
                 else if (funcionario.GetSindicatosNoPeriodo(datacalulo.Adiciona(1).DataInicial, datacalulo.DataFinalAno).Any(x => x.Id == idSindicato))
                 {
-                    funcionarios.Add(funcionario.Id);
+                    funcionarios.Add((uint) funcionario.Id);
                 }
             }
             if (funcionarios.Count == 0)

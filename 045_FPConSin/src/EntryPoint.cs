@@ -17,7 +17,7 @@ namespace FPConSin
 			app.Nome = "Contribuição Sindical";
 			// The module is set before Run so the form opened by Run starts with it already in
 			// place.
-			RadarInstance.Modulo = Modulo.Folha;
+			RadarInstance.Modulo = Modulo.FolhaPagamento;
 			app.Run(typeof(MainForm));
 		}
 	}

@@ -10,6 +10,9 @@ namespace WK.Radar.Biz
         {
         }
 
+        /// <summary>The employees' union of the id, or null.</summary>
+        public Sindicato Le(ushort id) => Le<SindicatoEmpregados>(id);
+
         public IEnumerable<Sindicato> Busca(TipoSindicato tipo)
         {
             return tipo == TipoSindicato.Empregados ? Lista<SindicatoEmpregados>().Cast<Sindicato>().ToList() : new List<Sindicato>();

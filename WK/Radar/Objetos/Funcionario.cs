@@ -81,6 +81,17 @@ namespace WK.Radar.Objetos
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
 
+        /// <summary>The union the employee belongs to on the date (0: not employed then).</summary>
+        public ushort GetSindicato(DateTime data) => DataAdmissao <= data && EstaAtivo(data) ? IdSindicato : (ushort) 0;
+
+        /// <summary>The unions the employee belonged to at some time in the period.</summary>
+        public IEnumerable<Sindicato> GetSindicatosNoPeriodo(DateTime inicio, DateTime fim)
+        {
+            if (IdSindicato == 0 || DataAdmissao > fim || !EstaAtivo(inicio))
+                return new Sindicato[0];
+            return new Sindicato[] { new SindicatoEmpregados { Id = IdSindicato } };
+        }
+
         /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
         public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };
 

@@ -6,5 +6,7 @@ namespace WK.Radar.Objetos
         public ushort Id { get; set; }
 
         public string Nome { get; set; }
+
+        public ushort Codigo { get; set; }
     }
 }

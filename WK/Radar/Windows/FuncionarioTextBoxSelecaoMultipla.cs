@@ -31,7 +31,7 @@ namespace WK.Radar.Windows
         {
             if (!RadarInstance.TemEmpresaAberta)
                 return new FuncionarioSimplificado[0];
-            return new FuncionarioBiz(RadarInstance.EmpresaAtual).BuscaSimplificado(new FuncionarioFiltro());
+            return new FuncionarioBiz(RadarInstance.EmpresaAtual).BuscaSimplificado(Filtro as FuncionarioFiltro ?? new FuncionarioFiltro());
         }
 
         protected override int Codigo(FuncionarioSimplificado item) => (int) item.Id;

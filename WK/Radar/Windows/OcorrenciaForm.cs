@@ -25,6 +25,17 @@ namespace WK.Radar.Windows
 
         public WKGrid Grid => grid;
 
+        /// <summary>Lists the occurrences, if any, by message and detail.</summary>
+        public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, IWin32Window owner)
+        {
+            if (ocorrencias.Count == 0)
+                return;
+            var colunas = new WKGridColumnCollection();
+            colunas.Add(new WKGridColumn { Text = "Detalhe", MappingName = "Detalhes", DefaultWidth = 200 });
+            colunas.Add(new WKGridColumn { Text = "Ocorrência", MappingName = "Message", DefaultWidth = 380 });
+            MostraOcorrencias(ocorrencias, colunas, owner, null);
+        }
+
         public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window owner, string titulo)
         {
             using (var form = new OcorrenciaForm(ocorrencias, colunas, titulo))

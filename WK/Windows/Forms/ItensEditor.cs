@@ -108,7 +108,7 @@ namespace WK.Windows.Forms
                 Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao = Novo(), null);
         }
 
-        private void AtualizaBotoes()
+        public void AtualizaBotoes()
         {
             if (adicionarButton != null)
                 adicionarButton.Enabled = !readOnly;

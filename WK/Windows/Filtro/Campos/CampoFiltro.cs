@@ -139,6 +139,9 @@ namespace WK.Windows.Filtro.Campos
         }
 
         /// <summary>Hour boxes ("HH:mm"); the field's text is compared with the hours typed.</summary>
+        /// <summary>The plain text box.</summary>
+        public CampoFiltro<T> WKTextBoxPadrao() => WKTextBox();
+
         public CampoFiltro<T> HoraTextBox()
         {
             CriaControle = () => new HoraTextBox { Mask = "00:00", PromptChar = '0' };

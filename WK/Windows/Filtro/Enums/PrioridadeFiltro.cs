@@ -5,5 +5,7 @@ namespace WK.Windows.Filtro.Enums
     {
         Normal,
         Alto,
+
+        Nenhuma,
     }
 }

@@ -31,5 +31,8 @@ namespace WK.Windows.Filtro.Enums
         EqualTo = Igual,
         /// <summary>Contem, as some forms spell it.</summary>
         Contains = Contem,
+
+        /// <summary>A text searched for within the field.</summary>
+        Pesquisa,
     }
 }

@@ -8,7 +8,16 @@ namespace WK.Windows.Forms.Validators
         public override bool Valida()
         {
             var e = new CustomValidationEventArgs(ErrorMessage);
-            CustomValidation?.Invoke(this, e);
+            try
+            {
+                CustomValidation?.Invoke(this, e);
+            }
+            catch (WKConsistenciaException ex)
+            {
+                // A rule that throws refuses the record with its message.
+                e.IsValid = false;
+                e.ErrorMessage = ex.Message;
+            }
             if (!e.IsValid)
                 ErrorMessage = e.ErrorMessage;
             return e.IsValid;

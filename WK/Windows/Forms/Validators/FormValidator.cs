@@ -24,7 +24,8 @@ namespace WK.Windows.Forms.Validators
                 foreach (var validator in Validators.Where(v => v.Enabled))
                 {
                     var control = validator.ControlToValidate;
-                    if (control != null && !control.Enabled)
+                    // A custom rule points ControlToValidate at the field in error as it runs, so it always runs.
+                    if (control != null && !control.Enabled && !(validator is CustomValidator))
                         continue;
                     if (validator.Valida())
                         continue;
