@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using WK;
-using WK.DBUtil;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;

@@ -230,3 +230,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 4502, 
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 4503, '{"Id":4503,"Codigo":453,"Nome":"Paulo Moreira","IdFilial":1,"IdSindicato":4501,"DataAdmissao":"2026-02-02T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ContribuicaoSindical', 1, 4501, '{"Id":4501,"Ano":2024,"IdSindicato":4501,"Autorizacoes":[{"IdFuncionario":4501,"Autorizado":true},{"IdFuncionario":4502,"Autorizado":false}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ContribuicaoSindical', 1, 4502, '{"Id":4502,"Ano":2025,"IdSindicato":4601,"Autorizacoes":[{"IdFuncionario":4601,"Autorizado":true}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Programacao', 1, 4101, '{"Id":4101,"TipoProgramacao":0,"Data":"2024-03-10T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Programacao', 1, 4102, '{"Id":4102,"TipoProgramacao":0,"Data":"2025-07-01T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Programacao', 1, 4103, '{"Id":4103,"TipoProgramacao":0,"Data":"2019-05-02T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Programacao', 1, 4104, '{"Id":4104,"TipoProgramacao":1,"Data":"2024-11-15T00:00:00"}');

@@ -1,0 +1,9 @@
+namespace WK.Radar.Objetos
+{
+    /// <summary>The kind of a scheduled entry.</summary>
+    public enum TipoProgramacao
+    {
+        Ferias,
+        Eventos,
+    }
+}
