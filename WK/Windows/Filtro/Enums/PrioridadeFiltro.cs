@@ -7,5 +7,7 @@ namespace WK.Windows.Filtro.Enums
         Alto,
         /// <summary>Alto, as some forms spell it.</summary>
         Alta = Alto,
+
+        Nenhuma,
     }
 }

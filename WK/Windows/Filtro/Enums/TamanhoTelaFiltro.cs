@@ -8,5 +8,6 @@ namespace WK.Windows.Filtro.Enums
         Normal = 240,
         /// <summary>Medio, as some forms spell it.</summary>
         Medium = Medio,
+        Grande = 360,
     }
 }

@@ -24,19 +24,12 @@ namespace WK.Windows.Forms.Validators
                 foreach (var validator in Validators.Where(v => v.Enabled))
                 {
                     var control = validator.ControlToValidate;
-                    if (control != null && !control.Enabled)
+                    // A custom rule points ControlToValidate at the field in error as it runs, so it always runs.
+                    if (control != null && !control.Enabled && !(validator is CustomValidator))
                         continue;
-                    // A rule that breaks a consistency (WKConsistenciaException) fails with the exception's message.
-                    try
-                    {
-                        if (validator.Valida())
-                            continue;
-                        ErrorMessage = validator.ErrorMessage;
-                    }
-                    catch (WKConsistenciaException ex)
-                    {
-                        ErrorMessage = ex.Message;
-                    }
+                    if (validator.Valida())
+                        continue;
+                    ErrorMessage = validator.ErrorMessage;
                     MessageBox.Show(control?.FindForm(), ErrorMessage, WinApp.Current?.Titulo ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     if (control != null && control.CanFocus)
                         control.Focus();
