@@ -59,7 +59,7 @@ namespace WK.Radar.Objetos
         public MesAno HistoricoInicial { get; set; }
 
         [JsonIgnore]
-        public MesAno UltimoHistorico => Historicos.Count == 0 ? MesAno.MinValue : Historicos.Max(h => h.Inicio);
+        public MesAno UltimoHistorico => HistoricosMesAno.Ultimo(Historicos);
 
         public HistoricoAmbiente[] GetHistoricos() => Historicos.OrderBy(h => h.Inicio).ToArray();
 
@@ -71,25 +71,13 @@ namespace WK.Radar.Objetos
         {
             if (Historicos.Count == 0)
                 return new HistoricoAmbiente(this) { Inicio = HistoricoInicial };
-            return Historicos.Where(h => h.Inicio <= mesAno).OrderBy(h => h.Inicio).LastOrDefault();
+            return HistoricosMesAno.EmVigor(Historicos, mesAno);
         }
 
         /// <summary>Puts the entry in the history in place of the one of the same id (or month); a deleted entry goes to Excluidos.</summary>
         public void AdicionaHistorico(HistoricoAmbiente historico)
         {
-            int i = Historicos.FindIndex(h => historico.IdHistorico != 0 ? h.IdHistorico == historico.IdHistorico : h.Inicio == historico.Inicio);
-            if (i >= 0)
-                Historicos.RemoveAt(i);
-            if (historico.Excluido)
-            {
-                if (historico.IdHistorico != 0 && Excluidos.All(h => h.IdHistorico != historico.IdHistorico))
-                    Excluidos.Add(historico);
-                return;
-            }
-            if (historico.IdHistorico == 0)
-                historico.IdHistorico = Historicos.Concat(Excluidos).Select(h => h.IdHistorico).DefaultIfEmpty(0).Max() + 1;
-            Historicos.Add(historico);
-            Historicos.Sort((a, b) => a.Inicio.CompareTo(b.Inicio));
+            HistoricosMesAno.Adiciona(Historicos, Excluidos, historico);
         }
 
         /// <summary>Makes the environment show the entry's (or another environment's) data.</summary>
