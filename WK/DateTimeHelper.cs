@@ -10,10 +10,21 @@ namespace WK
 
         public static DateTime Today => Now.Date;
 
+        public static DateTime MontaData(int ano, int mes, int dia) => new DateTime(ano, mes, dia);
+
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>
         public static bool DataHoraNoPeriodo(DateTime dataHora, DateTime inicio, DateTime fim)
         {
             return dataHora >= inicio && dataHora <= fim;
+        }
+
+        /// <summary>A date never set (DateTime.MinValue).</summary>
+        public static bool EhDataZerada(this DateTime data) => data == DateTime.MinValue;
+
+        /// <summary>Whether the days from inicio to fim share a day with those from outroInicio to outroFim (both ends included).</summary>
+        public static bool TemInterseccaoPeriodo(this DateTime inicio, DateTime fim, DateTime outroInicio, DateTime outroFim)
+        {
+            return inicio.Date <= outroFim.Date && outroInicio.Date <= fim.Date;
         }
 
         /// <summary>Whether the day lies between the two days, both ends included; the times are ignored.</summary>

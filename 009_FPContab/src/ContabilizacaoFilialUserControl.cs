@@ -45,7 +45,7 @@ namespace FPContab
         public void SetContabilizacao(Contabilizacao contabilizacao, Calculo calculo)
         {
             this.contabilizacao = contabilizacao;
-            var filiais = calculo != null && calculo.Filiais.Count > 0 ? calculo.Filiais : RadarInstance.EmpresaAtual.FiliaisAtivas;
+            var filiais = calculo != null && calculo.Filiais.Count > 0 ? calculo.Filiais : RadarInstance.EmpresaAtual.FiliaisAtivas.Select(f => (ushort) f).ToList();
             foreach (var idFilial in filiais.Where(f => contabilizacao.Contabilizacoes.All(c => c.IdFilial != f)))
             {
                 contabilizacao.Contabilizacoes.Add(new Contabilizacao

@@ -1217,7 +1217,7 @@ namespace FPContab
             WK.Radar.Windows.RadarWinApp.ExecutaProgramaRadar(Modulo.Contabil, "CNCLAN.EXE", this.GetArgsIntegracao(contabilizacao));
         }
 
-        private Dictionary<string, string> GetArgsIntegracao(WK.Radar.Folha.Objetos.Contabilizacao contabilizacao)
+        private string GetArgsIntegracao(WK.Radar.Folha.Objetos.Contabilizacao contabilizacao)
         {
             // The ledger program receives "P" set to "FPMOV" followed by the posting code.
             return BaseForm.GetParametros("P", $"FPMOV{contabilizacao.Codigo}");

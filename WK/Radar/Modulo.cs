@@ -23,11 +23,12 @@ namespace WK.Radar
         Atestados,
         REP,
         BancoHoras,
+        eSocial,
+        RH,
+        FPAmbiente,
         Horario,
         FuncionarioHorario,
         RadarPontoBH,
-        FPAmbiente,
-        eSocial,
         CAT,
         Seguranca,
         Desenvolvimento,
@@ -35,5 +36,8 @@ namespace WK.Radar
         DistribuicaoLucros,
         VlrContabeis,
         Contabil,
+        SoftwareHouse,
+        SoftwareHousePlus,
+        Programação,
     }
 }

@@ -10,8 +10,11 @@ namespace WK.Radar
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
+        LancamentosPagamentos,
         ValorContabilConsulta,
         ValorContabilInclusao,
         ContabilizacaoDePagamentos,
+        RemuneracaoComplementar,
+        Convocacao,
     }
 }

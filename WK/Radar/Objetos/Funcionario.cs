@@ -56,6 +56,12 @@ namespace WK.Radar.Objetos
 
         public ushort CodigoCategoria { get; set; }
 
+        /// <summary>The employee's eSocial category (Intermitente: an intermittent contract).</summary>
+        public TipoCategoriaeSocial CategoriaeSocial { get; set; }
+
+        /// <summary>Whether the employee's contract is intermittent on the day.</summary>
+        public bool EhIntermitente(DateTime data) => CategoriaeSocial == TipoCategoriaeSocial.Intermitente;
+
         public Endereco Endereco { get; set; }
 
         public List<Dependente> Dependentes { get; set; } = new List<Dependente>();
@@ -80,6 +86,17 @@ namespace WK.Radar.Objetos
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
+
+        /// <summary>The union the employee belongs to on the date (0: not employed then).</summary>
+        public ushort GetSindicato(DateTime data) => DataAdmissao <= data && EstaAtivo(data) ? IdSindicato : (ushort) 0;
+
+        /// <summary>The unions the employee belonged to at some time in the period.</summary>
+        public IEnumerable<Sindicato> GetSindicatosNoPeriodo(DateTime inicio, DateTime fim)
+        {
+            if (IdSindicato == 0 || DataAdmissao > fim || !EstaAtivo(inicio))
+                return new Sindicato[0];
+            return new Sindicato[] { new SindicatoEmpregados { Id = IdSindicato } };
+        }
 
         /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
         public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };

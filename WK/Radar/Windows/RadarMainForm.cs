@@ -53,8 +53,8 @@ namespace WK.Radar.Windows
         /// <summary>The /R: argument: the record a report asks the program to open.</summary>
         public string ParametroRelatorio => RadarWinApp.GetArgumento("R");
 
-        /// <summary>The /SR: argument ("type|code"): the record another program asks this one to select.</summary>
-        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("SR");
+        /// <summary>The /SR: argument ("type|code"), or the /V: one GetParametros writes ("prefix|key"): the record another program asks this one to select.</summary>
+        public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("SR") ?? RadarWinApp.GetArgumento("V");
 
         /// <summary>How the installation takes part in eSocial.</summary>
         public ImportacaoeSocial ImportacaoeSocial { get; } = new ImportacaoeSocial();
@@ -65,6 +65,20 @@ namespace WK.Radar.Windows
         }
 
         /// <summary>Opens the company, or tells the user he has no access to it here.</summary>
+
+        /// <summary>Started by another program with its company ("/E:code"), the program opens that company first.</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            var codigo = RadarWinApp.GetArgumento("E");
+            if (!string.IsNullOrEmpty(codigo) && !RadarInstance.TemEmpresaAberta)
+            {
+                var empresa = RadarInstance.GetEmpresas().FirstOrDefault(x => x.Codigo.ToString() == codigo);
+                if (empresa != null)
+                    AbreEmpresa(empresa);
+            }
+            base.OnLoad(e);
+        }
+
         public bool AbreEmpresa(Empresa empresa)
         {
             if (RadarInstance.AbreEmpresa(empresa, PossuiPermissao))

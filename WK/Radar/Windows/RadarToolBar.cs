@@ -11,6 +11,7 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            // The buttons show their texts; forms may add their own images to this list.
             ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
         }
@@ -37,6 +38,14 @@ namespace WK.Radar.Windows
         public ToolBarButton LimparToolBarButton { get; } = new ToolBarButton("Limpar");
 
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
+        public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
+
+        public void HabilitarQualificacaoCadastral()
+        {
+            if (!Buttons.Contains(VisualizarQualificacaoCadastralButton))
+                Buttons.Add(VisualizarQualificacaoCadastralButton);
+        }
 
         public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
 

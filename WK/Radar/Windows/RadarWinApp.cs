@@ -30,37 +30,20 @@ namespace WK.Radar.Windows
         public static string GetArgumento(string nome) => Argumentos.Select(a => Valor(a, nome)).FirstOrDefault(v => v != null);
 
         /// <summary>
-        /// Starts another program of the suite (beside this one) for the module; one that is not
-        /// installed is told to the user by name.
+        /// Starts another program of the suite for the module, from the module's folder (beside this
+        /// one unless RadarDiretorio&lt;modulo&gt; says otherwise); one that is not installed is told to
+        /// the user by name.
         /// </summary>
-        public static void ExecutaProgramaRadar(Modulo modulo, string programa)
+        public static void ExecutaProgramaRadar(Modulo modulo, string programa, string parametros = null)
         {
-            var arquivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+            var arquivo = System.IO.Path.Combine(RadarInstalacao.GetDiretorioModulo(modulo), programa);
             if (!System.IO.File.Exists(arquivo))
             {
                 System.Windows.Forms.MessageBox.Show($"O programa {programa} ({modulo}) não está instalado: não é um programa deste pacote.", Current?.Titulo ?? string.Empty,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;
             }
-            System.Diagnostics.Process.Start("mono", $"\"{arquivo}\"");
-        }
-
-        /// <summary>
-        /// Starts a program of the module from the module's folder (RadarInstalacao), its name
-        /// matched in any case, with the arguments as /NAME:value.
-        /// </summary>
-        public static System.Diagnostics.Process ExecutaProgramaRadar(Modulo modulo, string programa, System.Collections.Generic.Dictionary<string, string> argumentos)
-        {
-            var pasta = RadarInstalacao.GetDiretorioModulo(modulo);
-            var arquivo = System.IO.Directory.Exists(pasta) ? System.IO.Directory.GetFiles(pasta).FirstOrDefault(f => string.Equals(System.IO.Path.GetFileName(f), programa, StringComparison.OrdinalIgnoreCase)) : null;
-            if (arquivo == null)
-            {
-                System.Windows.Forms.MessageBox.Show($"O programa {programa} ({modulo}) não está instalado.", Current?.Titulo ?? string.Empty,
-                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                return null;
-            }
-            var texto = string.Join(" ", argumentos.Select(a => $"\"/{a.Key}:{a.Value}\""));
-            return System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", $"\"{arquivo}\" {texto}") { UseShellExecute = false });
+            System.Diagnostics.Process.Start("mono", $"\"{arquivo}\" {parametros}");
         }
 
         /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>

@@ -7,13 +7,11 @@ namespace WK.Windows.Forms
     {
         private static string Titulo => WinApp.Current?.Titulo ?? string.Empty;
 
-        /// <summary>Program arguments from names and values given in turn.</summary>
-        public static System.Collections.Generic.Dictionary<string, string> GetParametros(params string[] nomesValores)
+        /// <summary>The command line that hands a value to another program of the suite ("/T:value"), with the open company ("/E:code").</summary>
+        public static string GetParametros<T>(string parametro, T valor)
         {
-            var parametros = new System.Collections.Generic.Dictionary<string, string>();
-            for (int i = 0; i + 1 < nomesValores.Length; i += 2)
-                parametros[nomesValores[i]] = nomesValores[i + 1];
-            return parametros;
+            var empresa = WK.Radar.RadarInstance.EmpresaAtual;
+            return (empresa == null ? string.Empty : "/E:" + empresa.Codigo + " ") + string.Format("\"/{0}:{1}\"", parametro, valor);
         }
 
         public DialogResult MessageBox(string text)

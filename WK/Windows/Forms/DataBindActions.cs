@@ -18,5 +18,7 @@ namespace WK.Windows.Forms
         FormatEnabled,
         Recupera,
         Todas,
+        MostraRecupera,
+        DataToControl,
     }
 }

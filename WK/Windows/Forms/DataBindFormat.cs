@@ -10,5 +10,7 @@ namespace WK.Windows.Forms
         Text,
         ToDataSource,
         Default,
+        Nenhum,
+        Selecionado,
     }
 }

@@ -24,7 +24,7 @@ namespace WK.Radar.Folha.Objetos
 
         public ushort CodigoCategoria { get; set; }
 
-        public ushort CategoriaeSocial { get; set; }
+        public WK.Radar.Objetos.TipoCategoriaeSocial CategoriaeSocial { get; set; }
 
         public ushort CodigoOcorrencia { get; set; }
 
@@ -42,7 +42,7 @@ namespace WK.Radar.Folha.Objetos
 
         public void AdicionaDependente(IEnumerable<Dependente> dependentes) => Dependentes.AddRange(dependentes);
 
-        public List<Dependente> GetDependentes() => Dependentes;
+        public Dependente[] GetDependentes() => Dependentes.ToArray();
 
         public override TipoTerceiro GetTipoTerceiro() => TipoTerceiro.ContribuinteIndividual;
     }

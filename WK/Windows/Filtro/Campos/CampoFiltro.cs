@@ -39,7 +39,7 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
-        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado || TipoFiltro == TipoFiltro.Periodo;
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado || TipoFiltro == TipoFiltro.Periodo;
 
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
@@ -66,7 +66,7 @@ namespace WK.Windows.Filtro.Campos
         }
 
         /// <summary>A choice of the enumeration's values (filtradosPelaView: only those of the records listed); the field must equal it.</summary>
-        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica, bool filtradosPelaView = false) where TEnum : struct
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordenacaoAlfabetica = false, bool filtradosPelaView = false) where TEnum : struct
         {
             CriaControle = () =>
             {
@@ -87,7 +87,7 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.ItensTabelaESocialTextBoxSelecaoMultipla, new()
         {
-            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => Compara(chave(o), Campo(x)) == 0)));
             return Multiplo(() => new TControl { Tabela = tabela, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
         }
 
@@ -126,7 +126,8 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> NumericTextBox<TNumero>() where TNumero : struct
         {
             CriaControle = () => new NumericTextBox<TNumero>();
-            LeValor = c => ((NumericTextBox<TNumero>) c).Valor;
+            // A range of the chart-of-accounts kind reads its numbers as decimals.
+            LeValor = c => TipoFiltro == TipoFiltro.FiltroPlanoContas ? Convert.ToDecimal(((NumericTextBox<TNumero>) c).Valor) : (object) ((NumericTextBox<TNumero>) c).Valor;
             return this;
         }
 
@@ -138,6 +139,9 @@ namespace WK.Windows.Filtro.Campos
         }
 
         /// <summary>Hour boxes ("HH:mm"); the field's text is compared with the hours typed.</summary>
+        /// <summary>The plain text box.</summary>
+        public CampoFiltro<T> WKTextBoxPadrao() => WKTextBox();
+
         public CampoFiltro<T> HoraTextBox()
         {
             CriaControle = () => new HoraTextBox { Mask = "00:00", PromptChar = '0' };
@@ -217,8 +221,22 @@ namespace WK.Windows.Filtro.Campos
             where TItem : class
             where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
         {
-            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => chave(o).CompareTo(Campo(x)) == 0)));
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => a.CampoFiltro.Valores.OfType<TItem>().Any(o => Compara(chave(o), Campo(x)) == 0)));
             return Multiplo(() => new TControl { FiltroItens = filtro, TemBotaoF4 = true }, c => ((TControl) c).ItensSelecionados);
+        }
+
+        /// <summary>A box of several third parties (TControl), chosen by code or with F4; the field must equal the key of one of them.</summary>
+        public CampoFiltro<T> TerceiroSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, object filtro)
+            where TItem : class
+            where TControl : WK.Radar.Windows.TextBoxSelecaoMultipla<TItem>, new()
+        {
+            return F4TextBoxSelecaoMultipla<TItem, TControl>(chave, filtro);
+        }
+
+        /// <summary>Compares a key with a field of another numeric type (an int id with a ushort one).</summary>
+        private static int Compara(IComparable chave, object valor)
+        {
+            return chave.CompareTo(valor != null && valor.GetType() != chave.GetType() && valor is IConvertible && chave is IConvertible ? Convert.ChangeType(valor, chave.GetType()) : valor);
         }
 
         /// <summary>As above, with the Biz's filter object of the items (TerceiroFiltro, which names no criterion): all items offered.</summary>
@@ -281,6 +299,9 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.FiltroPlanoContas)
+                // A bound left blank leaves that end of the range open; numbers of other types compare as decimals.
+                return lista.Where(x => (!Informado(controles[0]) || Campo(x).Compara(valores[0]) >= 0) && (!Informado(controles[1]) || Campo(x).Compara(valores[1]) <= 0));
             if (TipoFiltro == TipoFiltro.Periodo)
             {
                 bool[] informados = controles.Select(Informado).ToArray();
@@ -292,7 +313,8 @@ namespace WK.Windows.Filtro.Campos
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+                // A value of flags is kept where it holds any flag chosen.
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0 || (v is Enum e && e.GetType().IsDefined(typeof(FlagsAttribute), false) && EnumHelper.AnyFlagEquals(e, (Enum) Campo(x)))));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];

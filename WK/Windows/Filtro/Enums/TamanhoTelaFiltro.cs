@@ -6,5 +6,8 @@ namespace WK.Windows.Filtro.Enums
         Pequeno = 0,
         Medio = 120,
         Normal = 240,
+        /// <summary>Medio, as some forms spell it.</summary>
+        Medium = Medio,
+        Grande = 360,
     }
 }

@@ -5,5 +5,8 @@ namespace WK.Windows.Forms.Validators
     {
         Integer,
         UnsignedShort,
+        Money,
+        /// <summary>A number with at most two decimal places.</summary>
+        Decimal2Casas,
     }
 }
