@@ -72,6 +72,30 @@ namespace FPContab.Tests
         }
 
         [Fact]
+        public void FiltraPorCodigoEPorDecisao()
+        {
+            Abre();
+            void Filtra(string nome, Action<Control> valor)
+            {
+                ambiente.Ao<WK.Windows.Filtro.FiltroForm>(f =>
+                {
+                    valor(f.Controls.Find(nome, true).Single());
+                    ((Button) f.AcceptButton).PerformClick();
+                });
+                Campo<MenuItem>("exibirFiltroMenuItem").PerformClick();
+            }
+            Filtra("ctb_cod", c => c.Text = "0324-001000");
+            Assert.Equal(1, Grid.RowCount);
+            Filtra("ctb_cod", c => c.Text = "0324-000999");
+            Assert.Equal(0, Grid.RowCount);
+            Filtra("ctb_cod", c => c.Text = "");
+            Filtra("ctb_contab", c => ((ComboBox) c).SelectedIndex = 2);
+            Assert.Equal(0, Grid.RowCount);
+            Filtra("ctb_contab", c => ((ComboBox) c).SelectedIndex = 1);
+            Assert.Equal(1, Grid.RowCount);
+        }
+
+        [Fact]
         public void ContabilizaCalculoEFicaIntegrada()
         {
             Abre();

@@ -92,7 +92,7 @@ namespace WK.Windows.Filtro.Campos
         }
 
         /// <summary>The values typed in the field's controls, in their order; the items chosen in a multiple-choice control.</summary>
-        public object[] Valores => (controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }).ToArray();
+        public ValoresFiltro Valores => new ValoresFiltro((controles ?? new Control[0]).SelectMany(c => multiplo ? ((System.Collections.IEnumerable) LeValor(c)).Cast<object>() : new[] { LeValor(c) }));
 
         public bool Ativo => controles != null && controles.Any(Informado);
 
@@ -211,7 +211,9 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> TipoDecisaoComboBox()
         {
             CriaControle = () => new TipoDecisaoComboBox();
-            LeValor = c => ((TipoDecisaoComboBox) c).Sim;
+            // The decision chosen; without a filter of the form's own, a yes-or-no field must match it.
+            LeValor = c => ((TipoDecisaoComboBox) c).Sim ? WK.Radar.Objetos.TipoDecisao.Sim : WK.Radar.Objetos.TipoDecisao.Não;
+            Filtro = Filtro ?? ((s, a) => a.ListaFiltrada.Where(x => Equals(Campo(x), WK.Radar.Objetos.TipoDecisao.Sim.Equals(a.CampoFiltro.Valores[0]))));
             Informado = c => ((TipoDecisaoComboBox) c).Informado;
             return this;
         }
