@@ -75,14 +75,14 @@ namespace DFEvento.Tests
             Assert.Equal("4", Campo<WKTextBox>("codigoTextBox").Text);
 
             Campo<WKTextBox>("descricaoTextBox").Text = "Gratificação";
-            Campo<DataTextBox>("historicoTextBox").Text = "03/2024";
+            Campo<DataTextBox>("historicoTextBox").Text = "06/2024";
             EscolheRegra("RegraValorInformado");
             Campo<WKValorTextBox>("valorTextBox").Text = "150,00";
             Ok();
 
             var incluida = (Evento) Biz.Existe(4);
             Assert.Equal(150m, incluida.Valor);
-            Assert.Equal(new MesAno(3, 2024), incluida.InicioHistorico);
+            Assert.Equal(new MesAno(6, 2024), incluida.InicioHistorico);
             Assert.Contains(Log(), l => l.StartsWith("Inclusão: (") && l.Contains("Principal: 4 - Gratificação - Tipo: Provento - Regra: Valor informado - Valor: 150,00"));
             Assert.Contains(Log(), l => l.Contains("Filtro: 4 - Gratificação - Vínculos: (Nenhum)"));
         }
