@@ -209,3 +209,6 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5503, 
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FuncionarioMovimento', 1, 5501, '{"Id":5501,"IdFuncionario":5501,"Salarios":[{"IdFilial":1,"Data":"2024-01-01T00:00:00","Valor":3000.0,"CodigoReajusteSalarial":{"MesAno":{"Mes":1,"Ano":2024},"Posicao":5501}}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FuncionarioMovimento', 1, 5502, '{"Id":5502,"IdFuncionario":5502,"Salarios":[{"IdFilial":1,"Data":"2024-01-01T00:00:00","Valor":4200.0,"CodigoReajusteSalarial":{"MesAno":{"Mes":1,"Ano":2024},"Posicao":5501}}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('FuncionarioMovimento', 1, 5503, '{"Id":5503,"IdFuncionario":5503,"Salarios":[{"IdFilial":1,"Data":"2023-01-01T00:00:00","Valor":2500.0,"CodigoReajusteSalarial":{"MesAno":{"Mes":1,"Ano":2023},"Posicao":5501}}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LancamentoValeTransporteColetivo', 1, 1, '{"Id":1,"Descricao":"Vales de março - Matriz"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LancamentoValeTransporteColetivo', 1, 2, '{"Id":2,"Descricao":"Vales de março - Filial"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LancamentoValeTransporteColetivo', 1, 3, '{"Id":3,"Descricao":"Vales de abril - Matriz"}');

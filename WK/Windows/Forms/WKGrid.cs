@@ -24,6 +24,7 @@ namespace WK.Windows.Forms
             GridControl = new WKGridControl { Dock = DockStyle.Fill };
             GridControl.SelectionChanged += OnSelectionChanged;
             GridControl.CellFormatting += OnCellFormatting;
+            GridControl.MouseUp += OnMouseUp;
             Controls.Add(GridControl);
         }
 
@@ -208,6 +209,22 @@ namespace WK.Windows.Forms
 
         /// <summary>The record the editor is given for a selected row (the row's own by default).</summary>
         protected virtual object GetRegistroParaEdicao(object registro) => registro;
+
+        /// <summary>A right click shows the menu that OnContextMenu fills.</summary>
+        private void OnMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+                return;
+            var menu = new ContextMenu();
+            OnContextMenu(menu);
+            if (menu.MenuItems.Count > 0)
+                menu.Show(GridControl, e.Location);
+        }
+
+        /// <summary>Fills the grid's context menu (empty by default).</summary>
+        protected virtual void OnContextMenu(ContextMenu menu)
+        {
+        }
 
         /// <summary>Adds one checked item per column to the menu, to show or hide it.</summary>
         public void AdicionaMenuConfiguracao(MenuItem menu)
