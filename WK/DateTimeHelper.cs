@@ -17,6 +17,12 @@ namespace WK
         }
 
         /// <summary>Whether the day lies between the two days, both ends included; the times are ignored.</summary>
+        /// <summary>Whether the period lies within the other (with inclusivo, touching its ends counts).</summary>
+        public static bool PeriodoContidoEmOutroPeriodo(DateTime inicio, DateTime fim, DateTime inicioOutro, DateTime fimOutro, bool inclusivo)
+        {
+            return inclusivo ? inicio.Date >= inicioOutro.Date && fim.Date <= fimOutro.Date : inicio.Date > inicioOutro.Date && fim.Date < fimOutro.Date;
+        }
+
         public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
         {
             return data.Date >= inicio.Date && data.Date <= fim.Date;

@@ -48,5 +48,18 @@ namespace WK.Radar
         /// <summary>The number of this opening of a company in the program.</summary>
         [JsonIgnore]
         public int NumeroSessao { get; } = System.Threading.Interlocked.Increment(ref sessoes);
+
+        /// <summary>The ids of the company's branches.</summary>
+        [JsonIgnore]
+        public System.Collections.Generic.List<ushort> FiliaisAtivas => WK.Dados.Repositorio.Lista<Filial>(Id).Select(f => (ushort) f.Id).ToList();
+
+        /// <summary>Two results of opening are one company when they name the same company.</summary>
+        public override bool Equals(object obj) => obj is AbreEmpresaResult outra && outra.Empresa == Empresa;
+
+        public override int GetHashCode() => Empresa?.GetHashCode() ?? 0;
+
+        public static bool operator ==(AbreEmpresaResult a, AbreEmpresaResult b) => ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && a.Equals(b));
+
+        public static bool operator !=(AbreEmpresaResult a, AbreEmpresaResult b) => !(a == b);
     }
 }

@@ -47,6 +47,18 @@ namespace WK.Radar
         /// Makes the company the open one and tells every listener, first that it opened, then that it
         /// is ready. Where the program's permission check refuses the company, it stays closed.
         /// </summary>
+        public static List<AbreEmpresaResult> GetEmpresasEscritorio(Empresa empresa)
+        {
+            var naoIncluidas = new List<string>();
+            return GetEmpresasEscritorio(empresa, ref naoIncluidas);
+        }
+
+        /// <summary>The company's personalization (e.g. whether it is an office copy); a blank one where none is stored.</summary>
+        public static RadarPersonalizacaoBaseInfo LePersonalizacaoEmpresaAtual(Empresa empresa)
+        {
+            return Repositorio.Lista<RadarPersonalizacaoBaseInfo>(empresa.Id).FirstOrDefault() ?? new RadarPersonalizacaoBaseInfo();
+        }
+
         public static bool AbreEmpresa(Empresa empresa, Func<bool> possuiPermissao = null)
         {
             if (TemEmpresaAberta)

@@ -12,6 +12,8 @@ namespace WK.Radar.Objetos
             Id = (uint) funcionario.Id;
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
+            IdFilial = funcionario.IdFilial;
+            IdDepartamento = funcionario.IdDepartamento;
         }
 
         public uint Id { get; set; }
@@ -19,6 +21,10 @@ namespace WK.Radar.Objetos
         public int Codigo { get; set; }
 
         public string Nome { get; set; }
+
+        public ushort IdFilial { get; set; }
+
+        public ushort IdDepartamento { get; set; }
 
         public override bool Equals(object obj)
         {

@@ -3,5 +3,8 @@ namespace WK.Radar.Objetos
     /// <summary>Which third parties a selection lists; an empty filter lists them all.</summary>
     public class TerceiroFiltro
     {
+        public TipoTerceiro? TipoTerceiro { get; set; }
+
+        public TipoDadosTerceiro TipoDadosTerceiro { get; set; }
     }
 }

@@ -31,5 +31,7 @@ namespace WK.Radar.Objetos
         Treinamento,
         [Description("Tomador de serviço")]
         TomadorServico,
+        [Description("Pessoa jurídica")]
+        Juridica,
     }
 }

@@ -29,13 +29,29 @@ namespace WK.Radar.Windows
         /// <summary>The employee of the code typed, or null.</summary>
         public Funcionario FuncionarioSelecionado => selecionado;
 
+        private AbreEmpresaResult empresa;
+
+        /// <summary>The company whose employees are looked up: the open one unless another is set.</summary>
+        public AbreEmpresaResult Empresa
+        {
+            get { return empresa ?? RadarInstance.EmpresaAtual; }
+            set { empresa = value; }
+        }
+
+        /// <summary>The selected employee's id; 0 clears the box.</summary>
+        public uint IdRegistroSelecionado
+        {
+            get { return IdFuncionario; }
+            set { IdFuncionario = value; }
+        }
+
         /// <summary>The chosen employee's id (0: none); setting it shows his code.</summary>
         public uint IdFuncionario
         {
             get { return selecionado == null ? 0 : (uint) selecionado.Id; }
             set
             {
-                var funcionario = value == 0 || !RadarInstance.TemEmpresaAberta ? null : new FuncionarioBiz(RadarInstance.EmpresaAtual).LeSimplificado(value);
+                var funcionario = value == 0 || Empresa == null ? null : new FuncionarioBiz(Empresa).LeSimplificado(value);
                 Text = funcionario == null ? string.Empty : funcionario.Codigo.ToString();
             }
         }
@@ -45,9 +61,9 @@ namespace WK.Radar.Windows
             base.OnTextChanged(e);
             int codigo;
             Funcionario funcionario = null;
-            if (int.TryParse(Text.Trim(), out codigo) && RadarInstance.TemEmpresaAberta)
+            if (int.TryParse(Text.Trim(), out codigo) && Empresa != null)
             {
-                funcionario = new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca().FirstOrDefault(f => f.Codigo == codigo && (ExibirDemitidos || f.EstaAtivo(DateTime.Today)));
+                funcionario = new FuncionarioBiz(Empresa).Busca().FirstOrDefault(f => f.Codigo == codigo && (ExibirDemitidos || f.EstaAtivo(DateTime.Today)));
             }
             if (DescricaoLabel != null)
                 DescricaoLabel.Text = funcionario?.Nome ?? string.Empty;

@@ -19,7 +19,18 @@ namespace WK.Radar.Windows
 
         public List<object> ObjetosSelecionados { get; } = new List<object>();
 
-        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+        public TerceiroFiltro Filtro { get; set; }
+
+        private AbreEmpresaResult empresa;
+
+        /// <summary>The company whose third parties are looked up: the open one unless another is set.</summary>
+        public AbreEmpresaResult Empresa
+        {
+            get { return empresa ?? RadarInstance.EmpresaAtual; }
+            set { empresa = value; UpdateLabelText(); }
+        }
+
+        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(Empresa.Id, id)?.Nome;
 
         protected override void OnParentChanged(System.EventArgs e)
         {

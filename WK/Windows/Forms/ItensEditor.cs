@@ -89,6 +89,36 @@ namespace WK.Windows.Forms
         /// <summary>Inclusion shows a new, blank item: OnInclusao raises Editando with it.</summary>
         public bool NovoItemNaInclusao { get; set; }
 
+        private bool readOnly;
+
+        /// <summary>No item is added, changed or removed.</summary>
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set
+            {
+                readOnly = value;
+                if (adicionarButton != null)
+                    adicionarButton.Enabled = !value;
+                AtualizaBotoes();
+            }
+        }
+
+        /// <summary>Raises RegistroMostrando for the item, with EstaMostrandoRegistro set meanwhile.</summary>
+        private void Mostra(object item, object origem)
+        {
+            bool mostrando = EstaMostrandoRegistro;
+            EstaMostrandoRegistro = true;
+            try
+            {
+                Dispara(TipoAcaoItensEditor.RegistroMostrando, item, origem);
+            }
+            finally
+            {
+                EstaMostrandoRegistro = mostrando;
+            }
+        }
+
         public void OnInclusao()
         {
             ItemIndex = -1;
@@ -97,14 +127,17 @@ namespace WK.Windows.Forms
             AtualizaBotoes();
             if (NovoItemNaInclusao)
                 Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao = Novo(), null);
+            object item = ObjetoEmEdicao ?? Novo();
+            if (item != null)
+                Mostra(item, null);
         }
 
         private void AtualizaBotoes()
         {
             if (alterarButton != null)
-                alterarButton.Enabled = !EmInclusao && podeAlterar;
+                alterarButton.Enabled = !EmInclusao && podeAlterar && !readOnly;
             if (removerButton != null)
-                removerButton.Enabled = !EmInclusao && podeRemover;
+                removerButton.Enabled = !EmInclusao && podeRemover && !readOnly;
         }
 
         private void OnSelecaoAlterada(object sender, EventArgs e)
@@ -116,6 +149,7 @@ namespace WK.Windows.Forms
             ObjetoEmEdicao = selecionados[0];
             AtualizaBotoes();
             Dispara(TipoAcaoItensEditor.Editando, selecionados[0], grid);
+            Mostra(selecionados[0], grid);
         }
 
         public void Adiciona()
@@ -124,6 +158,10 @@ namespace WK.Windows.Forms
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
             Dispara(TipoAcaoItensEditor.Incluindo, item, adicionarButton);
+            if (readOnly)
+                return;
+            Dispara(TipoAcaoItensEditor.RetornandoDado, item, adicionarButton);
+            Dispara(TipoAcaoItensEditor.Inclusao, item, adicionarButton);
         }
 
         public void Altera()
@@ -134,6 +172,10 @@ namespace WK.Windows.Forms
             object item = Novo();
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, alterarButton);
             Dispara(TipoAcaoItensEditor.Alterando, item, alterarButton);
+            if (readOnly)
+                return;
+            Dispara(TipoAcaoItensEditor.RetornandoDado, item, alterarButton);
+            Dispara(TipoAcaoItensEditor.Alteracao, item, alterarButton);
         }
 
         public void Remove()
@@ -142,7 +184,11 @@ namespace WK.Windows.Forms
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)
+            {
                 Dispara(TipoAcaoItensEditor.Removendo, selecionados[0], removerButton);
+                if (!readOnly)
+                    Dispara(TipoAcaoItensEditor.Remocao, selecionados[0], removerButton);
+            }
         }
 
         private object Novo() => TipoDadoEdicao == null ? null : Activator.CreateInstance(TipoDadoEdicao);

@@ -17,5 +17,17 @@ namespace WK.Windows.Forms
 
         /// <summary>Remove the item at ItemIndex.</summary>
         Removendo,
+
+        /// <summary>An item is shown for editing (a selected row, or a blank one on inclusion); EstaMostrandoRegistro holds meanwhile.</summary>
+        RegistroMostrando,
+
+        /// <summary>The form fills the item from its fields, before Inclusao or Alteracao.</summary>
+        RetornandoDado,
+
+        Inclusao,
+
+        Alteracao,
+
+        Remocao,
     }
 }

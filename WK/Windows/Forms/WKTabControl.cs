@@ -12,6 +12,8 @@ namespace WK.Windows.Forms
                 control.Enabled = enable;
         }
 
+        public void EnableTab(int index, bool enable) => EnableTab(TabPages[index], enable);
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, e.Bounds, ForeColor);

@@ -10,6 +10,9 @@ namespace WK.Windows.Forms
 
         public byte CasasDecimais { get; set; } = 2;
 
+        /// <summary>Whether only whole numbers are entered.</summary>
+        public bool SomenteInteiros { get; set; }
+
         public int MaximoInteiros { get; set; } = 14;
 
         public decimal Valor
