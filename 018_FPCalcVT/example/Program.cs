@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using WK;
 using WK.Radar;
@@ -24,21 +25,18 @@ namespace FPCalcVT.Exemplo
                     return;
             }
             var mesAno = args.Length > 0 ? new MesAno(int.Parse(args[0].Split('/')[0]), int.Parse(args[0].Split('/')[1])) : new MesAno(3, 2024);
-            using (var form = CriaForm(RadarInstance.EmpresaAtual, mesAno))
+            using (var form = CriaForm(mesAno, RadarInstance.EmpresaAtual))
                 form.ShowDialog();
         }
 
-        /// <summary>The dialog over the company's calculation of the month (viewed, not just run, so an office copy sees its office's companies).</summary>
-        public static ResultadoCalculoValeTransporteForm CriaForm(AbreEmpresaResult empresa, MesAno mesAno)
+        /// <summary>The dialog over the companies' calculations of the month, viewed (not just run): an office copy sees all its office's companies.</summary>
+        public static ResultadoCalculoValeTransporteForm CriaForm(MesAno mesAno, params AbreEmpresaResult[] empresas)
         {
-            using (var biz = new CalculoValeTransporteBiz(empresa))
+            return new ResultadoCalculoValeTransporteForm
             {
-                return new ResultadoCalculoValeTransporteForm
-                {
-                    Resultados = new[] { new ResultadoCalculoVT { Empresa = empresa, CalculoVT = biz.Existe(mesAno) } },
-                    VisualizarMultiEmpresa = true
-                };
-            }
+                Resultados = empresas.Select(e => new ResultadoCalculoVT { Empresa = e, CalculoVT = new CalculoValeTransporteBiz(e).Existe(mesAno) }).ToArray(),
+                VisualizarMultiEmpresa = RadarInstance.LePersonalizacaoEmpresaAtual(RadarInstance.EmpresaAtual).CopiaEscritorio
+            };
         }
     }
 }

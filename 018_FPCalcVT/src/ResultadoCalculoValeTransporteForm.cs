@@ -1050,6 +1050,7 @@ namespace FPCalcVT
                 calculoVTFuncBiz?.Dispose();
             }
 
+            RadarInstance.AbriuEmpresa -= RadarInstance_AbriuEmpresa;
             linhasRemovidas = null;
             linhasAdicionadas = null;
             resultados = null;

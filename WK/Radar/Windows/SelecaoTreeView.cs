@@ -8,15 +8,17 @@ namespace WK.Radar.Windows
 
     /// <summary>
     /// A tree of the open company's items (branches, departments) with check boxes, one node per item
-    /// (Tag: its id); IdsSelecionados holds the checked ones. It fills itself when shown and when a
+    /// (Tag: its id); IdsSelecionados holds the checked ones. It fills itself when created and when a
     /// company is opened.
     /// </summary>
     public abstract class SelecaoTreeView : WKTreeView
     {
         protected SelecaoTreeView()
         {
-            if (DesignModeHelper.Nao)
-                RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
+            if (!DesignModeHelper.Nao)
+                return;
+            RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
+            Carrega();
         }
 
         public bool DeveExpandir { get; set; }
@@ -46,13 +48,6 @@ namespace WK.Radar.Windows
                 return;
             foreach (var item in Itens())
                 Nodes.Add(new TreeNode(item.Value) { Tag = item.Key });
-        }
-
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            base.OnHandleCreated(e);
-            if (Nodes.Count == 0)
-                Carrega();
         }
 
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e) => Carrega();
