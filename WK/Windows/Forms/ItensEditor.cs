@@ -39,6 +39,15 @@ namespace WK.Windows.Forms
             set { podeAlterar = value; AtualizaBotoes(); }
         }
 
+        private bool readOnly;
+
+        /// <summary>Items may only be looked at: the buttons are off and add, alter and remove do nothing.</summary>
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; AtualizaBotoes(); }
+        }
+
         public bool PodeRemover
         {
             get { return podeRemover; }
@@ -134,6 +143,8 @@ namespace WK.Windows.Forms
 
         private void AtualizaBotoes()
         {
+            if (adicionarButton != null)
+                adicionarButton.Enabled = !readOnly;
             if (alterarButton != null)
                 alterarButton.Enabled = !EmInclusao && podeAlterar && !readOnly;
             if (removerButton != null)
@@ -154,6 +165,8 @@ namespace WK.Windows.Forms
 
         public void Adiciona()
         {
+            if (readOnly)
+                return;
             object item = Novo();
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
@@ -166,7 +179,7 @@ namespace WK.Windows.Forms
 
         public void Altera()
         {
-            if (EmInclusao || !podeAlterar)
+            if (EmInclusao || !podeAlterar || readOnly)
                 return;
             ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
             object item = Novo();
@@ -180,7 +193,7 @@ namespace WK.Windows.Forms
 
         public void Remove()
         {
-            if (EmInclusao || !podeRemover || grid == null)
+            if (EmInclusao || !podeRemover || readOnly || grid == null)
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)
