@@ -98,21 +98,6 @@ namespace WK.Windows.Forms
         /// <summary>Inclusion shows a new, blank item: OnInclusao raises Editando with it.</summary>
         public bool NovoItemNaInclusao { get; set; }
 
-        private bool readOnly;
-
-        /// <summary>No item is added, changed or removed.</summary>
-        public bool ReadOnly
-        {
-            get { return readOnly; }
-            set
-            {
-                readOnly = value;
-                if (adicionarButton != null)
-                    adicionarButton.Enabled = !value;
-                AtualizaBotoes();
-            }
-        }
-
         /// <summary>Raises RegistroMostrando for the item, with EstaMostrandoRegistro set meanwhile.</summary>
         private void Mostra(object item, object origem)
         {
@@ -171,8 +156,6 @@ namespace WK.Windows.Forms
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
             Dispara(TipoAcaoItensEditor.Incluindo, item, adicionarButton);
-            if (readOnly)
-                return;
             Dispara(TipoAcaoItensEditor.RetornandoDado, item, adicionarButton);
             Dispara(TipoAcaoItensEditor.Inclusao, item, adicionarButton);
         }
@@ -185,8 +168,6 @@ namespace WK.Windows.Forms
             object item = Novo();
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, alterarButton);
             Dispara(TipoAcaoItensEditor.Alterando, item, alterarButton);
-            if (readOnly)
-                return;
             Dispara(TipoAcaoItensEditor.RetornandoDado, item, alterarButton);
             Dispara(TipoAcaoItensEditor.Alteracao, item, alterarButton);
         }
@@ -199,8 +180,7 @@ namespace WK.Windows.Forms
             if (selecionados.Length > 0)
             {
                 Dispara(TipoAcaoItensEditor.Removendo, selecionados[0], removerButton);
-                if (!readOnly)
-                    Dispara(TipoAcaoItensEditor.Remocao, selecionados[0], removerButton);
+                Dispara(TipoAcaoItensEditor.Remocao, selecionados[0], removerButton);
             }
         }
 
