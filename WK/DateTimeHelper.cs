@@ -8,6 +8,9 @@ namespace WK
         /// <summary>The present moment, as every rule reads it.</summary>
         public static DateTime Now => DateTime.Now;
 
+        /// <summary>Now to the second, as eSocial records times.</summary>
+        public static DateTime NoweSocial { get { var agora = Now; return agora.AddTicks(-(agora.Ticks % TimeSpan.TicksPerSecond)); } }
+
         public static DateTime Today => Now.Date;
 
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>

@@ -14,6 +14,11 @@ namespace WK
             Center
         }
 
+        public static string FormatDateTimeWithHourToString(DateTime data)
+        {
+            return data.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
         public static string FormatDecimalToString(decimal valor)
         {
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));

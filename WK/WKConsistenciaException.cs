@@ -8,5 +8,9 @@ namespace WK
         public WKConsistenciaException(string message) : base(message)
         {
         }
+
+        public WKConsistenciaException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
     }
 }

@@ -17,6 +17,7 @@ using WK.Radar.eSocial;
 using WK.Windows.Forms.Validators;
 using WK.Radar.eSocial.Biz;
 using WK.Helpers;
+using WK.Collections;
 
 #endregion
 

@@ -8,16 +8,17 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using WK;
 using WK.Helpers;
+using WK.Collections;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.eSocial.Registros;
 using WK.Radar.Folha.Objetos;
-using WK.Radar.Extensoes;
+using WK.Extensions;
 using WK.Radar.Objetos;
 using WK.Radar.eSocial;
-using WK.Radar.eSocial.Objetos;
+using WK.Radar.Folha.eSocial.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
@@ -31,7 +32,7 @@ namespace FPGRFGTS
 		private FilialBiz filialBiz;
 		private ResponsavelBiz responsavelBiz;
 		private FuncionarioBiz funcionarioBiz;
-		private RegistroseSocialBiz registroseSocialBiz;
+		private WK.Radar.eSocial.Biz.RegistroeSocialBiz registroseSocialBiz;
 		private Dictionary<ushort, Filial> filiais;
 		private Dictionary<ushort, Responsavel> responsaveis;
 		private Dictionary<uint, FuncionarioSimplificado> funcionarios;
@@ -71,7 +72,7 @@ namespace FPGRFGTS
 		/// The environment is captured at creation, which is why SetAmbienteeSocial forwards it to
 		/// an existing instance.
 		/// </summary>
-		protected RegistroseSocialBiz RegistroseSocialBiz { get { return registroseSocialBiz ?? (registroseSocialBiz = new RegistroseSocialBiz(RadarInstance.EmpresaAtual, Ambiente)); } }
+		protected WK.Radar.eSocial.Biz.RegistroeSocialBiz RegistroseSocialBiz { get { return registroseSocialBiz ?? (registroseSocialBiz = new WK.Radar.eSocial.Biz.RegistroeSocialBiz(RadarInstance.EmpresaAtual, Ambiente)); } }
 
 		protected Dictionary<ushort, Filial> Filiais { get { return filiais ?? (filiais = new Dictionary<ushort, Filial>()); } }
 		protected Dictionary<ushort, Responsavel> Responsaveis { get { return responsaveis ?? (responsaveis = new Dictionary<ushort, Responsavel>()); } }

@@ -16,6 +16,7 @@ using WK.Radar.Windows;
 using WK.Windows;
 using WK.Windows.Filtro.Enums;
 using WK.Windows.Forms;
+using TipoFiltro = WK.Windows.Filtro.Enums.TipoFiltro;
 
 namespace FPGRFGTS
 {
@@ -41,7 +42,7 @@ namespace FPGRFGTS
 
         public override bool PossuiPermissao()
         {
-            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Folha, TipoPermissaoFolha.Principal_eSocial));
+            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.Principal_eSocial));
         }
 
         private void WKInitializeForm()
@@ -169,19 +170,19 @@ namespace FPGRFGTS
 
         protected override TamanhoTelaFiltro TamanhoTelaFiltro()
         {
-            return TamanhoTelaFiltro.Completa;
+            return WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Completa;
         }
 
         public override void AdicionaCamposFiltro()
         {
             filtroHelper.AdicionaCampo<GRFGTS>(g => g.Codigo).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Código: ").ComControl("gr_cod").MaskedTextBox("####-######", true);
             filtroHelper.AdicionaCampo<GRFGTS>(g => g.TipoGuia).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Tipo: ").ComControl("gr_tpg").BaseEnumComboBox<TipoGRFGTS>(incluiVazio: false, valoresExcluidos: TipoGuiaFGTSComboBox.FiltroGuias);
-            filtroHelper.AdicionaCampo<GRFGTS>(g => g.IdMatriz).ComDescricao("Matriz: ").ComControl("gr_fil").F4TextBoxSelecaoMultipla<Filial, FilialTextBoxSelecaoMultipla>(campoChave: f => f.Id).SetaPropriedadeControl<FilialTextBoxSelecaoMultipla, bool>(x => x.SomenteMatriz, true);
-            filtroHelper.AdicionaCampo<GRFGTS>(g => g.DataGeracao).ParaFiltragem(TipoFiltro.DataPeriodo).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Data geração: ").ComControl("gr_dtg").DataTextBox();
-            filtroHelper.AdicionaCampo<GRFGTS>(g => g.DataEnvio).ParaFiltragem(TipoFiltro.DataPeriodo).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Data envio: ").ComControl("gr_dte").DataTextBox();
+            filtroHelper.AdicionaCampo<GRFGTS>(g => g.IdMatriz).ComDescricao("Matriz: ").ComControl("gr_fil").F4TextBoxSelecaoMultipla<Filial, FilialTextBoxSelecaoMultipla>(chave: f => f.Id).SetaPropriedadeControl<FilialTextBoxSelecaoMultipla, bool>(x => x.SomenteMatriz, true);
+            filtroHelper.AdicionaCampo<GRFGTS>(g => g.DataGeracao).ParaFiltragem(TipoFiltro.Periodo).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Data geração: ").ComControl("gr_dtg").DataTextBox();
+            filtroHelper.AdicionaCampo<GRFGTS>(g => g.DataEnvio).ParaFiltragem(TipoFiltro.Periodo).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Data envio: ").ComControl("gr_dte").DataTextBox();
             filtroHelper.AdicionaCampo<GRFGTS>(g => g.IdResponsavel).ComPrioridade(PrioridadeFiltro.Primeira).ComDescricao("Responsável: ").ComControl("gr_res").F4TextBox<ResponsavelTextBox>().SetaPropriedadeControl<ResponsavelTextBox, TipoDocumento>(x => x.TipoDocumentoEnvio, TipoDocumento.EmissaoGRFGTS);
-            filtroHelper.AdicionaCampo<GRFGTS>(g => g.NumeroProtocolo).ParaFiltragem(TipoFiltro.Texto).ComDescricao("Protocolo: ").ComControl("gr_nrp").WKTextBox();
-            filtroHelper.AdicionaCampo<GRFGTS>(g => g.NumeroGuia).ParaFiltragem(TipoFiltro.Texto).ComDescricao("Guia: ").ComControl("gr_nrg").WKTextBox();
+            filtroHelper.AdicionaCampo<GRFGTS>(g => g.NumeroProtocolo).ParaFiltragem(TipoFiltro.String).ComDescricao("Protocolo: ").ComControl("gr_nrp").WKTextBox();
+            filtroHelper.AdicionaCampo<GRFGTS>(g => g.NumeroGuia).ParaFiltragem(TipoFiltro.String).ComDescricao("Guia: ").ComControl("gr_nrg").WKTextBox();
             filtroHelper.AdicionaCampo<GRFGTS>(g => g.StatusEnvio).ComDescricao("Status Envio: ").ComControl("gr_ste").BaseEnumComboBox<StatusFGTSEnvio>(incluiVazio: false);
             filtroHelper.AdicionaCampo<GRFGTS>(g => g.StatusConsulta).ComDescricao("Status Consulta: ").ComControl("gr_stc").BaseEnumComboBox<StatusFGTSConsulta>(incluiVazio: false);
         }
@@ -218,7 +219,7 @@ namespace FPGRFGTS
                 // When the first selected record is a request, the whole current view is reloaded
                 // and every record in it is deleted except those already received by eSocial, not
                 // just the selected rows.
-                if (g.TipoGuia == TipoGRFGTS.Solicitacao)
+                if (g is GRFGTSSolicitacao)
                 {
                     foreach (GRFGTS grfgts in ((GRFGTSRegistroEditor)Editor).GRFGTSBiz.Busca(grfgtsUserControl.Visualizacao))
                     {
@@ -228,7 +229,7 @@ namespace FPGRFGTS
                             continue;
 
                         ((GRFGTSRegistroEditor)Editor).GRFGTSBiz.Exclui(grfgts);
-                        registros.Add(new Registro(grfgts));
+                        registros.Add(new Registro(grfgts, null));
                     }
                 }
                 else
@@ -238,7 +239,7 @@ namespace FPGRFGTS
                     foreach (GRFGTS grfgts in e.Registros.GetEditados())
                     {
                         ((GRFGTSRegistroEditor)Editor).GRFGTSBiz.Exclui(grfgts);
-                        registros.Add(new Registro(grfgts));
+                        registros.Add(new Registro(grfgts, null));
                     }
                 }
             }
@@ -257,7 +258,7 @@ namespace FPGRFGTS
 
         private void paineleSocialCommand_CommandExecute(object sender, EventArgs e)
         {
-            RadarWinApp.ExecutaProgramaRadar(Modulo.Folha, "FPPainel.exe");
+            RadarWinApp.ExecutaProgramaRadar(Modulo.FolhaPagamento, "FPPainel.exe");
         }
 
         private void paineleSocialCommand_CommandUpdate(object sender, CommandUpdateEventArgs e)

@@ -47,7 +47,7 @@ namespace FPGRFGTS
             // wkTextBox1
             // 
             this.formDataBinder.SetBindActions(this.wkTextBox1, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.wkTextBox1, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.wkTextBox1, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.wkTextBox1, "NumeroGuia");
             this.wkTextBox1.Location = new System.Drawing.Point(114, 80);
             this.wkTextBox1.Name = "wkTextBox1";
@@ -60,7 +60,7 @@ namespace FPGRFGTS
             // 
             this.label5.AutoSize = true;
             this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.label5.Location = new System.Drawing.Point(11, 87);
             this.label5.Name = "label5";
@@ -73,7 +73,7 @@ namespace FPGRFGTS
             this.filiaisDescricaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.formDataBinder.SetBindActions(this.filiaisDescricaoLabel, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.filiaisDescricaoLabel, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.filiaisDescricaoLabel, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.filiaisDescricaoLabel, null);
             this.filiaisDescricaoLabel.Location = new System.Drawing.Point(201, 7);
             this.filiaisDescricaoLabel.Name = "filiaisDescricaoLabel";
@@ -84,7 +84,7 @@ namespace FPGRFGTS
             // 
             this.filiaisLabel.AutoSize = true;
             this.formDataBinder.SetBindActions(this.filiaisLabel, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.filiaisLabel, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.filiaisLabel, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.filiaisLabel, null);
             this.filiaisLabel.Location = new System.Drawing.Point(11, 7);
             this.filiaisLabel.Name = "filiaisLabel";
@@ -97,7 +97,7 @@ namespace FPGRFGTS
             this.funcionariosDescricaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.formDataBinder.SetBindActions(this.funcionariosDescricaoLabel, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.funcionariosDescricaoLabel, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.funcionariosDescricaoLabel, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.funcionariosDescricaoLabel, null);
             this.funcionariosDescricaoLabel.Location = new System.Drawing.Point(198, 34);
             this.funcionariosDescricaoLabel.Name = "funcionariosDescricaoLabel";
@@ -108,7 +108,7 @@ namespace FPGRFGTS
             // 
             this.funcionarioLabel.AutoSize = true;
             this.formDataBinder.SetBindActions(this.funcionarioLabel, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.funcionarioLabel, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.funcionarioLabel, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.funcionarioLabel, null);
             this.funcionarioLabel.Location = new System.Drawing.Point(11, 34);
             this.funcionarioLabel.Name = "funcionarioLabel";
@@ -121,7 +121,7 @@ namespace FPGRFGTS
             this.responsavelDescricaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.formDataBinder.SetBindActions(this.responsavelDescricaoLabel, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.responsavelDescricaoLabel, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.responsavelDescricaoLabel, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.responsavelDescricaoLabel, null);
             this.responsavelDescricaoLabel.Location = new System.Drawing.Point(198, 61);
             this.responsavelDescricaoLabel.Name = "responsavelDescricaoLabel";
@@ -131,7 +131,7 @@ namespace FPGRFGTS
             // responsavelTextBox
             // 
             this.formDataBinder.SetBindActions(this.responsavelTextBox, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.responsavelTextBox, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.responsavelTextBox, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.responsavelTextBox, "IdResponsavel");
             this.responsavelTextBox.CoordenadorEstagio = false;
             this.responsavelTextBox.DescricaoLabel = this.responsavelDescricaoLabel;
@@ -147,7 +147,7 @@ namespace FPGRFGTS
             // 
             this.responsavelLabel.AutoSize = true;
             this.formDataBinder.SetBindActions(this.responsavelLabel, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.responsavelLabel, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.responsavelLabel, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.responsavelLabel, null);
             this.responsavelLabel.Location = new System.Drawing.Point(11, 61);
             this.responsavelLabel.Name = "responsavelLabel";
@@ -158,7 +158,7 @@ namespace FPGRFGTS
             // filiaisTextBox
             // 
             this.formDataBinder.SetBindActions(this.filiaisTextBox, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.filiaisTextBox, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.filiaisTextBox, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.filiaisTextBox, "");
             this.filiaisTextBox.DescricaoLabel = this.filiaisDescricaoLabel;
             this.filiaisTextBox.GeneroMasculino = false;
@@ -173,7 +173,7 @@ namespace FPGRFGTS
             // funcionariosTextBox
             // 
             this.formDataBinder.SetBindActions(this.funcionariosTextBox, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this.funcionariosTextBox, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this.funcionariosTextBox, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this.funcionariosTextBox, "");
             this.funcionariosTextBox.DescricaoLabel = this.funcionariosDescricaoLabel;
             this.funcionariosTextBox.FilialTextBox = null;
@@ -189,7 +189,7 @@ namespace FPGRFGTS
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Bind);
-            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.DEFAULT);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinder.SetBindProperty(this, null);
             this.Controls.Add(this.wkTextBox1);
             this.Controls.Add(this.label5);

@@ -16,5 +16,9 @@ namespace WK.Collections
                 cache[chave] = valor;
             return valor;
         }
+
+        /// <summary>As above, the value read from the store of the Biz's company by its id.</summary>
+        public static TValue ReadFromCache<TKey, TValue>(TKey chave, WK.Radar.Biz.RadarBiz biz, Dictionary<TKey, TValue> cache) where TValue : class =>
+            ReadFromCache(chave, k => WK.Dados.Repositorio.Le<TValue>(biz.Empresa?.Id ?? 0, Convert.ToInt64(k)), cache);
     }
 }

@@ -10,5 +10,6 @@ namespace WK.Radar
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
+        Principal_eSocial,
     }
 }

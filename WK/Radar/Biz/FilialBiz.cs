@@ -17,6 +17,16 @@ namespace WK.Radar.Biz
 
         public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
 
+        /// <summary>The ids of the head office's branches (those of its CNPJ's root), itself among them.</summary>
+        public int[] GetFiliais(int idMatriz)
+        {
+            var matriz = Le(idMatriz);
+            if (matriz == null)
+                return new int[0];
+            string raiz = (matriz.Cnpj ?? string.Empty).Split('/')[0];
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Busca(), f => (f.Cnpj ?? string.Empty).Split('/')[0] == raiz), f => f.Id));
+        }
+
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }
 

@@ -16,5 +16,7 @@ namespace WK.Radar.Objetos
         [Description("Comprovante de Rendimentos")] CR = 32,
         [Description("eSocial")] eSocial = 64,
         [Description("NIS")] NIS = 128,
+        [Description("GRFGTS")] GRFGTS = 256,
+        [Description("Emissão de GRFGTS")] EmissaoGRFGTS = 512,
     }
 }

@@ -15,6 +15,9 @@ namespace WK.Radar.Windows
             set { Text = value.ToString(); }
         }
 
+        /// <summary>The branch typed; null where none.</summary>
+        public Filial FilialSelecionada => IdFilial == 0 || !RadarInstance.TemEmpresaAberta ? null : Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, IdFilial);
+
         protected override string Descricao(int id) => Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
     }
 }

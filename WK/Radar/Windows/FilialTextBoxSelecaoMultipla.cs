@@ -11,6 +11,20 @@ namespace WK.Radar.Windows
         /// <summary>Offers the head office alone (the CNPJ's order number 0001).</summary>
         public bool SomenteMatriz { get; set; }
 
+        public event System.EventHandler RegistroChanged;
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            RegistroChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The branches offered (those of a head office); null offers all.</summary>
+        public int[] IdsFiliais
+        {
+            set { FiltroItens = value == null ? (System.Func<Filial, bool>) null : f => value.Contains(f.Id); }
+        }
+
         protected override IEnumerable<Filial> BuscaItens() => !RadarInstance.TemEmpresaAberta ? new List<Filial>() : new FilialBiz(RadarInstance.EmpresaAtual).Busca().Where(f => !SomenteMatriz || (f.Cnpj ?? string.Empty).Contains("/0001-"));
 
         protected override int Codigo(Filial item) => item.Codigo;

@@ -24,6 +24,24 @@ namespace WK.Radar.Windows
             set { SetIdsSelecionados(value); }
         }
 
+        /// <summary>The employees offered: those of these branches; null offers all.</summary>
+        public int[] IdsFiliais
+        {
+            set
+            {
+                if (value == null || !RadarInstance.TemEmpresaAberta)
+                {
+                    FiltroItens = null;
+                    return;
+                }
+                var ids = WK.Dados.Repositorio.Lista<Funcionario>(RadarInstance.EmpresaAtual.Id).Where(f => value.Contains(f.IdFilial)).Select(f => (uint) f.Id).ToList();
+                FiltroItens = f => ids.Contains(f.Id);
+            }
+        }
+
+        /// <summary>The employees chosen, in full.</summary>
+        public Funcionario[] FuncionariosSelecionados => Selecionados.Select(id => new WK.Radar.Biz.FuncionarioBiz(RadarInstance.EmpresaAtual).Le(id)).Where(f => f != null).ToArray();
+
         /// <summary>The ids of the employees chosen, whatever their branch (the store keeps no inactive branches).</summary>
         public uint[] GetSelecionadosConsiderandoFiliaisInativas() => Selecionados;
 

@@ -57,6 +57,13 @@ namespace WK.Radar.Windows
             Seleciona(raiz);
         }
 
+        /// <summary>The year chosen; 0 where the node chosen is not a year.</summary>
+        public int AnoSelecionado => SelectedNode?.Tag is int ano ? ano : 0;
+
+        public MesAno MesAnoSelecionado => SelectedNode?.Tag is MesAno mes ? mes : MesAno.MinValue;
+
+        public DateTime DataSelecionada => SelectedNode?.Tag is DateTime dia ? dia : DateTime.MinValue;
+
         protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
         {
             if (e.Node.Tag is MesAno mes && e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Tag == null)

@@ -11,8 +11,17 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            // The standard buttons show text; forms append their own buttons' images to this list.
+            ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
+            // The standard set holds the optional buttons too, hidden, so that a form's own buttons
+            // come after 18 standard ones (forms insert their separators by position).
+            foreach (var button in new[] { AlterarToolBarButton, LimparToolBarButton, EmpresaSeparatorToolBarButton, AcoesSeparatorToolBarButton, VisualizarQualificacaoCadastralButton })
+                button.Visible = false;
+            Buttons.AddRange(new[] { AlterarToolBarButton, LimparToolBarButton, EmpresaSeparatorToolBarButton, AcoesSeparatorToolBarButton, EventoseSocialToolBarButton, GerarPendenciaeSocialButton, IntegracaoGedSeparatorToolBarButton, IntegracaoGedBuscarDocToolBarButton, IntegracaoGedVincularDocToolBarButton, VisualizarQualificacaoCadastralButton });
         }
+
+        public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
 
         public ToolBarButton AbrirEmpresaToolBarButton { get; } = new ToolBarButton("Abrir Empresa");
 

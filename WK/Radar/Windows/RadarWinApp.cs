@@ -33,7 +33,10 @@ namespace WK.Radar.Windows
         /// Starts another program of the suite (beside this one) for the module; one that is not
         /// installed is told to the user by name.
         /// </summary>
-        public static void ExecutaProgramaRadar(Modulo modulo, string programa)
+        public static void ExecutaProgramaRadar(Modulo modulo, string programa) => ExecutaProgramaRadar(modulo, programa, null);
+
+        /// <summary>Starts the suite's program, from this program's folder, with the arguments given.</summary>
+        public static void ExecutaProgramaRadar(Modulo modulo, string programa, string parametros)
         {
             var arquivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
             if (!System.IO.File.Exists(arquivo))
@@ -42,7 +45,7 @@ namespace WK.Radar.Windows
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;
             }
-            System.Diagnostics.Process.Start("mono", $"\"{arquivo}\"");
+            System.Diagnostics.Process.Start("mono", string.IsNullOrEmpty(parametros) ? $"\"{arquivo}\"" : $"\"{arquivo}\" \"{parametros}\"");
         }
 
         /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>

@@ -62,6 +62,8 @@ namespace WK.Radar.Windows
             ItensSelecionados = lista.Count == 0 ? new T[0] : Itens.Where(i => lista.Contains(IdItem(i))).ToArray();
         }
 
+        public void SetIdsSelecionados<TId>(IEnumerable<TId> ids) => SetIdsSelecionados((IEnumerable) ids);
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);

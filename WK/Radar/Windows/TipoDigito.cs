@@ -5,5 +5,6 @@ namespace WK.Radar.Windows
     {
         OnlyNumber,
         Texto,
+        Nenhum,
     }
 }

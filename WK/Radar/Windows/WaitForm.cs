@@ -29,6 +29,9 @@ namespace WK.Radar.Windows
             Controls.Add(lblDescription);
         }
 
+        /// <summary>The window itself (callers raise or lower it around their dialogs).</summary>
+        public Form Form => this;
+
         public string Description
         {
             get { return lblDescription.Text; }

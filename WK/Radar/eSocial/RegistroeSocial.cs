@@ -23,6 +23,8 @@ namespace WK.Radar.eSocial
 
         public IEnumerable<EventoeSocial> GetEventos(EventoeSocialFiltro filtro) => Eventos;
 
+        public EventoeSocial GetEvento(int idEvento) => Eventos.Find(e => e.Id == idEvento);
+
         public static readonly TipoRegistroeSocial[] RegistrosTabela = { TipoRegistroeSocial.S1000, TipoRegistroeSocial.S1010 };
 
         public static readonly TipoRegistroeSocial[] RegistrosPeriodicos = { TipoRegistroeSocial.S1200 };

@@ -28,5 +28,9 @@ namespace WK.Radar.eSocial
         S1060,
         [Description("S-1050 - Tabela de Horários/Turnos de Trabalho")]
         S1050,
+        [Description("S-2299 - Desligamento")]
+        S2299,
+        [Description("S-2399 - Trabalhador Sem Vínculo de Emprego/Estatutário - Término")]
+        S2399,
     }
 }

@@ -38,6 +38,9 @@ namespace WK.Windows.Filtro
             return campoFiltro;
         }
 
+        /// <summary>As above, for callers that name the record type too.</summary>
+        public CampoFiltro<T> AdicionaCampo<TRegistro>(Expression<Func<T, IComparable>> campo) where TRegistro : T => AdicionaCampo(campo);
+
         public void SetDataSource(IEnumerable<T> lista)
         {
             registros.Clear();

@@ -7,6 +7,9 @@ namespace WK.Windows.Forms
     {
         private static string Titulo => WinApp.Current?.Titulo ?? string.Empty;
 
+        /// <summary>A program's argument: "name=value".</summary>
+        public static string GetParametros<T>(string nome, T valor) => nome + "=" + valor;
+
         public DialogResult MessageBox(string text)
         {
             return MessageBox(text, Titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);

@@ -11,5 +11,8 @@ namespace WK.Windows.Forms
         }
 
         public bool Enabled { get; set; }
+
+        /// <summary>Whether the command shows as on (a checked menu item, a pushed button).</summary>
+        public bool Checked { get; set; }
     }
 }

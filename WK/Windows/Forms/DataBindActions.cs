@@ -17,5 +17,6 @@ namespace WK.Windows.Forms
         OneWayFromSource,
         FormatEnabled,
         Recupera,
+        Bind,
     }
 }

@@ -128,6 +128,9 @@ namespace WK.Windows.Forms
             return true;
         }
 
+        /// <summary>Tells the listeners that these records were saved.</summary>
+        public void InvokeRegistrosGravados(RegistroEventArgs e) => RegistrosGravados?.Invoke(this, e);
+
         /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
         public virtual bool Exclui()
         {

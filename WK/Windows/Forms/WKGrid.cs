@@ -24,6 +24,7 @@ namespace WK.Windows.Forms
             GridControl = new WKGridControl { Dock = DockStyle.Fill };
             GridControl.SelectionChanged += OnSelectionChanged;
             GridControl.CellFormatting += OnCellFormatting;
+            GridControl.MouseUp += OnMouseUp;
             Controls.Add(GridControl);
         }
 
@@ -204,6 +205,45 @@ namespace WK.Windows.Forms
             if (Editor != null && selecionados.Length > 0)
                 Editor.EditaRegistros(selecionados.Select(GetRegistroParaEdicao).ToArray());
             SelecaoAlterada?.Invoke(this, EventArgs.Empty);
+            RowSelectionChanged?.Invoke(this, new RowSelectionChangedEventArgs(GetSelectedRows()));
+        }
+
+        /// <summary>Raised when the user changes the selected rows.</summary>
+        public event RowSelectionChangedEventHandler RowSelectionChanged;
+
+        public void ClearSelection() => GridControl.ClearSelection();
+
+        /// <summary>Several rows may be selected (the list selects whole rows either way).</summary>
+        public bool MultipleSelection
+        {
+            get { return GridControl.MultiSelect; }
+            set { GridControl.MultiSelect = value; }
+        }
+
+        public T GetSelectedItem<T>() where T : class => GetSelecionados().OfType<T>().FirstOrDefault();
+
+        public T[] GetSelectedItems<T>() => GetSelecionados().OfType<T>().ToArray();
+
+        public void ScrollToLastRow()
+        {
+            if (GridControl.Rows.Count > 0)
+                GridControl.FirstDisplayedScrollingRowIndex = GridControl.Rows.Count - 1;
+        }
+
+        /// <summary>A right click opens the menu that OnContextMenu fills.</summary>
+        private void OnMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+                return;
+            var menu = new ContextMenu();
+            OnContextMenu(menu);
+            if (menu.MenuItems.Count > 0)
+                menu.Show(GridControl, e.Location);
+        }
+
+        /// <summary>Fills the grid's context menu; a grid adds its own items before the base's.</summary>
+        protected virtual void OnContextMenu(ContextMenu menu)
+        {
         }
 
         /// <summary>The record the editor is given for a selected row (the row's own by default).</summary>

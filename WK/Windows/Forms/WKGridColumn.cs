@@ -14,6 +14,9 @@ namespace WK.Windows.Forms
 
         public bool Visible { get; set; } = true;
 
+        /// <summary>Hidden whatever the list's settings (the form hides the column itself).</summary>
+        public bool AlwaysInvisible { get; set; }
+
         public WKGridColumn()
         {
         }

@@ -11,5 +11,11 @@ namespace WK.Windows.Forms
         public WKGridColumnCollection(IEnumerable<WKGridColumn> colunas) : base(colunas)
         {
         }
+
+        public WKGridColumnCollection(params WKGridColumn[] colunas) : base(colunas)
+        {
+        }
+
+        public int GetColumnIndex(WKGridColumn coluna) => IndexOf(coluna);
     }
 }

@@ -67,6 +67,11 @@ namespace WK.Radar.eSocial.Biz
             Lista<RegistroeSocial>().Where(r => r.Ambiente == Ambiente && r.CodigoeSocial == codigoeSocial).SelectMany(r => r.Eventos)
                 .Select(e => new DetalheEventoeSocial { Evento = e, Ativo = e.OperacaoeSocial != TipoOperacaoEvento.Exclusao, Efetivo = e.Status == StatusEventoeSocial.Processado }).ToList();
 
+        public void SetAmbienteeSocial(TipoIdentificacaoAmbiente ambiente) => Ambiente = ambiente;
+
+        /// <summary>The record that holds the event of the key.</summary>
+        public RegistroeSocial Le(ChaveEventoeSocial chave) => chave == null ? null : Le<RegistroeSocial>(chave.IdRegistro);
+
         public RegistroeSocial Busca(TipoRegistroeSocial tipo, int idFilial) =>
             Lista<RegistroeSocial>().FirstOrDefault(r => r.Tipo == tipo && r.IdFilial == idFilial && r.Ambiente == Ambiente);
 

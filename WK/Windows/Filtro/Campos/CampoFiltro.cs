@@ -203,6 +203,24 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>A list of the enum's values less valoresExcluidos, blank first where incluiVazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool incluiVazio, TEnum[] valoresExcluidos = null) where TEnum : struct =>
+            BaseEnumComboBox<TEnum>(false, (valoresExcluidos ?? new TEnum[0]).Select(v => v.ToString()).ToArray(), incluiVazio);
+
+        /// <summary>Sets a property of the field's control when it is made.</summary>
+        public CampoFiltro<T> SetaPropriedadeControl<TControl, TValor>(System.Linq.Expressions.Expression<Func<TControl, TValor>> propriedade, TValor valor) where TControl : Control
+        {
+            var cria = CriaControle;
+            var info = (System.Reflection.PropertyInfo) ((System.Linq.Expressions.MemberExpression) propriedade.Body).Member;
+            CriaControle = () =>
+            {
+                var control = cria();
+                info.SetValue(control, valor, null);
+                return control;
+            };
+            return this;
+        }
+
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
         public CampoFiltro<T> TipoDecisaoComboBox()
         {

@@ -5,5 +5,6 @@ namespace WK.Windows.Filtro.Enums
     {
         Normal,
         Alto,
+        Primeira,
     }
 }

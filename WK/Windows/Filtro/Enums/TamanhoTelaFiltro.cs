@@ -6,5 +6,6 @@ namespace WK.Windows.Filtro.Enums
         Pequeno = 0,
         Medio = 120,
         Normal = 240,
+        Completa = 360,
     }
 }

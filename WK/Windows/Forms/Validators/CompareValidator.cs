@@ -8,6 +8,8 @@ namespace WK.Windows.Forms.Validators
     {
         public string ValorComparacao { get; set; }
 
+        public bool CaseSensitive { get; set; }
+
         public override bool Valida()
         {
             var control = ControlToValidate;
