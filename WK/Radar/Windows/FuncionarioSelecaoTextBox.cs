@@ -21,7 +21,7 @@ namespace WK.Radar.Windows
         public uint[] Selecionados
         {
             get { return ItensSelecionados.Select(f => f.Id).ToArray(); }
-            set { SetIdsSelecionados(value); }
+            set { SetIdsSelecionados(value ?? new uint[0]); }
         }
 
         /// <summary>The employees offered: those of these branches; null offers all.</summary>

@@ -65,7 +65,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public void SetColWidth(int from, int to, int width)
         {
             for (int i = from; i <= to && i < Columns.Count; i++)
-                Columns[i].Width = width;
+                Columns[i].Width = System.Math.Max(width, Columns[i].MinimumWidth); // the grid's 0 (a hidden column) is below the list's least width
         }
 
         public void SetColHidden(int from, int to, bool hide)
