@@ -175,6 +175,7 @@ namespace WK.Radar.Windows
                 menuItem.Click += (s, e) => command.Execute();
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
+                command.CheckedChanged += (s, e) => menuItem.Checked = command.Checked;
             }
             else if (component is ToolBarButton button)
             {
@@ -183,6 +184,7 @@ namespace WK.Radar.Windows
                 button.ToolTipText = command.ToolTipText;
                 button.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+                command.CheckedChanged += (s, e) => button.Pushed = command.Checked;
             }
             else if (component is Control control)
             {

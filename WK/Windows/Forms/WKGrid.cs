@@ -205,12 +205,32 @@ namespace WK.Windows.Forms
             if (Editor != null && selecionados.Length > 0)
                 Editor.EditaRegistros(selecionados.Select(GetRegistroParaEdicao).ToArray());
             SelecaoAlterada?.Invoke(this, EventArgs.Empty);
+            RowSelectionChanged?.Invoke(this, new RowSelectionChangedEventArgs(GetSelectedRows()));
         }
 
-        /// <summary>The record the editor is given for a selected row (the row's own by default).</summary>
-        protected virtual object GetRegistroParaEdicao(object registro) => registro;
+        /// <summary>Raised when the user changes the selected rows.</summary>
+        public event RowSelectionChangedEventHandler RowSelectionChanged;
 
-        /// <summary>A right click shows the menu that OnContextMenu fills.</summary>
+        public void ClearSelection() => GridControl.ClearSelection();
+
+        /// <summary>Several rows may be selected (the list selects whole rows either way).</summary>
+        public bool MultipleSelection
+        {
+            get { return GridControl.MultiSelect; }
+            set { GridControl.MultiSelect = value; }
+        }
+
+        public T GetSelectedItem<T>() where T : class => GetSelecionados().OfType<T>().FirstOrDefault();
+
+        public T[] GetSelectedItems<T>() => GetSelecionados().OfType<T>().ToArray();
+
+        public void ScrollToLastRow()
+        {
+            if (GridControl.Rows.Count > 0)
+                GridControl.FirstDisplayedScrollingRowIndex = GridControl.Rows.Count - 1;
+        }
+
+        /// <summary>A right click opens the menu that OnContextMenu fills.</summary>
         private void OnMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right)
@@ -221,10 +241,13 @@ namespace WK.Windows.Forms
                 menu.Show(GridControl, e.Location);
         }
 
-        /// <summary>Fills the grid's context menu (empty by default).</summary>
+        /// <summary>Fills the grid's context menu; a grid adds its own items before the base's.</summary>
         protected virtual void OnContextMenu(ContextMenu menu)
         {
         }
+
+        /// <summary>The record the editor is given for a selected row (the row's own by default).</summary>
+        protected virtual object GetRegistroParaEdicao(object registro) => registro;
 
         /// <summary>Adds one checked item per column to the menu, to show or hide it.</summary>
         public void AdicionaMenuConfiguracao(MenuItem menu)

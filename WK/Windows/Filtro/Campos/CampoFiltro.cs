@@ -204,6 +204,10 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>A list of the enum's values less valoresExcluidos, blank first where incluiVazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool incluiVazio, TEnum[] valoresExcluidos = null) where TEnum : struct =>
+            BaseEnumComboBox<TEnum>(false, (valoresExcluidos ?? new TEnum[0]).Select(v => v.ToString()).ToArray(), incluiVazio);
+
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
         public CampoFiltro<T> TipoDecisaoComboBox()
         {
