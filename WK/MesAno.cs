@@ -4,12 +4,16 @@ namespace WK
 
     /// <summary>A month of a year (a "competência"); the default value is MinValue.</summary>
     [Serializable]
-    public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>
+    public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>, IComparable
     {
         public static readonly MesAno MinValue = new MesAno();
 
         /// <summary>A month after any other.</summary>
         public static readonly MesAno MaxValue = new MesAno(12, 9999);
+
+        public static MesAno Max(MesAno a, MesAno b) => a > b ? a : b;
+
+        public static MesAno Min(MesAno a, MesAno b) => a < b ? a : b;
 
         public MesAno(int mes, int ano)
         {
@@ -51,6 +55,8 @@ namespace WK
         }
 
         public int CompareTo(MesAno other) => Chave.CompareTo(other.Chave);
+
+        public int CompareTo(object obj) => obj is MesAno ? CompareTo((MesAno) obj) : 1;
 
         public bool Equals(MesAno other) => Chave == other.Chave;
 

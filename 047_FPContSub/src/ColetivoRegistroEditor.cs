@@ -5,7 +5,6 @@ using WK;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Biz.Ocorrencias;
-using WK.Radar.Enumeracoes;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Configurations;
 using WK.Radar.Folha.Objetos;

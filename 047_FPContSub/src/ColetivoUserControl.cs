@@ -8,9 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Core;
 using WK.Radar;
-using WK.Radar.Enums;
 using WK.Radar.Folha.Configurations;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Windows;
@@ -475,6 +473,7 @@ namespace FPContSub
 
         void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
+            AdicionaCamposFiltro(e.Empresa);
             AtualizaGrid();
         }
 

@@ -5,7 +5,6 @@ using WK.Radar;
 using WK.Radar.Folha.Objetos;
 using WK.Windows.Filtro.Objetos;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Dados;
 
 namespace FPContSub
 {

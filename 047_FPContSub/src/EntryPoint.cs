@@ -15,7 +15,7 @@ namespace FPContSub
                 Nome = "Contribuições Substituídas",
             };
 
-            RadarInstance.Modulo = Modulo.Folha;
+            RadarInstance.Modulo = Modulo.FolhaPagamento;
 
             winApp.Run(typeof(MainForm));
         }

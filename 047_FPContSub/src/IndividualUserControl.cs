@@ -92,7 +92,7 @@ namespace FPContSub
 
                 // BeginUpdate and EndUpdate wrap the reload so the grid repaints once. If
                 // BuscaTodos throws, EndUpdate and the cursor reset are not reached.
-                Editor.BuscaTodos();
+                editor.BuscaTodos();
                 grid.Reload();
 
                 this.grid.GridControl.EndUpdate();
@@ -460,6 +460,7 @@ namespace FPContSub
 
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
+            AdicionaCamposFiltro(e.Empresa);
             AtualizaGrid();
         }
 

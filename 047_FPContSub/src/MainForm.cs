@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using WK;
 using WK.Configurations;
-using WK.Core;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;

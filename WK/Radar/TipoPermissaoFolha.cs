@@ -10,5 +10,7 @@ namespace WK.Radar
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
+        IncluirContSub,
+        ConsultarContSub,
     }
 }

@@ -27,10 +27,12 @@ namespace WK.Radar.Biz
 
         protected bool Exclui<T>(int id) => Repositorio.Exclui<T>(EmpresaId, id);
 
-        /// <summary>The company's movement period and the month up to which entries are locked.</summary>
+        /// <summary>The company's movement period and the month up to which entries are locked (all MinValue while no company is open).</summary>
         public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
         {
             var empresa = Repositorio.Le<Empresa>(0, EmpresaId) ?? Empresa;
+            if (empresa == null)
+                return new PeriodoMovimentacaoBloqueio();
             return new PeriodoMovimentacaoBloqueio
             {
                 InicioMovimentacao = empresa.InicioMovimentacao,

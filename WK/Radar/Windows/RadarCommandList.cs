@@ -175,6 +175,7 @@ namespace WK.Radar.Windows
                 menuItem.Click += (s, e) => command.Execute();
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
+                command.CheckedChanged += (s, e) => menuItem.Checked = command.Checked;
             }
             else if (component is ToolBarButton button)
             {
@@ -182,6 +183,7 @@ namespace WK.Radar.Windows
                 button.Tag = command;
                 button.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+                command.CheckedChanged += (s, e) => button.Pushed = command.Checked;
             }
             else if (component is Control control)
             {
@@ -195,6 +197,9 @@ namespace WK.Radar.Windows
                 }
             }
         }
+
+        /// <summary>A CommandUpdate handler: the command runs only while a company is open.</summary>
+        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e) => e.Enabled = RadarInstance.TemEmpresaAberta;
 
         /// <summary>Puts the menu items of the grid's column list under the commands' rule.</summary>
         public void SetCommandsGrid(Menu.MenuItemCollection items)

@@ -17,6 +17,9 @@ namespace WK.Radar.Windows
 
         public string RootName { get; set; } = "Datas";
 
+        /// <summary>Whether a month opens into its days (false: the tree stops at the months).</summary>
+        public bool MostrarData { get; set; } = true;
+
         public PeriodosEmpresarial PeriodosEmpresarial { get; set; }
 
         public event DataTreeViewAnoEventHandler SelecionouAno;
@@ -37,13 +40,14 @@ namespace WK.Radar.Windows
                 BeginUpdate();
                 Nodes.Clear();
                 raiz = Nodes.Add(RootName);
-                for (var mes = inicio; mes <= termino; mes = new MesAno(mes.DataInicial.AddMonths(1)))
+                for (var mes = inicio; mes != MesAno.MinValue && mes <= termino; mes = new MesAno(mes.DataInicial.AddMonths(1)))
                 {
                     var ano = raiz.Nodes.Cast<TreeNode>().LastOrDefault(n => (int) n.Tag == mes.Ano) ?? raiz.Nodes.Add(mes.Ano.ToString());
                     ano.Tag = mes.Ano;
                     // A blank child until the month is opened and its days are listed.
                     var mesNode = new TreeNode(mes.ToString()) { Tag = mes };
-                    mesNode.Nodes.Add(string.Empty);
+                    if (MostrarData)
+                        mesNode.Nodes.Add(string.Empty);
                     ano.Nodes.Add(mesNode);
                 }
                 raiz.Expand();

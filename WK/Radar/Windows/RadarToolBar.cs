@@ -11,7 +11,16 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            // The buttons' images (no art ships: the programs add their own to it).
+            ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
+            // The record actions that no command of the list runs yet stand hidden after them, so that
+            // the programs' own buttons start at index 11, where their separators are inserted.
+            foreach (var oculto in new[] { AlterarToolBarButton, LimparToolBarButton, AcoesSeparatorToolBarButton })
+            {
+                oculto.Visible = false;
+                Buttons.Add(oculto);
+            }
         }
 
         public ToolBarButton AbrirEmpresaToolBarButton { get; } = new ToolBarButton("Abrir Empresa");

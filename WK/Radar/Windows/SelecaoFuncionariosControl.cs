@@ -4,6 +4,7 @@ namespace WK.Radar.Windows
     using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.Biz;
+    using WK.Radar.Objetos;
 
     /// <summary>The open company's employees ("code - name"), each with a check box; Selecionados are the ids checked.</summary>
     public class SelecaoFuncionariosControl : UserControl, ISupportInitialize
@@ -34,6 +35,8 @@ namespace WK.Radar.Windows
 
         public bool MultiEmpresa { get; set; }
 
+        public bool GrupoEmpresas { get; set; }
+
         public bool TreeCentroCusto { get; set; }
 
         public bool TreeEscalas { get; set; }
@@ -60,6 +63,27 @@ namespace WK.Radar.Windows
                 for (int i = 0; i < funcionariosListBox.Items.Count; i++)
                     funcionariosListBox.SetItemChecked(i, value != null && value.Contains(((Item) funcionariosListBox.Items[i]).Id));
             }
+        }
+
+        /// <summary>Lists the employees the filter names (the dismissed ones only with IncluirDemitidos), keeping the ticks.</summary>
+        public void Mostra(FuncionarioFiltro filtro)
+        {
+            var selecionados = Selecionados;
+            funcionariosListBox.Items.Clear();
+            if (RadarInstance.EmpresaAtual == null)
+                return;
+            using (var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual))
+                foreach (var funcionario in biz.Busca(filtro.IncluirDemitidos == false).Where(f => filtro.Ids.Length == 0 || filtro.Ids.Contains((uint) f.Id)).OrderBy(f => f.Codigo))
+                    funcionariosListBox.Items.Add(new Item { Id = (uint) funcionario.Id, Texto = funcionario.Codigo + " - " + funcionario.Nome });
+            Selecionados = selecionados;
+        }
+
+        /// <summary>Ticks (or unticks) the employees listed that the filter names (all where it names none).</summary>
+        public void Seleciona(FuncionarioFiltro filtro, bool selecionar)
+        {
+            for (int i = 0; i < funcionariosListBox.Items.Count; i++)
+                if (filtro.Ids.Length == 0 || filtro.Ids.Contains(((Item) funcionariosListBox.Items[i]).Id))
+                    funcionariosListBox.SetItemChecked(i, selecionar);
         }
 
         public void BeginInit()

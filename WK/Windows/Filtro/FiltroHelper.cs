@@ -21,12 +21,13 @@ namespace WK.Windows.Filtro
         public FiltroHelper(string nome, Empresa empresa)
         {
             Nome = nome;
-            EmpresaAtual = empresa;
+            EmpresaAtual = empresa as WK.Radar.AbreEmpresaResult ?? (empresa == null ? null : new WK.Radar.AbreEmpresaResult(empresa, WK.Radar.RadarInstance.Modulo));
         }
 
         public string Nome { get; }
 
-        public Empresa EmpresaAtual { get; }
+        /// <summary>The company the filter was made for (with the code it was opened by).</summary>
+        public WK.Radar.AbreEmpresaResult EmpresaAtual { get; }
 
         public List<CampoFiltro<T>> Campos { get; } = new List<CampoFiltro<T>>();
 
@@ -52,7 +53,7 @@ namespace WK.Windows.Filtro
             IEnumerable<T> lista = registros.ToList();
             foreach (var campo in Campos.Where(c => c.Ativo))
                 lista = campo.Filtra(this, lista).ToList();
-            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista));
+            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista, Campos.Where(c => c.Ativo).ToList()));
             return lista;
         }
 
@@ -75,6 +76,20 @@ namespace WK.Windows.Filtro
                     FiltrarCampos();
             };
             return form;
+        }
+
+        public FiltroForm MontarForm(string titulo, string diretorioAjuda, string topicoAjuda) => MontarForm(titulo, diretorioAjuda, topicoAjuda, default(TamanhoTelaFiltro));
+
+        public void AtualizaRegistros(Func<T, IComparable> chave, T[] registros)
+        {
+            foreach (var registro in registros)
+                AtualizaRegistros(chave, registro);
+        }
+
+        public void ExcluiRegistro(Func<T, IComparable> chave, T[] registros)
+        {
+            foreach (var registro in registros)
+                ExcluiRegistro(chave, registro);
         }
 
         /// <summary>Replaces the record of the same key, or adds it.</summary>

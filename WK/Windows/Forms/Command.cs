@@ -36,6 +36,23 @@ namespace WK.Windows.Forms
             }
         }
 
+        /// <summary>Shown as a tick on its menu items and a pushed button.</summary>
+        public bool Checked
+        {
+            get { return check; }
+            set
+            {
+                if (check == value)
+                    return;
+                check = value;
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private bool check;
+
+        public event EventHandler CheckedChanged;
+
         public event EventHandler CommandExecute;
 
         public event EventHandler EnabledChanged;
@@ -48,9 +65,10 @@ namespace WK.Windows.Forms
         {
             if (CommandUpdate == null)
                 return;
-            var e = new CommandUpdateEventArgs(Enabled);
+            var e = new CommandUpdateEventArgs(Enabled) { Checked = Checked };
             CommandUpdate(this, e);
             Enabled = e.Enabled;
+            Checked = e.Checked;
         }
 
         public void Execute()

@@ -11,5 +11,8 @@ namespace WK.Windows.Forms
         }
 
         public bool Enabled { get; set; }
+
+        /// <summary>Whether the command's menu items and buttons show as checked.</summary>
+        public bool Checked { get; set; }
     }
 }

@@ -17,5 +17,9 @@ namespace WK.Windows.Forms
         OneWayFromSource,
         FormatEnabled,
         Recupera,
+        Store,
+        AfterMostra,
+        AfterRecupera,
+        AfterInclusao,
     }
 }

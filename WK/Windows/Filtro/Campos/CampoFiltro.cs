@@ -60,7 +60,7 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
         {
             CriaControle = () => new DataTextBox { Tipo = tipo };
-            LeValor = c => ((DataTextBox) c).Data;
+            LeValor = c => tipo == TipoDataTextBox.MesAno ? (object) ((DataTextBox) c).MesAno : ((DataTextBox) c).Data;
             Informado = c => ((DataTextBox) c).Informado;
             return this;
         }

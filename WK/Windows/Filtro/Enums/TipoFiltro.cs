@@ -19,5 +19,7 @@ namespace WK.Windows.Filtro.Enums
         IntervaloFormatado,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
+        /// <summary>The field must equal the value given.</summary>
+        Restringir,
     }
 }

@@ -11,6 +11,14 @@ namespace WK.Windows.Filtro.Objetos
             ListaFiltrada = listaFiltrada;
         }
 
+        public OnFiltrarEventArgs(IEnumerable<T> listaFiltrada, IEnumerable<WK.Windows.Filtro.Campos.CampoFiltro<T>> camposFiltrados) : this(listaFiltrada)
+        {
+            CamposFiltrados = camposFiltrados;
+        }
+
         public IEnumerable<T> ListaFiltrada { get; }
+
+        /// <summary>The fields that took part in the run (those given a value).</summary>
+        public IEnumerable<WK.Windows.Filtro.Campos.CampoFiltro<T>> CamposFiltrados { get; } = new WK.Windows.Filtro.Campos.CampoFiltro<T>[0];
     }
 }

@@ -12,6 +12,8 @@ namespace WK.Windows.Forms.Validators
                 return data.Informado;
             if (control is WKValorTextBox valor)
                 return valor.Valor != 0m;
+            if (control is WK.Radar.Windows.SelecaoFuncionariosControl selecao)
+                return selecao.Selecionados.Length > 0;
             if (control is ComboBox combo)
                 return combo.SelectedIndex >= 0 || combo.Text.Trim().Length > 0;
             return control == null || control.Text.Trim().Length > 0;
