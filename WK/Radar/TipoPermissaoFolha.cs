@@ -12,5 +12,7 @@ namespace WK.Radar
         DistribuicaoLucros,
         IncluirContSub,
         ConsultarContSub,
+        ValorContabilConsulta,
+        ValorContabilInclusao,
     }
 }

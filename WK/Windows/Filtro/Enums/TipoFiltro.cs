@@ -21,5 +21,9 @@ namespace WK.Windows.Filtro.Enums
         Periodo,
         /// <summary>The field must equal the value given.</summary>
         Restringir,
+        /// <summary>A value the field equals.</summary>
+        Igual,
+        /// <summary>A text the field contains.</summary>
+        Contem,
     }
 }
