@@ -19,5 +19,9 @@ namespace WK.Windows.Forms
         Recupera,
         MostraRecupera,
         Bind,
+        Store,
+        AfterMostra,
+        AfterRecupera,
+        AfterInclusao,
     }
 }
