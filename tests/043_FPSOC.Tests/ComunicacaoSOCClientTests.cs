@@ -73,7 +73,7 @@ namespace FPSOC.Tests
             var eventos = Repositorio.Lista<EventoSOC>(1);
             Assert.Equal(new[] { Id1, Id2 }, eventos.Select(e => e.IDEvento));
             Assert.All(eventos, e => Assert.Equal(StatusEventoSOC.BaixadoSOC, e.Status));
-            Assert.Equal(new[] { 1, 1 }, Repositorio.Lista<RegistroeSocial>(1).Select(r => r.Eventos.Count));
+            Assert.Equal(new[] { 1, 1 }, Repositorio.Lista<RegistroeSocial>(1).Where(r => r.Ambiente == TipoIdentificacaoAmbiente.ProducaoRestrita).Select(r => r.Eventos.Count));
         }
 
         [Fact]
@@ -135,7 +135,7 @@ namespace FPSOC.Tests
             Busca();
 
             Assert.Equal(new[] { TipoOperacaoEvento.Exclusao, TipoOperacaoEvento.Inclusao },
-                Repositorio.Lista<RegistroeSocial>(1).Single().Eventos.Select(e => e.OperacaoeSocial).ToArray());
+                Repositorio.Lista<RegistroeSocial>(1).Where(r => r.Ambiente == TipoIdentificacaoAmbiente.ProducaoRestrita).Single().Eventos.Select(e => e.OperacaoeSocial).ToArray());
         }
 
         [Fact]
@@ -162,7 +162,7 @@ namespace FPSOC.Tests
 
             Busca();
 
-            Assert.Equal(2, Repositorio.Lista<RegistroeSocial>(1).Single().Eventos.Count);
+            Assert.Equal(2, Repositorio.Lista<RegistroeSocial>(1).Where(r => r.Ambiente == TipoIdentificacaoAmbiente.ProducaoRestrita).Single().Eventos.Count);
             Assert.Equal(new[] { Id2 }, Repositorio.Lista<EventoSOC>(1).Select(e => e.IDEvento));
         }
     }
