@@ -8,6 +8,9 @@ namespace WK
         /// <summary>The present moment, as every rule reads it.</summary>
         public static DateTime Now => DateTime.Now;
 
+        /// <summary>Now to the second, as eSocial records times.</summary>
+        public static DateTime NoweSocial { get { var agora = Now; return agora.AddTicks(-(agora.Ticks % TimeSpan.TicksPerSecond)); } }
+
         public static DateTime Today => Now.Date;
 
         public static DateTime MontaData(int ano, int mes, int dia) => new DateTime(ano, mes, dia);
@@ -28,6 +31,12 @@ namespace WK
         }
 
         /// <summary>Whether the day lies between the two days, both ends included; the times are ignored.</summary>
+        /// <summary>Whether the period lies within the other (with inclusivo, touching its ends counts).</summary>
+        public static bool PeriodoContidoEmOutroPeriodo(DateTime inicio, DateTime fim, DateTime inicioOutro, DateTime fimOutro, bool inclusivo)
+        {
+            return inclusivo ? inicio.Date >= inicioOutro.Date && fim.Date <= fimOutro.Date : inicio.Date > inicioOutro.Date && fim.Date < fimOutro.Date;
+        }
+
         public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
         {
             return data.Date >= inicio.Date && data.Date <= fim.Date;

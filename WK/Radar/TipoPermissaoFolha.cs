@@ -15,5 +15,8 @@ namespace WK.Radar
         ValorContabilInclusao,
         RemuneracaoComplementar,
         Convocacao,
+        Principal_eSocial,
+        IncluirContSub,
+        ConsultarContSub,
     }
 }

@@ -13,6 +13,8 @@ namespace WK.Radar.Objetos
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
             CategoriaeSocial = funcionario.CategoriaeSocial;
+            IdFilial = funcionario.IdFilial;
+            IdDepartamento = funcionario.IdDepartamento;
         }
 
         /// <summary>The employee chosen in a box, in short form.</summary>
@@ -27,6 +29,10 @@ namespace WK.Radar.Objetos
         public int Codigo { get; set; }
 
         public string Nome { get; set; }
+
+        public ushort IdFilial { get; set; }
+
+        public ushort IdDepartamento { get; set; }
 
         public override bool Equals(object obj)
         {

@@ -6,5 +6,7 @@ namespace WK.Radar.Objetos
         Todos,
         Inscricao,
         Contabeis,
+        /// <summary>Only the third party's own record.</summary>
+        Apenas,
     }
 }

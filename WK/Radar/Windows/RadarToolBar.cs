@@ -11,9 +11,14 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
-            // The buttons show their texts; forms may add their own images to this list.
+            // The standard buttons show text; forms append their own buttons' images to this list.
             ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
+            // The standard set holds the optional buttons too, hidden, so that a form's own buttons
+            // come after 18 standard ones (forms insert their separators by position).
+            foreach (var button in new[] { AlterarToolBarButton, LimparToolBarButton, EmpresaSeparatorToolBarButton, AcoesSeparatorToolBarButton, VisualizarQualificacaoCadastralButton })
+                button.Visible = false;
+            Buttons.AddRange(new[] { AlterarToolBarButton, LimparToolBarButton, EmpresaSeparatorToolBarButton, AcoesSeparatorToolBarButton, EventoseSocialToolBarButton, GerarPendenciaeSocialButton, IntegracaoGedSeparatorToolBarButton, IntegracaoGedBuscarDocToolBarButton, IntegracaoGedVincularDocToolBarButton, VisualizarQualificacaoCadastralButton });
         }
 
         public ToolBarButton AbrirEmpresaToolBarButton { get; } = new ToolBarButton("Abrir Empresa");
@@ -41,11 +46,7 @@ namespace WK.Radar.Windows
 
         public ToolBarButton VisualizarQualificacaoCadastralButton { get; } = new ToolBarButton("Qualificação cadastral");
 
-        public void HabilitarQualificacaoCadastral()
-        {
-            if (!Buttons.Contains(VisualizarQualificacaoCadastralButton))
-                Buttons.Add(VisualizarQualificacaoCadastralButton);
-        }
+        public void HabilitarQualificacaoCadastral() => Mostra(VisualizarQualificacaoCadastralButton, null);
 
         public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
 

@@ -26,7 +26,16 @@ namespace WK.Radar.Windows
         public WK.Radar.Folha.Objetos.Terceiro TerceiroSelecionado =>
             IdTerceiro == 0 || !RadarInstance.TemEmpresaAberta ? null : new WK.Radar.Folha.Biz.TerceiroBiz(RadarInstance.EmpresaAtual).Le(IdTerceiro) as WK.Radar.Folha.Objetos.Terceiro;
 
-        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+        private AbreEmpresaResult empresa;
+
+        /// <summary>The company whose third parties are looked up: the open one unless another is set.</summary>
+        public AbreEmpresaResult Empresa
+        {
+            get { return empresa ?? RadarInstance.EmpresaAtual; }
+            set { empresa = value; UpdateLabelText(); }
+        }
+
+        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(Empresa.Id, id)?.Nome;
 
         protected override void OnParentChanged(System.EventArgs e)
         {

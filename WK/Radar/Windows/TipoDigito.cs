@@ -7,5 +7,6 @@ namespace WK.Radar.Windows
         CPF,
         CNPJ,
         Texto,
+        Nenhum,
     }
 }

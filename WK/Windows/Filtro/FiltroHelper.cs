@@ -39,6 +39,9 @@ namespace WK.Windows.Filtro
             return campoFiltro;
         }
 
+        /// <summary>As above, for callers that name the record type too.</summary>
+        public CampoFiltro<T> AdicionaCampo<TRegistro>(Expression<Func<T, IComparable>> campo) where TRegistro : T => AdicionaCampo(campo);
+
         public void SetDataSource(IEnumerable<T> lista)
         {
             registros.Clear();
@@ -78,6 +81,20 @@ namespace WK.Windows.Filtro
                     FiltrarCampos();
             };
             return form;
+        }
+
+        public FiltroForm MontarForm(string titulo, string diretorioAjuda, string topicoAjuda) => MontarForm(titulo, diretorioAjuda, topicoAjuda, default(TamanhoTelaFiltro));
+
+        public void AtualizaRegistros(Func<T, IComparable> chave, T[] registros)
+        {
+            foreach (var registro in registros)
+                AtualizaRegistros(chave, registro);
+        }
+
+        public void ExcluiRegistro(Func<T, IComparable> chave, T[] registros)
+        {
+            foreach (var registro in registros)
+                ExcluiRegistro(chave, registro);
         }
 
         /// <summary>Replaces the record of the same key, or adds it.</summary>

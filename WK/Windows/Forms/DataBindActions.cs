@@ -19,5 +19,10 @@ namespace WK.Windows.Forms
         Recupera,
         MostraRecupera,
         DataToControl,
+        Bind,
+        Store,
+        AfterMostra,
+        AfterRecupera,
+        AfterInclusao,
     }
 }

@@ -98,6 +98,21 @@ namespace WK.Windows.Forms
         /// <summary>Inclusion shows a new, blank item: OnInclusao raises Editando with it.</summary>
         public bool NovoItemNaInclusao { get; set; }
 
+        /// <summary>Raises RegistroMostrando for the item, with EstaMostrandoRegistro set meanwhile.</summary>
+        private void Mostra(object item, object origem)
+        {
+            bool mostrando = EstaMostrandoRegistro;
+            EstaMostrandoRegistro = true;
+            try
+            {
+                Dispara(TipoAcaoItensEditor.RegistroMostrando, item, origem);
+            }
+            finally
+            {
+                EstaMostrandoRegistro = mostrando;
+            }
+        }
+
         public void OnInclusao()
         {
             ItemIndex = -1;
@@ -106,6 +121,9 @@ namespace WK.Windows.Forms
             AtualizaBotoes();
             if (NovoItemNaInclusao)
                 Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao = Novo(), null);
+            object item = ObjetoEmEdicao ?? Novo();
+            if (item != null)
+                Mostra(item, null);
         }
 
         public void AtualizaBotoes()
@@ -127,6 +145,7 @@ namespace WK.Windows.Forms
             ObjetoEmEdicao = selecionados[0];
             AtualizaBotoes();
             Dispara(TipoAcaoItensEditor.Editando, selecionados[0], grid);
+            Mostra(selecionados[0], grid);
         }
 
         public void Adiciona()
@@ -137,6 +156,8 @@ namespace WK.Windows.Forms
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
             Dispara(TipoAcaoItensEditor.Incluindo, item, adicionarButton);
+            Dispara(TipoAcaoItensEditor.RetornandoDado, item, adicionarButton);
+            Dispara(TipoAcaoItensEditor.Inclusao, item, adicionarButton);
         }
 
         public void Altera()
@@ -147,6 +168,8 @@ namespace WK.Windows.Forms
             object item = Novo();
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, alterarButton);
             Dispara(TipoAcaoItensEditor.Alterando, item, alterarButton);
+            Dispara(TipoAcaoItensEditor.RetornandoDado, item, alterarButton);
+            Dispara(TipoAcaoItensEditor.Alteracao, item, alterarButton);
         }
 
         public void Remove()
@@ -155,7 +178,10 @@ namespace WK.Windows.Forms
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)
+            {
                 Dispara(TipoAcaoItensEditor.Removendo, selecionados[0], removerButton);
+                Dispara(TipoAcaoItensEditor.Remocao, selecionados[0], removerButton);
+            }
         }
 
         private object Novo() => TipoDadoEdicao == null ? null : Activator.CreateInstance(TipoDadoEdicao);

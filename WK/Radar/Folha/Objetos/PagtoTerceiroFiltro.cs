@@ -10,7 +10,7 @@ namespace WK.Radar.Folha.Objetos
 
         public List<ushort> IdsTerceiros { get; } = new List<ushort>();
 
-        public List<int> IdsFiliais { get; } = new List<int>();
+        public List<ushort> IdsFiliais { get; } = new List<ushort>();
 
         public List<uint> IdsPagamentos { get; set; } = new List<uint>();
 

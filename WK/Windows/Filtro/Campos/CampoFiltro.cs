@@ -60,7 +60,7 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
         {
             CriaControle = () => new DataTextBox { Tipo = tipo };
-            LeValor = c => ((DataTextBox) c).Data;
+            LeValor = c => tipo == TipoDataTextBox.MesAno ? (object) ((DataTextBox) c).MesAno : ((DataTextBox) c).Data;
             Informado = c => ((DataTextBox) c).Informado;
             return this;
         }
@@ -206,6 +206,10 @@ namespace WK.Windows.Filtro.Campos
             LeValor = c => ((ComboBox) c).SelectedItem as IComparable ?? string.Empty;
             return this;
         }
+
+        /// <summary>A list of the enum's values less valoresExcluidos, blank first where incluiVazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool incluiVazio, TEnum[] valoresExcluidos = null) where TEnum : struct =>
+            BaseEnumComboBox<TEnum>(false, (valoresExcluidos ?? new TEnum[0]).Select(v => v.ToString()).ToArray(), incluiVazio);
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
         public CampoFiltro<T> TipoDecisaoComboBox()

@@ -9,5 +9,6 @@ namespace WK.Windows.Filtro.Enums
         Alta = Alto,
 
         Nenhuma,
+        Primeira,
     }
 }

@@ -9,5 +9,7 @@ namespace WK.Windows.Filtro.Enums
         /// <summary>Medio, as some forms spell it.</summary>
         Medium = Medio,
         Grande = 360,
+        /// <summary>Grande, as some forms spell it.</summary>
+        Completa = Grande,
     }
 }
