@@ -4,9 +4,11 @@ namespace FPDeson
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
+    using WK;
     using WK.Radar;
     using WK.Radar.Folha.Biz;
     using WK.Radar.Folha.Objetos;
+    using WK.Radar.Objetos;
     using WK.Windows.Forms;
 
     /// <summary>
