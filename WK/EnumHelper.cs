@@ -45,6 +45,12 @@ namespace WK
             return (Convert.ToInt64(valor) & Convert.ToInt64(outro)) != 0;
         }
 
+        /// <summary>The descriptions of the type's values, but those of the names left out.</summary>
+        public static string[] GetDescricoes(Type tipo, string[] excluidos)
+        {
+            return Enum.GetValues(tipo).Cast<Enum>().Where(v => !excluidos.Contains(v.ToString())).Select(v => v.GetDescricao()).ToArray();
+        }
+
         /// <summary>The value whose description (or name) is the text; the type's default where none is.</summary>
         public static T GetValor<T>(string descricao) where T : struct
         {

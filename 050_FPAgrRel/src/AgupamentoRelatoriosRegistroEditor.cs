@@ -92,7 +92,7 @@ namespace FPAgrRel
 				new WK.Windows.Forms.WKGridColumn(@"Detalhe", 350, "DetalheMessage")
 			});
 
-			WK.Windows.Forms.OcorrenciaForm.MostraOcorrencias(ocorrencias, columns, (RadarWinApp.Current).MainForm, "");
+			WK.Radar.Windows.OcorrenciaForm.MostraOcorrencias(ocorrencias, columns, (RadarWinApp.Current).MainForm, "");
 		}
 
 		public override bool Exclui()

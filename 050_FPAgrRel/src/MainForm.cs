@@ -94,7 +94,7 @@ namespace FPAgrRel
         public override bool PodeIncluirRegistros()
         {
             return RadarInstance.EmpresaAtual != null &&
-            RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso (Modulo.Folha, TipoPermissaoFolha.AgrupamentosRelatorios));
+            RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso (Modulo.FolhaPagamento, TipoPermissaoFolha.AgrupamentosRelatorios));
         }
 
         public MainForm()

@@ -8,7 +8,6 @@ using WK.Radar;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
-using WK.Radar.RadarInterop;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
@@ -389,10 +388,10 @@ namespace FPAgrRel
         {
             // "MED" is also used by CriaSelecaoMediaPrevisaoForm. The two reports are told apart
             // by dialog and filter type, not by report code.
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "MED", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "MED", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoMediasForm( WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, false, false, false, TipoAgrupamentoRelatorios != TipoAgrupamentoRelatorios.FolhaPagamento ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatorio Médias" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             // Wkrel dialogs use a separate Load handler from the layout-list dialogs. Keep the
             // attach and detach generic arguments identical, or the -= in finally will not remove
             // the handler.
@@ -477,10 +476,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoResumoCalculoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RCO", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RCO", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteResumoCalculoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Resumo de Cálculo" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<RelatorioResumoCalculoFiltro>;
             try
             {
@@ -499,10 +498,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoCalculoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RCA", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RCA", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoCalculoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao Calculo Texto" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoCalculo>;
             try
             {
@@ -521,10 +520,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoCustosForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RCE", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RCE", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoCustoEmpregadoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Custo do Empregado" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroCustoEmpregado>;
             try
             {
@@ -543,12 +542,12 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoLiquidosForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RBC", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RBC", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoBancariaForm( false, false ) {
                 ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Líquidos a Pagar"
             };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoBancaria>;
             try
             {
@@ -567,10 +566,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoGPSPeriodoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RGP", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RGP", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoGPSPeriodoForm( false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de GPS por Período" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoGPSPeriodo>;
             try
             {
@@ -591,10 +590,10 @@ namespace FPAgrRel
         {
             // "CIO" is the code for the by-origin variant and "CIG" is the code for the by-GPS
             // variant. Any other value passed in falls through to the GPS variant.
-            var retorno = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, tipoRelatorio== TipoRelatorioAgrupamento.RelacaoCompensacaoOrigem ? "CIO" : "CIG", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal);
+            var retorno = RadarWinApp.ConfiguraRelatorio(Modulo.FolhaPagamento, tipoRelatorio== TipoRelatorioAgrupamento.RelacaoCompensacaoOrigem ? "CIO" : "CIG", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal);
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoCmpINSSForm(false, false) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = tipoRelatorio == TipoRelatorioAgrupamento.RelacaoCompensacaoOrigem ? "Relatório de Compensação - Por Origem" : "Relatório de Compensação - Por GPS" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute(Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "");
+            selecaoLeiauteForm.AdicionaTipoLeiaute(Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "");
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<RelatorioRelacaoCmpINSSFiltro>;
             try
             {
@@ -613,10 +612,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoFGTSForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RFG", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RFG", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoFGTSForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de FGTS" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoFGTS>;
             try
             {
@@ -635,10 +634,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoINSSForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RIN", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RIN", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoINSSForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao INSS por Filial" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoINSS>;
             try
             {
@@ -657,10 +656,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoIRRFForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RIR", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RIR", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoIRRFForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relacao IRRF por Filial" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoIRRF>;
             try
             {
@@ -681,10 +680,10 @@ namespace FPAgrRel
         {
             // The report code comes from the document object, so the three calculated-event
             // reports share this method. The event-report type picks the dialog mode.
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, documento.GetFuncao(), "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, documento.GetFuncao(), "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoEventosCalculadosForm( false, false, WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, tipoRelatorioRbcCalculada ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = documento.GetTitulo() };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroEventosCalculados>;
             try
             {
@@ -708,10 +707,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoPensaoAlimenticiaForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RPA", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RPA", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoPensoesAlimenticiasForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório de Pensões Alimentícias" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<RelatorioRelacaoPensoesAlimenticiasFiltro>;
             try
             {
@@ -730,10 +729,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoPISForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RPF", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RPF", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoPISForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de PIS s/ Folha" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroPISFolha>;
             try
             {
@@ -752,10 +751,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoRelacaoAcumuladoresForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "RAC", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "RAC", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoAcumuladoresForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relação de Acumululadores" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroRelacaoAcumuladores>;
             try
             {
@@ -774,10 +773,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoMapaTrocoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "MAP", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "MAP", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteMapaTrocoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Mapa de Troco" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<MapaTrocoFiltro>;
             try
             {
@@ -796,10 +795,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoMediaPrevisaoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "MED", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "MED", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteRelacaoPrevisaoMediasForm( WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, false, false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatorio Previsão de Médias" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<MediaFiltroRelPrevisao>;
             try
             {
@@ -818,10 +817,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoDesoneracaoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "DES", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "DES", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteDesoneracaoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório Desoneração" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroDesoneracao>;
             try
             {
@@ -840,10 +839,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoProvisaoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "PRV", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "PRV", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm         = new WK.Radar.Folha.Windows.SelecaoLeiauteProvisaoForm( false, false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Relatório de Provisões Texto" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroProvisao>;
             try
             {
@@ -862,10 +861,10 @@ namespace FPAgrRel
 
         private void CriaSelecaoFeriasInformativoForm()
         {
-            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.Folha, "FER", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
+            var retorno = RadarWinApp.ConfiguraRelatorio( Modulo.FolhaPagamento, "FER", "", TipoDataRelatorio.Comercial, TipoUtilizacaoLinhaSub.Normal );
             selecaoLeiauteForm = new WK.Radar.Folha.Windows.SelecaoLeiauteFeriasForm( false ) { ModeloRelatorio = retorno.nomeRelatorio, Relatorio = "Ferias Texto" };
             selecaoLeiauteForm.MemorizarFiltro = false;
-            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.Folha, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
+            selecaoLeiauteForm.AdicionaTipoLeiaute( Modulo.FolhaPagamento, "", WK.Radar.Relatorio.Leiaute.TipoModelador.Wkrel, "" );
             selecaoLeiauteForm.Load += SelecaoLeiauteWKRel_Load<FiltroFeriasInformativo>;
             try
             {

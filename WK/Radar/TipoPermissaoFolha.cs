@@ -12,5 +12,6 @@ namespace WK.Radar
         DistribuicaoLucros,
         ValorContabilConsulta,
         ValorContabilInclusao,
+        AgrupamentosRelatorios,
     }
 }

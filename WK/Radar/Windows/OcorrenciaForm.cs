@@ -27,6 +27,9 @@ namespace WK.Radar.Windows
 
         public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window owner, string titulo)
         {
+            // No occurrences: nothing to show.
+            if (ocorrencias == null || ocorrencias.Count == 0)
+                return;
             using (var form = new OcorrenciaForm(ocorrencias, colunas, titulo))
                 form.ShowDialog(owner);
         }

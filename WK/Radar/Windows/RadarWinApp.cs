@@ -45,6 +45,24 @@ namespace WK.Radar.Windows
             System.Diagnostics.Process.Start("mono", $"\"{arquivo}\" {parametros}");
         }
 
+        /// <summary>
+        /// Sets the report (function code) up in the Wkrel designer, which answers the name of the
+        /// report's model; without the designer the model given stays.
+        /// </summary>
+        public static (bool configurado, string nomeRelatorio) ConfiguraRelatorio(Modulo modulo, string funcao, string modelo, WK.Radar.Relatorio.TipoDataRelatorio tipoData, WK.Radar.Relatorio.TipoUtilizacaoLinhaSub utilizacaoLinhaSub)
+        {
+            var designer = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WKRel.exe");
+            if (!System.IO.File.Exists(designer))
+                return (false, modelo);
+            var inicio = new System.Diagnostics.ProcessStartInfo("mono", $"\"{designer}\" /F:{funcao}") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var processo = System.Diagnostics.Process.Start(inicio))
+            {
+                var nome = processo.StandardOutput.ReadLine();
+                processo.WaitForExit();
+                return string.IsNullOrEmpty(nome) ? (false, modelo) : (true, nome);
+            }
+        }
+
         /// <summary>Tells every listener again that the open company is ready, so each reloads.</summary>
         public override void Atualiza()
         {

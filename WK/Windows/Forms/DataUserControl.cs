@@ -7,5 +7,15 @@ namespace WK.Windows.Forms
     {
         /// <summary>Clears the control's fields; false stops the clearing.</summary>
         protected virtual bool OnLimpaCampos() => true;
+
+        /// <summary>Shows the control's part of the records the form's editor shows.</summary>
+        public virtual void OnMostraRegistros(RegistroEventArgs e)
+        {
+        }
+
+        /// <summary>Reads the control's part back into the records the form's editor reads.</summary>
+        public virtual void OnRecuperaRegistros(RegistroEventArgs e)
+        {
+        }
     }
 }

@@ -158,7 +158,7 @@ namespace WK.Windows.Forms
                 Dispara(TipoAcaoItensEditor.Removendo, selecionados[0], removerButton);
         }
 
-        private object Novo() => TipoDadoEdicao == null ? null : Activator.CreateInstance(TipoDadoEdicao);
+        private object Novo() => TipoDadoEdicao == null || TipoDadoEdicao.IsAbstract ? null : Activator.CreateInstance(TipoDadoEdicao);
 
         /// <summary>A rule that refuses the step (WKConsistenciaException) shows its message; the list stays as it was.</summary>
         private void Dispara(TipoAcaoItensEditor acao, object item, object origem)

@@ -17,5 +17,12 @@ namespace WK.Windows.Forms
 
         /// <summary>Remove the item at ItemIndex.</summary>
         Removendo,
+
+        /// <summary>The same steps under the names some item lists use.</summary>
+        Mostrar = Editando,
+        Recuperar = EditandoFormCarregado,
+        Incluir = Incluindo,
+        Alterar = Alterando,
+        Remover = Removendo,
     }
 }

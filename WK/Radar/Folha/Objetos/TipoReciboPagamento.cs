@@ -1,0 +1,8 @@
+namespace WK.Radar.Folha.Objetos
+{
+    /// <summary>The receipt a payslip dialog prints.</summary>
+    public enum TipoReciboPagamento
+    {
+        FolhaPagamento, Rescisao,
+    }
+}

@@ -1,0 +1,13 @@
+namespace WK.Radar.Folha.Windows
+{
+    using WK.Radar.Folha.Objetos;
+    using WK.Radar.Windows;
+
+    /// <summary>The layout dialog of its report (a Wkrel report: its model is the one the designer named); the filter it leaves is a MapaTrocoFiltro.</summary>
+    public class SelecaoLeiauteMapaTrocoForm : SelecaoLeiauteForm<MapaTrocoFiltro>
+    {
+        public SelecaoLeiauteMapaTrocoForm(bool opcao1, bool opcao2) : base("")
+        {
+        }
+    }
+}
