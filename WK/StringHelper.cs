@@ -37,7 +37,7 @@ namespace WK
 
         public static string FormatDateTimeToString(this DateTime data)
         {
-            return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            return data == DateTime.MinValue ? string.Empty : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         public static string FormatDecimalToString(this decimal valor, int casasDecimais)
@@ -48,6 +48,16 @@ namespace WK
         public static bool IsNullOrEmpty(string valor)
         {
             return string.IsNullOrEmpty(valor);
+        }
+
+        /// <summary>The mask with each '*' replaced, in order, by the complements typed (a '*' with none left stays).</summary>
+        public static string MontaComplemento(this string mascara, Complementos complementos)
+        {
+            var texto = new System.Text.StringBuilder();
+            int i = 0;
+            foreach (char c in mascara ?? string.Empty)
+                texto.Append(c == '*' && i < complementos.Itens.Count ? complementos.Itens[i++] : c.ToString());
+            return texto.ToString();
         }
 
         /// <summary>Whether the text is an e-mail address (name@domain.tld).</summary>

@@ -10,8 +10,10 @@ namespace WK.Radar
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
+        LancamentosPagamentos,
         ValorContabilConsulta,
         ValorContabilInclusao,
         AgrupamentosRelatorios,
+        Convocacao,
     }
 }
