@@ -259,6 +259,11 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SoftwareHouse', 1, 3102
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2701, '{"Id":2701,"Usuario":"DEMO","Nome":"RemuneracaoComplementar"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Terceiro', 1, 2701, '{"Id":2701,"Codigo":2701,"Nome":"Ana Empregada Cedida","Classificacao":"1.4","TipoInscricao":3,"NumeroInscricao":"98765432100","IdConta":1401}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('RemuneracaoTerceiro', 1, 2701, '{"IdTerceiro":2701,"Remuneracoes":[{"Id":1,"Competencia":{"Mes":3,"Ano":2025},"ValorRemuneracao":3000.0,"SalarioContribuicao":3000.0,"ValorContribuicao":600.0,"ValorDeducao":0.0,"ValorRecolher":600.0},{"Id":2,"Competencia":{"Mes":4,"Ano":2025},"ValorRemuneracao":2000.0,"SalarioContribuicao":2000.0,"ValorContribuicao":400.0,"ValorDeducao":50.0,"ValorRecolher":350.0}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 5001, '{"Id":5001,"Usuario":"DEMO","Nome":"AgrupamentosRelatorios"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LeiauteRelatorio', 0, 5001, '{"Id":5001,"Funcao":"CTR","Modelo":"Contrato de Experiência"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LeiauteRelatorio', 0, 5002, '{"Id":5002,"Funcao":"CTR","Modelo":"Contrato por Prazo Indeterminado"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LeiauteRelatorio', 0, 5003, '{"Id":5003,"Funcao":"REC","Modelo":"Recibo de Pagamento"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LeiauteRelatorio', 0, 5004, '{"Id":5004,"Funcao":"GPS","Modelo":"Guia da Previdência Social"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2901, '{"Id":2901,"Usuario":"DEMO","Nome":"Convocacao"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2901, '{"Id":2901,"Codigo":29,"Nome":"Paula Ramos","IdFilial":1,"DataAdmissao":"2019-03-01T00:00:00","CategoriaeSocial":111}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2902, '{"Id":2902,"Codigo":92,"Nome":"Otávio Reis","IdFilial":1,"DataAdmissao":"2016-05-02T00:00:00","CategoriaeSocial":111}');

@@ -39,5 +39,6 @@ namespace WK.Radar
         SoftwareHousePlus,
         Contabil,
         Programação,
+        AgrupamentoDeRelatórios,
     }
 }

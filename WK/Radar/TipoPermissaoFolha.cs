@@ -14,6 +14,7 @@ namespace WK.Radar
         ValorContabilConsulta,
         ValorContabilInclusao,
         RemuneracaoComplementar,
+        AgrupamentosRelatorios,
         Convocacao,
         Principal_eSocial,
         IncluirContSub,

@@ -29,5 +29,12 @@ namespace WK.Windows.Forms
         Alteracao,
 
         Remocao,
+
+        /// <summary>The same steps under the names some item lists use.</summary>
+        Mostrar = Editando,
+        Recuperar = EditandoFormCarregado,
+        Incluir = Incluindo,
+        Alterar = Alterando,
+        Remover = Removendo,
     }
 }
