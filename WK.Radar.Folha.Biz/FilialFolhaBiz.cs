@@ -13,5 +13,8 @@ namespace WK.Radar.Folha.Biz
 
         /// <summary>The branch's payroll settings; null for a branch with no payroll.</summary>
         public FilialFolha LeFilialFolha(int idFilial) => Le<FilialFolha>(idFilial);
+
+        /// <summary>The payroll settings of the company's branches.</summary>
+        public new FilialFolha[] Busca(bool somenteAtivas) => Lista<FilialFolha>().ToArray();
     }
 }

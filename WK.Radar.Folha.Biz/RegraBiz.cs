@@ -17,6 +17,10 @@ namespace WK.Radar.Folha.Biz
             Regra("RegraAdicionalPercentual", "Adicional percentual", TipoGrupoRegra.Adicional, TipoValorRegra.Percentual, adicional: TipoAdicional.Percentual),
             Regra("RegraAdicionalTempoServico", "Adicional por tempo de serviço", TipoGrupoRegra.Adicional, TipoValorRegra.Valor, adicional: TipoAdicional.Anos),
             Regra("RegraSaldoBancoHoras", "Saldo do banco de horas", TipoGrupoRegra.Valor, TipoValorRegra.Percentual),
+            new RegraDescricao { Id = new RegraId { ClassName = "WK.Radar.Folha.Regras.RegraHorasExtras, WK.Radar.Folha.Regras" }, Nome = "Horas extras", Grupo = TipoGrupoRegra.Valor, TipoValorReferencia = TipoValorRegra.Horas, TipoValorCalculado = TipoValorRegra.NaoDefinido },
+            new RegraDescricao { Id = new RegraId { ClassName = "WK.Radar.Folha.Regras.RegraVerbaLancada, WK.Radar.Folha.Regras" }, Nome = "Verba lançada", Grupo = TipoGrupoRegra.Valor, TipoValorReferencia = TipoValorRegra.NaoDefinido, TipoValorCalculado = TipoValorRegra.Valor },
+            new RegraDescricao { Id = new RegraId { ClassName = "WK.Radar.Folha.Regras.RegraFaltas, WK.Radar.Folha.Regras" }, Nome = "Faltas", Grupo = TipoGrupoRegra.Valor, TipoValorReferencia = TipoValorRegra.Horas, TipoValorCalculado = TipoValorRegra.NaoDefinido, ConverterReferenciaEmDias = true },
+            new RegraDescricao { Id = new RegraId { ClassName = "WK.Radar.Folha.Regras.RegraFerias, WK.Radar.Folha.Regras" }, Nome = "Férias", Grupo = TipoGrupoRegra.Valor, TipoValorReferencia = TipoValorRegra.Dias, TipoValorCalculado = TipoValorRegra.NaoDefinido, ConverterReferenciaEmAvos = true },
         };
 
         public RegraBiz(Empresa empresa) : base(empresa)

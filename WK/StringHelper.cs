@@ -19,6 +19,37 @@ namespace WK
             return valor.ToString("N2", CultureInfo.GetCultureInfo("pt-BR"));
         }
 
+        /// <summary>The items' texts joined by the separator; with ignoraVazios, blank ones are left out.</summary>
+        public static string Join<T>(System.Collections.Generic.IEnumerable<T> itens, char separador, bool ignoraVazios) =>
+            string.Join(separador.ToString(), System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(itens, i => System.Convert.ToString(i)), t => !ignoraVazios || !string.IsNullOrEmpty(t)));
+
+        /// <summary>The text cut, at the separator, into pieces of at most tamanho characters (a word longer than that is cut within).</summary>
+        public static string[] SplitByLength(string texto, int tamanho, char separador)
+        {
+            var partes = new System.Collections.Generic.List<string>();
+            string atual = null;
+            foreach (var palavra in (texto ?? string.Empty).Split(separador))
+            {
+                string junto = atual == null ? palavra : atual + separador + palavra;
+                if (junto.Length <= tamanho)
+                {
+                    atual = junto;
+                    continue;
+                }
+                if (atual != null)
+                    partes.Add(atual);
+                atual = palavra;
+                while (atual.Length > tamanho)
+                {
+                    partes.Add(atual.Substring(0, tamanho));
+                    atual = atual.Substring(tamanho);
+                }
+            }
+            if (!string.IsNullOrEmpty(atual))
+                partes.Add(atual);
+            return partes.ToArray();
+        }
+
         public static string FirstCharToUpper(this string valor)
         {
             return string.IsNullOrEmpty(valor) ? valor : char.ToUpper(valor[0]) + valor.Substring(1);

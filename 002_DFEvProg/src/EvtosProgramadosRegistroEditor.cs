@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using WK;
 using WK.Windows.Filtro;
 using WK.Windows.Forms;
-using WK.Windows.UserInterface;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Radar.Windows.Forms;
@@ -269,8 +268,8 @@ namespace DFEvProg
                 return false;
             }
 
-            // Integration-sourced entries (RadarProp) can never be deleted here.
-            if (eventos.Any(x => x.TipoOrigemRegistro == TipoOrigemRegistro.RadarProp))
+            // Integration-sourced entries (integration origin) can never be deleted here.
+            if (eventos.Any(x => x.TipoOrigemRegistro == TipoOrigemRegistro.EventoProgramadoIntegracao))
             {
                 MessageBox.Show(
                     "Não é possível efetuar a exclusão de rubricas programadas geradas por integração.",

@@ -82,7 +82,7 @@ namespace DFEvProg
       RadarInstance.InicializouEmpresa += new EmpresaEventHandler(this.OnInicializouEmpresa);
       RadarInstance.FechouEmpresa += new EmpresaEventHandler(this.OnFechouEmpresa);
       // The item-level validator is given the default module value.
-      this.formValidator.Modulo = new Modulo?(default(Modulo));
+      this.formValidator.Modulo = default(Modulo);
     }
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -206,12 +206,12 @@ namespace DFEvProg
         }
       }
       else if (e.Column == this.codCentroCustoGridColumn) {
-        int? idCentroCusto = tag.EvtoProgramado == null ? new int?() : (!tag.EvtoProgramado.IdCentroCusto.HasValue ? new int?() : new int?((int) tag.EvtoProgramado.IdCentroCusto.GetValueOrDefault()));
+        int? idCentroCusto = tag.EvtoProgramado == null ? new int?() : new int?(tag.EvtoProgramado.IdCentroCusto);
         // Cost-center cells stay blank when the item has no id or a nonpositive one.
         if (idCentroCusto.GetValueOrDefault() > 0 && idCentroCusto.HasValue) {
           CentroCusto centroCusto = this.Editor.LeCentroCustos(tag.EvtoProgramado.IdCentroCusto);
           if (centroCusto != null) {
-            e.Style.Text = centroCusto.Codigo.ToString();
+            e.Style.Text = centroCusto.Id.ToString();
             return;
           }
           e.Style.Text = "-";
@@ -219,11 +219,11 @@ namespace DFEvProg
         }
       }
       else if (e.Column == this.descCentroCustoGridColumn) {
-        int? idCentroCusto = tag.EvtoProgramado == null ? new int?() : (!tag.EvtoProgramado.IdCentroCusto.HasValue ? new int?() : new int?((int) tag.EvtoProgramado.IdCentroCusto.GetValueOrDefault()));
+        int? idCentroCusto = tag.EvtoProgramado == null ? new int?() : new int?(tag.EvtoProgramado.IdCentroCusto);
         if (idCentroCusto.GetValueOrDefault() > 0 && idCentroCusto.HasValue) {
           CentroCusto centroCusto = this.Editor.LeCentroCustos(tag.EvtoProgramado.IdCentroCusto);
           if (centroCusto != null)
-            e.Style.Text = centroCusto.Nome;
+            e.Style.Text = centroCusto.Descricao;
           else {
             e.Style.Text = "Centro de custos não encontrado";
             e.Style.TextColor = Color.Red;
@@ -241,7 +241,7 @@ namespace DFEvProg
     private void evtoProgItensEditor_Acao(object source, ItensEditorEventArgs e) {
       EvtoProgramadoCalculoAcaoTag tag = (EvtoProgramadoCalculoAcaoTag) e.ObjetoEmEdicao;
       switch (e.Acao) {
-        case TipoAcaoItensEditor.Nenhum:
+        case TipoAcaoItensEditor.Editando:
           this.eventoTextBox.IdEvento = tag.EvtoProgramado.IdEvento;
           this.centroCustoTextBox.IdCentro = tag.EvtoProgramado.IdCentroCusto;
           this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = tag.EvtoProgramado.TipoTratamentoRedundancia;
@@ -258,7 +258,7 @@ namespace DFEvProg
             break;
           ((DataForm) ((Control) this).FindForm()).SetFocusIn((Control) this.eventoTextBox);
           break;
-        case TipoAcaoItensEditor.Recuperacao:
+        case TipoAcaoItensEditor.EditandoFormCarregado:
           tag.EvtoProgramado.IdEvento = this.eventoTextBox.IdEvento;
           tag.EvtoProgramado.TipoTratamentoRedundancia = this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado;
           // Items with per-date values keep the reference that was derived from those values, so
@@ -281,23 +281,23 @@ namespace DFEvProg
           }
           this.Editor.GetValoresRubricaProgramada(this.eventoTextBox.EventoSelecionado, tag.EvtoProgramado, this.FuncionarioAtual, this.compInicialTextBox.Competencia.DataInicial);
           break;
-        case TipoAcaoItensEditor.Inclusao:
-        case TipoAcaoItensEditor.Edicao:
+        case TipoAcaoItensEditor.Incluindo:
+        case TipoAcaoItensEditor.Alterando:
           // Invalid input leaves the lists and the grid unchanged. The validator messages are the
           // only feedback the user gets.
-          if (!((BaseContainerValidator) this.formValidator).IsValid)
+          if (!this.formValidator.IsValid)
             break;
           try {
-            if (e.Acao == TipoAcaoItensEditor.Inclusao) {
+            if (e.Acao == TipoAcaoItensEditor.Incluindo) {
               this.evtosProgsFunc.Add(tag);
-              tag.TipoAcao = TipoAcaoItensEditor.Inclusao;
+              tag.TipoAcao = TipoAcaoItensEditor.Incluindo;
               this.evtosProgsFuncGravar.Add(tag);
             }
             else {
               // The edited tag replaces the one at the same index in the shown list. The save list
               // only ever grows, so an item edited twice appears twice in it.
               this.evtosProgsFunc[e.ItemIndex] = tag;
-              tag.TipoAcao = TipoAcaoItensEditor.Edicao;
+              tag.TipoAcao = TipoAcaoItensEditor.Alterando;
               this.evtosProgsFuncGravar.Add(tag);
             }
             // Any item added or edited here is marked as a per-employee entry. This overrides the
@@ -312,11 +312,11 @@ namespace DFEvProg
             ((BaseForm) ((Control) this).FindForm()).MessageBox(ex.Message);
             break;
           }
-        case TipoAcaoItensEditor.Remocao:
+        case TipoAcaoItensEditor.Removendo:
           try {
             // The item leaves the shown list, but it stays in the save list flagged as a removal.
             this.evtosProgsFunc.RemoveAt(e.ItemIndex);
-            tag.TipoAcao = TipoAcaoItensEditor.Remocao;
+            tag.TipoAcao = TipoAcaoItensEditor.Removendo;
             this.evtosProgsFuncGravar.Add(tag);
             this.OnListaEvtosProgsAlterada(true);
             break;
@@ -343,9 +343,9 @@ namespace DFEvProg
     }
 
     private void ConfiguracaoCampoValor() {
-      // Value fields are set to none unless a company is open with the DF module and an Evento is
+      // Value fields are set to none unless a company is open with the payroll module and an Evento is
       // selected.
-      if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.DF)) {
+      if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha)) {
         this.valorReferenciaTextBox.ToNenhum();
         this.valorCalculoTextBox.ToNenhum();
       } else if (this.eventoTextBox.EventoSelecionado is Evento)
@@ -380,7 +380,7 @@ namespace DFEvProg
       this.evtosProgsFuncGravar.Clear();
       this.evtosProgsGrid.DataSource = (object) null;
       Competencia competencia = this.CompetenciaAtual;
-      uint idFuncionario = this.FuncionarioAtual.Id;
+      uint idFuncionario = (uint) this.FuncionarioAtual.Id;
       // Items load only when there is a period, an employee, and a payroll type. If the type is
       // salary-reference, a reference period is also required. Otherwise the list stays empty and
       // the group box keeps its current enabled state.
@@ -414,7 +414,7 @@ namespace DFEvProg
                 if (calculos != null && calculos.Length != 0)
                 {
                   foreach (EvtoProgramadoCalculo calculo in calculos)
-                    this.evtosProgsFunc.Add(new EvtoProgramadoCalculoAcaoTag(idFuncionario, calculo, calculo, TipoAcaoItensEditor.Nenhum, evtoProgramados.TipoOrigemRegistro));
+                    this.evtosProgsFunc.Add(new EvtoProgramadoCalculoAcaoTag(idFuncionario, calculo, calculo, TipoAcaoItensEditor.Editando, evtoProgramados.TipoOrigemRegistro));
                 }
               }
             }
@@ -1004,7 +1004,7 @@ namespace DFEvProg
             this.formDataBinder.SetBindActions(this.eventoTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.eventoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.eventoTextBox, null);
-            this.eventoTextBox.Competencia = null;
+            this.eventoTextBox.Competencia = Competencia.MinValue;
             this.eventoTextBox.DescricaoLabel = this.descEventoLabel;
             this.eventoTextBox.GeneroMasculino = true;
             this.eventoTextBox.Location = new System.Drawing.Point(92, 166);

@@ -157,8 +157,8 @@ namespace DFEvProg
                 this.compInicialTextBox.Competencia = new Competencia(DateTimeHelper.Now);
                 this.compFinalTextBox.Competencia = new Competencia(DateTimeHelper.Now);
                 this.eventoTextBox.Competencia = new Competencia(DateTimeHelper.Now);
-                this.tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.FolhaMensal;
-                this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = WK.Radar.Objetos.TipoTratamentoRedundancia.Nenhum;
+                this.tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.Mensal;
+                this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = WK.Radar.Objetos.TipoTratamentoRedundancia.Acumula;
             }
             else
             {
@@ -187,7 +187,7 @@ namespace DFEvProg
 
             // Records created by an integration open read-only, except for the per-employee
             // rubricas locked by AtualizaStatusEvtosProgramados.
-            this.AtualizaStatusEvtosProgramados(registro.TipoOrigemRegistro == WK.TipoOrigemRegistro.Integracao);
+            this.AtualizaStatusEvtosProgramados(registro.TipoOrigemRegistro == WK.TipoOrigemRegistro.EventoProgramadoIntegracao);
 
             this.editandoRegistro = false;
         }
@@ -218,7 +218,7 @@ namespace DFEvProg
                 // items are swapped for the local list, and the others stay untouched.
                 EvtosProgramados registro = (EvtosProgramados)e.Registros[0].Editado;
                 // Saving through this screen marks the record as manual, whatever its origin was.
-                registro.TipoOrigemRegistro = WK.TipoOrigemRegistro.Manual;
+                registro.TipoOrigemRegistro = WK.TipoOrigemRegistro.EventoProgramadoLancFuncionario;
 
                 registro.RemoveEventoProgramadoFuncionario(this.funcionarioTextBox.IdFuncionario);
                 registro.AdicionaEventoProgramado(this.evtosProgsFunc.ToArray());
@@ -490,7 +490,7 @@ namespace DFEvProg
 
                     if (centroCustos != null)
                     {
-                        e.Style.Text = centroCustos.Codigo.ToString();
+                        e.Style.Text = centroCustos.Id.ToString();
                     }
                     else
                     {
@@ -506,7 +506,7 @@ namespace DFEvProg
                     CentroCusto centroCustos = this.Editor.LeCentroCustos(evt.IdCentroCusto);
                     if (centroCustos != null)
                     {
-                        e.Style.Text = centroCustos.Nome;
+                        e.Style.Text = centroCustos.Descricao;
                     }
                     else
                     {
@@ -532,7 +532,7 @@ namespace DFEvProg
 
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.CarregarItem:
+                case TipoAcaoItensEditor.Editando:
                     this.eventoTextBox.IdEvento = evt.IdEvento;
                     this.centroCustoTextBox.IdCentro = evt.IdCentroCusto;
 
@@ -553,7 +553,7 @@ namespace DFEvProg
 
                     break;
 
-                case TipoAcaoItensEditor.DescarregarItemSaida:
+                case TipoAcaoItensEditor.EditandoFormCarregado:
                     evt.IdEvento = this.eventoTextBox.IdEvento;
                     // An item with per-day values keeps the reference computed from those days,
                     // and the field value is not copied over it.
@@ -571,8 +571,8 @@ namespace DFEvProg
                     this.Editor.GetValoresRubricaProgramada(this.eventoTextBox.EventoSelecionado, evt, this.FuncionarioAtual, this.compInicialTextBox.Competencia.DataInicial);
                     break;
 
-                case TipoAcaoItensEditor.AdicionarItem:
-                case TipoAcaoItensEditor.AlterarItem:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
                     // Only this control's formValidator decides here, which covers rubrica,
                     // reference and value. The host form's validators are not run for single
                     // items.
@@ -580,7 +580,7 @@ namespace DFEvProg
                     {
                         try
                         {
-                            if (e.Acao == TipoAcaoItensEditor.AdicionarItem)
+                            if (e.Acao == TipoAcaoItensEditor.Incluindo)
                             {
                                 this.evtosProgsFunc.Add(evt);
                             }
@@ -603,7 +603,7 @@ namespace DFEvProg
 
                     break;
 
-                case TipoAcaoItensEditor.RemoverItem:
+                case TipoAcaoItensEditor.Removendo:
                     try
                     {
                         this.evtosProgsFunc.RemoveAt(e.ItemIndex);
@@ -643,7 +643,7 @@ namespace DFEvProg
         /// </summary>
         private void ConfiguracaoCampoValor()
         {
-            if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.FolhaPagamento))
+            if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
             {
                 this.valorReferenciaTextBox.ToNenhum();
                 this.valorCalculoTextBox.ToNenhum();
@@ -734,7 +734,7 @@ namespace DFEvProg
             {
                 var desc = this.Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
                 // Valida a referência se for necessário, verificando se o valor den referência esta informado ou não.
-                if (desc != null && desc.TipoValorReferencia != TipoValorRegra.NaoInformar && desc.TipoValorReferencia != TipoValorRegra.AutomaticoPeloSistema && this.valorReferenciaTextBox.Valor == decimal.Zero)
+                if (desc != null && desc.TipoValorReferencia != TipoValorRegra.NaoDefinido && desc.TipoValorReferencia != TipoValorRegra.TabelaValorHora && this.valorReferenciaTextBox.Valor == decimal.Zero)
                 {
                     e.IsValid = false;
                 }
@@ -759,12 +759,12 @@ namespace DFEvProg
             if (this.eventoTextBox.EventoSelecionado != null)
             {
                 var desc = this.Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
-                if (desc != null && desc.TipoValorCalculado != TipoValorRegra.NaoInformar && this.valorCalculoTextBox.Valor == decimal.Zero)
+                if (desc != null && desc.TipoValorCalculado != TipoValorRegra.NaoDefinido && this.valorCalculoTextBox.Valor == decimal.Zero)
                 {
                     e.IsValid = false;
                 }
 
-                if (desc != null && desc.TipoValorReferencia == TipoValorRegra.ObterCalculadoInformarReferencia && this.valorReferenciaTextBox.Valor > decimal.Zero)
+                if (desc != null && desc.TipoValorReferencia == TipoValorRegra.TabelaAliquota && this.valorReferenciaTextBox.Valor > decimal.Zero)
                 {
                     e.IsValid = true;
                 }
@@ -800,7 +800,7 @@ namespace DFEvProg
             }
 
             // Validar se o tipo da folha
-            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != WK.Radar.Objetos.TipoFolha.FolhaMensal)
+            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != WK.Radar.Objetos.TipoFolha.Mensal)
             {
                 return false;
             }
@@ -880,7 +880,7 @@ namespace DFEvProg
             }
 
             // só permite editar em modo de inclusao/alteracao de rubricas programadas (nao deixa editar quando queremos negar as rubricas de uma origem de integracao)
-            if ((this.Editor.Selecionados[0].Inicial as EvtosProgramados)?.TipoOrigemRegistro == WK.TipoOrigemRegistro.Integracao)
+            if ((this.Editor.Selecionados[0].Inicial as EvtosProgramados)?.TipoOrigemRegistro == WK.TipoOrigemRegistro.EventoProgramadoIntegracao)
             {
                 return false;
             }
@@ -914,7 +914,7 @@ namespace DFEvProg
                 var evtoProgsRescisao = this.Editor.Selecionados[0].Inicial as EvtosProgramados;
                 EvtoProgramadoData[] evtoProgTemp = evtoProg.GetValores() ?? new EvtoProgramadoData[0];
                 // Marks the dialog as read-only for integration records.
-                horaExtraForm.SetValores(evtoProgTemp, true, false, this.Editor.LancarHorasCentesimais, evtoProgsRescisao?.TipoOrigemRegistro == WK.TipoOrigemRegistro.Integracao);
+                horaExtraForm.SetValores(evtoProgTemp, true, false, this.Editor.LancarHorasCentesimais, evtoProgsRescisao?.TipoOrigemRegistro == WK.TipoOrigemRegistro.EventoProgramadoIntegracao);
                 if (horaExtraForm.ShowDialog() == DialogResult.OK)
                 {
                     evtoProg.SetValores(horaExtraForm.GetValores());
@@ -1382,7 +1382,7 @@ namespace DFEvProg
             this.formDataBinder.SetBindActions(this.eventoTextBox, DataBindActions.MostraRecupera);
             this.formDataBinder.SetBindFormat(this.eventoTextBox, DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.eventoTextBox, null);
-            this.eventoTextBox.Competencia = null;
+            this.eventoTextBox.Competencia = Competencia.MinValue;
             this.eventoTextBox.DescricaoLabel = this.descEventoLabel;
             this.eventoTextBox.GeneroMasculino = true;
             this.eventoTextBox.Location = new Point(88, 172);

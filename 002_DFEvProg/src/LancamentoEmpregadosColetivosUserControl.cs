@@ -121,8 +121,8 @@ namespace DFEvProg
 				compInicialTextBox.Competencia = new Competencia(DateTimeHelper.Now);
 				compFinalTextBox.Competencia = new Competencia(DateTimeHelper.Now);
 				eventoTextBox.Competencia = new Competencia(DateTimeHelper.Now);
-				tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.Definitivo;
-				tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = TipoTratamentoRedundancia.Normal;
+				tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.Mensal;
+				tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = TipoTratamentoRedundancia.Acumula;
 			}
 
 			// The checkbox is enabled only after the sheet type and periods are final. The stored
@@ -133,7 +133,7 @@ namespace DFEvProg
 			// Records that came from integration are shown read-only.
 			// evtoIntegracaoCustomValidator then blocks saving them, because it reads
 			// eventoTextBox.ReadOnly.
-			this.AtualizaStatusEvtosProgramados(evtosProgramados.TipoOrigemRegistro == TipoOrigemRegistro.Integracao);
+			this.AtualizaStatusEvtosProgramados(evtosProgramados.TipoOrigemRegistro == TipoOrigemRegistro.EventoProgramadoIntegracao);
 			this.editandoRegistro = false;
 		}
 
@@ -167,7 +167,7 @@ namespace DFEvProg
 				EvtosProgramados evtosProgramados = (EvtosProgramados)e.Registros[0].Editado;
 
 				// Grava dados retirados do controle para um registro editável
-				evtosProgramados.TipoOrigemRegistro = TipoOrigemRegistro.Manual;
+				evtosProgramados.TipoOrigemRegistro = TipoOrigemRegistro.EventoProgramadoLancFuncionario;
 				// Every selected employee gets a fresh item with the same event, values, cost
 				// centre and final-pay flag. Clearing first stops items from an earlier save from
 				// being kept alongside the new ones.
@@ -504,8 +504,8 @@ namespace DFEvProg
 
 			// A zero reference is only an error for rules that take a manual reference. SemValor
 			// and Automatico rules need no typed reference.
-			if (infoRegra.TipoValorReferencia != TipoValorRegra.SemValor &&
-				infoRegra.TipoValorReferencia != TipoValorRegra.Automatico &&
+			if (infoRegra.TipoValorReferencia != TipoValorRegra.NaoDefinido &&
+				infoRegra.TipoValorReferencia != TipoValorRegra.TabelaValorHora &&
 				this.valorReferenciaTextBox.Valor == (Decimal)0)
 			{
 				e.IsValid = false;
@@ -522,7 +522,7 @@ namespace DFEvProg
 			if (infoRegra == null)
 				return;
 
-			if (infoRegra.TipoValorCalculado != TipoValorRegra.SemValor &&
+			if (infoRegra.TipoValorCalculado != TipoValorRegra.NaoDefinido &&
 				this.valorCalculoTextBox.Valor == (Decimal)0)
 			{
 				e.IsValid = false;
@@ -532,7 +532,7 @@ namespace DFEvProg
 			// e ela já foi informada, não é necessário o cálculo (que nesse caso,
 			// se ele for zero, não deve ser validado e impedir de gravar o registro
 			// porque nesse caso deve ser permitido o desabilitar rubrica).
-			if (infoRegra.TipoValorReferencia == TipoValorRegra.CalculoAutomaticoComOpcaoReferenciaManual &&
+			if (infoRegra.TipoValorReferencia == TipoValorRegra.TabelaAliquota &&
 				this.valorReferenciaTextBox.Valor > (Decimal)0)
 			{
 				e.IsValid = true;
@@ -600,7 +600,7 @@ namespace DFEvProg
 		{
 			//Se módulo não possuir FPD, o campo de cálculo será desabilitado e ficará com o valor 0.0
 			if (!RadarInstance.TemEmpresaAberta ||
-				!RadarInstance.EmpresaAtual.PossuiModulo(Modulo.FolhaPagamento))
+				!RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
 			{
 				this.valorReferenciaTextBox.ToNenhum();
 				this.valorCalculoTextBox.ToNenhum();
@@ -626,7 +626,7 @@ namespace DFEvProg
 			if (this.compFinalTextBox.Competencia < this.compInicialTextBox.Competencia)
 				return false;
 
-			if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Definitivo)
+			if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Mensal)
 				return false;
 
 			Evento evento = (Evento) this.eventoTextBox.EventoSelecionado;
@@ -856,7 +856,7 @@ namespace DFEvProg
 			this.formDataBinder.SetBindActions( this.eventoTextBox, WK.Windows.Forms.DataBindActions.Recupera );
 			this.formDataBinder.SetBindFormat( this.eventoTextBox, WK.Windows.Forms.DataBindFormat.Nenhum );
 			this.formDataBinder.SetBindProperty( this.eventoTextBox, null );
-			this.eventoTextBox.Competencia = null;
+			this.eventoTextBox.Competencia = Competencia.MinValue;
 			this.eventoTextBox.DescricaoLabel = this.descEventoLabel;
 			this.eventoTextBox.GeneroMasculino = true;
 			this.eventoTextBox.Location = new System.Drawing.Point( 117, 3 );

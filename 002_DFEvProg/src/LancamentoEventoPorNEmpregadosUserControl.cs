@@ -145,7 +145,7 @@ namespace DFEvProg
                 this.compInicialTextBox.Competencia = new WK.Competencia(DateTimeHelper.Now);
                 this.compFinalTextBox.Competencia = new WK.Competencia(DateTimeHelper.Now);
                 this.eventoTextBox.Competencia = new WK.Competencia(DateTimeHelper.Now);
-                this.tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.FolhaMes;
+                this.tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.Mensal;
                 this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = TipoTratamentoRedundancia.Acumula;
             }
             else
@@ -168,7 +168,7 @@ namespace DFEvProg
             this.evtosProgsItensEditor.OnInclusao();
             // Records of log origin open read-only. evtoIntegracaoCustomValidator then rejects
             // saving them, because the item box is read-only.
-            this.AtualizaStatusEvtosProgramados(evtosProgramados.TipoOrigemRegistro == WK.TipoOrigemRegistro.Log);
+            this.AtualizaStatusEvtosProgramados(evtosProgramados.TipoOrigemRegistro == WK.TipoOrigemRegistro.EventoProgramadoIntegracao);
             // Cleared only at the end. Each step above may raise change events that must still be
             // suppressed.
             this.editandoRegistro = false;
@@ -194,7 +194,7 @@ namespace DFEvProg
                 EvtosProgramados evtos = (EvtosProgramados) e.Registros[0].Editado;
                 // Saving through this screen marks the record as system-originated, so it is no
                 // longer treated as a read-only log record.
-                evtos.TipoOrigemRegistro = TipoOrigemRegistro.Sistema;
+                evtos.TipoOrigemRegistro = TipoOrigemRegistro.EventoProgramadoLancFuncionario;
                 // Removes this item's existing entries first, then adds the edited list. Saving
                 // therefore replaces the item's employees instead of appending duplicates, and an
                 // emptied list deletes them all.
@@ -491,7 +491,7 @@ namespace DFEvProg
                     CentroCusto centro = this.Editor.LeCentroCustos(evtoProgFunc.IdCentroCusto);
                     if (centro != null)
                     {
-                        e.Style.Text = centro.Codigo.ToString();
+                        e.Style.Text = centro.Id.ToString();
                     }
                     else
                     {
@@ -507,7 +507,7 @@ namespace DFEvProg
                     CentroCusto centro = this.Editor.LeCentroCustos(evtoProgFunc.IdCentroCusto);
                     if (centro != null)
                     {
-                        e.Style.Text = centro.Nome;
+                        e.Style.Text = centro.Descricao;
                     }
                     else
                     {
@@ -528,7 +528,7 @@ namespace DFEvProg
             EvtoProgramado evtoProg = (EvtoProgramado)e.ObjetoEmEdicao;
             switch (e.Acao)
             {
-                case WK.Windows.Forms.TipoAcaoItensEditor.Edicao:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Editando:
                     {
                         this.funcionarioTextBox.IdFuncionario = evtoProg.IdFuncionario;
                         this.centroCustoTextBox.IdCentro = evtoProg.IdCentroCusto;
@@ -549,7 +549,7 @@ namespace DFEvProg
                         }
                         break;
                     }
-                case WK.Windows.Forms.TipoAcaoItensEditor.Obtencao:
+                case WK.Windows.Forms.TipoAcaoItensEditor.EditandoFormCarregado:
                     {
                         evtoProg.IdEvento = this.eventoTextBox.IdEvento;
                         // When per-date values exist, the reference was computed from them, so the
@@ -567,8 +567,8 @@ namespace DFEvProg
                         this.Editor.GetValoresRubricaProgramada(this.eventoTextBox.EventoSelecionado, evtoProg, FuncionarioAtual, this.compInicialTextBox.Competencia.DataInicial);
                         break;
                     }
-                case TipoAcaoItensEditor.Adicao:
-                case TipoAcaoItensEditor.Alteracao:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
                     {
                         // Only the item-level validators (employee, reference, value) run here.
                         // The record-level ones run when saving.
@@ -579,7 +579,7 @@ namespace DFEvProg
                                 // Adicao appends the item. Alteracao replaces the item at the
                                 // grid's selected index, so the list order must match the grid
                                 // rows.
-                                if (e.Acao == TipoAcaoItensEditor.Adicao)
+                                if (e.Acao == TipoAcaoItensEditor.Incluindo)
                                     this.evtosProgsFunc.Add(evtoProg);
                                 else
                                     this.evtosProgsFunc[e.ItemIndex] = evtoProg;
@@ -597,7 +597,7 @@ namespace DFEvProg
 
                         break;
                     }
-                case TipoAcaoItensEditor.Exclusao:
+                case TipoAcaoItensEditor.Removendo:
                     {
                         try
                         {
@@ -633,7 +633,7 @@ namespace DFEvProg
 		{
             // Without an open company that has the payroll module, the value fields are disabled
             // whatever item is chosen.
-            if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.Folha))
+            if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
             {
                 this.valorReferenciaTextBox.ToNenhum();
                 this.valorCalculoTextBox.ToNenhum();
@@ -708,8 +708,8 @@ namespace DFEvProg
                     return;
 
                 // A reference is required unless the rule has no reference or a summed one.
-                if (regraDescricao.TipoValorReferencia != TipoValorRegra.Nenhum
-                    && regraDescricao.TipoValorReferencia != TipoValorRegra.Soma
+                if (regraDescricao.TipoValorReferencia != TipoValorRegra.NaoDefinido
+                    && regraDescricao.TipoValorReferencia != TipoValorRegra.TabelaValorHora
                     && this.valorReferenciaTextBox.Valor == 0)
                 {
                     e.IsValid = false;
@@ -742,7 +742,7 @@ namespace DFEvProg
                 if (regraDescricao == null)
                     return;
 
-                if (regraDescricao.TipoValorCalculado != TipoValorRegra.Nenhum && this.valorCalculoTextBox.Valor == 0)
+                if (regraDescricao.TipoValorCalculado != TipoValorRegra.NaoDefinido && this.valorCalculoTextBox.Valor == 0)
                 {
                     e.IsValid = false;
                 }
@@ -778,7 +778,7 @@ namespace DFEvProg
             {
                 return false;
             }
-            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.FolhaMes)
+            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Mensal)
             {
                 return false;
             }
@@ -846,7 +846,7 @@ namespace DFEvProg
             }
             // Log-origin records never allow entering new per-date values.
             EvtosProgramados registro = this.Editor.Selecionados[0].Inicial as EvtosProgramados;
-            if (registro?.TipoOrigemRegistro == WK.TipoOrigemRegistro.Log)
+            if (registro?.TipoOrigemRegistro == WK.TipoOrigemRegistro.EventoProgramadoIntegracao)
             {
                 return false;
             }
@@ -874,7 +874,7 @@ namespace DFEvProg
                     // of null.
                     EvtoProgramadoData[] valores = evento.GetValores() ?? new EvtoProgramadoData[0];
                     frm.SetValores(valores, true, false, this.Editor.LancarHorasCentesimais, 
-                        registro?.TipoOrigemRegistro == WK.TipoOrigemRegistro.Log);
+                        registro?.TipoOrigemRegistro == WK.TipoOrigemRegistro.EventoProgramadoIntegracao);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         evento.SetValores(frm.GetValores());
@@ -1296,7 +1296,7 @@ namespace DFEvProg
             this.formDataBinder.SetBindActions(this.eventoTextBox, WK.Windows.Forms.DataBindActions.SetTextWrite);
             this.formDataBinder.SetBindFormat(this.eventoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.eventoTextBox, null);
-            this.eventoTextBox.Competencia = null;
+            this.eventoTextBox.Competencia = Competencia.MinValue;
             this.eventoTextBox.DescricaoLabel = this.descEventoLabel;
             this.eventoTextBox.GeneroMasculino = true;
             this.eventoTextBox.Location = new System.Drawing.Point(97, 3);

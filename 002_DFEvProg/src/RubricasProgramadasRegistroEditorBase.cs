@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WK;
-using WK.Core;
 using WK.Windows.Forms;
 using WK.Radar;
 using WK.Radar.Objetos;
@@ -112,7 +111,7 @@ namespace DFEvProg
                 // Folha de Pagamento
                 try
                 {
-                    if (RadarInstalacao.ModuloEstaInstalado(Modulo.RadarFolhaPagamento))
+                    if (RadarInstalacao.ModuloEstaInstalado(Modulo.RadarFolha))
                     {
                         // A WKException raised while loading or binding the payroll assembly is
                         // swallowed. The reflected fields then stay null, and every
@@ -272,7 +271,7 @@ namespace DFEvProg
 		{
 			if (cacheCentrosCustos == null)
 			{
-                cacheCentrosCustos = CollectionHelper.MontaDictionary(CentroCustoBiz.Busca(), delegate(CentroCusto x) { return x.Id; });
+                cacheCentrosCustos = CollectionHelper.MontaDictionary(CentroCustoBiz.Busca(), delegate(CentroCusto x) { return (ushort) x.Id; });
 			}
 			if (!cacheCentrosCustos.ContainsKey(idCentroCustos))
 				return null;
@@ -286,7 +285,7 @@ namespace DFEvProg
 		{
 			if (cacheEscalas == null)
 			{
-                cacheEscalas = CollectionHelper.MontaDictionary(EscalaBiz.Busca(), delegate(Escala x) { return x.Id; });
+                cacheEscalas = CollectionHelper.MontaDictionary(EscalaBiz.Busca(), delegate(Escala x) { return (ushort) x.Id; });
 			}
 			if (!cacheEscalas.ContainsKey(idEscala))
 				return null;
@@ -346,19 +345,19 @@ namespace DFEvProg
                 horasDiaFunc = new Dictionary<uint, Dictionary<DateTime, decimal>>();
             }
 
-            if (!horasDiaFunc.ContainsKey(funcionario.Id))
+            if (!horasDiaFunc.ContainsKey((uint) funcionario.Id))
             {
-                horasDiaFunc.Add(funcionario.Id, new Dictionary<DateTime, decimal>());
+                horasDiaFunc.Add((uint) funcionario.Id, new Dictionary<DateTime, decimal>());
             }
 
-            if (!horasDiaFunc[funcionario.Id].ContainsKey(dataInicial))
+            if (!horasDiaFunc[(uint) funcionario.Id].ContainsKey(dataInicial))
             {
                 // The DSR setting passed here changes the hours-per-day result, so it is part of
                 // what the cached value depends on even though it is not in the key.
-                horasDiaFunc[funcionario.Id].Add(dataInicial, FuncionarioBiz.BuscaHorasDiaMensalista(funcionario.Id, dataInicial, GetFilialConsiderarMesmaSemanaPerdaDSR(funcionario.IdFilial)));
+                horasDiaFunc[(uint) funcionario.Id].Add(dataInicial, FuncionarioBiz.BuscaHorasDiaMensalista((uint) funcionario.Id, dataInicial, GetFilialConsiderarMesmaSemanaPerdaDSR(funcionario.IdFilial)));
             }
 
-            return horasDiaFunc[funcionario.Id][dataInicial];
+            return horasDiaFunc[(uint) funcionario.Id][dataInicial];
         }
 
         /// <summary>
@@ -392,17 +391,17 @@ namespace DFEvProg
                 diasAvoFeriasFunc = new Dictionary<uint, Dictionary<DateTime, decimal>>();
             }
 
-            if (!diasAvoFeriasFunc.ContainsKey(funcionario.Id))
+            if (!diasAvoFeriasFunc.ContainsKey((uint) funcionario.Id))
             {
-                diasAvoFeriasFunc.Add(funcionario.Id, new Dictionary<DateTime, decimal>());
+                diasAvoFeriasFunc.Add((uint) funcionario.Id, new Dictionary<DateTime, decimal>());
             }
 
-            if (!diasAvoFeriasFunc[funcionario.Id].ContainsKey(dataInicial))
+            if (!diasAvoFeriasFunc[(uint) funcionario.Id].ContainsKey(dataInicial))
             {
-                diasAvoFeriasFunc[funcionario.Id].Add(dataInicial, GetDiasAvoFeriasFuncionario(funcionario, dataInicial));
+                diasAvoFeriasFunc[(uint) funcionario.Id].Add(dataInicial, GetDiasAvoFeriasFuncionario(funcionario, dataInicial));
             }
 
-            return diasAvoFeriasFunc[funcionario.Id][dataInicial];
+            return diasAvoFeriasFunc[(uint) funcionario.Id][dataInicial];
         }
 
         /// <summary>
@@ -429,7 +428,7 @@ namespace DFEvProg
 
         public bool GetFilialConsiderarRegimeParcialFerias(Funcionario funcionario)
         {
-            if (funcionario.EhEstagiario() || funcionario.IdFilial == 0 || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolhaPagamento))
+            if (funcionario.EhEstagiario() || funcionario.IdFilial == 0 || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
                 return false;
 
             if (filialConsiderarRegimeParcialFeriasDictionary.ContainsKey(funcionario.IdFilial))
@@ -443,7 +442,7 @@ namespace DFEvProg
 
         public bool GetFilialConsideraRefEmDias(ushort idFilial)
         {
-            if (idFilial == 0 || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolhaPagamento))
+            if (idFilial == 0 || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
                 return false;
 
             if (filialConsideraRefEmDiasDictionary.ContainsKey(idFilial))
@@ -455,7 +454,7 @@ namespace DFEvProg
 
         public bool GetFilialConsideraRefEmAvos(ushort idFilial)
         {
-            if (idFilial == 0 || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolhaPagamento))
+            if (idFilial == 0 || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
                 return false;
 
             if (filialConsideraRefEmAvosDictionary.ContainsKey(idFilial))
@@ -472,7 +471,7 @@ namespace DFEvProg
         /// </summary>
         public InfoApuracaoSH GetFilialConsiderarMesmaSemanaPerdaDSR(ushort idFilial)
         {
-            if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolhaPagamento))
+            if (!RadarInstance.TemEmpresaAberta || !RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha))
                 return new InfoApuracaoSH();
 
             if (methodInfoFilialFolha == null)
@@ -504,10 +503,10 @@ namespace DFEvProg
                 Filial[] filiais = FilialBiz.Busca(true);
                 // Uses Add, so a branch id already in a dictionary throws; the callers reach this
                 // only after a miss for the requested branch.
-                Array.ForEach(filiais, filial => filialConsiderarMesmaSemanaPerdaDSRDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, filial => filialConsideraRefEmDiasDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, filial => filialConsideraRefEmAvosDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, filial => filialConsiderarRegimeParcialFeriasDictionary.Add(filial.Id, false));
+                Array.ForEach(filiais, filial => filialConsiderarMesmaSemanaPerdaDSRDictionary.Add((ushort) filial.Id, false));
+                Array.ForEach(filiais, filial => filialConsideraRefEmDiasDictionary.Add((ushort) filial.Id, false));
+                Array.ForEach(filiais, filial => filialConsideraRefEmAvosDictionary.Add((ushort) filial.Id, false));
+                Array.ForEach(filiais, filial => filialConsiderarRegimeParcialFeriasDictionary.Add((ushort) filial.Id, false));
                 return;
             }
 

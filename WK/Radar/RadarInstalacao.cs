@@ -30,6 +30,9 @@ namespace WK.Radar
             return caminho.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         }
 
+        /// <summary>Whether the module is installed: every module of the suite is, here.</summary>
+        public static bool ModuloEstaInstalado(Modulo modulo) => true;
+
         public static string DiretorioDados =>
             Environment.GetEnvironmentVariable("WK_RADAR_DADOS")
             ?? ConfigurationManager.AppSettings["RadarDados"]

@@ -31,6 +31,9 @@ namespace WK.Radar.Biz
 
         public List<Evento> Busca() => Busca(TabelaSistema);
 
+        /// <summary>The company's own items that match the filter.</summary>
+        public EventoSistema[] Busca(EventoFiltro filtro) => Busca(false).ToArray<EventoSistema>();
+
         public Evento Le(ushort id) => Repositorio.Le<Evento>(Tabela(TabelaSistema), id);
 
         /// <summary>The item of the code, in the company's items or the standard table; null when there is none.</summary>

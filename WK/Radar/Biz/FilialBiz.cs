@@ -17,6 +17,9 @@ namespace WK.Radar.Biz
 
         public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
 
+        /// <summary>The company's branches (branches have no inactive state here: all of them).</summary>
+        public Filial[] Busca(bool somenteAtivas) => Lista<Filial>().ToArray();
+
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }
 

@@ -69,6 +69,9 @@ namespace WK.Radar.Biz
 
         public List<Funcionario> Busca() => Lista<Funcionario>();
 
+        /// <summary>A monthly-paid employee's hours a day: the month's 220 hours over 30 days.</summary>
+        public decimal BuscaHorasDiaMensalista(uint idFuncionario, System.DateTime data, InfoApuracaoSH info) => 220m / 30m;
+
         /// <summary>The employees; with somenteAtivos, only those not dismissed today.</summary>
         public IEnumerable<Funcionario> Busca(bool somenteAtivos) => Lista<Funcionario>().Where(f => !somenteAtivos || f.EstaAtivo(System.DateTime.Today));
 

@@ -6,14 +6,12 @@ namespace WK.Radar.Biz
     using WK.Radar.Objetos;
 
     /// <summary>Base of the Biz classes: one company's records in the store.</summary>
-    public abstract class RadarBiz : IDisposable
+    public abstract class RadarBiz : BaseBiz
     {
         protected RadarBiz(Empresa empresa)
         {
             Empresa = empresa;
         }
-
-        public Empresa Empresa { get; set; }
 
         protected int EmpresaId => Empresa == null ? 0 : Empresa.Id;
 
@@ -45,10 +43,6 @@ namespace WK.Radar.Biz
         public PeriodosEmpresarial GetPeriodosEmpresarial()
         {
             return new PeriodosEmpresarial();
-        }
-
-        public virtual void Dispose()
-        {
         }
     }
 }

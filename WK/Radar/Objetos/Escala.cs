@@ -21,6 +21,9 @@ namespace WK.Radar.Objetos
 
         public TurmaEscala[] GetTurmasEscala() => Turmas.ToArray();
 
+        /// <summary>Vacation days earned a month (a twelfth): 30 days a year, or 18 in the part-time regime.</summary>
+        public decimal DiasAvoFerias(bool regimeParcial) => (regimeParcial ? 18m : 30m) / 12m;
+
         /// <summary>A team of the rotation and its cycle of schedules.</summary>
         public class TurmaEscala
         {

@@ -35,6 +35,9 @@ namespace WK.Radar.Objetos
 
         public ushort IdSindicato { get; set; }
 
+        /// <summary>The shift rotation he works (0: none).</summary>
+        public ushort IdEscala { get; set; }
+
         public DateTime? DataDemissao { get; set; }
 
         public string Email { get; set; }
@@ -80,6 +83,12 @@ namespace WK.Radar.Objetos
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
+
+        /// <summary>His shift rotation at the date.</summary>
+        public ushort GetEscala(DateTime data) => IdEscala;
+
+        /// <summary>An intern (eSocial category 901).</summary>
+        public bool EhEstagiario() => CodigoCategoria == 901;
 
         /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
         public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };

@@ -10,5 +10,9 @@ namespace WK.Radar.Objetos
         [Description("Férias")] Ferias,
         [Description("13º Salário")] DecimoTerceiro,
         [Description("Rescisão")] Rescisao,
+        [Description("Salário de Referência")] SalarioReferencia,
+        [Description("Férias sem Resgate")] FeriasSemResgate,
+        [Description("Folha Ad Hoc")] FolhaAdHoc,
+        [Description("(Nenhum)")] NaoDefinido,
     }
 }

@@ -12,5 +12,6 @@ namespace WK.Radar.Objetos
         ManutençãoSincronizacaoRep,
         Advertencia,
         Horario,
+        EventosProgramados,
     }
 }

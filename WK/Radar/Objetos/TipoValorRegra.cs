@@ -7,5 +7,11 @@ namespace WK.Radar.Objetos
     {
         Valor,
         Percentual,
+        NaoDefinido,
+        Dias,
+        Horas,
+        Quantidade,
+        TabelaValorHora,
+        TabelaAliquota,
     }
 }

@@ -9,6 +9,13 @@ namespace WK.Radar.Windows
     {
         private readonly List<TipoTerceiro> tipos = new List<TipoTerceiro>();
 
+        /// <summary>The cost centre's id typed (0: none).</summary>
+        public ushort IdCentro
+        {
+            get { return (ushort) Conversao.ParaInt(Text); }
+            set { Text = value.ToString(); }
+        }
+
         public void LimpaTiposCentrosCustos() => tipos.Clear();
 
         public void AdicionaTipoCentroCusto(TipoTerceiro tipo) => tipos.Add(tipo);

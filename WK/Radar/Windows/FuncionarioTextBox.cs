@@ -29,6 +29,8 @@ namespace WK.Radar.Windows
         /// <summary>The employee of the code typed, or null.</summary>
         public Funcionario FuncionarioSelecionado => selecionado;
 
+        public FuncionarioSimplificado FuncionarioSimplificadoSelecionado => selecionado == null ? null : new FuncionarioSimplificado(selecionado);
+
         /// <summary>The chosen employee's id (0: none); setting it shows his code.</summary>
         public uint IdFuncionario
         {

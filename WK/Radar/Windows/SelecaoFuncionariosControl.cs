@@ -70,6 +70,15 @@ namespace WK.Radar.Windows
         {
         }
 
+        /// <summary>Lists the open company's employees again, keeping the ticks.</summary>
+        public void Reload() => Carrega();
+
+        /// <summary>The ticked employees, those of inactive branches too (branches have no inactive state here: all ticked).</summary>
+        public uint[] GetSelecionadosConsiderandoFiliaisInativas() => Selecionados;
+
+        /// <summary>A validator's check that no ticked employee is in an inactive branch (none is: branches have no inactive state here).</summary>
+        public void ValidaFuncionariosEmFiliaisInativas(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e) => e.IsValid = true;
+
         public void BeginUpdate() => funcionariosListBox.BeginUpdate();
 
         public void EndUpdate() => funcionariosListBox.EndUpdate();

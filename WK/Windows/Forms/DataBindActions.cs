@@ -17,5 +17,7 @@ namespace WK.Windows.Forms
         OneWayFromSource,
         FormatEnabled,
         Recupera,
+        MostraRecupera,
+        SetTextWrite,
     }
 }

@@ -10,5 +10,6 @@ namespace WK.Windows.Forms
         Text,
         ToDataSource,
         Default,
+        Nenhum,
     }
 }

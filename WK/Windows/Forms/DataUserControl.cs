@@ -7,5 +7,20 @@ namespace WK.Windows.Forms
     {
         /// <summary>Clears the control's fields; false stops the clearing.</summary>
         protected virtual bool OnLimpaCampos() => true;
+
+        /// <summary>Shows the editor's records in the control's fields.</summary>
+        public virtual void OnMostraRegistros(RegistroEventArgs e)
+        {
+        }
+
+        /// <summary>Reads the control's fields back into the edited records.</summary>
+        public virtual void OnRecuperaRegistros(RegistroEventArgs e)
+        {
+        }
+
+        /// <summary>Adds the control's validators to the form's validator.</summary>
+        public virtual void SetFormValidator(WK.Windows.Forms.Validators.FormValidator formValidator)
+        {
+        }
     }
 }

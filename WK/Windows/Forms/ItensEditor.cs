@@ -24,6 +24,9 @@ namespace WK.Windows.Forms
 
         public bool EstaMostrandoRegistro { get; set; }
 
+        /// <summary>The list may not be changed: Adicionar, Alterar and Remover do nothing.</summary>
+        public bool ReadOnly { get; set; }
+
         /// <summary>The index of the item being altered, or -1 in inclusion.</summary>
         public int ItemIndex { get; private set; } = -1;
 
@@ -120,6 +123,8 @@ namespace WK.Windows.Forms
 
         public void Adiciona()
         {
+            if (ReadOnly)
+                return;
             object item = Novo();
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
@@ -128,7 +133,7 @@ namespace WK.Windows.Forms
 
         public void Altera()
         {
-            if (EmInclusao || !podeAlterar)
+            if (EmInclusao || !podeAlterar || ReadOnly)
                 return;
             ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
             object item = Novo();
@@ -138,7 +143,7 @@ namespace WK.Windows.Forms
 
         public void Remove()
         {
-            if (EmInclusao || !podeRemover || grid == null)
+            if (EmInclusao || !podeRemover || grid == null || ReadOnly)
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)
