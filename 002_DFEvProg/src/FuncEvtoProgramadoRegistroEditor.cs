@@ -49,28 +49,26 @@ namespace DFEvProg
 
 		private void OnGravaRegistros(object sender, RegistroEventArgs e)
 		{
+			// The items added here make one new month entry of the employee.
+			EvtosProgramados novo = null;
 			foreach (EvtoProgramadoCalculoAcaoTag tag in LancamentoUserControl.EvtosProgsFuncGravar)
 			{
 				var calculo = tag.EvtoProgramado;
 				EvtosProgramados registro = calculo.IdEventosProgramados == 0 ? null : EvtosProgramadosBiz.Le(calculo.IdEventosProgramados);
-				if (registro == null && tag.TipoAcao == TipoAcaoItensEditor.Removendo)
-					continue;
-
 				if (registro == null)
 				{
-					// A new month entry of the employee, holding this one item.
-					registro = new EvtosProgramados
-					{
-						CompetenciaInicial = calculo.Competencia,
-						CompetenciaFinal = calculo.Competencia,
-						TipoFolha = calculo.TipoFolha,
-						Referencia = calculo.Referencia,
-						TipoOrigemRegistro = TipoOrigemRegistro.EventoProgramadoLancFuncionario
-					};
-					registro.AdicionaEventoProgramado(Item(calculo));
-					EvtosProgramadosBiz.Grava(ref registro);
-					calculo.IdEventosProgramados = registro.Id;
-					GeraLogInclusao(registro, TipoProcessoLog.EventosProgramados);
+					if (tag.TipoAcao == TipoAcaoItensEditor.Removendo)
+						continue;
+					if (novo == null)
+						novo = new EvtosProgramados
+						{
+							CompetenciaInicial = calculo.Competencia,
+							CompetenciaFinal = calculo.Competencia,
+							TipoFolha = calculo.TipoFolha,
+							Referencia = calculo.Referencia,
+							TipoOrigemRegistro = TipoOrigemRegistro.EventoProgramadoLancFuncionario
+						};
+					novo.AdicionaEventoProgramado(Item(calculo));
 					continue;
 				}
 
@@ -91,6 +89,12 @@ namespace DFEvProg
 					EvtosProgramadosBiz.Grava(ref registro);
 					GeraLogAlteracao(de, registro, TipoProcessoLog.EventosProgramados);
 				}
+			}
+
+			if (novo != null)
+			{
+				EvtosProgramadosBiz.Grava(ref novo);
+				GeraLogInclusao(novo, TipoProcessoLog.EventosProgramados);
 			}
 		}
 
