@@ -44,6 +44,7 @@ namespace DFEvProg
 		private System.Windows.Forms.Label acaoLabel;
 		private WK.Windows.Forms.WKButton okButton;
 		private WK.Windows.Forms.WKButton cancelarButton;
+		private System.Windows.Forms.Panel botoesPanel;
 
 		private void InitializeComponent()
 		{
@@ -89,6 +90,7 @@ namespace DFEvProg
 			this.acaoLabel = new System.Windows.Forms.Label();
 			this.okButton = new WK.Windows.Forms.WKButton();
 			this.cancelarButton = new WK.Windows.Forms.WKButton();
+			this.botoesPanel = new System.Windows.Forms.Panel();
 			((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
 			this.wkPanel.SuspendLayout();
@@ -181,8 +183,13 @@ namespace DFEvProg
 			this.cancelarButton.Name = "cancelarButton";
 			this.cancelarButton.Text = "Cancelar";
 			this.cancelarButton.Click += new System.EventHandler(this.cancelarButton_Click);
-			this.okButton.SetBounds(560, 560, 75, 23);
-			this.cancelarButton.SetBounds(640, 560, 75, 23);
+			this.botoesPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.botoesPanel.Height = 32;
+			this.botoesPanel.Name = "botoesPanel";
+			this.botoesPanel.Controls.Add(this.okButton);
+			this.botoesPanel.Controls.Add(this.cancelarButton);
+			this.okButton.SetBounds(540, 4, 75, 23);
+			this.cancelarButton.SetBounds(620, 4, 75, 23);
 			// 
 			// wkPanel
 			// 
@@ -192,10 +199,7 @@ namespace DFEvProg
 			this.wkPanel.Controls.Add(this.acaoLabel);
 			this.wkPanel.Controls.Add(this.horzSplitter);
 			this.wkPanel.Controls.Add(this.wkGrid);
-			this.wkPanel.Controls.Add(this.okButton);
-			this.wkPanel.Controls.Add(this.cancelarButton);
-			this.okButton.BringToFront();
-			this.cancelarButton.BringToFront();
+			this.wkPanel.Controls.Add(this.botoesPanel);
 			// 
 			// MainForm
 			// 
