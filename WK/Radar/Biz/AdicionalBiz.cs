@@ -10,7 +10,7 @@ namespace WK.Radar.Biz
         {
         }
 
-        public IList<Adicional> Busca() => Lista<Adicional>();
+        public List<Adicional> Busca() => Lista<Adicional>();
 
         public Adicional Le(int id) => Le<Adicional>(id);
 
