@@ -175,11 +175,9 @@ namespace DFEvProg
 			this.acaoLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.acaoLabel.Height = 18;
 			this.acaoLabel.Name = "acaoLabel";
-			this.okButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.okButton.Name = "okButton";
 			this.okButton.Text = "OK";
 			this.okButton.Click += new System.EventHandler(this.okButton_Click);
-			this.cancelarButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.cancelarButton.Name = "cancelarButton";
 			this.cancelarButton.Text = "Cancelar";
 			this.cancelarButton.Click += new System.EventHandler(this.cancelarButton_Click);

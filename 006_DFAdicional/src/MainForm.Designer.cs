@@ -151,16 +151,14 @@ namespace DFAdicional
 			this.descricaoTextBox.SetBounds(84, 321, 400, 20);
 			this.descricaoTextBox.TabIndex = 1;
 			this.formDataBinder.SetBindProperty(this.descricaoTextBox, "Descricao");
-			this.okButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.okButton.Name = "okButton";
 			this.okButton.Text = "OK";
-			this.okButton.SetBounds(440, 370, 75, 23);
+			this.okButton.SetBounds(340, 352, 75, 23);
 			this.okButton.TabIndex = 2;
 			this.okButton.Click += new System.EventHandler(this.okButton_Click);
-			this.cancelarButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.cancelarButton.Name = "cancelarButton";
 			this.cancelarButton.Text = "Cancelar";
-			this.cancelarButton.SetBounds(520, 370, 75, 23);
+			this.cancelarButton.SetBounds(420, 352, 75, 23);
 			this.cancelarButton.TabIndex = 3;
 			this.cancelarButton.Click += new System.EventHandler(this.cancelarButton_Click);
 			// 
