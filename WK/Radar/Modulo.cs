@@ -35,5 +35,6 @@ namespace WK.Radar
         DistribuicaoLucros,
         RubricasProgramadas,
         Adicionais,
+        VlrContabeis,
     }
 }

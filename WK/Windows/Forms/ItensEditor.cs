@@ -24,9 +24,6 @@ namespace WK.Windows.Forms
 
         public bool EstaMostrandoRegistro { get; set; }
 
-        /// <summary>The list may not be changed: Adicionar, Alterar and Remover do nothing.</summary>
-        public bool ReadOnly { get; set; }
-
         /// <summary>The index of the item being altered, or -1 in inclusion.</summary>
         public int ItemIndex { get; private set; } = -1;
 
@@ -40,6 +37,15 @@ namespace WK.Windows.Forms
         {
             get { return podeAlterar; }
             set { podeAlterar = value; AtualizaBotoes(); }
+        }
+
+        private bool readOnly;
+
+        /// <summary>Items may only be looked at: the buttons are off and add, alter and remove do nothing.</summary>
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; AtualizaBotoes(); }
         }
 
         public bool PodeRemover
@@ -104,10 +110,12 @@ namespace WK.Windows.Forms
 
         private void AtualizaBotoes()
         {
+            if (adicionarButton != null)
+                adicionarButton.Enabled = !readOnly;
             if (alterarButton != null)
-                alterarButton.Enabled = !EmInclusao && podeAlterar;
+                alterarButton.Enabled = !EmInclusao && podeAlterar && !readOnly;
             if (removerButton != null)
-                removerButton.Enabled = !EmInclusao && podeRemover;
+                removerButton.Enabled = !EmInclusao && podeRemover && !readOnly;
         }
 
         private void OnSelecaoAlterada(object sender, EventArgs e)
@@ -123,7 +131,7 @@ namespace WK.Windows.Forms
 
         public void Adiciona()
         {
-            if (ReadOnly)
+            if (readOnly)
                 return;
             object item = Novo();
             ObjetoEmEdicao = item;
@@ -133,7 +141,7 @@ namespace WK.Windows.Forms
 
         public void Altera()
         {
-            if (EmInclusao || !podeAlterar || ReadOnly)
+            if (EmInclusao || !podeAlterar || readOnly)
                 return;
             ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
             object item = Novo();
@@ -143,7 +151,7 @@ namespace WK.Windows.Forms
 
         public void Remove()
         {
-            if (EmInclusao || !podeRemover || grid == null || ReadOnly)
+            if (EmInclusao || !podeRemover || readOnly || grid == null)
                 return;
             var selecionados = grid.GetSelecionados();
             if (selecionados.Length > 0)
