@@ -39,6 +39,9 @@ namespace WK.Radar
         [JsonIgnore]
         public bool SessaoAberta { get; internal set; }
 
+        /// <summary>The signed-in user's permissions in the RH module.</summary>
+        [JsonIgnore]
+        public UsuarioRH UsuarioRH => new UsuarioRH(WK.Dados.Repositorio.Usuario);
         private static int sessoes;
 
         /// <summary>The user the company was opened by (the store's user).</summary>

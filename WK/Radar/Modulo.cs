@@ -23,11 +23,12 @@ namespace WK.Radar
         Atestados,
         REP,
         BancoHoras,
+        eSocial,
+        RH,
+        FPAmbiente,
         Horario,
         FuncionarioHorario,
         RadarPontoBH,
-        FPAmbiente,
-        eSocial,
         CAT,
         Seguranca,
         Desenvolvimento,
@@ -36,5 +37,8 @@ namespace WK.Radar
         RubricasProgramadas,
         Adicionais,
         VlrContabeis,
+        SoftwareHouse,
+        SoftwareHousePlus,
+        Contabil,
     }
 }

@@ -26,6 +26,9 @@ namespace WK.Radar.Windows
 
         public event EventHandler RegistroChanged;
 
+        /// <summary>The employees of the company open now.</summary>
+        public FuncionarioBiz FuncionarioBiz => new FuncionarioBiz(RadarInstance.EmpresaAtual);
+
         /// <summary>The employee of the code typed, or null.</summary>
         public Funcionario FuncionarioSelecionado => selecionado;
 

@@ -180,6 +180,7 @@ namespace WK.Radar.Windows
             {
                 // The toolbar runs the command in the button's Tag.
                 button.Tag = command;
+                button.ToolTipText = command.ToolTipText;
                 button.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
             }
@@ -203,7 +204,8 @@ namespace WK.Radar.Windows
                 item.Enabled = RadarInstance.TemEmpresaAberta;
         }
 
-        public void AtualizaComandos()
+        /// <summary>Enables the commands; the form's own rules run too, except while the form is being made (EndInit: its editor is not set yet).</summary>
+        public void AtualizaComandos(bool regrasDoForm = true)
         {
             LigaEditor();
             bool aberta = RadarInstance.TemEmpresaAberta;
@@ -214,7 +216,7 @@ namespace WK.Radar.Windows
             {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
                 // The form's own rule runs once it shows a record (its handlers read the one shown).
-                if (Form?.Editor == null || Form.Editor.RegistroAtual != null)
+                if (regrasDoForm && (Form?.Editor == null || Form.Editor.RegistroAtual != null))
                     command.Atualiza();
             }
             var form = Form;
@@ -245,7 +247,7 @@ namespace WK.Radar.Windows
         public void EndInit()
         {
             if (DesignModeHelper.Nao)
-                AtualizaComandos();
+                AtualizaComandos(false);
         }
 
         protected override void Dispose(bool disposing)

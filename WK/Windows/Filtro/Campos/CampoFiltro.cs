@@ -39,7 +39,7 @@ namespace WK.Windows.Filtro.Campos
 
         private Func<Control, bool> Informado { get; set; } = c => c.Text.Trim().Length > 0;
 
-        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado || TipoFiltro == TipoFiltro.Periodo;
+        private bool TemDuasPontas => TipoFiltro == TipoFiltro.Numero || TipoFiltro == TipoFiltro.FiltroPlanoContas || TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado || TipoFiltro == TipoFiltro.Periodo;
 
         /// <summary>Whether the control chooses several values (the items of a list), any of which the field may equal.</summary>
         private bool multiplo;
@@ -126,7 +126,8 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> NumericTextBox<TNumero>() where TNumero : struct
         {
             CriaControle = () => new NumericTextBox<TNumero>();
-            LeValor = c => ((NumericTextBox<TNumero>) c).Valor;
+            // A range of the chart-of-accounts kind reads its numbers as decimals.
+            LeValor = c => TipoFiltro == TipoFiltro.FiltroPlanoContas ? Convert.ToDecimal(((NumericTextBox<TNumero>) c).Valor) : (object) ((NumericTextBox<TNumero>) c).Valor;
             return this;
         }
 
@@ -281,6 +282,9 @@ namespace WK.Windows.Filtro.Campos
             var valores = Valores;
             if (TipoFiltro == TipoFiltro.Numero)
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) >= 0 && Campo(x).CompareTo(valores[1]) <= 0);
+            if (TipoFiltro == TipoFiltro.FiltroPlanoContas)
+                // A bound left blank leaves that end of the range open; numbers of other types compare as decimals.
+                return lista.Where(x => (!Informado(controles[0]) || Campo(x).Compara(valores[0]) >= 0) && (!Informado(controles[1]) || Campo(x).Compara(valores[1]) <= 0));
             if (TipoFiltro == TipoFiltro.Periodo)
             {
                 bool[] informados = controles.Select(Informado).ToArray();
@@ -292,7 +296,8 @@ namespace WK.Windows.Filtro.Campos
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)
-                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0));
+                // A value of flags is kept where it holds any flag chosen.
+                return lista.Where(x => valores.Any(v => Campo(x).CompareTo(v) == 0 || (v is Enum e && e.GetType().IsDefined(typeof(FlagsAttribute), false) && EnumHelper.AnyFlagEquals(e, (Enum) Campo(x)))));
             if (!(valores[0] is string))
                 return lista.Where(x => Campo(x).CompareTo(valores[0]) == 0);
             string texto = (string) valores[0];

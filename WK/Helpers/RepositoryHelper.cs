@@ -1,10 +1,19 @@
-namespace WK.Collections
+namespace WK.Helpers
 {
     using System;
     using System.Collections.Generic;
+    using WK.Importacao;
 
     public static class RepositoryHelper
     {
+        /// <summary>The record of the key from the cache, read through the Biz (and kept) the first time; null where none exists.</summary>
+        public static TValue ReadFromCache<TKey, TValue>(TKey chave, ISupportChaveImportacao biz, IDictionary<TKey, TValue> cache) where TValue : class
+        {
+            if (!cache.TryGetValue(chave, out var valor))
+                cache[chave] = valor = biz.LeChaveImportacao(chave) as TValue;
+            return valor;
+        }
+
         /// <summary>The cached value of the key; one not cached yet is read and kept (a null read is not kept).</summary>
         public static TValue ReadFromCache<TKey, TValue>(TKey chave, Func<TKey, TValue> le, Dictionary<TKey, TValue> cache) where TValue : class
         {
