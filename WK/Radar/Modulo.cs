@@ -34,6 +34,8 @@ namespace WK.Radar
         Desenvolvimento,
         ModuleReaSal,
         DistribuicaoLucros,
+        RubricasProgramadas,
+        Adicionais,
         VlrContabeis,
         SoftwareHouse,
         SoftwareHousePlus,

@@ -20,6 +20,9 @@ namespace WK.Radar.Biz
 
         public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
 
+        /// <summary>The company's branches (branches have no inactive state here: all of them).</summary>
+        public Filial[] Busca(bool somenteAtivas) => Lista<Filial>().ToArray();
+
         public object LeChaveImportacao(object chave) => Le<Filial>(System.Convert.ToInt32(chave));
 
         /// <summary>The ids of the head office's branches (those of its CNPJ's root), itself among them.</summary>

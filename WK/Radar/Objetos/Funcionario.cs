@@ -35,6 +35,9 @@ namespace WK.Radar.Objetos
 
         public ushort IdSindicato { get; set; }
 
+        /// <summary>The shift rotation he works (0: none).</summary>
+        public ushort IdEscala { get; set; }
+
         public DateTime? DataDemissao { get; set; }
 
         public string Email { get; set; }
@@ -97,6 +100,12 @@ namespace WK.Radar.Objetos
                 return new Sindicato[0];
             return new Sindicato[] { new SindicatoEmpregados { Id = IdSindicato } };
         }
+
+        /// <summary>His shift rotation at the date.</summary>
+        public ushort GetEscala(DateTime data) => IdEscala;
+
+        /// <summary>An intern (eSocial category 901).</summary>
+        public bool EhEstagiario() => CodigoCategoria == 901;
 
         /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
         public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };

@@ -13,5 +13,7 @@ namespace WK.Radar.Objetos
         Advertencia,
         Horario,
         SqlAlteracaoDeDesoneracao,
+        EventosProgramados,
+        Adicionais,
     }
 }

@@ -51,6 +51,8 @@ namespace WK.Radar.Windows
             set { IdFuncionario = value; }
         }
 
+        public FuncionarioSimplificado FuncionarioSimplificadoSelecionado => selecionado == null ? null : new FuncionarioSimplificado(selecionado);
+
         /// <summary>The chosen employee's id (0: none); setting it shows his code.</summary>
         public uint IdFuncionario
         {

@@ -24,5 +24,6 @@ namespace WK.Windows.Forms
         AfterMostra,
         AfterRecupera,
         AfterInclusao,
+        SetTextWrite,
     }
 }

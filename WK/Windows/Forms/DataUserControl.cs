@@ -13,8 +13,13 @@ namespace WK.Windows.Forms
         {
         }
 
-        /// <summary>Reads the control's part back into the records the form's editor reads.</summary>
+        /// <summary>Reads the control's fields back into the edited records.</summary>
         public virtual void OnRecuperaRegistros(RegistroEventArgs e)
+        {
+        }
+
+        /// <summary>Adds the control's validators to the form's validator.</summary>
+        public virtual void SetFormValidator(WK.Windows.Forms.Validators.FormValidator formValidator)
         {
         }
     }
