@@ -8,6 +8,9 @@ namespace WK
     public static class CollectionHelper
     {
         /// <summary>A thread-safe wrapper over the list; reads and writes reach the list itself.</summary>
+        /// <summary>A new list holding the same items.</summary>
+        public static ArrayList CloneList(IEnumerable list) => list == null ? new ArrayList() : new ArrayList(list.Cast<object>().ToList());
+
         public static ArrayList GetSynchronizedList(this ArrayList list)
         {
             return list.IsSynchronized ? list : ArrayList.Synchronized(list);

@@ -17,7 +17,29 @@ namespace WK
 
         public int Ano { get; set; }
 
+        public Competencia(System.DateTime? data) : this(new MesAno(data ?? System.DateTime.MinValue))
+        {
+        }
+
+        public static readonly Competencia MinValue = new Competencia();
+
+        public System.DateTime DataInicial => ParaMesAno().DataInicial;
+
+        public System.DateTime DataFinal => ParaMesAno().DataFinal;
+
         public MesAno ParaMesAno() => new MesAno(Mes, Ano);
+
+        public override bool Equals(object obj) => obj is Competencia && this == (Competencia) obj;
+
+        public override int GetHashCode() => ParaMesAno().GetHashCode();
+
+        public static bool operator ==(Competencia a, Competencia b) => a.ParaMesAno() == b.ParaMesAno();
+
+        public static bool operator !=(Competencia a, Competencia b) => !(a == b);
+
+        public static bool operator <(Competencia a, Competencia b) => a.ParaMesAno() < b.ParaMesAno();
+
+        public static bool operator >(Competencia a, Competencia b) => a.ParaMesAno() > b.ParaMesAno();
 
         public override string ToString() => ParaMesAno().ToString();
     }

@@ -11,7 +11,7 @@ using Syncfusion.Windows.Forms.Grid;
 using WK;
 using WK.Comparers;
 using WK.Enumeracao;
-using WK.Extensoes;
+using WK.Extensions;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
@@ -167,7 +167,7 @@ namespace FPCompVal
         			if (EmModoSelecaoMultipla)
         			    idsFuncionarios = Grid.GetSelectedItems<FolhaFuncionario>().Select(x => x.IdFuncionario);
         			else
-        			    idsFuncionarios = new uint[]{funcionarioEditado.Id};
+        			    idsFuncionarios = new uint[]{(uint)funcionarioEditado.Id};
 
                     foreach (var idFuncionario in idsFuncionarios)
                     {
@@ -1507,10 +1507,10 @@ namespace FPCompVal
             
 			if (calculoEditado != null)
 			{
-    			funcionarioTextBox.IdFuncionario = funcionarioEditado.Id;
+    			funcionarioTextBox.IdFuncionario = (uint)funcionarioEditado.Id;
     			cargoTextBox.IdCargo = funcionarioEditado.IdCargo;
     			admissaoTextBox.Data = funcionarioEditado.DataAdmissao;
-    			demissaoTextBox.Data = funcionarioEditado.DataDemissao;
+    			demissaoTextBox.Data = funcionarioEditado.DataDemissao.GetValueOrDefault();
     			
     			// A data de pagamento vem da folha, caso esteja gravada, ou do cálculo selecionado
                 if (folhaFuncEditado.DataPagamento != DateTime.MinValue)
@@ -1530,7 +1530,7 @@ namespace FPCompVal
     				var salario = infAdicional.GetSalarioPeriodo(calculoEditado.Competencia.ParaMesAno());
     				// When there is no salary for the period, the salary box is left unchanged.
     				if (salario != null)
-    					salarioBaseTextBox.Valor = salario.ValorSalario;
+    					salarioBaseTextBox.Valor = salario.Valor;
     			}
     			
     			AtualizaTotais(false);
@@ -1729,7 +1729,7 @@ namespace FPCompVal
             
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Editar:
+                case TipoAcaoItensEditor.Editando:
                     eventoTextBox.IdEvento = editando.IdEvento;
                     referenciaTextBox.Valor = editando.Referencia;
                     valorTextBox.Valor = editando.ValorCalculado;
@@ -1738,15 +1738,15 @@ namespace FPCompVal
                     if ((e.ControleOrigem is Button))
                         ((DataForm)FindForm()).SetFocusIn(eventoTextBox);
                    break;
-                case TipoAcaoItensEditor.Adicionar:
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Incluindo:
+                case TipoAcaoItensEditor.Alterando:
                     // If the item validators fail, the sheet is left untouched.
                     if (!eventosFormValidator.IsValid)
                         return;
                     
                     // Alterar takes the item out of the sheet, updates it and adds it back along
                     // the same path as Adicionar.
-                    if (e.Acao == TipoAcaoItensEditor.Alterar)
+                    if (e.Acao == TipoAcaoItensEditor.Alterando)
                         folhaFuncEditado.RemoveEventoCalculado(editando);
                     
                     editando.IdTabelaEventos = eventoTextBox.IdTabelaEventos;
@@ -1764,7 +1764,7 @@ namespace FPCompVal
                     LimpaCamposEvento();
                     eventosCalculadosItensEditor.OnInclusao();
                     break;
-                case TipoAcaoItensEditor.Remover:
+                case TipoAcaoItensEditor.Removendo:
                     folhaFuncEditado.RemoveEventoCalculado(editando);
                     eventosCalculadosGrid.DataSource = folhaFuncEditado.GetEventosCalculados();
                     eventosCalculadosGrid.Reload();

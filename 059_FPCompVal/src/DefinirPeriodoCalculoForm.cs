@@ -61,7 +61,7 @@ namespace FPCompVal
       // By default every active branch of the current company is selected.
       filiaisTextBox.Selecionados = RadarInstance.EmpresaAtual.FiliaisAtivas;
       // Only monthly calculations can be picked as a supplementary payroll's reference.
-      referenciaTextBox.Filtro = new CalculoFiltro() { TipoFolha = TipoFolha.Mensal };
+      referenciaTextBox.Filtro = new CalculoFiltro() { TipoFolha = TipoFolha.FolhaMensal };
     }
 
     private List<ushort> Filiais
@@ -95,7 +95,7 @@ namespace FPCompVal
         calculoFolha.TipoFolha = tipoFolhaComboBox.TipoFolhaSelecionado;
         calculoFolha.CompetenciaCalculo = competenciaTextBox.Competencia;
 
-        if (calculoFolha.TipoFolha == TipoFolha.Complementar)
+        if (calculoFolha.TipoFolha == TipoFolha.FolhaComplementar)
         {
           // For a supplementary payroll, Competencia is the referenced calculation and
           // CompetenciaCalculo is the month being opened. For every other type, both hold the same
@@ -115,7 +115,7 @@ namespace FPCompVal
         calculoFolha.InicioFolha = inicioFolhaTextBox.Data;
         calculoFolha.FinalFolha = terminoFolhaTextBox.Data;
         calculoFolha.Pagamento = pagamentoTextBox.Data;
-        calculoFolha.TipoFolhaGerada = TipoFolhaGerada.Definitivo;
+        calculoFolha.TipoFolhaGerada = TipoFolhaGerada.FolhaPagamento;
         calculoFolha.Filiais = Filiais;
         calculoFolha.DataOcorrencia = ocorrenciaTextBox.Data;
         calculoFolha.DataEfeito = efeitoTextBox.Data;
@@ -143,7 +143,7 @@ namespace FPCompVal
 
     private void complementarCustomValidator_CustomValidation(object sender, Validators.CustomValidationEventArgs e)
     {
-      if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar)
+      if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.FolhaComplementar)
       {
         // Both checks may fail. The second overwrites the first message and moves
         // ControlToValidate to the combo. That change persists until the next failure, so the
@@ -315,22 +315,22 @@ namespace FPCompVal
 
     private void tipoFolhaComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-      referenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
+      referenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.FolhaComplementar;
       // For a supplementary payroll, the period dates come from the referenced calculation in
       // referenciaTextBox_RegistroChanged and are locked.
-      inicioFolhaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar;
-      terminoFolhaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar;
+      inicioFolhaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.FolhaComplementar;
+      terminoFolhaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.FolhaComplementar;
       // #42384 passar o tipo de folha que esta sendo gerado para pode fazer o filtro do motivo , 
       // pois so deve exibir as descricoes de motivo para calculo complementar , caso contrario o campo 
       // da tela fica desabilitado.
       tipoMotivoComplementarComboBox.TipoFolha = tipoFolhaComboBox.TipoFolhaSelecionado;
-      tipoMotivoComplementarComboBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
-      ocorrenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
-      efeitoTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
+      tipoMotivoComplementarComboBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.FolhaComplementar;
+      ocorrenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.FolhaComplementar;
+      efeitoTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.FolhaComplementar;
       pagamentoTextBox.Enabled = true;
       // The occurrence and effect dates are cleared when leaving Complementar, so values hidden in
       // disabled fields are not saved.
-      if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar)
+      if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.FolhaComplementar)
       {
         ocorrenciaTextBox.Data = DateTime.MinValue;
         efeitoTextBox.Data = DateTime.MinValue;

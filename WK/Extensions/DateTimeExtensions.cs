@@ -6,6 +6,8 @@ namespace WK.Extensions
     public static class DateTimeExtensions
     {
         /// <summary>Whether the day lies between the two days, both ends included.</summary>
+        public static MesAno ParaMesAno(this DateTime data) => new MesAno(data);
+
         public static bool EstaEntre(this DateTime data, DateTime inicio, DateTime fim) => DateTimeHelper.DataNoPeriodo(data, inicio, fim);
 
         /// <summary>The date the days before; a zeroed date (or one too early) stays at the first date.</summary>

@@ -36,6 +36,10 @@ namespace WK.Radar
         [JsonIgnore]
         public Modulo Modulo { get; }
 
+        /// <summary>The ids of the company's branches.</summary>
+        [JsonIgnore]
+        public ushort[] FiliaisAtivas => WK.Dados.Repositorio.Lista<Filial>(Id).Select(f => (ushort) f.Id).ToArray();
+
         [JsonIgnore]
         public bool SessaoAberta { get; internal set; }
 

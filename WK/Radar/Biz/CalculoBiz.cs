@@ -15,7 +15,7 @@ namespace WK.Radar.Biz
         /// <summary>The first and last payroll months calculated.</summary>
         public LimitesCalculos GetLimitesCalculos()
         {
-            var meses = Lista<Calculo>().Select(c => c.Competencia).Where(m => m != MesAno.MinValue).ToList();
+            var meses = Lista<Calculo>().Select(c => c.Competencia.ParaMesAno()).Where(m => m != MesAno.MinValue).ToList();
             return meses.Count == 0 ? new LimitesCalculos() : new LimitesCalculos { Inicio = meses.Min(), Fim = meses.Max() };
         }
     }

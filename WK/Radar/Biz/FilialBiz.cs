@@ -17,6 +17,10 @@ namespace WK.Radar.Biz
 
         public System.Collections.Generic.List<Filial> Busca() => Lista<Filial>();
 
+        /// <summary>The branches' codes and names, one a line.</summary>
+        public string GetIdentificacaoFiliais(System.Collections.Generic.IEnumerable<ushort> filiais) =>
+            string.Join(System.Environment.NewLine, System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(filiais, id => Le(id)), f => f != null), f => f.Codigo + " - " + f.Identificacao));
+
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }
 

@@ -12,7 +12,10 @@ namespace WK.Radar.Objetos
             Id = (uint) funcionario.Id;
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
+            DataDemissao = funcionario.DataDemissao;
         }
+
+        public System.DateTime? DataDemissao { get; set; }
 
         public uint Id { get; set; }
 

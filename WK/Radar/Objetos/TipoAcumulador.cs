@@ -9,5 +9,12 @@ namespace WK.Radar.Objetos
         TABF,
         INSS,
         IRRF,
+        BaseFGTS,
+        BaseFGTS13,
+        BaseFGTSRescisao,
+        BaseINSS,
+        BaseINSS13,
+        BaseIRRF,
+        BaseTotalIRRF_13,
     }
 }

@@ -10,5 +10,10 @@ namespace WK.Radar.Objetos
         [Description("Férias")] Ferias,
         [Description("13º Salário")] DecimoTerceiro,
         [Description("Rescisão")] Rescisao,
+        [Description("(Nenhum)")] Nenhum,
+        [Description("Mensal")] FolhaMensal = Mensal,
+        [Description("13º Salário")] Folha13Salario = DecimoTerceiro,
+        [Description("Complementar")] FolhaComplementar,
+        [Description("13º Salário Complementar")] Folha13Complementar,
     }
 }

@@ -29,6 +29,11 @@ namespace WK.Radar.Windows
         /// <summary>The employee of the code typed, or null.</summary>
         public Funcionario FuncionarioSelecionado => selecionado;
 
+        public FuncionarioSimplificado FuncionarioSimplificadoSelecionado => selecionado == null ? null : new FuncionarioSimplificado(selecionado);
+
+        /// <summary>The branches the caller works on; a code typed finds the employee of any branch, and the caller checks it.</summary>
+        public ushort[] IdsFiliais { get; set; }
+
         /// <summary>The chosen employee's id (0: none); setting it shows his code.</summary>
         public uint IdFuncionario
         {

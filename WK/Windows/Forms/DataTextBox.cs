@@ -9,6 +9,16 @@ namespace WK.Windows.Forms
     {
         public TipoDataTextBox Tipo { get; set; }
 
+        /// <summary>Shows the day of the week of the date typed.</summary>
+        public System.Windows.Forms.Label DescricaoLabel { get; set; }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (DescricaoLabel != null)
+                DescricaoLabel.Text = !EhMes && Data != DateTime.MinValue ? Data.ToString("dddd", new System.Globalization.CultureInfo("pt-BR")) : string.Empty;
+        }
+
         private bool EhMes => Tipo != TipoDataTextBox.Data && Tipo != TipoDataTextBox.Dia;
 
         public MesAno MesAno

@@ -112,9 +112,12 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>Saves the edited records; a rule that refuses them shows its message and nothing is saved.</summary>
-        public virtual bool Grava()
+        public virtual bool Grava() => Grava(null);
+
+        /// <summary>Saves the edited records, handing the handlers the tag (RegistroEventArgs.Tag).</summary>
+        public virtual bool Grava(object tag)
         {
-            var e = new RegistroEventArgs(Selecionados);
+            var e = new RegistroEventArgs(Selecionados) { Tag = tag };
             try
             {
                 GravaRegistros?.Invoke(this, e);

@@ -10,5 +10,8 @@ namespace WK.Windows.Forms
         }
 
         public RegistroCollection Registros { get; }
+
+        /// <summary>What the save was asked with (Grava(tag)).</summary>
+        public object Tag { get; set; }
     }
 }

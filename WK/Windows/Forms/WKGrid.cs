@@ -53,6 +53,15 @@ namespace WK.Windows.Forms
 
         public int RowCount => GridControl.Rows.Count;
 
+        /// <summary>Several rows may be selected.</summary>
+        public bool MultipleSelection
+        {
+            get { return GridControl.MultiSelect; }
+            set { GridControl.MultiSelect = value; }
+        }
+
+        public T[] GetSelectedItems<T>() => GetSelecionados().OfType<T>().ToArray();
+
         public event LoadCellStyleEventHandler LoadCellStyle;
 
         /// <summary>Raised when the user changes the selected rows.</summary>

@@ -1,6 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
     using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Objetos;
     using WK.Radar.Objetos.ModuloPrincipal;
 
@@ -22,6 +23,14 @@ namespace WK.Radar.Folha.Objetos
         public List<Salario> Salarios { get; set; } = new List<Salario>();
 
         public Salario[] GetSalarios() => Salarios.ToArray();
+
+        /// <summary>The salary in force in the month (the latest dated up to its end); null when none is.</summary>
+        public Salario GetSalarioPeriodo(MesAno mesAno) => Salarios.Where(s => s.Data <= mesAno.DataFinal).OrderBy(s => s.Data).LastOrDefault();
+
+        public int GetQuantidadeDependentesIR(System.DateTime data) => Dependentes.Count(d => d.DependenteIR && (d.DataFimLimiteIR == System.DateTime.MinValue || d.DataFimLimiteIR >= data));
+
+        /// <summary>Children under 14 on the day count for the family allowance.</summary>
+        public int GetQuantidadeDependentesSalarioFamilia(System.DateTime data) => Dependentes.Count(d => d.DependenteSalarioFamilia && d.DataDecimoQuartoAniversario > data);
 
         public List<DependenteFolha> GetDependentes() => Dependentes;
 

@@ -1,0 +1,4 @@
+namespace WK.Radar.Biz.Internal
+{
+    public delegate void ParametroProcessadoEventHandler(ParametroProcessadoEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace WK.Radar.Folha.Windows
+{
+    public delegate void FolhaFuncionarioEventHandler(FolhaFuncionarioEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace WK.Windows.Forms
+{
+    public delegate void RowSelectionChangedEventHandler(object sender, RowSelectionChangedEventArgs e);
+}
