@@ -23,8 +23,10 @@ namespace WK
 
         public static readonly Competencia MinValue = new Competencia();
 
+        [Newtonsoft.Json.JsonIgnore]
         public System.DateTime DataInicial => ParaMesAno().DataInicial;
 
+        [Newtonsoft.Json.JsonIgnore]
         public System.DateTime DataFinal => ParaMesAno().DataFinal;
 
         public MesAno ParaMesAno() => new MesAno(Mes, Ano);

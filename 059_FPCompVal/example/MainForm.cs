@@ -102,10 +102,11 @@ namespace FPCompVal.Example
                 return;
             if (!control.EmModoSelecaoMultipla)
                 Editor.Recupera();
-            if (!control.Gravar && !Editor.Grava(new GravacaoComposicaoTag(control.CalculoEditado, null)))
-                return;
-            if (!control.Gravar && !control.EmModoSelecaoMultipla)
-                return;
+            if (!control.Gravar)
+            {
+                if (!Editor.Grava(new GravacaoComposicaoTag(control.CalculoEditado, null)) || !control.EmModoSelecaoMultipla)
+                    return;
+            }
             if (Editor.Grava(control.ParametrosComposicaoValores))
             {
                 control.AtualizaGrid();

@@ -13,7 +13,7 @@ namespace WK.Radar.Objetos
         [Description("(Nenhum)")] Nenhum,
         [Description("Mensal")] FolhaMensal = Mensal,
         [Description("13º Salário")] Folha13Salario = DecimoTerceiro,
-        [Description("Complementar")] FolhaComplementar,
-        [Description("13º Salário Complementar")] Folha13Complementar,
+        [Description("Complementar")] FolhaComplementar = Nenhum + 1,
+        [Description("13º Salário Complementar")] Folha13Complementar = Nenhum + 2,
     }
 }
