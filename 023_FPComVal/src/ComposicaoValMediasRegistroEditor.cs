@@ -61,7 +61,7 @@ namespace FPComVal
 
         Dictionary<ushort, Departamento> Departamentos
         {
-            get { return departamentos ?? (departamentos = DepartamentoBiz.Busca().MontaDictionary(x => x.Id)); }
+            get { return departamentos ?? (departamentos = DepartamentoBiz.Busca().MontaDictionary(x => (ushort)x.Id)); }
         }
 
         ArrayList list = new ArrayList();
@@ -223,14 +223,14 @@ namespace FPComVal
                 // The unfiltered list is read again each time and is never cached.
                 items.AddRange(GetComposicoesDepartamento(null));
             }
-            else if (ComposicoesPorDepartamento.TryGetValue(departamento.Id, out ComposicaoValMediasRegistro[] valores))
+            else if (ComposicoesPorDepartamento.TryGetValue((ushort)departamento.Id, out ComposicaoValMediasRegistro[] valores))
             {
                 items.AddRange(valores);
             }
             else
             {
                 valores = GetComposicoesDepartamento(departamento);
-                ComposicoesPorDepartamento[departamento.Id] = valores;
+                ComposicoesPorDepartamento[(ushort)departamento.Id] = valores;
                 items.AddRange(valores);
             }
         }

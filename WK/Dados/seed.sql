@@ -218,3 +218,16 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5901, 
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5902, '{"Id":5902,"Codigo":5902,"Nome":"Elisa Prado","IdFilial":1,"DataAdmissao":"2025-09-15T00:00:00","InformacaoAdicionalFolha":{"Salarios":[{"IdFilial":1,"Data":"2025-09-15T00:00:00","Valor":2800.0}]}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5903, '{"Id":5903,"Codigo":5903,"Nome":"Fábio Nunes","IdFilial":1,"DataAdmissao":"2021-05-03T00:00:00","DataDemissao":"2025-02-10T00:00:00","InformacaoAdicionalFolha":{"Salarios":[{"IdFilial":1,"Data":"2021-05-03T00:00:00","Valor":2400.0}]}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 5904, '{"Id":5904,"Codigo":5904,"Nome":"Gabriela Lopes","IdFilial":3402,"DataAdmissao":"2023-01-02T00:00:00","InformacaoAdicionalFolha":{"Salarios":[{"IdFilial":3402,"Data":"2023-01-02T00:00:00","Valor":9000.0}]}}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Departamento', 1, 2301, '{"Id":2301,"Descricao":"Operações","Classificacao":"01"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Departamento', 1, 2302, '{"Id":2302,"Descricao":"Logística","Classificacao":"01.02"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Departamento', 1, 2303, '{"Id":2303,"Descricao":"Expedição","Classificacao":"01.02.05"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Departamento', 1, 2304, '{"Id":2304,"Descricao":"Manutenção","Classificacao":"01.03"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2301, '{"Id":2301,"Codigo":2301,"Nome":"Helena Castro","IdFilial":1,"IdDepartamento":2301,"DataAdmissao":"2021-02-01T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2302, '{"Id":2302,"Codigo":2302,"Nome":"Igor Martins","IdFilial":1,"IdDepartamento":2302,"DataAdmissao":"2021-02-01T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2303, '{"Id":2303,"Codigo":2303,"Nome":"Júlia Teixeira","IdFilial":1,"IdDepartamento":2303,"DataAdmissao":"2021-02-01T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2304, '{"Id":2304,"Codigo":2304,"Nome":"Lucas Azevedo","IdFilial":1,"IdDepartamento":2304,"DataAdmissao":"2021-02-01T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2305, '{"Id":2305,"Codigo":2305,"Nome":"Marina Freitas","IdFilial":1,"IdDepartamento":2302,"DataAdmissao":"2021-02-01T00:00:00"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2301, '{"IdFuncionario":2301,"ComposicaoValMedias":[{"Id":4201}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2302, '{"IdFuncionario":2302,"ComposicaoValMedias":[{"Id":4202}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2303, '{"IdFuncionario":2303,"ComposicaoValMedias":[{"Id":4201},{"Id":4203}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2304, '{"IdFuncionario":2304,"ComposicaoValMedias":[{"Id":4202}]}');

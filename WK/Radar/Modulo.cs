@@ -33,5 +33,6 @@ namespace WK.Radar
         Desenvolvimento,
         ModuleReaSal,
         DistribuicaoLucros,
+        ComposicaoVal,
     }
 }

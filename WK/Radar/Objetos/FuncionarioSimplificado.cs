@@ -13,7 +13,10 @@ namespace WK.Radar.Objetos
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
             DataDemissao = funcionario.DataDemissao;
+            IdDepartamento = funcionario.IdDepartamento;
         }
+
+        public ushort IdDepartamento { get; set; }
 
         public System.DateTime? DataDemissao { get; set; }
 
