@@ -60,6 +60,7 @@ namespace FPComVal
 		private WKButton cancelarButton;
 		private List<ComposicaoValMedia> eventos = new List<ComposicaoValMedia>();
 		private bool mostrando;
+		private bool incluindoFuncionario;
 
 		public ComposicaoValMediasRegistroEditor ComposicaoEditor { get { return (ComposicaoValMediasRegistroEditor) Editor; } }
 
@@ -145,7 +146,7 @@ namespace FPComVal
 			wkGrid.Columns.AddRange(new WKGridColumn[] { codigoGridColumn, nomeGridColumn });
 			wkGrid.Dock = DockStyle.Top;
 			wkGrid.Name = "wkGrid";
-			wkGrid.Size = new Size(700, 200);
+			wkGrid.Size = new Size(700, 220);
 			codigoGridColumn.MappingName = "Codigo";
 			codigoGridColumn.Text = "Código";
 			codigoGridColumn.DefaultWidth = 70;
@@ -163,11 +164,12 @@ namespace FPComVal
 			dataPanel.Controls.AddRange(new Control[] { acaoLabel, departamentoLabel, departamentoTextBox, departamentoDescricaoLabel, funcionarioLabel, funcionarioTextBox, funcionarioDescricaoLabel, eventosGroupBox, okButton, cancelarButton });
 			dataPanel.Dock = DockStyle.Fill;
 			dataPanel.Name = "dataPanel";
+			dataPanel.Size = new Size(700, 358);
 			acaoLabel.Location = new Point(12, 8);
 			acaoLabel.Size = new Size(120, 16);
 			acaoLabel.Name = "acaoLabel";
 			departamentoLabel.Location = new Point(12, 36);
-			departamentoLabel.Size = new Size(80, 16);
+			departamentoLabel.Size = new Size(86, 16);
 			departamentoLabel.Text = "Departamento:";
 			departamentoTextBox.Location = new Point(100, 33);
 			departamentoTextBox.Name = "departamentoTextBox";
@@ -176,7 +178,7 @@ namespace FPComVal
 			departamentoDescricaoLabel.Location = new Point(170, 36);
 			departamentoDescricaoLabel.Size = new Size(300, 16);
 			funcionarioLabel.Location = new Point(12, 62);
-			funcionarioLabel.Size = new Size(80, 16);
+			funcionarioLabel.Size = new Size(86, 16);
 			funcionarioLabel.Text = "Empregado:";
 			funcionarioTextBox.DescricaoLabel = funcionarioDescricaoLabel;
 			funcionarioTextBox.ExibirDemitidos = true;
@@ -252,7 +254,7 @@ namespace FPComVal
 			// 
 			// MainForm
 			// 
-			ClientSize = new Size(700, 600);
+			ClientSize = new Size(700, 603);
 			Controls.Add(dataPanel);
 			Controls.Add(horzSplitter);
 			Controls.Add(wkGrid);
@@ -299,14 +301,18 @@ namespace FPComVal
 		private void OnMostraRegistros(object sender, RegistroEventArgs e)
 		{
 			var registro = (ComposicaoValMediasRegistro) e.Registros[0].Editado;
-			mostrando = true;
-			try
+			// The box keeps the employee being typed (a new one shows an empty record).
+			if (!incluindoFuncionario && funcionarioTextBox.IdFuncionario != registro.Id)
 			{
-				funcionarioTextBox.IdFuncionario = registro.Id;
-			}
-			finally
-			{
-				mostrando = false;
+				mostrando = true;
+				try
+				{
+					funcionarioTextBox.IdFuncionario = registro.Id;
+				}
+				finally
+				{
+					mostrando = false;
+				}
 			}
 			eventos = new List<ComposicaoValMedia>(registro.ComposicaoValMedias);
 			eventoTextBox.IdEvento = 0;
@@ -352,10 +358,16 @@ namespace FPComVal
 				Editor.EditaRegistros(new object[] { registro }, true);
 				return;
 			}
-			var novo = new ComposicaoValMediasRegistro();
-			novo.CarregaFuncionario(funcionarioTextBox.FuncionarioSimplificadoSelecionado);
-			Editor.OnInclusao();
-			OnMostraRegistros(this, new RegistroEventArgs(new RegistroCollection { new Registro(novo) }));
+			// The new record (Id 0 until OK) is filled by CarregaFuncionario when it is read back.
+			incluindoFuncionario = true;
+			try
+			{
+				Editor.OnInclusao();
+			}
+			finally
+			{
+				incluindoFuncionario = false;
+			}
 		}
 
 		private void eventosItensEditor_Acao(object source, ItensEditorEventArgs e)
