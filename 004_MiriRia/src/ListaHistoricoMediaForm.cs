@@ -20,7 +20,7 @@ namespace MiriRia
         /// History list and template entry both come from the given average.
         /// </summary>
         public ListaHistoricoMediaForm(ModoListaHistorico modoListaHistorico, MediaEvento media, LimitesCalculos limites)
-            : base(modoListaHistorico, media.GetHistoricos(), new HistoricoMedia(media), limites, new Modulo[] { Modulo.Medias })
+            : base(modoListaHistorico, media.GetHistoricos(), new HistoricoMedia(media), limites, new Modulo[] { Modulo.CACMedias })
         {
             // Caption shows the average's code and description, e.g. "Histórico de Médias - 10 -
             // Horas extras".

@@ -231,3 +231,4 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFunc
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2302, '{"IdFuncionario":2302,"ComposicaoValMedias":[{"Id":4202}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2303, '{"IdFuncionario":2303,"ComposicaoValMedias":[{"Id":4201},{"Id":4203}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ComposicaoValMediasFuncionario', 1, 2304, '{"IdFuncionario":2304,"ComposicaoValMedias":[{"Id":4202}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('MediaEvento', 0, 401, '{"Id":401,"Codigo":1,"Descricao":"Média de horas extras (tabela do sistema)","Tipo":1,"EventosBase":[4202]}');

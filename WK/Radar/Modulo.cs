@@ -34,5 +34,6 @@ namespace WK.Radar
         ModuleReaSal,
         DistribuicaoLucros,
         ComposicaoVal,
+        CACMedias,
     }
 }

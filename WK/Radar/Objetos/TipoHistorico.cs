@@ -6,5 +6,6 @@ namespace WK.Radar.Objetos
         Ambiente,
         Rubrica,
         Horario,
+        Media,
     }
 }
