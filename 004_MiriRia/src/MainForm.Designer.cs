@@ -157,7 +157,7 @@ namespace MiriRia
             mediasGrid.Columns.AddRange(new WKGridColumn[] { codigoGridColumn, descricaoGridColumn, tipoGridColumn });
             mediasGrid.Dock = DockStyle.Top;
             mediasGrid.Name = "mediasGrid";
-            mediasGrid.Size = new Size(640, 200);
+            mediasGrid.Size = new Size(700, 200);
             mediasGrid.LoadCellStyle += new LoadCellStyleEventHandler(mediasGrid_LoadCellStyle);
             codigoGridColumn.MappingName = "Codigo";
             codigoGridColumn.Text = "Código";
@@ -182,7 +182,7 @@ namespace MiriRia
             dataPanel.Controls.Add(cancelarButton);
             dataPanel.Dock = DockStyle.Fill;
             dataPanel.Name = "dataPanel";
-            dataPanel.Size = new Size(640, 337);
+            dataPanel.Size = new Size(700, 377);
             acaoLabel.Location = new Point(12, 6);
             acaoLabel.Name = "acaoLabel";
             acaoLabel.Size = new Size(120, 16);
@@ -194,7 +194,7 @@ namespace MiriRia
             tabControl.Controls.Add(rubricasTabPage);
             tabControl.Location = new Point(12, 26);
             tabControl.Name = "tabControl";
-            tabControl.Size = new Size(616, 268);
+            tabControl.Size = new Size(676, 308);
             principalTabPage.Text = "Principal";
             principalTabPage.Controls.AddRange(new Control[] { codigoLabel, codigoTextBox, descricaoLabel, descricaoTextBox, tipoLabel, tipoComboBox, tipoValorLabel, tipoValorComboBox, tipoPeriodoLabel, tipoPeriodoComboBox, mesesPeriodoLabel, mesesPeriodoTextBox, mesesMaiorValorLabel, mesesMaiorValorTextBox, mesesMediaLabel, mesesMediaTextBox, considerarMesCalculoCheckBox, somenteMesGerouAvoCheckBox, calcularNaProvisaoCheckBox, percentualSalarioHoraLabel, percentualSalarioHoraTextBox });
             rubricasTabPage.Text = "Rubricas";
@@ -319,20 +319,20 @@ namespace MiriRia
             // historicoButton, okButton, cancelarButton
             // 
             historicoButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            historicoButton.Location = new Point(12, 302);
+            historicoButton.Location = new Point(12, 342);
             historicoButton.Name = "historicoButton";
             historicoButton.Size = new Size(90, 23);
             historicoButton.Text = "&Histórico...";
             historicoButton.Click += new System.EventHandler(historicoButton_Click);
             okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            okButton.Location = new Point(472, 302);
+            okButton.Location = new Point(532, 342);
             okButton.Name = "okButton";
             okButton.Size = new Size(75, 23);
             okButton.Text = "OK";
             okButton.Click += new System.EventHandler(okButton_Click);
             cancelarButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             cancelarButton.CausesValidation = false;
-            cancelarButton.Location = new Point(553, 302);
+            cancelarButton.Location = new Point(613, 342);
             cancelarButton.Name = "cancelarButton";
             cancelarButton.Size = new Size(75, 23);
             cancelarButton.Text = "Cancelar";
@@ -350,7 +350,7 @@ namespace MiriRia
             // 
             // MainForm
             // 
-            ClientSize = new Size(640, 560);
+            ClientSize = new Size(700, 600);
             Controls.Add(dataPanel);
             Controls.Add(horzSplitter);
             Controls.Add(mediasGrid);
