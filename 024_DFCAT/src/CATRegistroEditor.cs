@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Collections;
 using WK.Helpers;
 using WK.Radar;
 using WK.Radar.Biz;

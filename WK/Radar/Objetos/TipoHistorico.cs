@@ -6,6 +6,7 @@ namespace WK.Radar.Objetos
         Ambiente,
         Rubrica,
         Horario,
+        SoftwareHouse,
         Media,
     }
 }

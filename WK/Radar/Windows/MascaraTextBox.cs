@@ -46,6 +46,22 @@ namespace WK.Radar.Windows
             set { FormataTexto(value, '0'); }
         }
 
+        /// <summary>Whether the number's check digits (of TipoDigito CPF or CNPJ, or of MascaraPadrao) are right.</summary>
+        public bool DigitoValido()
+        {
+            var padrao = mascaraPadrao;
+            if (TipoDigito == TipoDigito.CPF || TipoDigito == TipoDigito.CNPJ)
+                mascaraPadrao = TipoDigito == TipoDigito.CNPJ ? TipoMascaraPadrao.CNPJ : TipoMascaraPadrao.CPF;
+            try
+            {
+                return DigitosValidos(TextoNaoFormatado);
+            }
+            finally
+            {
+                mascaraPadrao = padrao;
+            }
+        }
+
         /// <summary>Whether every digit of the mask is typed and, for a standard mask, the check digits are right.</summary>
         public bool Valido
         {
