@@ -8,17 +8,6 @@ namespace WK.Radar.Windows
     /// <summary>A job title of the open company, typed by its number; DescricaoLabel shows its description.</summary>
     public class CargoTextBox : WKTextBox
     {
-        public System.Windows.Forms.Label DescricaoLabel { get; set; }
-
-        public bool GeneroMasculino { get; set; }
-
-        protected override void OnTextChanged(System.EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (DescricaoLabel != null)
-                DescricaoLabel.Text = IdCargo == 0 || !RadarInstance.TemEmpresaAberta ? string.Empty : new WK.Radar.Biz.CargoBiz(RadarInstance.EmpresaAtual).Le(IdCargo)?.Descricao ?? string.Empty;
-        }
-
         public int IdCargo
         {
             get { return (int) Conversao.ParaUlong(Text); }

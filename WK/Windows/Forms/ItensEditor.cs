@@ -22,23 +22,6 @@ namespace WK.Windows.Forms
 
         public Type TipoDadoEdicao { get; set; }
 
-        /// <summary>The list is shown only: its buttons are off.</summary>
-        public bool ReadOnly
-        {
-            get { return readOnly; }
-            set
-            {
-                readOnly = value;
-                foreach (var botao in new[] { adicionarButton, alterarButton, removerButton })
-                    if (botao != null)
-                        botao.Enabled = !value;
-                if (!value)
-                    AtualizaBotoes();
-            }
-        }
-
-        private bool readOnly;
-
         public bool EstaMostrandoRegistro { get; set; }
 
         /// <summary>The index of the item being altered, or -1 in inclusion.</summary>
