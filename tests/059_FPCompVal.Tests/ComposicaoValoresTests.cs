@@ -126,10 +126,10 @@ namespace FPCompVal.Tests
             Campo<FuncionarioTextBox>("funcionarioTextBox").Text = "5901";
             Assert.Equal(3500m, Campo<WKValorTextBox>("salarioBaseTextBox").Valor);
 
-            AdicionaRubrica("591", "3.500,00");
-            AdicionaRubrica("592", "0,00");
+            AdicionaRubrica("1", "3.500,00");
+            AdicionaRubrica("2", "0,00");
             Assert.Equal(new[] { "O valor calculado da rubrica deve ser informado." }, ambiente.Mensagens);
-            AdicionaRubrica("592", "400,00");
+            AdicionaRubrica("2", "400,00");
             Campo<WKGrid>("eventosCalculadosGrid").GridControl.Rows[1].Selected = true;
             Campo<WKValorTextBox>("valorTextBox").Text = "450,00";
             Campo<Button>("alterarButton").PerformClick();
@@ -137,7 +137,7 @@ namespace FPCompVal.Tests
             Campo<WKGrid>("eventosCalculadosGrid").GridControl.Rows[0].Selected = true;
             Campo<Button>("removerButton").PerformClick();
 
-            Assert.Equal(new ushort[] { 5902 }, Rubricas.Select(r => r.IdEvento));
+            Assert.Equal(new ushort[] { 4202 }, Rubricas.Select(r => r.IdEvento));
         }
 
         [Fact]
@@ -146,8 +146,8 @@ namespace FPCompVal.Tests
             DefineCalculo("06/2025", "01/06/2025", "05/07/2025");
             var calculo = SelecionaCalculo();
             Campo<FuncionarioTextBox>("funcionarioTextBox").Text = "5901";
-            AdicionaRubrica("591", "3.500,00");
-            AdicionaRubrica("592", "500,00");
+            AdicionaRubrica("1", "3.500,00");
+            AdicionaRubrica("2", "500,00");
 
             Controle.OKButton.PerformClick();
             Assert.True(Controle.Gravar);
@@ -192,7 +192,7 @@ namespace FPCompVal.Tests
             var calculos = CalculoBiz.Busca(new CalculoFiltro()).Where(c => c.Competencia.Ano == 2025).OrderBy(c => c.Competencia.Mes).ToArray();
             var parametros = new ParametrosComposicaoValores(RadarInstance.EmpresaAtual, new FolhaFuncionarioCollection(), calculos[1], null, null);
             foreach (var id in new uint[] { 5901, 5904 })
-                parametros.FolhaFuncionarioCollection.Add(new FolhaFuncionario { IdFuncionario = id, EventosCalculados = { new EventoCalculado { IdEvento = 5901, ValorCalculado = 9000 } } });
+                parametros.FolhaFuncionarioCollection.Add(new FolhaFuncionario { IdFuncionario = id, EventosCalculados = { new EventoCalculado { IdEvento = 4201, ValorCalculado = 9000 } } });
             new ComposicaoValoresFolhaBiz(RadarInstance.EmpresaAtual).Grava(ref parametros);
             parametros = new ParametrosComposicaoValores(RadarInstance.EmpresaAtual, new FolhaFuncionarioCollection { new FolhaFuncionario { IdFuncionario = 5901 } }, calculos[0], null, null);
             new ComposicaoValoresFolhaBiz(RadarInstance.EmpresaAtual).Grava(ref parametros);
@@ -238,7 +238,7 @@ namespace FPCompVal.Tests
         public void BaseINSSProcessadaFicaNoTeto()
         {
             var calculo = new Calculo { Competencia = new Competencia(6, 2025), TipoFolha = TipoFolha.FolhaMensal };
-            var folha = new FolhaFuncionario { IdFuncionario = 5904, TipoFolha = TipoFolha.FolhaMensal, EventosCalculados = { new EventoCalculado { IdEvento = 5901, ValorCalculado = 9000 } } };
+            var folha = new FolhaFuncionario { IdFuncionario = 5904, TipoFolha = TipoFolha.FolhaMensal, EventosCalculados = { new EventoCalculado { IdEvento = 4201, ValorCalculado = 9000 } } };
             var parametros = new ParametrosComposicaoValores(RadarInstance.EmpresaAtual, new FolhaFuncionarioCollection { folha }, calculo, null, null);
 
             new InternalImportaCalculoBiz().ProcessaFolha(ref parametros);
