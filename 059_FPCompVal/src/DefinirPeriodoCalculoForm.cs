@@ -59,7 +59,7 @@ namespace FPCompVal
       }
 
       // By default every active branch of the current company is selected.
-      filiaisTextBox.Selecionados = RadarInstance.EmpresaAtual.FiliaisAtivas;
+      filiaisTextBox.Selecionados = Array.ConvertAll(RadarInstance.EmpresaAtual.FiliaisAtivas, f => (ushort) f);
       // Only monthly calculations can be picked as a supplementary payroll's reference.
       referenciaTextBox.Filtro = new CalculoFiltro() { TipoFolha = TipoFolha.FolhaMensal };
     }

@@ -10,7 +10,9 @@ namespace WK.Radar
         ConsultarReceitaBrutaFilial,
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
+        LancamentosPagamentos,
         ValorContabilConsulta,
         ValorContabilInclusao,
+        Convocacao,
     }
 }

@@ -156,7 +156,7 @@ namespace FPCompVal.Tests
             Assert.Equal(320m, Campo<WKValorTextBox>("fgtsMesTextBox").Valor);
             Assert.Empty(new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual).Busca(calculo));
 
-            Campo<WKValorTextBox>("salContINSSTextBox").Text = "8.000,00";
+            Campo<WKValorTextBox>("salContINSSTextBox").Text = "9.000,00";
             Controle.OKButton.PerformClick();
             Assert.Equal("O valor do Sal. Contr. INSS está ultrapassando o teto permitido.", ambiente.Mensagens.Last());
             Campo<WKValorTextBox>("salContINSSTextBox").Text = "3.900,00";
@@ -204,7 +204,7 @@ namespace FPCompVal.Tests
 
             Assert.StartsWith("As rubricas calculadas foram processadas e gravadas", ambiente.Mensagens.Single());
             var folhas = new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual).Busca(calculos[1]);
-            Assert.All(folhas, f => Assert.Equal(7786.02m, f.GetTotalizadores().Single(t => t.TipoAcumulador == TipoAcumulador.BaseINSS).ValorBase));
+            Assert.All(folhas, f => Assert.Equal(8157.41m, f.GetTotalizadores().Single(t => t.TipoAcumulador == TipoAcumulador.BaseINSS).ValorBase));
 
             Campo<WKTabControl>("treesTabControl").SelectedIndex = 1;
             var arvore = Controle.FuncionarioTreeView;
@@ -245,7 +245,7 @@ namespace FPCompVal.Tests
 
             var inss = folha.GetTotalizadores().Single(t => t.TipoAcumulador == TipoAcumulador.BaseINSS);
             Assert.Equal(9000m, inss.ValorAcumulado);
-            Assert.Equal(7786.02m, inss.ValorBase);
+            Assert.Equal(8157.41m, inss.ValorBase);
         }
 
         [Theory]

@@ -12,6 +12,7 @@ namespace WK.Radar.Objetos
             Id = (uint) funcionario.Id;
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
+            CategoriaeSocial = funcionario.CategoriaeSocial;
             DataDemissao = funcionario.DataDemissao;
             IdDepartamento = funcionario.IdDepartamento;
         }
@@ -19,6 +20,13 @@ namespace WK.Radar.Objetos
         public ushort IdDepartamento { get; set; }
 
         public System.DateTime? DataDemissao { get; set; }
+
+        /// <summary>The employee chosen in a box, in short form.</summary>
+        public static implicit operator FuncionarioSimplificado(Funcionario funcionario) => funcionario == null ? null : new FuncionarioSimplificado(funcionario);
+
+        public TipoCategoriaeSocial CategoriaeSocial { get; set; }
+
+        public bool EhIntermitente() => CategoriaeSocial == TipoCategoriaeSocial.Intermitente;
 
         public uint Id { get; set; }
 

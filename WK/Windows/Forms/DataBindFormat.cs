@@ -11,5 +11,6 @@ namespace WK.Windows.Forms
         ToDataSource,
         Default,
         Nenhum,
+        Selecionado,
     }
 }

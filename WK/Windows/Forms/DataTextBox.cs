@@ -9,16 +9,6 @@ namespace WK.Windows.Forms
     {
         public TipoDataTextBox Tipo { get; set; }
 
-        /// <summary>Shows the day of the week of the date typed.</summary>
-        public System.Windows.Forms.Label DescricaoLabel { get; set; }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (DescricaoLabel != null)
-                DescricaoLabel.Text = !EhMes && Data != DateTime.MinValue ? Data.ToString("dddd", new System.Globalization.CultureInfo("pt-BR")) : string.Empty;
-        }
-
         private bool EhMes => Tipo != TipoDataTextBox.Data && Tipo != TipoDataTextBox.Dia;
 
         public MesAno MesAno
@@ -35,6 +25,20 @@ namespace WK.Windows.Forms
                 return DateTime.TryParseExact(Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out data) ? data : DateTime.MinValue;
             }
             set { Text = value == DateTime.MinValue ? "00/00/0000" : value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>A label that shows the day of the week of the date.</summary>
+        public Control DescricaoLabel { get; set; }
+
+        /// <summary>Raised when the text changes.</summary>
+        public event EventHandler DataChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (DescricaoLabel != null)
+                DescricaoLabel.Text = Data == DateTime.MinValue ? string.Empty : Data.ToString("dddd", CultureInfo.GetCultureInfo("pt-BR"));
+            DataChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Whether a valid date or month is entered.</summary>

@@ -114,7 +114,7 @@ namespace WK.Windows.Forms
         /// <summary>Saves the edited records; a rule that refuses them shows its message and nothing is saved.</summary>
         public virtual bool Grava() => Grava(null);
 
-        /// <summary>Saves the edited records, handing the handlers the tag (RegistroEventArgs.Tag).</summary>
+        /// <summary>As Grava, handing tag to the handlers (RegistroEventArgs.Tag).</summary>
         public virtual bool Grava(object tag)
         {
             var e = new RegistroEventArgs(Selecionados) { Tag = tag };

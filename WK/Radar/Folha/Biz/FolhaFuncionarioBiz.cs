@@ -38,7 +38,8 @@ namespace WK.Radar.Folha.Biz
             {
                 GetValoresTotalizadores(folha.GetTotalizadores(), folha.TipoFolha, true, ref totalizador);
                 var irrf = new IRRFBiz(Empresa).BuscaTabelaVigente(folha.Competencia.ParaMesAno());
-                totalizador.AliquotaIRRF = irrf?.GetAliquota(totalizador.BaseIRRF) ?? 0;
+                var faixas = irrf?.Faixas.OrderBy(f => f.ValorLimite).ToList();
+                totalizador.AliquotaIRRF = (faixas?.FirstOrDefault(f => totalizador.BaseIRRF <= f.ValorLimite) ?? faixas?.LastOrDefault())?.Aliquota ?? 0;
             }
             return totalizador;
         }

@@ -7,15 +7,17 @@ namespace WK.Radar.Folha.Biz
     using WK.Radar.Folha.Objetos;
     using WK.Radar.Objetos;
 
-    /// <summary>The INSS tables (the government's, stored under company 0).</summary>
+    /// <summary>The INSS tables (kept under company 0, the government's).</summary>
     public class INSSBiz : RadarBiz
     {
         public INSSBiz(Empresa empresa) : base(empresa)
         {
         }
 
-        /// <summary>The table in force in the month; null when none is.</summary>
-        public INSS BuscaTabelaVigente(MesAno competencia, DateTime finalFolha) =>
-            Repositorio.Lista<INSS>(0).Where(t => t.Inicio <= competencia).OrderByDescending(t => t.Inicio).FirstOrDefault();
+        /// <summary>The table in force in the month (the latest from that month back), or null.</summary>
+        public INSS BuscaTabelaVigente(MesAno competencia, DateTime referencia)
+        {
+            return Repositorio.Lista<INSS>(0).Where(t => t.Vigencia.CompareTo(competencia) <= 0).OrderBy(t => t.Vigencia).LastOrDefault();
+        }
     }
 }

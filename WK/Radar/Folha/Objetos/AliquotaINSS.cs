@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-    /// <summary>A band of the INSS table: the rate up to the band's limit.</summary>
+    /// <summary>A bracket of an INSS table: the rate up to a limit.</summary>
     public class AliquotaINSS
     {
         public decimal ValorLimite { get; set; }
