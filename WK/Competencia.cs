@@ -21,6 +21,11 @@ namespace WK
         {
         }
 
+        /// <summary>The date's month; none is MinValue.</summary>
+        public Competencia(System.DateTime? data) : this(new MesAno(data ?? System.DateTime.MinValue))
+        {
+        }
+
         public int Mes { get; set; }
 
         public int Ano { get; set; }
@@ -30,6 +35,10 @@ namespace WK
         /// <summary>The month's first day.</summary>
         [Newtonsoft.Json.JsonIgnore]
         public System.DateTime DataInicial => this == MinValue ? System.DateTime.MinValue : new System.DateTime(Ano, Mes == 13 ? 12 : Mes, 1);
+
+        /// <summary>The month's last day.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public System.DateTime DataFinal => ParaMesAno().DataFinal;
 
         public override string ToString() => ParaMesAno().ToString();
 

@@ -36,6 +36,8 @@ namespace WK.Radar
         DistribuicaoLucros,
         RubricasProgramadas,
         Adicionais,
+        ComposicaoVal,
+        CACMedias,
         VlrContabeis,
         SoftwareHouse,
         SoftwareHousePlus,

@@ -14,8 +14,11 @@ namespace WK.Radar.Objetos
             Nome = funcionario.Nome;
             CategoriaeSocial = funcionario.CategoriaeSocial;
             IdFilial = funcionario.IdFilial;
+            DataDemissao = funcionario.DataDemissao;
             IdDepartamento = funcionario.IdDepartamento;
         }
+
+        public System.DateTime? DataDemissao { get; set; }
 
         /// <summary>The employee chosen in a box, in short form.</summary>
         public static implicit operator FuncionarioSimplificado(Funcionario funcionario) => funcionario == null ? null : new FuncionarioSimplificado(funcionario);

@@ -14,5 +14,11 @@ namespace WK.Radar.Objetos
         [Description("Férias sem Resgate")] FeriasSemResgate,
         [Description("Folha Ad Hoc")] FolhaAdHoc,
         [Description("(Nenhum)")] NaoDefinido,
+        /// <summary>The same kinds under the names some forms use; the complementary payrolls.</summary>
+        [Description("(Nenhum)")] Nenhum = NaoDefinido,
+        [Description("Mensal")] FolhaMensal = Mensal,
+        [Description("13º Salário")] Folha13Salario = DecimoTerceiro,
+        [Description("Complementar")] FolhaComplementar = NaoDefinido + 1,
+        [Description("13º Salário Complementar")] Folha13Complementar = NaoDefinido + 2,
     }
 }

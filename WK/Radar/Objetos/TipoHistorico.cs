@@ -7,5 +7,6 @@ namespace WK.Radar.Objetos
         Rubrica,
         Horario,
         SoftwareHouse,
+        Media,
     }
 }

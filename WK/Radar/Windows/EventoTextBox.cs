@@ -7,8 +7,11 @@ namespace WK.Radar.Windows
     /// <summary>A pay item of the open company, typed by its code; IdEvento is its id.</summary>
     public class EventoTextBox : F4TextBox
     {
-        /// <summary>The month whose items are offered.</summary>
-        public Competencia Competencia { get; set; }
+        /// <summary>The month whose items are offered; null: the current ones.</summary>
+        public Competencia? Competencia { get; set; }
+
+        /// <summary>The table the item belongs to (the company's own: 0).</summary>
+        public int IdTabelaEventos => 0;
 
         /// <summary>The kinds offered (none given: all).</summary>
         public TipoEvento[] TiposEvento { get; set; } = new TipoEvento[0];

@@ -5,7 +5,7 @@ namespace WK.Radar.Windows
     using System.Windows.Forms;
     using WK.Radar.Objetos;
 
-    /// <summary>Chooses a payroll, by its description; the descriptions in Filtro are left out, "(Nenhum)" comes first.</summary>
+    /// <summary>Chooses a payroll, by its description, "(Nenhum)" first; the names or descriptions in Filtro are left out.</summary>
     public class TipoFolhaComboBox : ComboBox
     {
         private string[] filtro = new string[0];
@@ -13,6 +13,7 @@ namespace WK.Radar.Windows
         public TipoFolhaComboBox()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
+            FormattingEnabled = true;
             Format += (s, e) => e.Value = e.ListItem is Enum valor ? valor.GetDescricao() : e.Value;
             Carrega();
         }
@@ -39,8 +40,10 @@ namespace WK.Radar.Windows
         private void Carrega()
         {
             Items.Clear();
-            Items.AddRange(Enum.GetValues(typeof(TipoFolha)).Cast<TipoFolha>().Where(t => !filtro.Contains(t.GetDescricao()))
-                .OrderBy(t => t != TipoFolha.NaoDefinido).Cast<object>().ToArray());
+            var valores = Enum.GetNames(typeof(TipoFolha)).Where(n => !filtro.Contains(n)).Select(n => (TipoFolha) Enum.Parse(typeof(TipoFolha), n))
+                .Where(t => !filtro.Contains(t.GetDescricao())).Distinct();
+            Items.AddRange(valores.OrderBy(t => t != TipoFolha.NaoDefinido).Cast<object>().ToArray());
+            SelectedIndex = 0;
         }
     }
 }

@@ -54,6 +54,15 @@ namespace WK.Windows.Forms
 
         public int RowCount => GridControl.Rows.Count;
 
+        /// <summary>Several rows may be selected.</summary>
+        public bool MultipleSelection
+        {
+            get { return GridControl.MultiSelect; }
+            set { GridControl.MultiSelect = value; }
+        }
+
+        public T[] GetSelectedItems<T>() => GetSelecionados().OfType<T>().ToArray();
+
         public event LoadCellStyleEventHandler LoadCellStyle;
 
         /// <summary>Raised when the user changes the selected rows.</summary>
@@ -215,16 +224,7 @@ namespace WK.Windows.Forms
 
         public void ClearSelection() => GridControl.ClearSelection();
 
-        /// <summary>Several rows may be selected (the list selects whole rows either way).</summary>
-        public bool MultipleSelection
-        {
-            get { return GridControl.MultiSelect; }
-            set { GridControl.MultiSelect = value; }
-        }
-
         public T GetSelectedItem<T>() where T : class => GetSelecionados().OfType<T>().FirstOrDefault();
-
-        public T[] GetSelectedItems<T>() => GetSelecionados().OfType<T>().ToArray();
 
         public void ScrollToLastRow()
         {

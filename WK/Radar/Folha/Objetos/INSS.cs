@@ -17,5 +17,8 @@ namespace WK.Radar.Folha.Objetos
 
         /// <summary>The brackets ordered by limit.</summary>
         public AliquotaINSS[] GetAliquotas() => Aliquotas.OrderBy(a => a.ValorLimite).ToArray();
+
+        /// <summary>The bracket the value falls in; above the ceiling, the last one.</summary>
+        public AliquotaINSS GetAliquotaReferencia(decimal valor) => GetAliquotas().FirstOrDefault(a => valor <= a.ValorLimite) ?? GetAliquotas().LastOrDefault();
     }
 }
