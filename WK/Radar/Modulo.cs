@@ -23,5 +23,9 @@ namespace WK.Radar
         BancoHoras,
         FPAmbiente,
         eSocial,
+        CAT,
+        Seguranca,
+        eSocial,
+        Desenvolvimento,
     }
 }
