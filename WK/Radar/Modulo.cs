@@ -25,7 +25,6 @@ namespace WK.Radar
         eSocial,
         CAT,
         Seguranca,
-        eSocial,
         Desenvolvimento,
     }
 }
