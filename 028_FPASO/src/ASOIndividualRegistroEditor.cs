@@ -224,8 +224,8 @@ namespace FPASO
 
             for (int i = 0; i < editados.Length; i++)
             {
-                ASOEmpregado inicial = (ASOEmpregado)e.Registros[0].Inicial;
-                ASOEmpregado editado = (ASOEmpregado)e.Registros[0].Editado;
+                ASOEmpregado inicial = (ASOEmpregado)e.Registros[i].Inicial;
+                ASOEmpregado editado = (ASOEmpregado)e.Registros[i].Editado;
 
                 RemoveEmpregadoColetivo(inicial, editado);
                 ASOBiz.Exclui(editado);

@@ -8,7 +8,7 @@ namespace WK.Radar.Folha.Data
 
     public class ASODataService : RadarDataService
     {
-        public IEnumerable<ASO> Busca(AbreEmpresaResult empresa, ASOFiltro filtro) =>
-            Repositorio.Lista<ASO>(empresa.Id).Where(a => filtro.IdFuncionario == 0 || a.IdFuncionario == filtro.IdFuncionario);
+        public IEnumerable<WK.Radar.Objetos.ASOEmpregado> Busca(AbreEmpresaResult empresa, ASOFiltro filtro) =>
+            Repositorio.Lista<WK.Radar.Objetos.ASOEmpregado>(empresa.Id).Where(a => filtro.IdFuncionario == 0 || a.IdFuncionario == filtro.IdFuncionario);
     }
 }

@@ -6,6 +6,6 @@ namespace WK.Radar.Folha.Data
 
     public class ExameDataService : RadarDataService
     {
-        public Exame Le(AbreEmpresaResult empresa, int id) => Repositorio.Le<Exame>(empresa.Id, id);
+        public WK.Radar.Objetos.Exame Le(AbreEmpresaResult empresa, int id) => Repositorio.Le<WK.Radar.Objetos.Exame>(empresa.Id, id);
     }
 }

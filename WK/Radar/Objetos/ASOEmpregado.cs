@@ -1,0 +1,31 @@
+namespace WK.Radar.Objetos
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>An employee's certificate; IdColetivo is the collective certificate it came from (0: none).</summary>
+    public class ASOEmpregado : ASO
+    {
+        public uint IdFuncionario { get; set; }
+
+        public uint IdColetivo { get; set; }
+
+        public ushort IdCoordenador { get; set; }
+
+        public DateTime Validade { get; set; }
+
+        public TipoResultadoAtestadoExame Resultado { get; set; }
+
+        public string Medico { get; set; }
+
+        public string CRMMedico { get; set; }
+
+        public string UF { get; set; }
+
+        public List<int> AgentesNocivos { get; set; } = new List<int>();
+
+        public override bool Equals(object obj) => obj is ASOEmpregado o && o.IdFuncionario == IdFuncionario && o.IdColetivo == IdColetivo && o.Id == Id;
+
+        public override int GetHashCode() => (int) IdFuncionario ^ Id;
+    }
+}
