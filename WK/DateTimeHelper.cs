@@ -10,6 +10,13 @@ namespace WK
 
         public static DateTime Today => Now.Date;
 
+        /// <summary>The age in whole years on the date.</summary>
+        public static int GetIdade(DateTime nascimento, DateTime data)
+        {
+            int idade = data.Year - nascimento.Year;
+            return data < nascimento.AddYears(idade) ? idade - 1 : idade;
+        }
+
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>
         public static bool DataHoraNoPeriodo(DateTime dataHora, DateTime inicio, DateTime fim)
         {

@@ -3,10 +3,12 @@ namespace WK
     using System;
 
     /// <summary>A month of a year (a "competência"); the default value is MinValue.</summary>
+    [Serializable]
     public struct MesAno : IComparable<MesAno>, IEquatable<MesAno>
     {
         public static readonly MesAno MinValue = new MesAno();
 
+        /// <summary>A month after any other.</summary>
         public static readonly MesAno MaxValue = new MesAno(12, 9999);
 
         public MesAno(int mes, int ano)
@@ -39,6 +41,10 @@ namespace WK
         public DateTime DataFinal => DataInicial.AddMonths(1).AddTicks(-1);
 
         /// <summary>Reads "MM/yyyy"; anything else is MinValue.</summary>
+        public static MesAno Max(MesAno a, MesAno b) => a >= b ? a : b;
+
+        public static MesAno Min(MesAno a, MesAno b) => a <= b ? a : b;
+
         public static MesAno Parse(string texto)
         {
             var partes = (texto ?? string.Empty).Split('/');

@@ -24,6 +24,12 @@ namespace WK
             return string.IsNullOrEmpty(valor) ? valor : char.ToUpper(valor[0]) + valor.Substring(1);
         }
 
+        /// <summary>Whether the text holds the part, ignoring case; a null text holds nothing.</summary>
+        public static bool Contains(string texto, string parte)
+        {
+            return texto != null && texto.IndexOf(parte ?? string.Empty, StringComparison.CurrentCultureIgnoreCase) >= 0;
+        }
+
         public static bool IsEmpty(string valor)
         {
             return string.IsNullOrEmpty(valor);
@@ -45,7 +51,7 @@ namespace WK
         }
 
         /// <summary>The digits of the text, in order.</summary>
-        public static string OnlyNumbers(string valor)
+        public static string OnlyNumbers(this string valor)
         {
             return new string((valor ?? string.Empty).Where(char.IsDigit).ToArray());
         }

@@ -1281,7 +1281,7 @@ namespace ObveVex
             if (RadarInstance.TemEmpresaAberta)
             {
                 TemRadarPonto = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarPonto);
-                TemRadarFolha = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolhaPagamento);
+                TemRadarFolha = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.RadarFolha);
 
                 SetDataSourceFiltro();
 
@@ -1331,14 +1331,14 @@ namespace ObveVex
 
             //caso seja horario original na inclusão manda alteração, caso contrario alteração será enviada
             //somente alguma alteração ocorra
-            if(historicoEmEdicao.OperacaoeSocial == WK.TipoOperacaoEvento.Inclusao)
+            if(historicoEmEdicao.OperacaoeSocial == WK.Radar.eSocial.TipoOperacaoEvento.Inclusao)
             {
                 // A schedule with no history is always sent as an alteration. Otherwise the
                 // comparer decides whether the edited entry differs enough from the original to
                 // need an S-1050 alteration.
                 if (this.horarioComparer.GeraAlteracaoS1050(historicoEmEdicao, historicoOriginal) || horarioSelecionado.Historicos.Count == 0)
                 {
-                    historicoEmEdicao.OperacaoeSocial = WK.TipoOperacaoEvento.Alteracao;
+                    historicoEmEdicao.OperacaoeSocial = WK.Radar.eSocial.TipoOperacaoEvento.Alteracao;
                 }
             }
 
@@ -1522,7 +1522,7 @@ namespace ObveVex
                 }
                 else if (result == DialogResult.No)
                 {
-                    using (ListaHistoricoHorarioForm listaHistorico = new ListaHistoricoHorarioForm(ModoListaHistorico.Selecionar, horarioEmEdicao, new LimitesCalculosFuncionario()))
+                    using (ListaHistoricoHorarioForm listaHistorico = new ListaHistoricoHorarioForm(ModoListaHistorico.IncluirAlterar, horarioEmEdicao, new LimitesCalculosFuncionario()))
                     {
                         if (listaHistorico.ShowDialog(this) == DialogResult.OK)
                         {
@@ -1772,14 +1772,14 @@ namespace ObveVex
         public override void AdicionaCamposFiltro()
         {
             filtroHelper.AdicionaCampo(x => x.Codigo)
-                .ComDescricao("Código: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between).ComControl("hor_cod").NumericTextBox<ushort>();
+                .ComDescricao("Código: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo).ComControl("hor_cod").NumericTextBox<ushort>();
 
             filtroHelper.AdicionaCampo(x => x.TotalHoras.ToString())
-                .ComDescricao("Total horas: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Total horas: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hor_tolHr").HoraTextBox();
 
             filtroHelper.AdicionaCampo(x => x.Descricao)
-                .ComDescricao("Descrição: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.StartsWith)
+                .ComDescricao("Descrição: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.QuantidadeCaracteres)
                 .ComControl("hr_desc").WKTextBox();
 
             filtroHelper.AdicionaCampo(x => x.TipoDiaBaseApuracao)
@@ -1789,31 +1789,31 @@ namespace ObveVex
                 .ComDescricao("Tipo: ").ComControl("hr_tipo").CheckableTextBox<TipoMarcacaoHorario>();
 
             filtroHelper.AdicionaCampo(x => x.HoraInicio.ToString())
-                .ComDescricao("Marc. Prev. Entrada: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Marc. Prev. Entrada: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_marEntr").HoraTextBox();
             filtroHelper.AdicionaCampo(x => x.HoraTermino.ToString())
-                .ComDescricao("Marc. Prev. Saída: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Marc. Prev. Saída: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_marSai").HoraTextBox();
 
             filtroHelper.AdicionaCampo(x => x.ToleranciaMaxExtrasFaltasFixo.ToString())
-                .ComDescricao("Tol. Máxima (fixo): ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Tol. Máxima (fixo): ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_tolFixo").HoraTextBox();
             filtroHelper.AdicionaCampo(x => x.ToleranciaMaxExtrasFaltasFlexivel.ToString())
-                .ComDescricao("Tol. Máxima (flex.): ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Tol. Máxima (flex.): ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_tolFle").HoraTextBox();
 
             filtroHelper.AdicionaCampo(x => x.ToleranciaExtrasEntradaSaidaMov.ToString())
-                .ComDescricao("Tol. Extras E/S: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Tol. Extras E/S: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_tolExES").HoraTextBox();
             filtroHelper.AdicionaCampo(x => x.ToleranciaFaltasEntradaSaidaMov.ToString())
-                .ComDescricao("Tol. Faltas E/S: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Tol. Faltas E/S: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_tolFaES").HoraTextBox();
 
             filtroHelper.AdicionaCampo(x => x.ToleranciaExtrasAliMov.ToString())
-                .ComDescricao("Tol. Extras Ali.: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Tol. Extras Ali.: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_tolExAli").HoraTextBox();
             filtroHelper.AdicionaCampo(x => x.ToleranciaFaltasAliMov.ToString())
-                .ComDescricao("Tol. Faltas Ali.: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Between)
+                .ComDescricao("Tol. Faltas Ali.: ").ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Intervalo)
                 .ComControl("hr_tolFaAli").HoraTextBox();
             // The filter checks !Inativo, so ticking "Somente Ativos" keeps only active schedules.
             filtroHelper.AdicionaCampo(x => !x.Inativo)

@@ -6,5 +6,7 @@ namespace WK.Radar
         GrupoEmpresas,
         ManDocDigitalizados,
         IncManDocDigitalizados,
+        Consultar,
+        Ilimitado,
     }
 }

@@ -7,5 +7,10 @@ namespace WK.Radar
         PisosEstaduais_Incluir,
         Parametros,
         CadastroTrabalhador,
+        ConsultarReceitaBrutaFilial,
+        IncluirReceitaBrutaFilial,
+        DistribuicaoLucros,
+        Folha,
+        FolhaIncluir,
     }
 }

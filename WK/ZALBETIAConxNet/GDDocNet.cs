@@ -13,6 +13,8 @@ namespace ZALBETIAConxNet
         public void GDAddCampoDocNet(EGDCampoNet campo, string valor) => Campos.Add(new KeyValuePair<EGDCampoNet, string>(campo, valor ?? string.Empty));
 
         /// <summary>A date field, "dd/MM/yyyy" (blank for no date).</summary>
+        public void GDAddCampoDocNet(EGDCampoNet campo, DateTime? valor) => GDAddCampoDocNet(campo, valor ?? DateTime.MinValue);
+
         public void GDAddCampoDocNet(EGDCampoNet campo, DateTime valor) => GDAddCampoDocNet(campo, valor == DateTime.MinValue ? string.Empty : valor.ToString("dd/MM/yyyy"));
 
         public void SetFilial(uint filial) => Filial = filial;

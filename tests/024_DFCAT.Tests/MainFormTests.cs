@@ -184,7 +184,7 @@ namespace DFCAT.Tests
 
             Chama("gerarPendenciaeSocialCommand_CommandExecute", null, EventArgs.Empty);
             var evento = new WK.Radar.eSocial.Biz.RegistroeSocialBiz(RadarInstance.EmpresaAtual).GetDetalhesEventos(cat.CodigoeSocial(), null, cat.Codigo).Single();
-            Assert.Equal(WK.Radar.eSocial.StatusEventoeSocial.Gerado, evento.Evento.Status);
+            Assert.Equal(WK.StatusEventoeSocial.Gerado, evento.Evento.Status);
             // Back in inclusion, no pending record is offered.
             var e = new CommandUpdateEventArgs(true);
             Chama("gerarPendenciaeSocialCommand_CommandUpdate", null, e);

@@ -100,7 +100,7 @@ namespace FPAtestados.Tests
         [Fact]
         public void IncluiAtestadoComValidadeECargosELogaInclusao()
         {
-            Preenche(2, TipoAtestadoExame.RetornoTrabalho, 1, 6, "3901,3902");
+            Preenche(2, TipoAtestadoExame.RetornoAoTrabalho, 1, 6, "3901,3902");
             Ok();
 
             var gravado = (Atestado) new AtestadoBiz(RadarInstance.EmpresaAtual).Existe(2);
@@ -121,16 +121,16 @@ namespace FPAtestados.Tests
 
             Assert.False(Controle.Editor.EmInclusao);
             Assert.Equal("Alteração", Controle.AcaoLabel.Text);
-            Assert.Equal(TipoAtestadoExame.Periodico, Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado);
+            Assert.Equal(TipoAtestadoExame.ExamePeriodico, Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado);
             Assert.Equal("1", Campo<WKValorTextBox>("anosTextBox").Text);
         }
 
         [Fact]
         public void ValidadeSoEhDispensadaNoTipoIndefinidoEMesesAteOnze()
         {
-            Preenche(2, TipoAtestadoExame.Periodico, 0, 0);
+            Preenche(2, TipoAtestadoExame.ExamePeriodico, 0, 0);
             Ok();
-            Preenche(2, TipoAtestadoExame.Periodico, 0, 12);
+            Preenche(2, TipoAtestadoExame.ExamePeriodico, 0, 12);
             Ok();
             Preenche(2, TipoAtestadoExame.Indefinido, 0, 0);
             Ok();
@@ -149,7 +149,7 @@ namespace FPAtestados.Tests
             Ok();
             Campo<WKTextBox>("descricaoTextBox").Text = "Audiometria";
             Ok();
-            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Periodico;
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.ExamePeriodico;
             Ok();
 
             Assert.Equal(new[] { "O código do exame deve ser informado.", "A descrição do exame deve ser informada.", "O tipo de exame deve ser informado.", "A validade do exame deve ser informada." }, ambiente.Mensagens);
@@ -160,7 +160,7 @@ namespace FPAtestados.Tests
         public void IncluiExameObrigatorioEToxicologico()
         {
             ExibeExames();
-            Preenche(2, TipoAtestadoExame.Periodico, 1, 0);
+            Preenche(2, TipoAtestadoExame.ExamePeriodico, 1, 0);
             Campo<WKTextBox>("descricaoTextBox").Text = "Audiometria";
             Campo<WKTextBox>("finalidadeTextBox").Text = "Avaliação auditiva";
             var obrigatorio = Campo<CheckBox>("obrigatorioCheckBox");

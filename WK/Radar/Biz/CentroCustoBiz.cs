@@ -1,5 +1,6 @@
 namespace WK.Radar.Biz
 {
+    using System.Collections.Generic;
     using WK.Radar.Objetos;
 
     /// <summary>The company's cost centres.</summary>
@@ -8,5 +9,7 @@ namespace WK.Radar.Biz
         public CentroCustoBiz(Empresa empresa) : base(empresa)
         {
         }
+
+        public IList<CentroCusto> Busca() => Lista<CentroCusto>();
     }
 }

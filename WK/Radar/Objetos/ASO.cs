@@ -19,6 +19,20 @@ namespace WK.Radar.Objetos
 
         public bool Excluido { get; set; }
 
+        public ushort IdCoordenador { get; set; }
+
+        public DateTime Validade { get; set; }
+
+        public TipoResultadoAtestadoExame Resultado { get; set; }
+
+        public string Medico { get; set; }
+
+        public string CRMMedico { get; set; }
+
+        public string UF { get; set; }
+
+        public List<int> AgentesNocivos { get; set; } = new List<int>();
+
         public List<ExameEmpregado> Exames { get; set; } = new List<ExameEmpregado>();
 
         /// <summary>The individual certificates saved for the collective one, by employee.</summary>
@@ -57,6 +71,13 @@ namespace WK.Radar.Objetos
                 IdFuncionario = f,
                 Data = Data,
                 Tipo = Tipo,
+                Validade = Validade,
+                Resultado = Resultado,
+                Medico = Medico,
+                CRMMedico = CRMMedico,
+                UF = UF,
+                IdCoordenador = IdCoordenador,
+                AgentesNocivos = AgentesNocivos,
                 Exames = Exames.Where(e => e.Funcionarios.Contains(f)).Select(e => new ExameEmpregado { Id = e.Id, Obrigatorio = e.Obrigatorio, Data = e.Data, Validade = e.Validade, IdProcedimento = e.IdProcedimento }).ToList(),
             }).ToList();
 

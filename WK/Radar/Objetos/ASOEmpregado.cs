@@ -10,20 +10,6 @@ namespace WK.Radar.Objetos
 
         public uint IdColetivo { get; set; }
 
-        public ushort IdCoordenador { get; set; }
-
-        public DateTime Validade { get; set; }
-
-        public TipoResultadoAtestadoExame Resultado { get; set; }
-
-        public string Medico { get; set; }
-
-        public string CRMMedico { get; set; }
-
-        public string UF { get; set; }
-
-        public List<int> AgentesNocivos { get; set; } = new List<int>();
-
         public override bool Equals(object obj) => obj is ASOEmpregado o && o.IdFuncionario == IdFuncionario && o.IdColetivo == IdColetivo && o.Id == Id;
 
         public override int GetHashCode() => (int) IdFuncionario ^ Id;

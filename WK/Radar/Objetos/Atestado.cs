@@ -46,6 +46,9 @@ namespace WK.Radar.Objetos
             }
         }
 
+        /// <summary>Whether it applies to the job position (all do where none is named).</summary>
+        public bool TemCargo(int idCargo) => Cargos.Count == 0 || Cargos.Contains(idCargo);
+
         public int[] GetCargos() => Cargos.ToArray();
 
         public void LimpaCargos() => Cargos.Clear();

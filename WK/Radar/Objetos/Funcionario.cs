@@ -17,6 +17,8 @@ namespace WK.Radar.Objetos
 
         public const string DescricaoTelaUpper = "Empregado";
 
+        public const string DescricaoTelaPluralUpper = "Empregados";
+
         public int Id { get; set; }
 
         public int Codigo { get; set; }
@@ -49,6 +51,11 @@ namespace WK.Radar.Objetos
 
         public DateTime DataAdmissao { get; set; }
 
+        /// <summary>The employment bond (RAIS vínculo: 80 for directors with no employment contract) and the SEFIP category.</summary>
+        public ushort CodigoVinculo { get; set; }
+
+        public ushort CodigoCategoria { get; set; }
+
         public Endereco Endereco { get; set; }
 
         public List<Dependente> Dependentes { get; set; } = new List<Dependente>();
@@ -60,10 +67,29 @@ namespace WK.Radar.Objetos
         public WK.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional InformacaoAdicionalFolha { get; set; }
 
         /// <summary>What the module keeps of the employee, or null.</summary>
-        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento ? InformacaoAdicionalFolha : null;
+        public object GetInformacaoAdicional(Modulo modulo) => modulo == Modulo.FolhaPagamento || modulo == Modulo.ModuleReaSal ? InformacaoAdicionalFolha : null;
+
+        /// <summary>The time-keeping data (cards, fingerprints), through GetHistorico.</summary>
+        public WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional InformacaoAdicionalPonto { get; set; }
+
+        /// <summary>The first day of the employee's history: the admission.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime InicioHistorico => DataAdmissao;
+
+        public FuncionarioHistorico GetHistorico(DateTime data) => new FuncionarioHistorico(this);
 
         /// <summary>The branch the employee belongs to on the date (0: none).</summary>
         public int GetFilial(DateTime data) => IdFilial;
+
+        /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
+        public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };
+
+        /// <summary>The job position on the date (0: none).</summary>
+        public ushort GetCargo(DateTime data) => GetHistoricos().LastOrDefault(h => h.Inicio <= data)?.IdCargo ?? 0;
+
+        public DateTime GetDataNascimento(DateTime data) => DataNascimento;
+
+        public bool EstaDemitido() => DataDemissao.HasValue;
 
         public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
 

@@ -5,8 +5,12 @@ namespace WK.Radar.Objetos
     {
         NaoInformado,
         ESCALA_CONSULTA_ESCALA,
+        PastasRubricas,
         AlteracaoAtestado,
         AlteracaoExame,
         PontoOcorrencia,
+        ManutençãoSincronizacaoRep,
+        Advertencia,
+        Horario,
     }
 }

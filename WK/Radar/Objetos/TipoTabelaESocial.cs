@@ -8,5 +8,7 @@ namespace WK.Radar.Objetos
         Partes1206,
         Cids,
         SituacoesGeradoras,
+        AgentesNocivosExposicao,
+        ValidacaoNossa_AgenteNocivoPRPCat,
     }
 }

@@ -67,6 +67,9 @@ namespace WK.Radar.Windows
         }
 
         /// <summary>Shows the CAT of the employee.</summary>
+        public void SetaCAT(Funcionario funcionario, CAT cat) => SetaCAT(funcionario == null ? null : new FuncionarioSimplificado(funcionario), cat);
+
+        /// <summary>Shows the CAT of the employee.</summary>
         public void SetaCAT(FuncionarioSimplificado funcionario, CAT cat)
         {
             tipoCATComboBox.SelectedEnumValue = cat.TipoCAT;

@@ -19,8 +19,13 @@ namespace WK.Radar.Windows
     {
         private readonly Dictionary<Component, Command> comandos = new Dictionary<Component, Command>();
         private readonly List<Command> precisamEmpresa = new List<Command>();
+
+        /// <summary>A command's update handler that enables it only while a company is open.</summary>
+        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e) => e.Enabled = RadarInstance.TemEmpresaAberta;
         private Control acaoLabel;
         private WKGrid grid;
+        private RegistroEditor editorLigado;
+        private RegistroEditor editorForm;
 
         public RadarCommandList()
         {
@@ -98,9 +103,17 @@ namespace WK.Radar.Windows
             set
             {
                 grid = value;
-                if (grid?.Editor != null)
-                    grid.Editor.MostraRegistros += (s, e) => AtualizaComandos();
+                LigaEditor();
             }
+        }
+
+        /// <summary>The commands follow the records the grid's editor shows; an editor given to the grid later is joined at the next update.</summary>
+        private void LigaEditor()
+        {
+            if (grid?.Editor == null || grid.Editor == editorLigado)
+                return;
+            editorLigado = grid.Editor;
+            editorLigado.MostraRegistros += (s, e) => AtualizaComandos();
         }
 
         private RadarMainForm Form => ((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() as RadarMainForm;
@@ -157,7 +170,7 @@ namespace WK.Radar.Windows
 
         public void SetCommand(Component component, Command command)
         {
-            if (command == null || GetCommand(component) == command)
+            if (component == null || command == null || GetCommand(component) == command)
                 return;
             comandos[component] = command;
             if (component is MenuItem menuItem)
@@ -195,15 +208,17 @@ namespace WK.Radar.Windows
 
         public void AtualizaComandos()
         {
+            LigaEditor();
             bool aberta = RadarInstance.TemEmpresaAberta;
             foreach (var command in precisamEmpresa)
                 command.Enabled = aberta;
-            var editor = Grid?.Editor;
+            var editor = Grid?.Editor ?? EditorForm();
             foreach (var command in Commands)
             {
                 command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
-                // The form's own rule runs once it shows a record (its handlers read the one shown).
-                if (Form?.Editor == null || Form.Editor.RegistroAtual != null)
+                // The form's own rule runs once it shows a record (its handlers read the one shown);
+                // a form that sets its editor after its components waits until it is shown.
+                if (Form == null || (Form.Editor == null ? Form.IsHandleCreated : Form.Editor.RegistroAtual != null))
                     command.Atualiza();
             }
             var form = Form;
@@ -211,6 +226,18 @@ namespace WK.Radar.Windows
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;
             if (acaoLabel != null && editor != null)
                 acaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
+        }
+
+        /// <summary>The editor of a form with no grid of records; the commands follow the records it shows.</summary>
+        private RegistroEditor EditorForm()
+        {
+            var editor = Form?.Editor;
+            if (editor != null && editor != editorForm)
+            {
+                editorForm = editor;
+                editor.MostraRegistros += (s, e) => AtualizaComandos();
+            }
+            return editor;
         }
 
         private void OnEmpresa(object sender, EmpresaEventArgs e) => AtualizaComandos();

@@ -19,6 +19,9 @@ namespace WK.Radar.Windows
 
         public PeriodosEmpresarial PeriodosEmpresarial { get; set; }
 
+        /// <summary>Whether a month opens into its days.</summary>
+        public bool MostrarData { get; set; } = true;
+
         public event DataTreeViewAnoEventHandler SelecionouAno;
 
         public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
@@ -43,7 +46,8 @@ namespace WK.Radar.Windows
                     ano.Tag = mes.Ano;
                     // A blank child until the month is opened and its days are listed.
                     var mesNode = new TreeNode(mes.ToString()) { Tag = mes };
-                    mesNode.Nodes.Add(string.Empty);
+                    if (MostrarData)
+                        mesNode.Nodes.Add(string.Empty);
                     ano.Nodes.Add(mesNode);
                 }
                 raiz.Expand();

@@ -15,7 +15,7 @@ namespace WK.Radar.Windows
             Text = "Exportação";
         }
 
-        /// <summary>The export (a RadarExportacao) that writes the file; none writes the form's records.</summary>
+        /// <summary>The part's export type: a RadarExportacao writes the file; for any other (or none) the records are those the form lists.</summary>
         public System.Type ExportacaoType { get; set; }
 
         /// <summary>Which records the export writes, as the export takes it.</summary>
@@ -25,7 +25,7 @@ namespace WK.Radar.Windows
 
         protected override string Executa()
         {
-            if (ExportacaoType != null)
+            if (ExportacaoType != null && typeof(Importacao.RadarExportacao).IsAssignableFrom(ExportacaoType))
             {
                 var exportacao = (Importacao.RadarExportacao) System.Activator.CreateInstance(ExportacaoType);
                 exportacao.Controle = Controle;

@@ -18,7 +18,17 @@ namespace WK.Radar.Windows
             {
                 RadarInstance.InicializouEmpresa += OnEmpresaInicializada;
                 RadarInstance.FechouEmpresa += OnEmpresaFechada;
+                Load += (s, e) => AbreEmpresaArgumento();
             }
+        }
+
+        /// <summary>A program started by another with /E:code opens that company before its form loads the rest.</summary>
+        private void AbreEmpresaArgumento()
+        {
+            var codigo = RadarWinApp.GetArgumento("E");
+            var empresa = codigo == null ? null : RadarInstance.GetEmpresas().FirstOrDefault(e => e.Codigo.ToString() == codigo);
+            if (empresa != null)
+                AbreEmpresa(empresa);
         }
 
         /// <summary>Whether the user may use this program in the open company.</summary>
@@ -46,7 +56,10 @@ namespace WK.Radar.Windows
         /// <summary>The /SR: argument ("type|code"): the record another program asks this one to select.</summary>
         public string ParametroSelecionarRegistro => RadarWinApp.GetArgumento("SR");
 
-        /// <summary>Shows the eSocial events of the record shown; a form without them does nothing.</summary>
+        /// <summary>How the installation takes part in eSocial.</summary>
+        public ImportacaoeSocial ImportacaoeSocial { get; } = new ImportacaoeSocial();
+
+        /// <summary>Lists the eSocial events of the record shown; a form with no events does nothing.</summary>
         public virtual void VisualizaEventoseSocial()
         {
         }

@@ -11,6 +11,8 @@ namespace WK.Radar.Windows
         public RadarToolBar()
         {
             TextAlign = ToolBarTextAlign.Right;
+            // The toolbar's images; a form adds its own buttons' images to it.
+            ImageList = new ImageList();
             Buttons.AddRange(new[] { AbrirEmpresaToolBarButton, IncluirToolBarButton, ExcluirToolBarButton, AtualizarToolBarButton, LocalizarToolBarButton, ImprimirToolBarButton, FiltroToolBarButton, SobreToolBarButton });
         }
 
@@ -30,7 +32,11 @@ namespace WK.Radar.Windows
 
         public ToolBarButton SobreToolBarButton { get; } = new ToolBarButton("Sobre");
 
-        /// <summary>The separator before the action buttons (not on the bar itself here).</summary>
+        /// <summary>Buttons this toolbar does not show; forms hide them.</summary>
+        public ToolBarButton AlterarToolBarButton { get; } = new ToolBarButton("Alterar");
+
+        public ToolBarButton LimparToolBarButton { get; } = new ToolBarButton("Limpar");
+
         public ToolBarButton AcoesSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 
         public ToolBarButton EventoseSocialToolBarButton { get; } = new ToolBarButton("Eventos eSocial") { Visible = false };
@@ -45,6 +51,8 @@ namespace WK.Radar.Windows
                 Liga(EventoseSocialToolBarButton, radarCommandList.VisualizarEventosCommand);
         }
 
+        public ToolBarButton EmpresaSeparatorToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+
         /// <summary>The button that generates the eSocial pending records of the record shown (its command is set by the form).</summary>
         public ToolBarButton GerarPendenciaeSocialButton { get; } = new ToolBarButton("Gerar pendência eSocial") { Visible = false };
 
@@ -57,6 +65,10 @@ namespace WK.Radar.Windows
         public void HabilitarGeracaoPendenciaseSocial() => Mostra(GerarPendenciaeSocialButton, null);
 
         public void HabilitarSeparadorInicioIntegracaoGed() => Mostra(IntegracaoGedSeparatorToolBarButton, null);
+
+        public ToolBarButton IntegracaoGedSeparatorFimToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator, Visible = false };
+
+        public void HabilitarSeparadorFimIntegracaoGed() => Mostra(IntegracaoGedSeparatorFimToolBarButton, null);
 
         /// <summary>Shows the button that searches the digital documents of the record shown.</summary>
         public void HabilitarIntegracaoGedBuscarDoc() => Mostra(IntegracaoGedBuscarDocToolBarButton, radarCommandList?.IntegrarGedBuscarDocCommand);

@@ -17,6 +17,9 @@ namespace WK.Radar.Windows
             set { Text = value == 0 ? string.Empty : value.ToString(); }
         }
 
+        /// <summary>Which third parties the box offers.</summary>
+        public TerceiroFiltro Filtro { get; set; }
+
         public List<object> ObjetosSelecionados { get; } = new List<object>();
 
         protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;

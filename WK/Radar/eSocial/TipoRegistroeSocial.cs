@@ -26,5 +26,7 @@ namespace WK.Radar.eSocial
         S2200,
         [Description("S-1060 - Tabela de Ambientes de Trabalho")]
         S1060,
+        [Description("S-1050 - Tabela de Horários/Turnos de Trabalho")]
+        S1050,
     }
 }

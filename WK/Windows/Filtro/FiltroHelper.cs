@@ -52,7 +52,9 @@ namespace WK.Windows.Filtro
             IEnumerable<T> lista = registros.ToList();
             foreach (var campo in Campos.Where(c => c.Ativo))
                 lista = campo.Filtra(this, lista).ToList();
-            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista));
+            var args = new OnFiltrarEventArgs<T>(lista);
+            args.CamposFiltrados.AddRange(Campos.Where(c => c.Ativo));
+            OnFiltrar?.Invoke(this, args);
             return lista;
         }
 
@@ -85,6 +87,18 @@ namespace WK.Windows.Filtro
                 registros.Add(registro);
             else
                 registros[i] = registro;
+        }
+
+        public void AtualizaRegistros(Func<T, IComparable> chave, IEnumerable<T> registros)
+        {
+            foreach (var registro in registros)
+                AtualizaRegistros(chave, registro);
+        }
+
+        public void ExcluiRegistro(Func<T, IComparable> chave, IEnumerable<T> registros)
+        {
+            foreach (var registro in registros)
+                ExcluiRegistro(chave, registro);
         }
 
         public void ExcluiRegistro(Func<T, IComparable> chave, T registro)

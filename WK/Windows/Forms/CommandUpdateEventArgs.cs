@@ -11,5 +11,8 @@ namespace WK.Windows.Forms
         }
 
         public bool Enabled { get; set; }
+
+        /// <summary>Whether the command shows as chosen (a view switch).</summary>
+        public bool Checked { get; set; }
     }
 }

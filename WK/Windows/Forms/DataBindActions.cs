@@ -16,5 +16,8 @@ namespace WK.Windows.Forms
         TwoWay,
         OneWayFromSource,
         FormatEnabled,
+        Recupera,
+        RecuperaMostraLimpaRegistro,
+        OnViewOnly,
     }
 }

@@ -28,20 +28,18 @@ namespace WK.Windows.Forms
             }
         }
 
-        /// <summary>Clears the text box, unless it is read-only.</summary>
-        protected virtual void LimpaCampoControle(Control control)
+        /// <summary>Clears one field, where it is editable.</summary>
+        protected virtual void LimpaCampoControle(Control controle)
         {
-            if (!((TextBoxBase) control).ReadOnly)
-                control.Text = string.Empty;
+            if (controle is TextBoxBase texto && !texto.ReadOnly)
+                texto.Text = string.Empty;
         }
 
         public void SetFocusIn(Control control)
         {
             if (control != null && control.CanFocus)
                 control.Focus();
-            // A control that can't be selected yet (hidden, or on a page not shown) is left as it is.
-            if (control == null || control.CanSelect)
-                ActiveControl = control;
+            ActiveControl = control;
         }
 
         /// <summary>Focuses the first enabled field, in tab order.</summary>

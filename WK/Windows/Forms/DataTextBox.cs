@@ -5,9 +5,12 @@ namespace WK.Windows.Forms
     using System.Windows.Forms;
 
     /// <summary>A text box for a date ("dd/MM/yyyy") or a month ("MM/yyyy"), as its Tipo says.</summary>
-    public class DataTextBox : TextBox
+    public class DataTextBox : WKTextBox
     {
         public TipoDataTextBox Tipo { get; set; }
+
+        /// <summary>The label beside the box, for its description.</summary>
+        public System.Windows.Forms.Label DescricaoLabel { get; set; }
 
         private bool EhMes => Tipo != TipoDataTextBox.Data && Tipo != TipoDataTextBox.Dia;
 
@@ -25,14 +28,6 @@ namespace WK.Windows.Forms
                 return DateTime.TryParseExact(Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out data) ? data : DateTime.MinValue;
             }
             set { Text = value == DateTime.MinValue ? "00/00/0000" : value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
-        }
-
-        /// <summary>Puts a "..." button beside the box that runs the handler (the record's history).</summary>
-        public void AtivaExibicaoHistorico(EventHandler handler)
-        {
-            var botao = new Button { Text = "...", Size = new System.Drawing.Size(22, Height), Location = new System.Drawing.Point(Right + 2, Top), Anchor = Anchor };
-            botao.Click += handler;
-            Parent?.Controls.Add(botao);
         }
 
         /// <summary>Whether a valid date or month is entered.</summary>

@@ -56,7 +56,7 @@ namespace WK.Windows.Forms
                 return;
             object novo = Activator.CreateInstance(RegistroType);
             EmInclusao = true;
-            Mostra(new RegistroCollection { new Registro(novo, Copia(novo)) });
+            Mostra(new RegistroCollection { new Registro(novo, Copia(novo)) { IsNew = true } });
         }
 
         public void EditaRegistros(params object[] registros)
@@ -74,6 +74,20 @@ namespace WK.Windows.Forms
             colecao.AddRange(registros.Select(r => new Registro(r, Copia(r))));
             if (selecionaGrid && Grid != null)
                 Grid.Seleciona(registros);
+            Mostra(colecao);
+        }
+
+        /// <summary>Shows copies of the records; with inclusao they are shown as new records, to be included.</summary>
+        public virtual void EditaRegistros(object[] registros, bool selecionaGrid, bool inclusao)
+        {
+            if (!inclusao || registros == null || registros.Length == 0)
+            {
+                EditaRegistros(registros, selecionaGrid);
+                return;
+            }
+            EmInclusao = true;
+            var colecao = new RegistroCollection();
+            colecao.AddRange(registros.Select(r => new Registro(r, Copia(r))));
             Mostra(colecao);
         }
 
@@ -98,9 +112,12 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>Saves the edited records; a rule that refuses them shows its message and nothing is saved.</summary>
-        public virtual bool Grava()
+        public virtual bool Grava() => Grava(null);
+
+        /// <summary>Saves the edited records, handing the tag to the handlers.</summary>
+        public virtual bool Grava(object tag)
         {
-            var e = new RegistroEventArgs(Selecionados);
+            var e = new RegistroEventArgs(Selecionados, tag);
             try
             {
                 GravaRegistros?.Invoke(this, e);

@@ -9,6 +9,14 @@ namespace WK.Windows.Forms
             Registros = registros;
         }
 
+        public RegistroEventArgs(RegistroCollection registros, object tag) : this(registros)
+        {
+            Tag = tag;
+        }
+
+        /// <summary>What the caller of Grava hands to the handlers (a progress window's handler, ...).</summary>
+        public object Tag { get; }
+
         public RegistroCollection Registros { get; }
     }
 }

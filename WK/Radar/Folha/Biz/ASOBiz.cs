@@ -56,6 +56,13 @@ namespace WK.Radar.Folha.Biz
                     existente.Data = atestado.Data;
                     existente.Tipo = atestado.Tipo;
                     existente.Exames = atestado.Exames;
+                    existente.Validade = atestado.Validade;
+                    existente.Resultado = atestado.Resultado;
+                    existente.Medico = atestado.Medico;
+                    existente.CRMMedico = atestado.CRMMedico;
+                    existente.UF = atestado.UF;
+                    existente.IdCoordenador = atestado.IdCoordenador;
+                    existente.AgentesNocivos = atestado.AgentesNocivos;
                     gravar = existente;
                 }
                 Grava(ref gravar);

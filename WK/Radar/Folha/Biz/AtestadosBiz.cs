@@ -13,6 +13,8 @@ namespace WK.Radar.Folha.Biz
 
         public IAtestado[] Busca() => Lista<T>().OrderBy(a => a.Codigo).ToArray();
 
+        public IAtestado Le(int id) => Le<T>(id);
+
         public IAtestado Existe(ushort codigo) => Lista<T>().FirstOrDefault(a => a.Codigo == codigo);
 
         public string SugereNovoCodigo() => (Lista<T>().Select(a => (int) a.Codigo).DefaultIfEmpty(0).Max() + 1).ToString();

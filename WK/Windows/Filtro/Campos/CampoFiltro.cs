@@ -47,13 +47,9 @@ namespace WK.Windows.Filtro.Campos
         /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
         private IEnumerable<T> registrosView = new T[0];
 
-        public PrioridadeFiltro Prioridade { get; private set; } = PrioridadeFiltro.Segundo;
+        public CampoFiltro<T> MaskedTextBox(string mascara) => MaskedTextBox(mascara, false);
 
-        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
-        {
-            Prioridade = prioridade;
-            return this;
-        }
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>() where TEnum : struct => BaseEnumComboBox<TEnum>(false);
 
         /// <summary>A box written through the mask ('#' a digit); the field must contain what is typed.</summary>
         public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre)
@@ -104,6 +100,8 @@ namespace WK.Windows.Filtro.Campos
 
         public bool Ativo => controles != null && controles.Any(Informado);
 
+        public PrioridadeFiltro Prioridade { get; private set; }
+
         public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
         {
             TipoFiltro = tipoFiltro;
@@ -143,6 +141,15 @@ namespace WK.Windows.Filtro.Campos
             return this;
         }
 
+        /// <summary>Hour boxes ("HH:mm"); the field's text is compared with the hours typed.</summary>
+        public CampoFiltro<T> HoraTextBox()
+        {
+            CriaControle = () => new HoraTextBox { Mask = "00:00", PromptChar = '0' };
+            LeValor = c => ((HoraTextBox) c).HoraValue.ToStringHorasMinutos();
+            Informado = c => ((HoraTextBox) c).HoraValue.Valor != TimeSpan.Zero;
+            return this;
+        }
+
         public CampoFiltro<T> DataTextBox()
         {
             CriaControle = () => new DataTextBox();
@@ -169,6 +176,35 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos) where TEnum : struct
         {
             return CheckableTextBox<TEnum>(digitos, null);
+        }
+
+        /// <summary>A box of any values of the enumeration.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct => CheckableTextBox<TEnum>(0, null);
+
+        /// <summary>A box of the values of the enumeration whose names or descriptions filtro gives.</summary>
+        public CampoFiltro<T> CheckableTextBox<TEnum>(int digitos, bool porDescricao, string[] filtro) where TEnum : struct =>
+            CheckableTextBox<TEnum>(digitos, porDescricao ? Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => filtro.Contains(v.GetDescricao())).Select(v => v.ToString()).ToArray() : filtro);
+
+        public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+        {
+            Prioridade = prioridade;
+            return this;
+        }
+
+        /// <summary>A list of the enum's values (less those named in ocultos), blank first where vazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool multiplo, string[] ocultos, bool vazio) where TEnum : struct
+        {
+            CriaControle = () =>
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                if (vazio)
+                    combo.Items.Add(string.Empty);
+                foreach (var valor in Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => !ocultos.Contains(v.ToString())))
+                    combo.Items.Add(valor);
+                return combo;
+            };
+            LeValor = c => ((ComboBox) c).SelectedItem as IComparable ?? string.Empty;
+            return this;
         }
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
@@ -242,7 +278,7 @@ namespace WK.Windows.Filtro.Campos
             }
             if (TipoFiltro == TipoFiltro.Comparacao || TipoFiltro == TipoFiltro.Intervalo || TipoFiltro == TipoFiltro.IntervaloFormatado)
             {
-                bool[] abertas = controles.Select(c => c.Text.Trim().Length == 0).ToArray();
+                bool[] abertas = controles.Select(c => !Informado(c)).ToArray();
                 return lista.Where(x => (abertas[0] || Campo(x).CompareTo(valores[0]) >= 0) && (abertas[1] || Campo(x).CompareTo(valores[1]) <= 0));
             }
             if (multiplo)

@@ -1,9 +1,11 @@
 namespace WK.Windows.Filtro.Enums
 {
-    /// <summary>Where a field stands in the filter window: the first ones, then the others.</summary>
+    /// <summary>How prominent a field is in the filter window.</summary>
     public enum PrioridadeFiltro
     {
-        Primeiro,
-        Segundo,
+        Normal,
+        Alto,
+        Media,
+        Ultima,
     }
 }

@@ -12,5 +12,8 @@ namespace WK.Windows.Filtro.Objetos
         }
 
         public IEnumerable<T> ListaFiltrada { get; }
+
+        /// <summary>The fields that filtered this run (those filled in).</summary>
+        public List<WK.Windows.Filtro.Campos.CampoFiltro<T>> CamposFiltrados { get; } = new List<WK.Windows.Filtro.Campos.CampoFiltro<T>>();
     }
 }
