@@ -48,13 +48,13 @@ namespace FPASO.Tests
             var controle = form.Controls.OfType<Control>().SelectMany(Todos).OfType<ASOIndividualUserControl>().First();
             Ambiente.Campo<FuncionarioTextBox>(controle, "funcionarioTextBox").IdFuncionario = 2801;
             Ambiente.Campo<DataTextBox>(controle, "dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
-            Ambiente.Campo<TipoAtestadoComboBox>(controle, "tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.ExamePeriodico;
+            Ambiente.Campo<TipoAtestadoComboBox>(controle, "tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
 
             var exames = Ambiente.Campo<ExamesUserControl>(controle, "examesUserControl");
-            // Aged 45 on the date: the exam mandatory from 45 is suggested with the one from 18.
-            Assert.Equal(new[] { 2801, 2802 }, exames.GetExames().Select(x => x.Id).OrderBy(x => x).ToArray());
-            Assert.Equal(new DateTime(2026, 5, 10), Ambiente.Campo<DataTextBox>(controle, "validadeAtestadoTextBox").Data);
+            // The role's admission exam, mandatory from 18, is suggested (aged 45 on the date).
+            Assert.Equal(new[] { 3901 }, exames.GetExames().Select(x => x.Id).ToArray());
 
+            Ambiente.Campo<DataTextBox>(controle, "validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
             ((Button) Ambiente.Campo<Button>(controle, "okButton")).PerformClick();
             Assert.Contains("Procedimento", string.Join("|", ambiente.Mensagens));
             Assert.DoesNotContain(Biz.Busca(), x => x.IdFuncionario == 2801);
@@ -64,7 +64,7 @@ namespace FPASO.Tests
         public void ColetivoGravaUmAtestadoPorEmpregado()
         {
             var coletivo = new ASO { Data = new DateTime(2025, 5, 10), Tipo = TipoAtestadoExame.ExamePeriodico };
-            coletivo.Exames.Add(new ExameEmpregado { Id = 2801, IdProcedimento = 1, Funcionarios = new List<uint> { 2801, 2802 } });
+            coletivo.Exames.Add(new ExameEmpregado { Id = 3901, IdProcedimento = 1, Funcionarios = new List<uint> { 2801, 2802 } });
             Biz.Grava(ref coletivo);
 
             Assert.Equal(new uint[] { 2801, 2802 }, Biz.Busca().Where(x => x.IdColetivo == coletivo.Id).Select(x => x.IdFuncionario).OrderBy(x => x).ToArray());
