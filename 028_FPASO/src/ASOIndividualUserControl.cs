@@ -110,8 +110,8 @@ namespace FPASO
 			FiltroHelper.AdicionaCampo(x => x.Validade).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Validade: ").ParaFiltragem(TipoFiltro.String).ComControl("asoc_val").DataTextBox(); 
             FiltroHelper.AdicionaCampo(x => x.Tipo).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Tipo: ").ComControl("aso_tp").BaseEnumComboBox<TipoAtestadoExame>();
 			FiltroHelper.AdicionaCampo(x => x.Resultado).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Resultado: ").ComControl("aso_res").BaseEnumComboBox<TipoResultadoAtestadoExame>();
-			FiltroHelper.AdicionaCampo(x => x.Medico).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Médico: ").ParaFiltragem(TipoFiltro.String).ComControl("aso_med").WKTextBox();
-			FiltroHelper.AdicionaCampo(x => x.CRMMedico).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("CRM: ").ParaFiltragem(TipoFiltro.String).ComControl("aso_crm").WKTextBox();
+			FiltroHelper.AdicionaCampo(x => x.Medico).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Médico: ").ParaFiltragem(TipoFiltro.Contem).ComControl("aso_med").WKTextBox();
+			FiltroHelper.AdicionaCampo(x => x.CRMMedico).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("CRM: ").ParaFiltragem(TipoFiltro.Contem).ComControl("aso_crm").WKTextBox();
 
 			FiltroForm = FiltroHelper.MontarForm("Filtro de Atestados", RadarInstalacao.DiretorioAjuda, RadarInstance.Modulo + ".ContextHelp", TamanhoTelaFiltro.Medio);
 		}

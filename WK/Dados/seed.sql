@@ -215,3 +215,8 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2801, 
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2802, '{"Id":2802,"Codigo":27,"Nome":"Iara Moraes","IdFilial":1,"IdCargo":3901,"DataNascimento":"1990-02-20T00:00:00","DataAdmissao":"2021-03-01T00:00:00","DataDemissao":"2025-06-30T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 2801, '{"Id":2801,"Nome":"Dra. Helena Prado (coordenadora do PCMSO)"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2801, '{"Id":2801,"Usuario":"DEMO","Nome":"FolhaIncluir"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1001, '{"Id":1001,"Usuario":"DEMO","Nome":"ValorContabilConsulta"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1002, '{"Id":1002,"Usuario":"DEMO","Nome":"ValorContabilInclusao"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ValorContabil', 1, 1001, '{"Id":1001,"Codigo":1,"Descricao":"Salários e ordenados","Itens":[{"IdEvento":4201,"TipoOperacao":0}],"Historicos":[{"Ativacao":"2023-01-01T00:00:00","Inativacao":"0001-01-01T00:00:00"}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ValorContabil', 1, 1002, '{"Id":1002,"Codigo":2,"Descricao":"Horas extras","Itens":[{"IdEvento":4202,"TipoOperacao":0}],"Historicos":[{"Ativacao":"2023-01-01T00:00:00","Inativacao":"0001-01-01T00:00:00"}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ValorContabil', 1, 1003, '{"Id":1003,"Codigo":3,"Descricao":"Adicionais","Itens":[{"IdEvento":4203,"TipoOperacao":0}],"Historicos":[{"Ativacao":"2023-01-01T00:00:00","Inativacao":"0001-01-01T00:00:00"}]}');

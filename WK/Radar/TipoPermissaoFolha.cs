@@ -12,5 +12,7 @@ namespace WK.Radar
         DistribuicaoLucros,
         Folha,
         FolhaIncluir,
+        ValorContabilConsulta,
+        ValorContabilInclusao,
     }
 }

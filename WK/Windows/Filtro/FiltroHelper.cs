@@ -52,9 +52,7 @@ namespace WK.Windows.Filtro
             IEnumerable<T> lista = registros.ToList();
             foreach (var campo in Campos.Where(c => c.Ativo))
                 lista = campo.Filtra(this, lista).ToList();
-            var args = new OnFiltrarEventArgs<T>(lista);
-            args.CamposFiltrados.AddRange(Campos.Where(c => c.Ativo));
-            OnFiltrar?.Invoke(this, args);
+            OnFiltrar?.Invoke(this, new OnFiltrarEventArgs<T>(lista) { CamposFiltrados = Campos.Where(c => c.Ativo).ToList() });
             return lista;
         }
 
@@ -87,18 +85,6 @@ namespace WK.Windows.Filtro
                 registros.Add(registro);
             else
                 registros[i] = registro;
-        }
-
-        public void AtualizaRegistros(Func<T, IComparable> chave, IEnumerable<T> registros)
-        {
-            foreach (var registro in registros)
-                AtualizaRegistros(chave, registro);
-        }
-
-        public void ExcluiRegistro(Func<T, IComparable> chave, IEnumerable<T> registros)
-        {
-            foreach (var registro in registros)
-                ExcluiRegistro(chave, registro);
         }
 
         public void ExcluiRegistro(Func<T, IComparable> chave, T registro)
