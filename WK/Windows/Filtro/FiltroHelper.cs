@@ -87,6 +87,18 @@ namespace WK.Windows.Filtro
                 registros[i] = registro;
         }
 
+        public void AtualizaRegistros(Func<T, IComparable> chave, IEnumerable<T> registros)
+        {
+            foreach (var registro in registros)
+                AtualizaRegistros(chave, registro);
+        }
+
+        public void ExcluiRegistro(Func<T, IComparable> chave, IEnumerable<T> registros)
+        {
+            foreach (var registro in registros)
+                ExcluiRegistro(chave, registro);
+        }
+
         public void ExcluiRegistro(Func<T, IComparable> chave, T registro)
         {
             registros.RemoveAll(r => chave(r).CompareTo(chave(registro)) == 0);
