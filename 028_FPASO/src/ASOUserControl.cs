@@ -94,6 +94,9 @@ namespace FPASO
         public void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
             AdicionaCamposFiltro(e.Empresa);
+            // MainForm's handler ran first and listed the certificates to the previous (or no)
+            // filter, so the new filter takes the list now.
+            SetDataSourceFiltro();
         }
 
         public virtual void LimpaCampos()

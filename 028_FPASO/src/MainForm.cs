@@ -398,7 +398,8 @@ namespace FPASO {
 		}
 
 		private void OnRegistrosGravados( object sender, RegistroEventArgs e ) {
-			SetFuncionario();
+			// Loaded once the save's handler has gone back to a new record, which would clear it.
+			BeginInvoke( (MethodInvoker)SetFuncionario );
 		}
 
 		public override void VisualizaEventoseSocial() {

@@ -1,14 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FPASO;
+using WK;
+using WK.Dados;
 using WK.Radar;
+using WK.Radar.eSocial;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Testes;
+using WK.Windows.Filtro;
 using WK.Windows.Forms;
 using Xunit;
 
@@ -17,59 +22,315 @@ namespace FPASO.Tests
     public class MainFormTests : IDisposable
     {
         private readonly Ambiente ambiente = new Ambiente();
-        private readonly Form form;
+        private Form form;
 
         public MainFormTests()
         {
-            // As EntryPoint starts the program.
+            Environment.SetEnvironmentVariable("CriticarPeriodoLancamentos", "true");
+        }
+
+        public void Dispose()
+        {
+            form?.Dispose();
+            RadarWinApp.Argumentos = new string[0];
+            Environment.SetEnvironmentVariable("CriticarPeriodoLancamentos", null);
+            ambiente.Dispose();
+        }
+
+        /// <summary>As EntryPoint starts the program (with these arguments), then opens the demo company.</summary>
+        private void Inicia(params string[] argumentos)
+        {
+            RadarWinApp.Argumentos = argumentos;
             var app = new RadarWinApp { Nome = "Atestados/Exames - ASO" };
             RadarInstance.Modulo = Modulo.ASO;
             form = app.CriaMainForm(typeof(EntryPoint).Assembly.GetType("FPASO.MainForm"));
             form.Show();
+            if (argumentos.Length > 0)
+                return;
             ambiente.Ao<AbrirEmpresaForm>(f =>
             {
                 f.Empresa = (Empresa) f.Empresas[0];
                 ((Button) f.AcceptButton).PerformClick();
             });
-            Ambiente.Campo<MenuItem>(form, "arquivoAbrirEmpresaMenuItem").PerformClick();
+            Menu("arquivoAbrirEmpresaMenuItem");
         }
 
-        public void Dispose()
+        private static ASOBiz Biz => new ASOBiz(RadarInstance.EmpresaAtual ?? RadarInstance.GetEmpresas()[0]);
+
+        private static ASOEmpregado Atestado(uint funcionario, DateTime data)
         {
-            form.Dispose();
-            ambiente.Dispose();
+            var a = new ASOEmpregado { IdFuncionario = funcionario, Data = data, Validade = data.AddYears(1), Tipo = TipoAtestadoExame.ExamePeriodico, Resultado = TipoResultadoAtestadoExame.Apto };
+            a.Exames.Add(new ExameEmpregado { Id = 3901, IdProcedimento = 1 });
+            Biz.Grava(ref a);
+            return a;
         }
 
-        private ASOBiz Biz => new ASOBiz(RadarInstance.EmpresaAtual);
+        private void Menu(string nome) => Ambiente.Campo<MenuItem>(form, nome).PerformClick();
+
+        private ASOUserControl Controle => form.Controls.OfType<ASOUserControl>().First();
+
+        private T Campo<T>(string nome) => Ambiente.Campo<T>(Controle, nome);
+
+        private object[] Linhas => Controle.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag).ToArray();
+
+        private void Seleciona(int id)
+        {
+            Controle.Grid.GridControl.ClearSelection();
+            Controle.Grid.GridControl.Rows.Cast<DataGridViewRow>().First(r => ((ASO) r.Tag).Id == id).Selected = true;
+        }
+
+        private void Procedimento(ExamesUserControl exames, object valor) => Ambiente.Campo<DataGridView>(exames, "ExamesGrid").Rows[0].Cells[4].Value = valor;
+
+        [Fact]
+        public void ArvoresDeMesEEmpregadoListamOsAtestados()
+        {
+            var maio = Atestado(2801, new DateTime(2025, 5, 10));
+            var junho = Atestado(2802, new DateTime(2025, 6, 10));
+            Inicia();
+
+            var datas = Ambiente.Campo<RadarDataTreeView>(form, "dataTreeView");
+            datas.SelectedNode = datas.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "2025").Nodes.Cast<TreeNode>().First(n => new MesAno(5, 2025).Equals(n.Tag));
+            Assert.Equal(new object[] { maio }, Linhas);
+
+            var abas = Ambiente.Campo<TabControl>(form, "treeTabControl");
+            abas.SelectedTab = Ambiente.Campo<TabPage>(form, "funcionarioTabPage");
+            var funcionarios = Ambiente.Campo<FuncionarioTreeView>(form, "funcionarioTreeView");
+            funcionarios.SelectedNode = funcionarios.Nodes[0].Nodes.Cast<TreeNode>().First(n => ((FuncionarioSimplificado) n.Tag).Id == 2802);
+            Assert.Equal(new object[] { junho }, Linhas);
+        }
 
         [Fact]
         public void IncluiAtestadoComExamesSugeridosParaCargoEIdade()
         {
-            var controle = form.Controls.OfType<Control>().SelectMany(Todos).OfType<ASOIndividualUserControl>().First();
-            Ambiente.Campo<FuncionarioTextBox>(controle, "funcionarioTextBox").IdFuncionario = 2801;
-            Ambiente.Campo<DataTextBox>(controle, "dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
-            Ambiente.Campo<TipoAtestadoComboBox>(controle, "tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+            Inicia();
+            Campo<FuncionarioTextBox>("funcionarioTextBox").IdFuncionario = 2801;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
 
-            var exames = Ambiente.Campo<ExamesUserControl>(controle, "examesUserControl");
-            // The role's admission exam, mandatory from 18, is suggested (aged 45 on the date).
+            var exames = Campo<ExamesUserControl>("examesUserControl");
+            // The role's admission exam, mandatory from 18, is suggested, and the validity and risks with it.
             Assert.Equal(new[] { 3901 }, exames.GetExames().Select(x => x.Id).ToArray());
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
 
-            Ambiente.Campo<DataTextBox>(controle, "validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
-            ((Button) Ambiente.Campo<Button>(controle, "okButton")).PerformClick();
+            Campo<Button>("okButton").PerformClick();
             Assert.Contains("Procedimento", string.Join("|", ambiente.Mensagens));
             Assert.DoesNotContain(Biz.Busca(), x => x.IdFuncionario == 2801);
+
+            Procedimento(exames, 7u);
+            Campo<Button>("okButton").PerformClick();
+            var gravado = Biz.Busca().Single(x => x.IdFuncionario == 2801);
+            Assert.Equal(7u, gravado.Exames.Single().IdProcedimento);
+            Assert.Contains(gravado, Linhas);
         }
 
         [Fact]
-        public void ColetivoGravaUmAtestadoPorEmpregado()
+        public void AlteraEExcluiPerguntandoDuasVezesComEventosEnviados()
         {
-            var coletivo = new ASO { Data = new DateTime(2025, 5, 10), Tipo = TipoAtestadoExame.ExamePeriodico };
-            coletivo.Exames.Add(new ExameEmpregado { Id = 3901, IdProcedimento = 1, Funcionarios = new List<uint> { 2801, 2802 } });
-            Biz.Grava(ref coletivo);
+            var atestado = Atestado(2801, new DateTime(2025, 5, 10));
+            var registro = new RegistroeSocial { Tipo = TipoRegistroeSocial.S2220, CodigoeSocial = ASO.GetCodigoeSocial(atestado.Id) };
+            registro.Eventos.Add(new EventoeSocial { Status = StatusEventoeSocial.Processado });
+            new WK.Radar.eSocial.Biz.RegistroeSocialBiz(RadarInstance.GetEmpresas()[0]).Grava(ref registro);
+            Inicia();
 
-            Assert.Equal(new uint[] { 2801, 2802 }, Biz.Busca().Where(x => x.IdColetivo == coletivo.Id).Select(x => x.IdFuncionario).OrderBy(x => x).ToArray());
+            Seleciona(atestado.Id);
+            Campo<TextBox>("medicoTextBox").Text = "Dr. Paulo Souza";
+            Campo<Button>("okButton").PerformClick();
+            Assert.Equal("Dr. Paulo Souza", Biz.Busca().Single(x => x.Id == atestado.Id).Medico);
+
+            Seleciona(atestado.Id);
+            Menu("editarExcluirMenuItem");
+            Assert.Equal(2, ambiente.Mensagens.Count(m => m.Contains("Tem certeza que deseja excluir este atestado?")));
+            // With events sent it stays, marked deleted.
+            Assert.True(Biz.Busca().Single(x => x.Id == atestado.Id).Excluido);
         }
 
-        private static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+        [Fact]
+        public void ColetivoGravaGrupoEUmAtestadoPorEmpregadoERetiraOsDeixados()
+        {
+            Inicia();
+            Ambiente.Campo<WK.Windows.Forms.Command>(form, "exibirASOColetivoCommand").Execute();
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            var exames = Campo<ExamesColetivosUserControl>("examesUserControl");
+            exames.SetExames(new List<ExameEmpregado> { new ExameEmpregado { Id = 3901, IdProcedimento = 1, Funcionarios = new List<uint> { 2801, 2802 } } });
+            Campo<Button>("okButton").PerformClick();
+
+            var coletivo = Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()).Single();
+            Assert.Equal(new uint[] { 2801, 2802 }, Biz.Busca().Where(x => x.IdColetivo == coletivo.Id).Select(x => x.IdFuncionario).OrderBy(x => x));
+
+            Seleciona(coletivo.Id);
+            exames.SetExames(new List<ExameEmpregado> { new ExameEmpregado { Id = 3901, IdProcedimento = 1, Funcionarios = new List<uint> { 2801 } } });
+            Campo<Button>("okButton").PerformClick();
+            Assert.Equal(new uint[] { 2801 }, Biz.Busca().Where(x => x.IdColetivo == coletivo.Id).Select(x => x.IdFuncionario));
+
+            Seleciona(coletivo.Id);
+            Menu("editarExcluirMenuItem");
+            Assert.Empty(Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()));
+            Assert.DoesNotContain(Biz.Busca(), x => x.IdColetivo == coletivo.Id);
+        }
+
+        [Fact]
+        public void GeraPendenciaeSocialEListaOsEventos()
+        {
+            var atestado = Atestado(2801, new DateTime(2025, 5, 10));
+            Inicia();
+            Seleciona(atestado.Id);
+            Menu("menuItem4");
+
+            int linhas = -1;
+            ambiente.Ao<EventoseSocialForm>(f => { linhas = f.Grid.Rows.Count; f.Close(); });
+            Seleciona(atestado.Id);
+            Menu("exibirEventoseSocialMenuItem");
+            Assert.Equal(1, linhas);
+        }
+
+        [Fact]
+        public void FiltraExportaOsFiltradosEImportaDeVolta()
+        {
+            var atestado = Atestado(2801, new DateTime(2025, 5, 10));
+            Inicia();
+            ambiente.Ao<FiltroForm>(f =>
+            {
+                f.Controls.Find("aso_func", true)[0].Text = "2801";
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            ((RadarMainForm) form).ExibeFiltro();
+            Assert.Equal(new object[] { atestado }, Linhas);
+
+            string arquivo = Path.GetTempFileName();
+            ambiente.Ao<RadarExportacaoForm>(f =>
+            {
+                f.Arquivo = arquivo;
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            Menu("menuItem7");
+            Assert.DoesNotContain("\"IdFuncionario\": 1101", File.ReadAllText(arquivo));
+            Biz.Exclui(atestado);
+            ambiente.Ao<RadarImportacaoForm>(f =>
+            {
+                f.Arquivo = arquivo;
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            Menu("menuItem6");
+            File.Delete(arquivo);
+            Assert.Equal(new uint[] { 2801 }, Biz.Busca().Where(x => x.IdFuncionario >= 2801).Select(x => x.IdFuncionario));
+        }
+
+        [Fact]
+        public void ParametroDoRelatorioAbreOsEmpregadosEmSequencia()
+        {
+            Inicia("/E:1", "/R:15|27", "/T:ATD");
+            var funcionario = Campo<FuncionarioTextBox>("funcionarioTextBox");
+            Assert.Equal(2801u, funcionario.IdFuncionario);
+            Assert.Equal(TipoAtestadoExame.Atestado, Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado);
+
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            Campo<Button>("okButton").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(2802u, funcionario.IdFuncionario);
+        }
+
+        [Fact]
+        public void VincularDocumentosEntregaProcessoChaveECampos()
+        {
+            var atestado = Atestado(2801, new DateTime(2025, 5, 10));
+            Inicia();
+            Seleciona(atestado.Id);
+            Menu("editarVincularDocumentosMenuItem");
+            var texto = ambiente.Mensagens.Single();
+            Assert.Contains("Processo: ASO", texto);
+            Assert.Contains("Chave: " + atestado.Codigo, texto);
+            Assert.Contains("Heitor Campos", texto);
+        }
+
+        [Fact]
+        public void FolhaIncluirOuFolhaDaoAcesso()
+        {
+            Repositorio.Grava(0, 2801, new Usuario { Id = 2801, Nome = "FOLHA" });
+            Repositorio.Grava(0, 2802, new Permissao { Id = 2802, Usuario = "FOLHA", Nome = "Folha" });
+            Repositorio.Grava(0, 2802, new Usuario { Id = 2802, Nome = "SEMACESSO" });
+
+            Environment.SetEnvironmentVariable("WK_RADAR_USUARIO", "SEMACESSO");
+            Inicia();
+            Assert.False(RadarInstance.TemEmpresaAberta);
+            form.Dispose();
+
+            Environment.SetEnvironmentVariable("WK_RADAR_USUARIO", "FOLHA");
+            Inicia();
+            Assert.True(RadarInstance.TemEmpresaAberta);
+        }
+
+        // The rules the jobs rest on.
+
+        [Fact]
+        public void ListaPorPeriodoFicaNaJanelaDeVisualizacao()
+        {
+            Atestado(2801, new DateTime(2019, 6, 10));
+            var dentro = Atestado(2801, new DateTime(2025, 5, 10));
+            Inicia();
+            Assert.Equal(new object[] { dentro }, Linhas.OfType<ASOEmpregado>().Where(x => x.IdFuncionario == 2801));
+        }
+
+        [Fact]
+        public void ExclusaoRecusadaNoMesDeBloqueio()
+        {
+            var atestado = Atestado(2801, new DateTime(2023, 12, 31));
+            Inicia();
+            Seleciona(atestado.Id);
+            Menu("editarExcluirMenuItem");
+            Assert.Contains("bloqueio", ambiente.Mensagens.Single());
+            Assert.NotNull(Biz.Existe(atestado));
+        }
+
+        [Fact]
+        public void GrupoExcluidoQuandoSaiSeuUltimoEmpregado()
+        {
+            var coletivo = new ASO { Data = new DateTime(2025, 5, 10), Tipo = TipoAtestadoExame.ExamePeriodico };
+            coletivo.Exames.Add(new ExameEmpregado { Id = 3901, IdProcedimento = 1, Funcionarios = new List<uint> { 2801 } });
+            Biz.Grava(ref coletivo);
+            Inicia();
+            Seleciona(Biz.Busca().Single(x => x.IdColetivo == coletivo.Id).Id);
+            Menu("editarExcluirMenuItem");
+            Assert.Empty(Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()));
+        }
+
+        [Fact]
+        public void IdadeObrigatoriaIncluiOLimite()
+        {
+            int idade = DateTimeHelper.GetIdade(new DateTime(1980, 5, 10), DateTimeHelper.Today);
+            var exameBiz = new ExameBiz(RadarInstance.GetEmpresas()[0]);
+            var exame = (Exame) exameBiz.Le(3901);
+            Inicia();
+            foreach (var (limite, sugerido) in new[] { (idade, true), (idade + 1, false) })
+            {
+                exame.IdadeObrigatorio = (ushort) limite;
+                IAtestado registro = exame;
+                exameBiz.Grava(ref registro);
+                Campo<FuncionarioTextBox>("funcionarioTextBox").IdFuncionario = 0;
+                Campo<FuncionarioTextBox>("funcionarioTextBox").IdFuncionario = 2801;
+                Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+                Assert.Equal(sugerido, Campo<ExamesUserControl>("examesUserControl").GetExames().Any());
+            }
+        }
+
+        [Fact]
+        public void DemitidoFicaNoDemissionalECBOToxicologicoSemExameAvisa()
+        {
+            Inicia();
+            var funcionario = Campo<FuncionarioTextBox>("funcionarioTextBox");
+            var tipo = Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox");
+            funcionario.IdFuncionario = 2802;
+            Assert.Equal(TipoAtestadoExame.Demissional, tipo.TipoAtestadoSelecionado);
+            Assert.False(tipo.Enabled);
+
+            funcionario.IdFuncionario = 2801;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            tipo.TipoAtestadoSelecionado = TipoAtestadoExame.ExamePeriodico;
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            Campo<Button>("okButton").PerformClick();
+            Assert.Contains("deve possuir exame toxicológico", ambiente.Mensagens.Single());
+        }
     }
 }

@@ -115,6 +115,9 @@ namespace WK.Windows.Forms
             }
             else if (control is WKValorTextBox valorTextBox)
                 valorTextBox.Valor = valor == null ? 0m : Convert.ToDecimal(valor);
+            // An employee box shows the code of the employee whose id it is bound to.
+            else if (control is WK.Radar.Windows.FuncionarioTextBox funcionario)
+                funcionario.IdFuncionario = valor == null ? 0u : Convert.ToUInt32(valor);
             else if (control is CheckBox check)
                 check.Checked = valor is bool && (bool) valor;
             else if (control is HoraTextBox hora)
@@ -132,6 +135,8 @@ namespace WK.Windows.Forms
                 return subjacente == typeof(DateTime) ? (object) data.Data : data.MesAno;
             if (control is CheckBox check)
                 return check.Checked;
+            if (control is WK.Radar.Windows.FuncionarioTextBox funcionario)
+                return Convert.ChangeType(funcionario.IdFuncionario, subjacente);
             if (control is HoraTextBox hora)
                 return subjacente == typeof(TimeSpan) ? (object) hora.HoraValue.ToTimeSpan() : hora.HoraValue;
             if (control is ComboBox combo)

@@ -91,12 +91,23 @@ namespace WK.Radar.Folha.Biz
 
         public void ExcluiColetivo(ASO coletivo) => Exclui<ASO>(coletivo.Id);
 
-        /// <summary>Records the certificate's S-2220 as pending for the employee's branch.</summary>
+        /// <summary>Records the certificate's S-2220 as pending (generated, waiting for a batch); one generated earlier and not sent yet is replaced.</summary>
         public void GravaRegistroseSocial(ASOEmpregado atestado)
         {
             var biz = new WK.Radar.eSocial.Biz.RegistroeSocialBiz(Empresa);
             var funcionario = new FuncionarioBiz(Empresa).Le(atestado.IdFuncionario);
-            var registro = new RegistroeSocial { Tipo = TipoRegistroeSocial.S2220, IdFilial = funcionario == null ? 0 : (int) funcionario.IdFilial, CodigoeSocial = ASO.GetCodigoeSocial(atestado.Id) };
+            var codigo = ASO.GetCodigoeSocial(atestado.Id);
+            var registro = Lista<RegistroeSocial>().FirstOrDefault(r => r.Ambiente == biz.Ambiente && r.CodigoeSocial == codigo)
+                           ?? new RegistroeSocial { Tipo = TipoRegistroeSocial.S2220, IdFilial = funcionario == null ? 0 : (int) funcionario.IdFilial, CodigoeSocial = codigo };
+            registro.Eventos.RemoveAll(e => e.Status <= StatusEventoeSocial.Confirmado);
+            registro.Eventos.Add(new EventoeSocial
+            {
+                Tipo = TipoRegistroeSocial.S2220,
+                Periodo = atestado.MesAno,
+                OperacaoeSocial = TipoOperacaoEvento.Inclusao,
+                Status = StatusEventoeSocial.Gerado,
+                IDEvento = atestado.Codigo.ToString()
+            });
             biz.Grava(ref registro);
         }
     }

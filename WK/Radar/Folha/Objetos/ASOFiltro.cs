@@ -3,7 +3,7 @@ namespace WK.Radar.Folha.Objetos
     using System.Collections.Generic;
 
     /// <summary>Which certificates to read: those of one employee (0: all), or of the employees added, within the months, or by their codes.</summary>
-    public class ASOFiltro
+    public class ASOFiltro : IFiltro
     {
         public int IdFuncionario { get; private set; }
 
@@ -19,5 +19,8 @@ namespace WK.Radar.Folha.Objetos
 
         /// <summary>The certificates' codes ("MMAA-PPPPPP"); none: all.</summary>
         public List<ChaveComposta> Codigos { get; } = new List<ChaveComposta>();
+
+        /// <summary>Whether an export writes the certificate: its code is among the codes (none: all).</summary>
+        public bool EhValido(object obj) => obj is WK.Radar.Objetos.ASO a && (Codigos.Count == 0 || Codigos.Contains(a.Codigo));
     }
 }
