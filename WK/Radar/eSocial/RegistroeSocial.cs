@@ -12,6 +12,7 @@ namespace WK.Radar.eSocial
 
         public int IdFilial { get; set; }
 
+
         public TipoRegistroeSocial Tipo { get; set; }
 
         public TipoIdentificacaoAmbiente Ambiente { get; set; }

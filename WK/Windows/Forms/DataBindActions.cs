@@ -19,5 +19,6 @@ namespace WK.Windows.Forms
         Recupera,
         RecuperaMostraLimpaRegistro,
         OnViewOnly,
+        MostraRecupera,
     }
 }
