@@ -103,7 +103,7 @@ namespace WK
         }
 
         /// <summary>The digits of the text, in order.</summary>
-        public static string OnlyNumbers(string valor)
+        public static string OnlyNumbers(this string valor)
         {
             return new string((valor ?? string.Empty).Where(char.IsDigit).ToArray());
         }

@@ -186,7 +186,7 @@ namespace FPASO
             // is enough to show the second warning.
             foreach (ASOEmpregado aso_empregado in aso.GetAtestados())
             {
-                List<EventoeSocialDetalhe> detalhesEsocial = RegistroeSocialBiz.GetDetalhesEventos(ASO.GetCodigoeSocial(aso_empregado.Id), Funcionario.GetCodigoeSocial(aso_empregado.IdFuncionario), aso_empregado.Codigo);
+                var detalhesEsocial = RegistroeSocialBiz.GetDetalhesEventos(ASO.GetCodigoeSocial(aso_empregado.Id), Funcionario.GetCodigoeSocial(aso_empregado.IdFuncionario), aso_empregado.Codigo);
                 possuiEsocial = detalhesEsocial.Any(x => x.Ativo && x.Efetivo);
 
                 if (possuiEsocial) break;
@@ -262,6 +262,7 @@ namespace FPASO
 
         private void OnRegistrosGravados(object sender, RegistroEventArgs e)
         {
+            WK.Radar.Windows.ProgressBarForm.FinalizaProcesso((e.Tag as ASOColetivoUserControl.ASOColetivoRegistroEditorTag)?.RemoteEventHandler);
             ArrayList aList = CollectionHelper.GetSynchronizedList(list);
 
             foreach (Registro r in e.Registros)

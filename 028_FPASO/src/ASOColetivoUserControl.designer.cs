@@ -164,7 +164,7 @@ namespace FPASO
             // 
             // validadeDescricaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.validadeDescricaoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.validadeDescricaoLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.validadeDescricaoLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.validadeDescricaoLabel, null);
             this.validadeDescricaoLabel.Location = new System.Drawing.Point(462, 91);
@@ -174,7 +174,7 @@ namespace FPASO
             // 
             // dataDescricaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.dataDescricaoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.dataDescricaoLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.dataDescricaoLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.dataDescricaoLabel, null);
             this.dataDescricaoLabel.Location = new System.Drawing.Point(187, 65);
@@ -186,7 +186,7 @@ namespace FPASO
             // 
             this.coordenadorDescricaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.coordenadorDescricaoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.coordenadorDescricaoLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.coordenadorDescricaoLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.coordenadorDescricaoLabel, null);
             this.coordenadorDescricaoLabel.Location = new System.Drawing.Point(187, 195);
@@ -197,7 +197,7 @@ namespace FPASO
             // label8
             // 
             this.label8.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label8, null);
             this.label8.Location = new System.Drawing.Point(8, 195);
@@ -222,13 +222,13 @@ namespace FPASO
             this.codigoTextBox.TabStop = false;
             this.codigoTextBox.Text = "-";
             this.codigoTextBox.TextoNaoFormatado = "-";
-            this.codigoTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.Numerico;
+            this.codigoTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.OnlyNumber;
             this.codigoTextBox.ValidaZero = false;
             // 
             // label7
             // 
             this.label7.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label7, null);
             this.label7.Location = new System.Drawing.Point(8, 39);
@@ -241,7 +241,7 @@ namespace FPASO
             // 
             this.UFComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.UFComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.UFComboBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.UFComboBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.UFComboBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.UFComboBox, "");
             this.UFComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -255,7 +255,7 @@ namespace FPASO
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.label4.Location = new System.Drawing.Point(335, 169);
@@ -266,7 +266,7 @@ namespace FPASO
             // 
             // CRMTextBox
             // 
-            this.formDataBinder.SetBindActions(this.CRMTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.CRMTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.CRMTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.CRMTextBox, "CRMMedico");
             this.CRMTextBox.Location = new System.Drawing.Point(93, 162);
@@ -278,7 +278,7 @@ namespace FPASO
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.label3.Location = new System.Drawing.Point(8, 169);
@@ -291,7 +291,7 @@ namespace FPASO
             // 
             this.resultadoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.resultadoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.resultadoComboBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.resultadoComboBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.resultadoComboBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.resultadoComboBox, "Resultado");
             this.resultadoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -307,7 +307,7 @@ namespace FPASO
             // 
             this.medicoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.medicoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.medicoTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.medicoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.medicoTextBox, "Medico");
             this.medicoTextBox.Location = new System.Drawing.Point(93, 136);
@@ -319,7 +319,7 @@ namespace FPASO
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(8, 143);
@@ -331,7 +331,7 @@ namespace FPASO
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.label5.Location = new System.Drawing.Point(8, 117);
@@ -344,7 +344,7 @@ namespace FPASO
             // 
             this.agentesNocivosLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.agentesNocivosLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.agentesNocivosLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.agentesNocivosLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.agentesNocivosLabel, null);
             this.agentesNocivosLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -356,7 +356,7 @@ namespace FPASO
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.label6.Location = new System.Drawing.Point(269, 117);
@@ -368,7 +368,7 @@ namespace FPASO
             // tipoLabel
             // 
             this.tipoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.tipoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.tipoLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.tipoLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.tipoLabel, null);
             this.tipoLabel.Location = new System.Drawing.Point(8, 91);
@@ -381,7 +381,7 @@ namespace FPASO
             // 
             this.tipoAtestadoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoAtestadoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.tipoAtestadoComboBox, "Tipo");
             this.tipoAtestadoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -395,7 +395,7 @@ namespace FPASO
             // 
             // dataAtestadoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataAtestadoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.dataAtestadoTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.dataAtestadoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.dataAtestadoTextBox, "Data");
             this.dataAtestadoTextBox.DescricaoLabel = this.dataDescricaoLabel;
@@ -409,7 +409,7 @@ namespace FPASO
             // dataLabel
             // 
             this.dataLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.dataLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.dataLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.dataLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.dataLabel, null);
             this.dataLabel.Location = new System.Drawing.Point(8, 65);
@@ -420,7 +420,7 @@ namespace FPASO
             // 
             // validadeAtestadoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.validadeAtestadoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.validadeAtestadoTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.validadeAtestadoTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.validadeAtestadoTextBox, "Validade");
             this.validadeAtestadoTextBox.DescricaoLabel = this.validadeDescricaoLabel;
@@ -433,7 +433,7 @@ namespace FPASO
             // validadeLabel
             // 
             this.validadeLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.validadeLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.validadeLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.validadeLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.validadeLabel, null);
             this.validadeLabel.Location = new System.Drawing.Point(308, 91);
@@ -444,7 +444,7 @@ namespace FPASO
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -456,7 +456,7 @@ namespace FPASO
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
@@ -471,7 +471,7 @@ namespace FPASO
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(740, 671);
@@ -483,7 +483,7 @@ namespace FPASO
             // 
             // agentesNocivosTextBox
             // 
-            this.formDataBinder.SetBindActions(this.agentesNocivosTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.agentesNocivosTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.agentesNocivosTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.agentesNocivosTextBox, null);
             this.agentesNocivosTextBox.DescricaoLabel = this.agentesNocivosLabel;
@@ -493,12 +493,12 @@ namespace FPASO
             this.agentesNocivosTextBox.Size = new System.Drawing.Size(88, 20);
             this.agentesNocivosTextBox.TabIndex = 12;
             this.agentesNocivosTextBox.TemBotaoF4 = true;
-            this.agentesNocivosTextBox.TipoTabela = WK.TipoTabelaESocial.ValidacaoNossa_AgenteNocivoPRPCat;
+            this.agentesNocivosTextBox.Tabela = WK.Radar.Objetos.TipoTabelaESocial.ValidacaoNossa_AgenteNocivoPRPCat;
             this.agentesNocivosTextBox.ZeroComoTodos = false;
             // 
             // coordenadorTextBox
             // 
-            this.formDataBinder.SetBindActions(this.coordenadorTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.coordenadorTextBox, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.coordenadorTextBox, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.coordenadorTextBox, "IdCoordenador");
             this.coordenadorTextBox.DescricaoLabel = this.coordenadorDescricaoLabel;
@@ -513,7 +513,7 @@ namespace FPASO
             this.examesUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.examesUserControl, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.examesUserControl, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.examesUserControl, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.examesUserControl, null);
             this.examesUserControl.Enabled = false;
@@ -529,7 +529,7 @@ namespace FPASO
             // 
             // wkGrid
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
             this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
@@ -576,7 +576,7 @@ namespace FPASO
             // 
             // wkSplitter
             // 
-            this.formDataBinder.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this.wkSplitter, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this.wkSplitter, null);
             this.wkSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -626,7 +626,7 @@ namespace FPASO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
             this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.String);
             this.formDataBinder.SetBindProperty(this, null);
             this.Controls.Add(this.dataPanel);

@@ -16,6 +16,7 @@ using WK.Windows.Filtro;
 using WK.Windows.Filtro.Enums;
 using WK.Windows.Filtro.Objetos;
 using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPASO
 {
@@ -44,13 +45,13 @@ namespace FPASO
 
 			empregadoLabel.Text = Funcionario.DescricaoTelaUpper + ":";
 
-			formValidator.Modulo = Modulo.Folha;
+			formValidator.Modulo = Modulo.FolhaPagamento;
 
 			resultadoComboBox.EnumType = typeof(TipoResultadoAtestadoExame);
 			coordenadorTextBox.Filtro = new TerceiroFiltro
 			{
-				TipoTerceiro = TipoTerceiro.SegurancaTrabalhador,
-				TipoSegurancaTrabalhador = WK.Radar.Objetos.TipoSegurancaTrabalhador.MedicoCoordenador,
+				TipoTerceiro = TipoTerceiro.SaudeSegurancaTrabalhador,
+				TipoSegurancaTrabalhador = WK.Radar.Folha.Objetos.TipoSegurancaTrabalhador.MedicoCoordenador,
 			};
 
 			// This subscription is removed in Dispose. If a company is already open, the filter is
@@ -89,7 +90,7 @@ namespace FPASO
 		{
             // The filter is rebuilt only when the company changes. Opening the same company again
             // keeps the existing filter and its values.
-            if (FiltroHelper != null && FiltroHelper.EmpresaAtual.Empresa == empresa.Empresa)
+            if (FiltroHelper != null && ((AbreEmpresaResult)FiltroHelper.EmpresaAtual).Empresa == empresa.Empresa)
                 return;
 
 			FiltroHelper = new FiltroHelper<ASOEmpregado>("FiltroASO", empresa);
@@ -97,20 +98,20 @@ namespace FPASO
 
 			var terceiroFiltro = new TerceiroFiltro
 			{
-				TipoTerceiro = TipoTerceiro.SegurancaTrabalhador,
+				TipoTerceiro = TipoTerceiro.SaudeSegurancaTrabalhador,
 				TipoSegurancaTrabalhador = TipoSegurancaTrabalhador.MedicoCoordenador,
 			};
 
 			FiltroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(PrioridadeFiltro.Ultima).ComDescricao("Código: ").ComControl("aso_cod").MaskedTextBox("####-######");
 			FiltroHelper.AdicionaCampo(x => x.IdColetivo).ComPrioridade(PrioridadeFiltro.Ultima).ComDescricao("Coletivo: ").FiltroCustom(OnFiltrarIdColetivo).ComControl("aso_col").MaskedTextBox("####-######");
-			FiltroHelper.AdicionaCampo(x => x.IdFuncionario).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao(string.Format("{0}: ", Funcionario.DescricaoTelaUpper)).ComControl("aso_func").F4TextBoxSelecaoMultipla<FuncionarioSimplificado, FuncionarioTextBoxSelecaoMultipla>(x => x.Id);
-			FiltroHelper.AdicionaCampo(x => x.IdCoordenador).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("Coordenador: ").ComControl("aso_coo").F4TextBoxSelecaoMultipla<TerceiroBase, TerceiroTextBoxSelecaoMultipla>(x => x.Id, terceiroFiltro);
-            FiltroHelper.AdicionaCampo(x => x.Data).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("Data: ").ParaFiltragem(TipoFiltro.IgualdadeComIgual).ComControl("aso_dt").DataTextBox();
-			FiltroHelper.AdicionaCampo(x => x.Validade).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("Validade: ").ParaFiltragem(TipoFiltro.IgualdadeComIgual).ComControl("asoc_val").DataTextBox(); 
-            FiltroHelper.AdicionaCampo(x => x.Tipo).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("Tipo: ").ComControl("aso_tp").BaseEnumComboBox<TipoAtestadoExame>();
-			FiltroHelper.AdicionaCampo(x => x.Resultado).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("Resultado: ").ComControl("aso_res").BaseEnumComboBox<TipoResultadoAtestadoExame>();
-			FiltroHelper.AdicionaCampo(x => x.Medico).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("Médico: ").ParaFiltragem(TipoFiltro.Contem).ComControl("aso_med").WKTextBox();
-			FiltroHelper.AdicionaCampo(x => x.CRMMedico).ComPrioridade(PrioridadeFiltro.Comum).ComDescricao("CRM: ").ParaFiltragem(TipoFiltro.Contem).ComControl("aso_crm").WKTextBoxPadrao();
+			FiltroHelper.AdicionaCampo(x => x.IdFuncionario).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao(string.Format("{0}: ", Funcionario.DescricaoTelaUpper)).ComControl("aso_func").F4TextBoxSelecaoMultipla<FuncionarioSimplificado, FuncionarioTextBoxSelecaoMultipla>(x => x.Id);
+			FiltroHelper.AdicionaCampo(x => x.IdCoordenador).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Coordenador: ").ComControl("aso_coo").F4TextBoxSelecaoMultipla<TerceiroBase, TerceiroTextBoxSelecaoMultipla>(x => x.Id, terceiroFiltro);
+            FiltroHelper.AdicionaCampo(x => x.Data).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Data: ").ParaFiltragem(TipoFiltro.String).ComControl("aso_dt").DataTextBox();
+			FiltroHelper.AdicionaCampo(x => x.Validade).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Validade: ").ParaFiltragem(TipoFiltro.String).ComControl("asoc_val").DataTextBox(); 
+            FiltroHelper.AdicionaCampo(x => x.Tipo).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Tipo: ").ComControl("aso_tp").BaseEnumComboBox<TipoAtestadoExame>();
+			FiltroHelper.AdicionaCampo(x => x.Resultado).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Resultado: ").ComControl("aso_res").BaseEnumComboBox<TipoResultadoAtestadoExame>();
+			FiltroHelper.AdicionaCampo(x => x.Medico).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("Médico: ").ParaFiltragem(TipoFiltro.Contem).ComControl("aso_med").WKTextBox();
+			FiltroHelper.AdicionaCampo(x => x.CRMMedico).ComPrioridade(PrioridadeFiltro.Normal).ComDescricao("CRM: ").ParaFiltragem(TipoFiltro.Contem).ComControl("aso_crm").WKTextBox();
 
 			FiltroForm = FiltroHelper.MontarForm("Filtro de Atestados", RadarInstalacao.DiretorioAjuda, RadarInstance.Modulo + ".ContextHelp", TamanhoTelaFiltro.Medio);
 		}
@@ -160,9 +161,9 @@ namespace FPASO
 			// For a dismissal, the date is set before the employee. This way, the RegistroChanged
 			// handler sees the dismissal date when it rebuilds the suggestions.
 			if (tipoAtestado == TipoAtestadoExame.Demissional)
-				dataAtestadoTextBox.Data = funcionario.DataDemissao;
+				dataAtestadoTextBox.Data = funcionario.DataDemissao.GetValueOrDefault();
 
-			funcionarioTextBox.IdFuncionario = funcionario.Id;
+			funcionarioTextBox.IdFuncionario = (uint)funcionario.Id;
 			tipoAtestadoComboBox.TipoAtestadoSelecionado = tipoAtestado;
 		}
 
@@ -291,7 +292,7 @@ namespace FPASO
                 {
                     tipoAtestadoComboBox.Enabled = false;
                     tipoAtestadoComboBox.TipoAtestadoSelecionado = TipoAtestadoExame.Demissional;
-                    dataAtestadoTextBox.Data = Funcionario.DataDemissao;
+                    dataAtestadoTextBox.Data = Funcionario.DataDemissao.GetValueOrDefault();
                 }
                 else
                 {
@@ -455,9 +456,9 @@ namespace FPASO
         {
             switch (atestado.Tipo)
             {
-                case TipoAtestadoExame.Periodico:
+                case TipoAtestadoExame.ExamePeriodico:
                 case TipoAtestadoExame.Admissional:
-                case TipoAtestadoExame.RetornoTrabalho:
+                case TipoAtestadoExame.RetornoAoTrabalho:
                 case TipoAtestadoExame.Demissional:
                     break;
                 default:

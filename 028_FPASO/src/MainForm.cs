@@ -36,7 +36,7 @@ namespace FPASO {
 			// Position 17 is an index into the toolbar's button collection at this point. It
 			// places a separator before the buttons that follow it, so it depends on how many
 			// buttons the base toolbar already holds.
-			radarToolBar.Buttons.Insert(17, new ToolBarButton { Style = ToolBarButtonStyle.Separator });
+			radarToolBar.Buttons.Insert(Math.Min(17, radarToolBar.Buttons.Count), new ToolBarButton { Style = ToolBarButtonStyle.Separator });
 			radarCommandList.SetCommand(ToolBarButtonIndividual, exibirASOIndividualCommand);
 			ToolBarButtonIndividual.Name = "ToolBarButtonIndividual";
 			ToolBarButtonIndividual.ToolTipText = "Atestados Individuais";
@@ -54,13 +54,13 @@ namespace FPASO {
 		public override bool PossuiPermissao() {
 			Boolean temPermissao = PodeIncluirRegistros();
 			if (!temPermissao) {
-				temPermissao = RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Folha, TipoPermissaoFolha.Folha));
+				temPermissao = RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.Folha));
 			}
 			return temPermissao;
 		}
 
 		public override Boolean PodeIncluirRegistros() {
-			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Folha, TipoPermissaoFolha.FolhaIncluir));
+			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.FolhaIncluir));
 		}
 
 		private List<UInt32> codigosEdicao;
@@ -398,7 +398,8 @@ namespace FPASO {
 		}
 
 		private void OnRegistrosGravados( object sender, RegistroEventArgs e ) {
-			SetFuncionario();
+			// Loaded once the save's handler has gone back to a new record, which would clear it.
+			BeginInvoke( (MethodInvoker)SetFuncionario );
 		}
 
 		public override void VisualizaEventoseSocial() {
@@ -445,7 +446,7 @@ namespace FPASO {
 		private void importarCommand_CommandExecute( object sender, EventArgs e ) {
 			using ( var form = new RadarImportacaoForm {
 				Funcao = "ASOImp",
-				Modulo = Modulo.Folha,
+				Modulo = Modulo.FolhaPagamento,
 				Controle = this,
 				Text = "Importação de Atestados",
 				ImportacaoType = typeof( ImportacaoASO )
@@ -467,7 +468,7 @@ namespace FPASO {
 		private void exportarCommand_CommandExecute( object sender, EventArgs e ) {
 			using ( var form = new RadarExportacaoForm {
 				Funcao = "ASOExp",
-				Modulo = Modulo.Folha,
+				Modulo = Modulo.FolhaPagamento,
 				Controle = this,
 				Text = "Exportação de Atestados",
 			} ) {

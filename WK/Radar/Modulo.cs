@@ -38,6 +38,7 @@ namespace WK.Radar
         Adicionais,
         ComposicaoVal,
         CACMedias,
+        ASO,
         VlrContabeis,
         SoftwareHouse,
         SoftwareHousePlus,

@@ -11,6 +11,8 @@ namespace WK.Radar
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
         LancamentosPagamentos,
+        Folha,
+        FolhaIncluir,
         ValorContabilConsulta,
         ValorContabilInclusao,
         RemuneracaoComplementar,

@@ -49,6 +49,8 @@ namespace WK.Radar.Biz
         /// <summary>The employee of the id in short form, or null.</summary>
         public FuncionarioSimplificado LeSimplificado(uint id) => BuscaSimplificado(new FuncionarioFiltro(id)).FirstOrDefault();
 
+        public Funcionario Existe(uint codigo) => Existe((int) codigo);
+
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 
         /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>

@@ -110,6 +110,13 @@ namespace WK.Radar.Objetos
         /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
         public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };
 
+        /// <summary>The job position on the date (0: none).</summary>
+        public ushort GetCargo(DateTime data) => GetHistoricos().LastOrDefault(h => h.Inicio <= data)?.IdCargo ?? 0;
+
+        public DateTime GetDataNascimento(DateTime data) => DataNascimento;
+
+        public bool EstaDemitido() => DataDemissao.HasValue;
+
         public bool ValidatePassword(string senha) => Senha != null && Senha == Hash(senha);
 
         public static string Hash(string senha)

@@ -9,5 +9,7 @@ namespace WK.Radar.Objetos
         public TipoDadosTerceiro TipoDadosTerceiro { get; set; }
 
         public TipoInscricao[] TiposInscricao { get; set; }
+
+        public WK.Radar.Folha.Objetos.TipoSegurancaTrabalhador TipoSegurancaTrabalhador { get; set; }
     }
 }

@@ -13,11 +13,11 @@ namespace WK.Radar.Objetos
         [Description("Admissional")]
         Admissional,
         [Description("Periódico")]
-        Periodico,
+        ExamePeriodico,
         [Description("Retorno ao trabalho")]
-        RetornoTrabalho,
+        RetornoAoTrabalho,
         [Description("Mudança de função")]
-        MudancaFuncao,
+        MudancaDeFuncao,
         [Description("Demissional")]
         Demissional,
         [Description("Indefinido")]
@@ -25,14 +25,9 @@ namespace WK.Radar.Objetos
         [Description("Demissional/Vigia noturno")]
         DemissionalVigiaNoturno,
         Outro,
-        [Description("Exame periódico")]
-        ExamePeriodico,
-        [Description("Retorno ao trabalho")]
-        RetornoAoTrabalho,
-        [Description("Mudança de função")]
-        MudancaDeFuncao,
         [Description("Inicia na empresa")]
         IniciaEmpresa,
         Atestado,
+        Exame,
     }
 }

@@ -23,6 +23,9 @@ namespace WK.Radar.Windows
             Controls.Add(descricaoLabel);
         }
 
+        /// <summary>Ends the task of the handler, which closes its window.</summary>
+        public static void FinalizaProcesso(RemoteEventHandler handler) => handler?.Finaliza();
+
         public RemoteEventHandler GetRemoteEventHandler()
         {
             return new RemoteEventHandler(descricao => Executa(() => descricaoLabel.Text = descricao), () =>

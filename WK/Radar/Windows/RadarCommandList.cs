@@ -19,6 +19,9 @@ namespace WK.Radar.Windows
     {
         private readonly Dictionary<Component, Command> comandos = new Dictionary<Component, Command>();
         private readonly List<Command> precisamEmpresa = new List<Command>();
+
+        /// <summary>A command's update handler that enables it only while a company is open.</summary>
+        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e) => e.Enabled = RadarInstance.TemEmpresaAberta;
         private Control acaoLabel;
         private WKGrid grid;
         private RegistroEditor editorLigado;
@@ -198,9 +201,6 @@ namespace WK.Radar.Windows
                 }
             }
         }
-
-        /// <summary>A CommandUpdate handler: the command runs only while a company is open.</summary>
-        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e) => e.Enabled = RadarInstance.TemEmpresaAberta;
 
         /// <summary>Puts the menu items of the grid's column list under the commands' rule.</summary>
         public void SetCommandsGrid(Menu.MenuItemCollection items)

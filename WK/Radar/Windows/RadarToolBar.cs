@@ -75,6 +75,10 @@ namespace WK.Radar.Windows
 
         public void HabilitarSeparadorInicioIntegracaoGed() => Mostra(IntegracaoGedSeparatorToolBarButton, null);
 
+        public ToolBarButton IntegracaoGedSeparatorFimToolBarButton { get; } = new ToolBarButton { Style = ToolBarButtonStyle.Separator, Visible = false };
+
+        public void HabilitarSeparadorFimIntegracaoGed() => Mostra(IntegracaoGedSeparatorFimToolBarButton, null);
+
         /// <summary>Shows the button that searches the digital documents of the record shown.</summary>
         public void HabilitarIntegracaoGedBuscarDoc() => Mostra(IntegracaoGedBuscarDocToolBarButton, radarCommandList?.IntegrarGedBuscarDocCommand);
 

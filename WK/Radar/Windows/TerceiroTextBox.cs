@@ -17,10 +17,10 @@ namespace WK.Radar.Windows
             set { Text = value == 0 ? string.Empty : value.ToString(); }
         }
 
-        public List<object> ObjetosSelecionados { get; } = new List<object>();
-
-        /// <summary>Which third parties the box is for.</summary>
+        /// <summary>Which third parties the box offers.</summary>
         public TerceiroFiltro Filtro { get; set; }
+
+        public List<object> ObjetosSelecionados { get; } = new List<object>();
 
         /// <summary>The third party typed (the full record of its kind), null where none.</summary>
         public WK.Radar.Folha.Objetos.Terceiro TerceiroSelecionado =>

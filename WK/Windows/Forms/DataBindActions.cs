@@ -17,6 +17,8 @@ namespace WK.Windows.Forms
         OneWayFromSource,
         FormatEnabled,
         Recupera,
+        RecuperaMostraLimpaRegistro,
+        OnViewOnly,
         MostraRecupera,
         DataToControl,
         Bind,

@@ -9,6 +9,11 @@ namespace WK.Windows.Forms
             Registros = registros;
         }
 
+        public RegistroEventArgs(RegistroCollection registros, object tag) : this(registros)
+        {
+            Tag = tag;
+        }
+
         public RegistroCollection Registros { get; }
 
         /// <summary>What the caller of Grava handed along with the records (such as extra fields' values).</summary>

@@ -6,6 +6,12 @@ namespace WK.Windows.Forms
     public class WKTabControl : TabControl
     {
         /// <summary>Enables or disables the fields of the page.</summary>
+        public void SelectFirstTabPage()
+        {
+            if (TabCount > 0)
+                SelectedIndex = 0;
+        }
+
         public void EnableTab(TabPage page, bool enable)
         {
             foreach (Control control in page.Controls)

@@ -5,5 +5,7 @@ namespace WK.Radar.Folha.Objetos
     {
         eTipoSegurancaClinicaSaude,
         eTipoSegurancaProfissionalLegalmenteHabilitado,
+        MedicoCoordenador,
+        MedicoResponsavel,
     }
 }

@@ -47,6 +47,10 @@ namespace WK.Windows.Filtro.Campos
         /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
         private IEnumerable<T> registrosView = new T[0];
 
+        public CampoFiltro<T> MaskedTextBox(string mascara) => MaskedTextBox(mascara, false);
+
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>() where TEnum : struct => BaseEnumComboBox<TEnum>(false);
+
         /// <summary>A box written through the mask ('#' a digit); the field must contain what is typed.</summary>
         public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre)
         {

@@ -10,5 +10,7 @@ namespace WK.Windows.Filtro.Enums
 
         Nenhuma,
         Primeira,
+        Media,
+        Ultima,
     }
 }

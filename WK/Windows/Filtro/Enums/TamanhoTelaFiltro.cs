@@ -11,5 +11,6 @@ namespace WK.Windows.Filtro.Enums
         Grande = 360,
         /// <summary>Grande, as some forms spell it.</summary>
         Completa = Grande,
+        PequenoVertical = 60,
     }
 }
