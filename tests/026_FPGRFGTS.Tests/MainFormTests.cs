@@ -149,7 +149,6 @@ namespace FPGRFGTS.Tests
                 Ambiente.Campo<WKButton>(f, "buscarGuiasButton").PerformClick();
                 Ambiente.Campo<WKButton>(f, "criarEmissaoButton").PerformClick();
             });
-            ambiente.Ao<OcorrenciaForm>(f => f.Close());
             Executa("emitirGuiasCommand");
 
             var emissoes = Biz.Busca(TipoGuiaFGTS.Emissao).Cast<GRFGTSEmissao>().ToList();
