@@ -8,9 +8,19 @@ namespace WK
         /// <summary>The present moment, as every rule reads it.</summary>
         public static DateTime Now => DateTime.Now;
 
+        /// <summary>Now to the second, as eSocial records times.</summary>
+        public static DateTime NoweSocial { get { var agora = Now; return agora.AddTicks(-(agora.Ticks % TimeSpan.TicksPerSecond)); } }
+
         public static DateTime Today => Now.Date;
 
         public static DateTime MontaData(int ano, int mes, int dia) => new DateTime(ano, mes, dia);
+
+        /// <summary>The age in whole years on the date.</summary>
+        public static int GetIdade(DateTime nascimento, DateTime data)
+        {
+            int idade = data.Year - nascimento.Year;
+            return data < nascimento.AddYears(idade) ? idade - 1 : idade;
+        }
 
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>
         public static bool DataHoraNoPeriodo(DateTime dataHora, DateTime inicio, DateTime fim)
@@ -28,6 +38,12 @@ namespace WK
         }
 
         /// <summary>Whether the day lies between the two days, both ends included; the times are ignored.</summary>
+        /// <summary>Whether the period lies within the other (with inclusivo, touching its ends counts).</summary>
+        public static bool PeriodoContidoEmOutroPeriodo(DateTime inicio, DateTime fim, DateTime inicioOutro, DateTime fimOutro, bool inclusivo)
+        {
+            return inclusivo ? inicio.Date >= inicioOutro.Date && fim.Date <= fimOutro.Date : inicio.Date > inicioOutro.Date && fim.Date < fimOutro.Date;
+        }
+
         public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
         {
             return data.Date >= inicio.Date && data.Date <= fim.Date;

@@ -11,6 +11,10 @@ namespace WK
         /// <summary>A month after any other.</summary>
         public static readonly MesAno MaxValue = new MesAno(12, 9999);
 
+        public static MesAno Max(MesAno a, MesAno b) => a > b ? a : b;
+
+        public static MesAno Min(MesAno a, MesAno b) => a < b ? a : b;
+
         public MesAno(int mes, int ano)
         {
             Mes = mes;

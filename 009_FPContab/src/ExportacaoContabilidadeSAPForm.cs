@@ -34,7 +34,7 @@ namespace FPContab
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            var mesAno = competenciaTextBox.Competencia;
+            var mesAno = competenciaTextBox.Competencia.ParaMesAno();
             if (mesAno == MesAno.MinValue || arquivoTextBox.Text.Trim().Length == 0)
             {
                 MessageBox("A competência e o arquivo devem ser informados.", MessageBoxIcon.Exclamation);

@@ -1,6 +1,6 @@
 namespace FPContab
 {
-    using WK.Radar.Windows;
+    using WK;
 
     /// <summary>The progress form's parameters while a posting is saved.</summary>
     public class ParametrosContabilizacaoProgressBar : ParametrosProgressBar

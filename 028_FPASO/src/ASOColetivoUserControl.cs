@@ -71,8 +71,8 @@ namespace FPASO {
             
             // The picker offers only physicians registered as PCMSO coordinator.
             coordenadorTextBox.Filtro = new WK.Radar.Objetos.TerceiroFiltro() {
-                TipoTerceiro = WK.Radar.Objetos.TipoTerceiro.Medico,
-                TipoSegurancaTrabalhador = WK.Radar.Objetos.TipoSegurancaTrabalhador.CoordenadorPCMSO
+                TipoTerceiro = WK.Radar.Objetos.TipoTerceiro.SaudeSegurancaTrabalhador,
+                TipoSegurancaTrabalhador = WK.Radar.Folha.Objetos.TipoSegurancaTrabalhador.MedicoCoordenador
             };
 
             // Subscribed for the life of the control. Dispose removes this handler, so the shared
@@ -144,23 +144,23 @@ namespace FPASO {
             this.FiltroHelper.OnFiltrar += this.OnFiltrar<WK.Radar.Objetos.ASO>;
 
             WK.Radar.Objetos.TerceiroFiltro filtroMedico = new WK.Radar.Objetos.TerceiroFiltro() {
-                TipoTerceiro = WK.Radar.Objetos.TipoTerceiro.Medico,
-                TipoSegurancaTrabalhador = WK.Radar.Objetos.TipoSegurancaTrabalhador.MedicoResponsavel
+                TipoTerceiro = WK.Radar.Objetos.TipoTerceiro.SaudeSegurancaTrabalhador,
+                TipoSegurancaTrabalhador = WK.Radar.Folha.Objetos.TipoSegurancaTrabalhador.MedicoResponsavel
             };
 
-            FiltroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Alta).ComDescricao("Código: ")
+            FiltroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Alto).ComDescricao("Código: ")
                 .ComControl("asoc_cod").MaskedTextBox("####-######", true);
 
             // The column is Id, but OnFiltrarFuncionario replaces the usual comparison and matches
             // on the employees inside each exam.
-            FiltroHelper.AdicionaCampo(x => x.Id).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Alta).ComDescricao("Empregado: ")
+            FiltroHelper.AdicionaCampo(x => x.Id).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Alto).ComDescricao("Empregado: ")
             .FiltroCustom(OnFiltrarFuncionario).ComControl("asoc_emp").F4TextBoxSelecaoMultipla<WK.Radar.Objetos.FuncionarioSimplificado, WK.Radar.Windows.FuncionarioTextBoxSelecaoMultipla>(x => x.Id);
 
             FiltroHelper.AdicionaCampo(x => x.Data).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Media).ComDescricao("Data: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Texto).ComControl("asoc_dt").DataTextBox(WK.Windows.Forms.TipoDataTextBox.Masked);
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.String).ComControl("asoc_dt").DataTextBox(WK.Windows.Forms.TipoDataTextBox.Data);
 
             FiltroHelper.AdicionaCampo(x => x.Validade).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Media).ComDescricao("Validade: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.Texto).ComControl("asoc_val").DataTextBox(WK.Windows.Forms.TipoDataTextBox.Masked);
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.String).ComControl("asoc_val").DataTextBox(WK.Windows.Forms.TipoDataTextBox.Data);
 
             FiltroHelper.AdicionaCampo(x => x.Tipo).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Media).ComDescricao("Tipo: ")
                 .ComControl("asoc_tp").BaseEnumComboBox<WK.Radar.Objetos.TipoAtestadoExame>();
@@ -169,10 +169,10 @@ namespace FPASO {
                 .ComControl("asoc_res").BaseEnumComboBox<WK.Radar.Objetos.TipoResultadoAtestadoExame>();
 
             FiltroHelper.AdicionaCampo(x => x.Medico).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Media).ComDescricao("Médico: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.TextoContendo).ComControl("asoc_med").WKTextBox();
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.String).ComControl("asoc_med").WKTextBox();
 
             FiltroHelper.AdicionaCampo(x => x.CRMMedico).ComPrioridade(WK.Windows.Filtro.Enums.PrioridadeFiltro.Media).ComDescricao("CRM: ")
-                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.TextoContendo).ComControl("asoc_crm").WKTextBox();
+                .ParaFiltragem(WK.Windows.Filtro.Enums.TipoFiltro.String).ComControl("asoc_crm").WKTextBox();
 
             // Unlike the coordinator field on the form, this list offers physicians flagged as
             // responsible physician.
@@ -202,7 +202,7 @@ namespace FPASO {
                 Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 try
                 {
-                    using (var progressForm = new WK.Windows.ProgressBarForm())
+                    using (var progressForm = new WK.Radar.Windows.ProgressBarForm())
                     {
                         // The tag hands the progress dialog's handler to the save so it can report
                         // progress. The tag's constructor throws if the handler is null.

@@ -227,7 +227,7 @@ namespace FPASO
             this.codigoTextBox.TabStop = false;
             this.codigoTextBox.Text = "-";
             this.codigoTextBox.TextoNaoFormatado = "-";
-            this.codigoTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.AlfaNumerico;
+            this.codigoTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.Texto;
             this.codigoTextBox.ValidaZero = false;
             // 
             // label7
@@ -541,7 +541,7 @@ namespace FPASO
             this.agentesNocivosTextBox.Size = new System.Drawing.Size(88, 20);
             this.agentesNocivosTextBox.TabIndex = 13;
             this.agentesNocivosTextBox.TemBotaoF4 = true;
-            this.agentesNocivosTextBox.TipoTabela = WK.TipoTabelaESocial.AgentesNocivosExposicao;
+            this.agentesNocivosTextBox.Tabela = WK.Radar.Objetos.TipoTabelaESocial.AgentesNocivosExposicao;
             this.agentesNocivosTextBox.ZeroComoTodos = false;
             // 
             // coordenadorTextBox

@@ -44,10 +44,6 @@ namespace WK.Radar
         public UsuarioRH UsuarioRH => new UsuarioRH(WK.Dados.Repositorio.Usuario);
         private static int sessoes;
 
-        /// <summary>The ids of the company's branches.</summary>
-        [JsonIgnore]
-        public int[] FiliaisAtivas => WK.Dados.Repositorio.Lista<Filial>(Id).Select(f => f.Id).ToArray();
-
         /// <summary>Whether the month lies in the validity of the company's licence of use (none: it does not).</summary>
         public bool VerificaLimiteLUT(MesAno mesAno)
         {
@@ -62,5 +58,18 @@ namespace WK.Radar
         /// <summary>The number of this opening of a company in the program.</summary>
         [JsonIgnore]
         public int NumeroSessao { get; } = System.Threading.Interlocked.Increment(ref sessoes);
+
+        /// <summary>The ids of the company's branches.</summary>
+        [JsonIgnore]
+        public ushort[] FiliaisAtivas => WK.Dados.Repositorio.Lista<Filial>(Id).Select(f => (ushort) f.Id).ToArray();
+
+        /// <summary>Two results of opening are one company when they name the same company.</summary>
+        public override bool Equals(object obj) => obj is AbreEmpresaResult outra && outra.Empresa == Empresa;
+
+        public override int GetHashCode() => Empresa?.GetHashCode() ?? 0;
+
+        public static bool operator ==(AbreEmpresaResult a, AbreEmpresaResult b) => ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && a.Equals(b));
+
+        public static bool operator !=(AbreEmpresaResult a, AbreEmpresaResult b) => !(a == b);
     }
 }

@@ -34,10 +34,16 @@ namespace WK.Radar
         Desenvolvimento,
         ModuleReaSal,
         DistribuicaoLucros,
+        RubricasProgramadas,
+        Adicionais,
+        ComposicaoVal,
+        CACMedias,
+        ASO,
         VlrContabeis,
         Contabil,
         SoftwareHouse,
         SoftwareHousePlus,
         Programação,
+        AgrupamentoDeRelatórios,
     }
 }

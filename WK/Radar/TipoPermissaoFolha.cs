@@ -11,10 +11,16 @@ namespace WK.Radar
         IncluirReceitaBrutaFilial,
         DistribuicaoLucros,
         LancamentosPagamentos,
+        Folha,
+        FolhaIncluir,
         ValorContabilConsulta,
         ValorContabilInclusao,
         ContabilizacaoDePagamentos,
         RemuneracaoComplementar,
+        AgrupamentosRelatorios,
         Convocacao,
+        Principal_eSocial,
+        IncluirContSub,
+        ConsultarContSub,
     }
 }

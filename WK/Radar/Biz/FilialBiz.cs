@@ -29,7 +29,21 @@ namespace WK.Radar.Biz
             return string.Join(System.Environment.NewLine, System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Busca(), f => ids.Contains((ushort) f.Id)), f => f.Codigo + " - " + f.Nome));
         }
 
+        /// <summary>The company's branches (branches have no inactive state here: all of them).</summary>
+        public Filial[] Busca(bool somenteAtivas) => Lista<Filial>().ToArray();
+
         public object LeChaveImportacao(object chave) => Le<Filial>(System.Convert.ToInt32(chave));
+
+        /// <summary>The ids of the head office's branches (those of its CNPJ's root), itself among them.</summary>
+        public int[] GetFiliais(int idMatriz)
+        {
+            var matriz = Le(idMatriz);
+            if (matriz == null)
+                return new int[0];
+            string raiz = (matriz.Cnpj ?? string.Empty).Split('/')[0];
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Busca(), f => (f.Cnpj ?? string.Empty).Split('/')[0] == raiz), f => f.Id));
+        }
+
 
         /// <summary>The eSocial environment the branches are read for.</summary>
         public TipoIdentificacaoAmbiente AmbienteeSocial { get; private set; }

@@ -49,6 +49,8 @@ namespace WK.Radar.Biz
         /// <summary>The employee of the id in short form, or null.</summary>
         public FuncionarioSimplificado LeSimplificado(uint id) => BuscaSimplificado(new FuncionarioFiltro(id)).FirstOrDefault();
 
+        public Funcionario Existe(uint codigo) => Existe((int) codigo);
+
         public Funcionario Existe(int codigo) => Lista<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 
         /// <summary>Stores the employee (a new one, id 0, gets its id) and hands back the stored copy.</summary>
@@ -68,6 +70,9 @@ namespace WK.Radar.Biz
         }
 
         public List<Funcionario> Busca() => Lista<Funcionario>();
+
+        /// <summary>A monthly-paid employee's hours a day: the month's 220 hours over 30 days.</summary>
+        public decimal BuscaHorasDiaMensalista(uint idFuncionario, System.DateTime data, InfoApuracaoSH info) => 220m / 30m;
 
         /// <summary>The employees; with somenteAtivos, only those not dismissed today.</summary>
         public IEnumerable<Funcionario> Busca(bool somenteAtivos) => Lista<Funcionario>().Where(f => !somenteAtivos || f.EstaAtivo(System.DateTime.Today));

@@ -6,14 +6,12 @@ namespace WK.Radar.Biz
     using WK.Radar.Objetos;
 
     /// <summary>Base of the Biz classes: one company's records in the store.</summary>
-    public abstract class RadarBiz : IDisposable
+    public abstract class RadarBiz : BaseBiz
     {
         protected RadarBiz(Empresa empresa)
         {
             Empresa = empresa;
         }
-
-        public Empresa Empresa { get; set; }
 
         protected int EmpresaId => Empresa == null ? 0 : Empresa.Id;
 
@@ -27,10 +25,12 @@ namespace WK.Radar.Biz
 
         protected bool Exclui<T>(int id) => Repositorio.Exclui<T>(EmpresaId, id);
 
-        /// <summary>The company's movement period and the month up to which entries are locked.</summary>
+        /// <summary>The company's movement period and the month up to which entries are locked (all MinValue while no company is open).</summary>
         public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
         {
             var empresa = Repositorio.Le<Empresa>(0, EmpresaId) ?? Empresa;
+            if (empresa == null)
+                return new PeriodoMovimentacaoBloqueio();
             return new PeriodoMovimentacaoBloqueio
             {
                 InicioMovimentacao = empresa.InicioMovimentacao,
@@ -46,10 +46,6 @@ namespace WK.Radar.Biz
         {
             var empresa = Repositorio.Le<Empresa>(0, EmpresaId) ?? Empresa;
             return new PeriodosEmpresarial { MesAnoBloqueioIntegracao = empresa == null ? MesAno.MinValue : empresa.BloquearIntegracaoAte };
-        }
-
-        public virtual void Dispose()
-        {
         }
     }
 }

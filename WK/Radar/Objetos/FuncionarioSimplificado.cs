@@ -13,7 +13,12 @@ namespace WK.Radar.Objetos
             Codigo = funcionario.Codigo;
             Nome = funcionario.Nome;
             CategoriaeSocial = funcionario.CategoriaeSocial;
+            IdFilial = funcionario.IdFilial;
+            DataDemissao = funcionario.DataDemissao;
+            IdDepartamento = funcionario.IdDepartamento;
         }
+
+        public System.DateTime? DataDemissao { get; set; }
 
         /// <summary>The employee chosen in a box, in short form.</summary>
         public static implicit operator FuncionarioSimplificado(Funcionario funcionario) => funcionario == null ? null : new FuncionarioSimplificado(funcionario);
@@ -27,6 +32,10 @@ namespace WK.Radar.Objetos
         public int Codigo { get; set; }
 
         public string Nome { get; set; }
+
+        public ushort IdFilial { get; set; }
+
+        public ushort IdDepartamento { get; set; }
 
         public override bool Equals(object obj)
         {

@@ -13,5 +13,8 @@ namespace WK.Radar.Objetos
         Advertencia,
         Horario,
         FolhaIntegradorExclusao,
+        SqlAlteracaoDeDesoneracao,
+        EventosProgramados,
+        Adicionais,
     }
 }

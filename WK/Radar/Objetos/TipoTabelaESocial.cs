@@ -9,5 +9,7 @@ namespace WK.Radar.Objetos
         Cids,
         SituacoesGeradoras,
         Tipo_de_Servico_para_pessoas_fisicas,
+        AgentesNocivosExposicao,
+        ValidacaoNossa_AgenteNocivoPRPCat,
     }
 }

@@ -47,5 +47,8 @@ namespace WK.Radar.Objetos
         /// <summary>Filter flag: the third parties that are employees.</summary>
         [Browsable(false)]
         Empregado = 1 << 22,
+        /// <summary>Filter flag: the third parties that are legal persons.</summary>
+        [Description("Pessoa jurídica"), Browsable(false)]
+        Juridica = 1 << 23,
     }
 }

@@ -11,6 +11,13 @@ namespace WK.Radar.Windows
 
         public WK.Radar.Biz.CentroCustoBiz CentroCustoBiz => new WK.Radar.Biz.CentroCustoBiz(RadarInstance.EmpresaAtual);
 
+        /// <summary>The cost centre's id typed (0: none).</summary>
+        public ushort IdCentro
+        {
+            get { return (ushort) Conversao.ParaInt(Text); }
+            set { Text = value.ToString(); }
+        }
+
         public void LimpaTiposCentrosCustos() => tipos.Clear();
 
         public void AdicionaTipoCentroCusto(TipoTerceiro tipo) => tipos.Add(tipo);

@@ -3,25 +3,29 @@ namespace WK.Radar.Windows
     using System.Collections.Generic;
     using System.Linq;
     using WK.Radar.Biz;
+    using WK.Radar.Objetos;
 
-    /// <summary>The branches chosen (by id) among those the filter allows; none selected stands for all.</summary>
+    /// <summary>The branches chosen (by ids) among those its filter offers (all: none set).</summary>
     public class FilialSelecaoTextBox : FilialTextBoxSelecaoMultipla
     {
+        /// <summary>Inactive branches offered too (the demo branches are all active).</summary>
         public bool ExibirInativos { get; set; }
 
         public FilialBiz FilialBiz => new FilialBiz(RadarInstance.EmpresaAtual);
 
-        /// <summary>Offers only these branches; none offers all.</summary>
-        public void SetFilialFiltro(IList<ushort> filiais)
-        {
-            var ids = filiais.ToList();
-            FiltroItens = ids.Count == 0 ? null : new System.Func<Objetos.Filial, bool>(f => ids.Contains((ushort) f.Id));
-        }
-
         public ushort[] Selecionados
         {
             get { return GetIdsSelecionados<ushort>().ToArray(); }
-            set { SetIdsSelecionados(value); }
+            set { SetIdsSelecionados(value ?? new ushort[0]); }
         }
+
+        /// <summary>Offers only these branches.</summary>
+        public void SetFilialFiltro(List<ushort> filiais)
+        {
+            var ids = filiais ?? new List<ushort>();
+            FiltroItens = f => ids.Contains((ushort) f.Id);
+        }
+
+        public void LimpaFiliaisFiltro() => FiltroItens = null;
     }
 }

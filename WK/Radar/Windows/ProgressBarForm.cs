@@ -28,6 +28,8 @@ namespace WK.Radar.Windows
 
         /// <summary>What the task is given to report its progress with.</summary>
         public ParametrosProgressBar ParametrosProgressBar { get; set; }
+        /// <summary>Ends the task of the handler, which closes its window.</summary>
+        public static void FinalizaProcesso(RemoteEventHandler handler) => handler?.Finaliza();
 
         public RemoteEventHandler GetRemoteEventHandler()
         {

@@ -19,6 +19,9 @@ namespace WK.Radar.Windows
     {
         private readonly Dictionary<Component, Command> comandos = new Dictionary<Component, Command>();
         private readonly List<Command> precisamEmpresa = new List<Command>();
+
+        /// <summary>A command's update handler that enables it only while a company is open.</summary>
+        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e) => e.Enabled = RadarInstance.TemEmpresaAberta;
         private Control acaoLabel;
         private WKGrid grid;
         private RegistroEditor editorLigado;
@@ -175,6 +178,7 @@ namespace WK.Radar.Windows
                 menuItem.Click += (s, e) => command.Execute();
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
+                command.CheckedChanged += (s, e) => menuItem.Checked = command.Checked;
             }
             else if (component is ToolBarButton button)
             {
@@ -183,6 +187,7 @@ namespace WK.Radar.Windows
                 button.ToolTipText = command.ToolTipText;
                 button.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => button.Enabled = command.Enabled;
+                command.CheckedChanged += (s, e) => button.Pushed = command.Checked;
             }
             else if (component is Control control)
             {

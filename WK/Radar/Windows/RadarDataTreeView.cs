@@ -17,10 +17,11 @@ namespace WK.Radar.Windows
 
         public string RootName { get; set; } = "Datas";
 
+        /// <summary>Whether a month opens into its days (false: the tree stops at the months).</summary>
+        public bool MostrarData { get; set; } = true;
+
         public PeriodosEmpresarial PeriodosEmpresarial { get; set; }
 
-        /// <summary>Whether the months list their days (this tree lists none).</summary>
-        public bool MostrarData { get; set; }
 
         public event DataTreeViewAnoEventHandler SelecionouAno;
 
@@ -40,13 +41,14 @@ namespace WK.Radar.Windows
                 BeginUpdate();
                 Nodes.Clear();
                 raiz = Nodes.Add(RootName);
-                for (var mes = inicio; mes <= termino; mes = new MesAno(mes.DataInicial.AddMonths(1)))
+                for (var mes = inicio; mes != MesAno.MinValue && mes <= termino; mes = new MesAno(mes.DataInicial.AddMonths(1)))
                 {
                     var ano = raiz.Nodes.Cast<TreeNode>().LastOrDefault(n => (int) n.Tag == mes.Ano) ?? raiz.Nodes.Add(mes.Ano.ToString());
                     ano.Tag = mes.Ano;
                     // A blank child until the month is opened and its days are listed.
                     var mesNode = new TreeNode(mes.ToString()) { Tag = mes };
-                    mesNode.Nodes.Add(string.Empty);
+                    if (MostrarData)
+                        mesNode.Nodes.Add(string.Empty);
                     ano.Nodes.Add(mesNode);
                 }
                 raiz.Expand();
@@ -59,6 +61,13 @@ namespace WK.Radar.Windows
             }
             Seleciona(raiz);
         }
+
+        /// <summary>The year chosen; 0 where the node chosen is not a year.</summary>
+        public int AnoSelecionado => SelectedNode?.Tag is int ano ? ano : 0;
+
+        public MesAno MesAnoSelecionado => SelectedNode?.Tag is MesAno mes ? mes : MesAno.MinValue;
+
+        public DateTime DataSelecionada => SelectedNode?.Tag is DateTime dia ? dia : DateTime.MinValue;
 
         protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
         {

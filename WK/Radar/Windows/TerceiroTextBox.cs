@@ -17,16 +17,25 @@ namespace WK.Radar.Windows
             set { Text = value == 0 ? string.Empty : value.ToString(); }
         }
 
-        public List<object> ObjetosSelecionados { get; } = new List<object>();
-
-        /// <summary>Which third parties the box is for.</summary>
+        /// <summary>Which third parties the box offers.</summary>
         public TerceiroFiltro Filtro { get; set; }
+
+        public List<object> ObjetosSelecionados { get; } = new List<object>();
 
         /// <summary>The third party typed (the full record of its kind), null where none.</summary>
         public WK.Radar.Folha.Objetos.Terceiro TerceiroSelecionado =>
             IdTerceiro == 0 || !RadarInstance.TemEmpresaAberta ? null : new WK.Radar.Folha.Biz.TerceiroBiz(RadarInstance.EmpresaAtual).Le(IdTerceiro) as WK.Radar.Folha.Objetos.Terceiro;
 
-        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+        private AbreEmpresaResult empresa;
+
+        /// <summary>The company whose third parties are looked up: the open one unless another is set.</summary>
+        public AbreEmpresaResult Empresa
+        {
+            get { return empresa ?? RadarInstance.EmpresaAtual; }
+            set { empresa = value; UpdateLabelText(); }
+        }
+
+        protected override string Descricao(int id) => Repositorio.Le<TerceiroBase>(Empresa.Id, id)?.Nome;
 
         protected override void OnParentChanged(System.EventArgs e)
         {

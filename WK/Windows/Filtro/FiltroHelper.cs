@@ -39,6 +39,9 @@ namespace WK.Windows.Filtro
             return campoFiltro;
         }
 
+        /// <summary>As above, for callers that name the record type too.</summary>
+        public CampoFiltro<T> AdicionaCampo<TRegistro>(Expression<Func<T, IComparable>> campo) where TRegistro : T => AdicionaCampo(campo);
+
         public void SetDataSource(IEnumerable<T> lista)
         {
             registros.Clear();
@@ -80,6 +83,20 @@ namespace WK.Windows.Filtro
             return form;
         }
 
+        public FiltroForm MontarForm(string titulo, string diretorioAjuda, string topicoAjuda) => MontarForm(titulo, diretorioAjuda, topicoAjuda, default(TamanhoTelaFiltro));
+
+        public void AtualizaRegistros(Func<T, IComparable> chave, T[] registros)
+        {
+            foreach (var registro in registros)
+                AtualizaRegistros(chave, registro);
+        }
+
+        public void ExcluiRegistro(Func<T, IComparable> chave, T[] registros)
+        {
+            foreach (var registro in registros)
+                ExcluiRegistro(chave, registro);
+        }
+
         /// <summary>Replaces the record of the same key, or adds it.</summary>
         public void AtualizaRegistros(Func<T, IComparable> chave, T registro)
         {
@@ -98,6 +115,18 @@ namespace WK.Windows.Filtro
         public void ExcluiRegistro<TRegistro>(Func<TRegistro, IComparable> chave, TRegistro registro) where TRegistro : T
         {
             ExcluiRegistro(r => chave((TRegistro) r), (T) registro);
+        }
+
+        public void AtualizaRegistros(Func<T, IComparable> chave, IEnumerable<T> registros)
+        {
+            foreach (var registro in registros)
+                AtualizaRegistros(chave, registro);
+        }
+
+        public void ExcluiRegistro(Func<T, IComparable> chave, IEnumerable<T> registros)
+        {
+            foreach (var registro in registros)
+                ExcluiRegistro(chave, registro);
         }
 
         public void ExcluiRegistro(Func<T, IComparable> chave, T registro)

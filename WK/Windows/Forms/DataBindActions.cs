@@ -18,7 +18,15 @@ namespace WK.Windows.Forms
         FormatEnabled,
         Recupera,
         Todas,
+        RecuperaMostraLimpaRegistro,
+        OnViewOnly,
         MostraRecupera,
         DataToControl,
+        Bind,
+        Store,
+        AfterMostra,
+        AfterRecupera,
+        AfterInclusao,
+        SetTextWrite,
     }
 }

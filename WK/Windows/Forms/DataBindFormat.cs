@@ -12,5 +12,6 @@ namespace WK.Windows.Forms
         Default,
         Nenhum,
         Selecionado,
+        Nao,
     }
 }

@@ -131,8 +131,10 @@ namespace WK.Windows.Forms
             return true;
         }
 
-        /// <summary>Tells that records were saved, for an editor that saves them by its own way.</summary>
-        protected void DisparaRegistrosGravados(RegistroEventArgs e) => RegistrosGravados?.Invoke(this, e);
+        /// <summary>Tells the listeners that these records were saved.</summary>
+        public void InvokeRegistrosGravados(RegistroEventArgs e) => RegistrosGravados?.Invoke(this, e);
+        /// <summary>InvokeRegistrosGravados, as an editor that saves by its own way calls it.</summary>
+        protected void DisparaRegistrosGravados(RegistroEventArgs e) => InvokeRegistrosGravados(e);
 
         /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
         public virtual bool Exclui()

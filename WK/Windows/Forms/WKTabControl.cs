@@ -5,6 +5,12 @@ namespace WK.Windows.Forms
     /// <summary>The suite's tab control: owner-drawn tabs show their text.</summary>
     public class WKTabControl : TabControl
     {
+        public void SelectFirstTabPage()
+        {
+            if (TabCount > 0)
+                SelectedIndex = 0;
+        }
+
         /// <summary>Enables or disables the fields of the page.</summary>
         public void EnableTab(TabPage page, bool enable)
         {
@@ -12,11 +18,7 @@ namespace WK.Windows.Forms
                 control.Enabled = enable;
         }
 
-        public void SelectFirstTabPage()
-        {
-            if (TabPages.Count > 0)
-                SelectedIndex = 0;
-        }
+        public void EnableTab(int index, bool enable) => EnableTab(TabPages[index], enable);
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

@@ -54,9 +54,9 @@ namespace FPService.Servicos.Processadores
                 {
                     { TipoAtestadoExame.Admissional, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.Admissional) },
                     { TipoAtestadoExame.DemissionalVigiaNoturno, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.DemissionalVigiaNoturno) },
-                    { TipoAtestadoExame.Periodico, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.Periodico) },
-                    { TipoAtestadoExame.RetornoTrabalho, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.RetornoTrabalho) },
-                    { TipoAtestadoExame.MudancaFuncao, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.MudancaFuncao) },
+                    { TipoAtestadoExame.ExamePeriodico, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.Periodico) },
+                    { TipoAtestadoExame.RetornoAoTrabalho, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.RetornoTrabalho) },
+                    { TipoAtestadoExame.MudancaDeFuncao, comunicado.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.MudancaFuncao) },
                     { TipoAtestadoExame.Outro, false },
                 };
 

@@ -47,6 +47,10 @@ namespace WK.Windows.Filtro.Campos
         /// <summary>The records listed when the window was made (for controls that offer only their values).</summary>
         private IEnumerable<T> registrosView = new T[0];
 
+        public CampoFiltro<T> MaskedTextBox(string mascara) => MaskedTextBox(mascara, false);
+
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>() where TEnum : struct => BaseEnumComboBox<TEnum>(false);
+
         /// <summary>A box written through the mask ('#' a digit); the field must contain what is typed.</summary>
         public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre)
         {
@@ -60,7 +64,7 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
         {
             CriaControle = () => new DataTextBox { Tipo = tipo };
-            LeValor = c => ((DataTextBox) c).Data;
+            LeValor = c => tipo == TipoDataTextBox.MesAno ? (object) ((DataTextBox) c).MesAno : ((DataTextBox) c).Data;
             Informado = c => ((DataTextBox) c).Informado;
             return this;
         }
@@ -206,6 +210,10 @@ namespace WK.Windows.Filtro.Campos
             LeValor = c => ((ComboBox) c).SelectedItem as IComparable ?? string.Empty;
             return this;
         }
+
+        /// <summary>A list of the enum's values less valoresExcluidos, blank first where incluiVazio; the field equals the one chosen.</summary>
+        public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool incluiVazio, params TEnum[] valoresExcluidos) where TEnum : struct =>
+            BaseEnumComboBox<TEnum>(false, (valoresExcluidos ?? new TEnum[0]).Select(v => v.ToString()).ToArray(), incluiVazio);
 
         /// <summary>A choice of "Sim" or "Não" for a yes-or-no field.</summary>
         public CampoFiltro<T> TipoDecisaoComboBox()

@@ -9,5 +9,8 @@ namespace WK.Windows.Filtro.Enums
         Alta = Alto,
 
         Nenhuma,
+        Primeira,
+        Media,
+        Ultima,
     }
 }
