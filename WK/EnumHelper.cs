@@ -45,6 +45,14 @@ namespace WK
             return (Convert.ToInt64(valor) & Convert.ToInt64(outro)) != 0;
         }
 
+        /// <summary>The descriptions of the enum's values, less those named in excluidos.</summary>
+        public static string[] GetDescricoes(Type tipo, string[] excluidos) =>
+            Enum.GetValues(tipo).Cast<Enum>().Distinct().Select(v => v.GetDescricao()).Where(d => !excluidos.Contains(d)).ToArray();
+
+        /// <summary>The value of the enum whose description (or name) is the text; its zero where none is.</summary>
+        public static Enum GetValor(Type tipo, string descricao) =>
+            Enum.GetValues(tipo).Cast<Enum>().FirstOrDefault(v => v.GetDescricao() == descricao || v.ToString() == descricao) ?? (Enum) Enum.ToObject(tipo, 0);
+
         /// <summary>The value whose description (or name) is the text; the type's default where none is.</summary>
         public static T GetValor<T>(string descricao) where T : struct
         {

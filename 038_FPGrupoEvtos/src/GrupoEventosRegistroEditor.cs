@@ -199,6 +199,7 @@ namespace FPGrupoEvtos
 			foreach (Evento evento in EventoBiz.Busca(true)) {
 				dictEvtosSistema[evento.Id] = evento;
 			}
+			EventoBiz.TabelaSistema = EditarGruposSistema; // Busca(true) left the Biz on the system table
 		}
 
 		/// <summary>
@@ -449,7 +450,7 @@ namespace FPGrupoEvtos
 		private string DeParaTipoOperacao(TipoOperacao? tipoOperacao) {
 			if (tipoOperacao != null) {
 				switch (tipoOperacao) {
-					case 0:
+					case TipoOperacao.Nenhuma:
 						return "Nenhum";
 					case TipoOperacao.Adicao:
 						return "(+)";

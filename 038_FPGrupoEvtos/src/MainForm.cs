@@ -81,7 +81,7 @@ namespace FPGrupoEvtos
         private WK.Radar.Windows.EventoTextBoxSelecaoMultipla rubricaTextBox;
         private System.Windows.Forms.Label descEventoLabel;
         private System.Windows.Forms.Label label5;
-        private WK.Radar.Windows.TipoOperacaoComboBox tipoOperacaoComboBox;
+        private WK.Radar.Folha.Windows.TipoOperacaoComboBox tipoOperacaoComboBox;
         private System.Windows.Forms.Button removerButton;
         private System.Windows.Forms.Button alterarButton;
         private System.Windows.Forms.Button adicionarButton;
@@ -367,7 +367,7 @@ namespace FPGrupoEvtos
             this.removerButton = new System.Windows.Forms.Button();
             this.alterarButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.tipoOperacaoComboBox = new WK.Radar.Windows.TipoOperacaoComboBox();
+            this.tipoOperacaoComboBox = new WK.Radar.Folha.Windows.TipoOperacaoComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.descEventoLabel = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -1794,7 +1794,7 @@ namespace FPGrupoEvtos
         /// inicioValidadeTextBox. It does nothing if the item or that history cannot be found. The
         /// history start is moved to that month before saving.
         /// </summary>
-        private void GravaPendenciaeSocial(ushort idEvento, TipoOperacaoEvento tipoOperacao)
+        private void GravaPendenciaeSocial(ushort idEvento, WK.Radar.eSocial.TipoOperacaoEvento tipoOperacao)
         {
             var inicioValidade = inicioValidadeTextBox.MesAno;
             var evento = Editor.EventoBiz.Le(idEvento) as Evento;
@@ -1828,7 +1828,7 @@ namespace FPGrupoEvtos
             {
                 if (!grupoEmEdicao.GetItemsComposicao().Contains(item))
                 {
-                    GravaPendenciaeSocial(item.IdEvento, TipoOperacaoEvento.Exclusao);
+                    GravaPendenciaeSocial(item.IdEvento, WK.Radar.eSocial.TipoOperacaoEvento.Exclusao);
                 }
             }
 
@@ -1836,7 +1836,7 @@ namespace FPGrupoEvtos
             {
                 if (!grupoNoBanco.GetItemsComposicao().Contains(item))
                 {
-                    GravaPendenciaeSocial(item.IdEvento, TipoOperacaoEvento.Inclusao);
+                    GravaPendenciaeSocial(item.IdEvento, WK.Radar.eSocial.TipoOperacaoEvento.Inclusao);
                 }
             }
         }
@@ -2479,7 +2479,7 @@ namespace FPGrupoEvtos
                     // are not generated here.
                     foreach (var inclusao in grupoEmEdicao.GetItemsIncluidos())
                     {
-                        GravaPendenciaeSocial(inclusao.IdEvento, TipoOperacaoEvento.Inclusao);
+                        GravaPendenciaeSocial(inclusao.IdEvento, WK.Radar.eSocial.TipoOperacaoEvento.Inclusao);
                     }
                 }
                 finally

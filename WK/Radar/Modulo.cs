@@ -39,5 +39,6 @@ namespace WK.Radar
         SoftwareHouse,
         SoftwareHousePlus,
         Programação,
+        RadarPender,
     }
 }

@@ -9,5 +9,7 @@ namespace WK.Radar
         IncManDocDigitalizados,
         Consultar,
         Ilimitado,
+        GrupoEventos,
+        GrupoEventosIncluir,
     }
 }

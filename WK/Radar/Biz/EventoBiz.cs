@@ -29,7 +29,8 @@ namespace WK.Radar.Biz
             return Repositorio.Lista<Evento>(Tabela(tabelaSistema)).OrderBy(e => e.Codigo).ToList();
         }
 
-        public List<Evento> Busca() => Busca(TabelaSistema);
+        /// <summary>The company's active items (an inactive item is left out).</summary>
+        public List<Evento> Busca() => Busca(false).Where(e => !e.Inativo).ToList();
 
         public Evento Le(ushort id) => Repositorio.Le<Evento>(Tabela(TabelaSistema), id);
 

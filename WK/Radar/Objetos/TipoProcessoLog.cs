@@ -13,5 +13,6 @@ namespace WK.Radar.Objetos
         Advertencia,
         Horario,
         FolhaIntegradorExclusao,
+        GruposEventos,
     }
 }

@@ -34,7 +34,7 @@ namespace WK.Radar.Windows
         private void Carrega()
         {
             Items.Clear();
-            Items.AddRange(Enum.GetValues(typeof(TEnum)).Cast<object>().Where(v => !filtro.Contains(v.ToString())).ToArray());
+            Items.AddRange(Enum.GetValues(typeof(TEnum)).Cast<object>().Distinct().Where(v => !filtro.Contains(v.ToString())).ToArray());
             if (Items.Count > 0)
                 SelectedIndex = 0;
         }

@@ -56,6 +56,9 @@ namespace WK.Radar.Windows
         public List<TId> GetIdsSelecionados<TId>() => ItensSelecionados.Select(i => (TId) Convert.ChangeType(IdItem(i), typeof(TId))).ToList();
 
         /// <summary>Chooses the items of these ids.</summary>
+        public void SetIdsSelecionados<TId>(IEnumerable<TId> ids) => SetIdsSelecionados((IEnumerable) ids);
+
+        /// <summary>Chooses the items of these ids.</summary>
         public void SetIdsSelecionados(IEnumerable ids)
         {
             var lista = ids.Cast<object>().Select(Convert.ToInt32).ToList();

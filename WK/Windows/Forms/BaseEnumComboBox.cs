@@ -5,7 +5,7 @@ namespace WK.Windows.Forms
     using System.Linq;
     using System.Windows.Forms;
 
-    /// <summary>Lists the values of EnumType by their descriptions (Filtro, where set, names the values listed); SelectedEnumValue is the one chosen.</summary>
+    /// <summary>Lists the values of EnumType by their descriptions (less those Filtro names, by description or name); SelectedEnumValue is the one chosen.</summary>
     public class BaseEnumComboBox : ComboBox
     {
         private Type enumType;
@@ -51,7 +51,7 @@ namespace WK.Windows.Forms
             Items.Clear();
             if (enumType == null)
                 return;
-            var valores = Enum.GetValues(enumType).Cast<Enum>().Where(v => filtro.Length == 0 || filtro.Contains(v.ToString()))
+            var valores = Enum.GetValues(enumType).Cast<Enum>().Distinct().Where(v => !filtro.Contains(v.GetDescricao()) && !filtro.Contains(v.ToString()))
                 .Where(v => enumType.GetField(v.ToString())?.GetCustomAttributes(typeof(BrowsableAttribute), false).Cast<BrowsableAttribute>().All(b => b.Browsable) != false);
             if (OrdenacaoAlfabetica)
                 valores = valores.OrderBy(v => v.GetDescricao());

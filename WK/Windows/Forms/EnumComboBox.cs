@@ -33,7 +33,7 @@ namespace WK.Windows.Forms
         private void Preenche()
         {
             Items.Clear();
-            foreach (Enum valor in Enum.GetValues(tipo))
+            foreach (Enum valor in Enum.GetValues(tipo).Cast<Enum>().Distinct())
                 if (!filtro.Contains(valor.GetDescricao()))
                     Items.Add(valor);
         }

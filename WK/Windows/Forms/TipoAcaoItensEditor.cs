@@ -17,5 +17,16 @@ namespace WK.Windows.Forms
 
         /// <summary>Remove the item at ItemIndex.</summary>
         Removendo,
+
+        /// <summary>Editando, as the groups of items spell it.</summary>
+        Mostra = Editando,
+        /// <summary>EditandoFormCarregado, as the groups of items spell it.</summary>
+        Valida = EditandoFormCarregado,
+        /// <summary>Incluindo, as the groups of items spell it.</summary>
+        Adiciona = Incluindo,
+        /// <summary>Alterando, as the groups of items spell it.</summary>
+        Altera = Alterando,
+        /// <summary>Removendo, as the groups of items spell it.</summary>
+        Remove = Removendo,
     }
 }

@@ -14,6 +14,9 @@ namespace WK.Windows.Forms
 
         public bool Visible { get; set; } = true;
 
+        /// <summary>The column is kept hidden (its owner hides it in the grid).</summary>
+        public bool AlwaysInvisible { get; set; }
+
         public WKGridColumn()
         {
         }

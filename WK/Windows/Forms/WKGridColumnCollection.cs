@@ -4,6 +4,8 @@ namespace WK.Windows.Forms
 
     public class WKGridColumnCollection : List<WKGridColumn>
     {
+        public int GetColumnIndex(WKGridColumn coluna) => IndexOf(coluna);
+
         public WKGridColumnCollection()
         {
         }

@@ -34,5 +34,9 @@ namespace WK.Windows.Filtro.Enums
 
         /// <summary>A text searched for within the field.</summary>
         Pesquisa,
+        /// <summary>UshortIgual (a whole number the field equals), as some forms spell it.</summary>
+        Inteiro = UshortIgual,
+        /// <summary>String (a text the field contains), as some forms spell it.</summary>
+        Alfanumerico = String,
     }
 }

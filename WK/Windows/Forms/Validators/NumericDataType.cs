@@ -8,5 +8,7 @@ namespace WK.Windows.Forms.Validators
         Money,
         /// <summary>A number with at most two decimal places.</summary>
         Decimal2Casas,
+        /// <summary>Any number (only MinValue and MaxValue apply).</summary>
+        AnyNumber,
     }
 }
