@@ -1,5 +1,7 @@
 // Stand-in for Syncfusion's GridControl (no registry serves Syncfusion): a read-only grid over
 // the WinForms DataGridView with the members the suite calls.
+using System;
+
 namespace Syncfusion.Windows.Forms.Grid
 {
     using System.Windows.Forms;
@@ -71,16 +73,17 @@ namespace Syncfusion.Windows.Forms.Grid
                 FirstDisplayedScrollingRowIndex = row;
         }
 
+        /// <summary>Columns are numbered as in the real grid: 0 is the row header, 1 the first column. A width under the least (0, with a hidden column) keeps the least.</summary>
         public void SetColWidth(int from, int to, int width)
         {
-            for (int i = from; i <= to && i < Columns.Count; i++)
-                Columns[i].Width = width;
+            for (int i = Math.Max(from, 1); i <= to && i <= Columns.Count; i++)
+                Columns[i - 1].Width = Math.Max(width, Columns[i - 1].MinimumWidth);
         }
 
         public void SetColHidden(int from, int to, bool hide)
         {
-            for (int i = from; i <= to && i < Columns.Count; i++)
-                Columns[i].Visible = !hide;
+            for (int i = Math.Max(from, 1); i <= to && i <= Columns.Count; i++)
+                Columns[i - 1].Visible = !hide;
         }
     }
 }
