@@ -452,7 +452,7 @@ namespace FPGrupoEvtos
 				switch (tipoOperacao) {
 					case TipoOperacao.Nenhuma:
 						return "Nenhum";
-					case TipoOperacao.Adicao:
+					case TipoOperacao.Soma:
 						return "(+)";
 					case TipoOperacao.Subtracao:
 						return "(-)";

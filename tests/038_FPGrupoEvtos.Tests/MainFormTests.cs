@@ -111,14 +111,14 @@ namespace FPGrupoEvtos.Tests
             Campo<WKTextBox>("nomeTextBox").Text = "Novo";
             Campo<WKTextBox>("descricaoTextBox").Text = "Grupo novo";
             Tipo(TipoGrupoEventos.ContribuicaoSindical);
-            AdicionaItem("3,381");
-            AdicionaItem("381", TipoValorEvento.Referencia, TipoOperacao.Subtracao);
-            Assert.Equal(new ushort[] { 4203, 3801 }, ItensNaTela.Select(i => i.IdEvento));
+            AdicionaItem("3,1");
+            AdicionaItem("1", TipoValorEvento.Referencia, TipoOperacao.Subtracao);
+            Assert.Equal(new ushort[] { 4201, 4203 }, ItensNaTela.Select(i => i.IdEvento));
             Ok();
 
             var grupo = Biz.Existe(5);
             Assert.Equal(TipoGrupoEventos.ContribuicaoSindical, grupo.TipoGrupoEventos);
-            Assert.Equal(new ushort[] { 4203, 3801 }, grupo.GetItemsComposicao().Select(i => i.IdEvento));
+            Assert.Equal(new ushort[] { 4201, 4203 }, grupo.GetItemsComposicao().Select(i => i.IdEvento));
             Assert.All(grupo.ItemsComposicao, i => Assert.Equal(TipoOperacao.Soma, i.TipoOperacao));
             Assert.StartsWith("Inclusão: Cód.:  5, Nome:  Novo", Log().Single());
         }
@@ -146,12 +146,16 @@ namespace FPGrupoEvtos.Tests
         [Fact]
         public void ItemInativoFicaOcultoEContinuaGravado()
         {
+            Repositorio.Grava(1, 3802, new Evento { Id = 3802, Codigo = 382, Descricao = "Gratificação extinta", Inativo = true });
+            var grupo = Repositorio.Le<GrupoEventos>(1, 3801);
+            grupo.AdicionaItemComposicao(new ItemGrupoEventos { IdEvento = 3802, TipoValorEvento = TipoValorEvento.ValorBase });
+            Repositorio.Grava(1, 3801, grupo);
             Inicia();
             Edita(3);
-            Assert.Equal(new ushort[] { 4203, 3801 }, ItensNaTela.Select(i => i.IdEvento));
+            Assert.Equal(new ushort[] { 4203, 4201 }, ItensNaTela.Select(i => i.IdEvento));
             Campo<WKTextBox>("descricaoTextBox").Text = "Outra";
             Ok();
-            Assert.Equal(new ushort[] { 4203, 3801, 3802 }, Biz.Existe(3).GetItemsComposicao().Select(i => i.IdEvento));
+            Assert.Equal(new ushort[] { 4203, 4201, 3802 }, Biz.Existe(3).GetItemsComposicao().Select(i => i.IdEvento));
         }
 
         [Fact]
@@ -172,7 +176,7 @@ namespace FPGrupoEvtos.Tests
 
             Edita(4);
             var grupo = Biz.Existe(4);
-            grupo.ItemsIncluidos.Add(new ItemGrupoEventos { IdEvento = 3801 });
+            grupo.ItemsIncluidos.Add(new ItemGrupoEventos { IdEvento = 4201 });
             Repositorio.Grava(1, grupo.Id, grupo);
             Campo<MenuItem>("exibirAtualizarMenuItem").PerformClick();
             Edita(4);
@@ -185,10 +189,10 @@ namespace FPGrupoEvtos.Tests
         public void FiltraPorRubricaEOperacao()
         {
             Inicia();
-            form.GetFiltroForm().Controls.Find("grrb_rubs", true)[0].Text = "381";
+            form.GetFiltroForm().Controls.Find("grrb_rubs", true)[0].Text = "1";
             var filtroHelper = Ambiente.Campo(form, "filtroHelper");
             filtroHelper.GetType().GetMethod("FiltrarCampos").Invoke(filtroHelper, null);
-            Assert.Equal(new ushort[] { 3, 4 }, Grupos.Select(g => g.Codigo));
+            Assert.Equal(new ushort[] { 1, 3, 4, 10001 }, Grupos.Select(g => g.Codigo));
             ((ComboBox) form.GetFiltroForm().Controls.Find("grrb_tipOpe", true)[0]).SelectedItem = TipoOperacao.Subtracao;
             filtroHelper.GetType().GetMethod("FiltrarCampos").Invoke(filtroHelper, null);
             Assert.Equal(new ushort[] { 3 }, Grupos.Select(g => g.Codigo));
@@ -205,7 +209,7 @@ namespace FPGrupoEvtos.Tests
                 ((Button) f.AcceptButton).PerformClick();
             });
             Campo<MenuItem>("exportarGrupoeSocialMenuItem").PerformClick();
-            Assert.Contains("Faltas eSocial", File.ReadAllText(arquivo));
+            Assert.Contains("Salário eSocial", File.ReadAllText(arquivo));
 
             Biz.Exclui(Biz.Existe(4).Id);
             ambiente.Ao<RadarImportacaoForm>(f =>
@@ -214,7 +218,7 @@ namespace FPGrupoEvtos.Tests
                 ((Button) f.AcceptButton).PerformClick();
             });
             Campo<MenuItem>("importarGrupoeSocialMenuItem").PerformClick();
-            Assert.Equal(new ushort[] { 3801 }, Biz.Existe(4).GetItemsComposicao().Select(i => i.IdEvento));
+            Assert.Equal(new ushort[] { 4201 }, Biz.Existe(4).GetItemsComposicao().Select(i => i.IdEvento));
         }
 
         [Fact]

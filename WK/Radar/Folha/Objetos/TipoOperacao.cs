@@ -11,9 +11,5 @@ namespace WK.Radar.Folha.Objetos
         /// <summary>No operation chosen.</summary>
         [Description("(Nenhum)")]
         Nenhuma,
-
-        /// <summary>Soma, as the groups of items spell it.</summary>
-        [Description("Soma")]
-        Adicao = Soma,
     }
 }
