@@ -70,7 +70,7 @@ namespace WK.Windows.Forms
                 GridControl.Columns.Clear();
                 foreach (var coluna in colunas)
                 {
-                    var colunaGrid = new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable };
+                    var colunaGrid = new DataGridViewTextBoxColumn { HeaderText = coluna.Text, Width = coluna.DefaultWidth, Tag = coluna, SortMode = DataGridViewColumnSortMode.NotSortable, Visible = !coluna.AlwaysInvisible };
                     if (coluna.HorizontalAlignment != GridHorizontalAlignment.Left)
                         colunaGrid.DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleRight;
                     GridControl.Columns.Add(colunaGrid);
