@@ -45,11 +45,13 @@ namespace WK
             return (Convert.ToInt64(valor) & Convert.ToInt64(outro)) != 0;
         }
 
-        /// <summary>The descriptions of the type's values, but those of the names left out.</summary>
-        public static string[] GetDescricoes(Type tipo, string[] excluidos)
-        {
-            return Enum.GetValues(tipo).Cast<Enum>().Where(v => !excluidos.Contains(v.ToString())).Select(v => v.GetDescricao()).ToArray();
-        }
+        /// <summary>The descriptions of the enum's values, less those whose names or descriptions excluidos gives.</summary>
+        public static string[] GetDescricoes(Type tipo, string[] excluidos) =>
+            Enum.GetValues(tipo).Cast<Enum>().Distinct().Where(v => !excluidos.Contains(v.ToString()) && !excluidos.Contains(v.GetDescricao())).Select(v => v.GetDescricao()).ToArray();
+
+        /// <summary>The value of the enum whose description (or name) is the text; its zero where none is.</summary>
+        public static Enum GetValor(Type tipo, string descricao) =>
+            Enum.GetValues(tipo).Cast<Enum>().FirstOrDefault(v => v.GetDescricao() == descricao || v.ToString() == descricao) ?? (Enum) Enum.ToObject(tipo, 0);
 
         /// <summary>The value whose description (or name) is the text; the type's default where none is.</summary>
         public static T GetValor<T>(string descricao) where T : struct

@@ -45,5 +45,6 @@ namespace WK.Radar
         SoftwareHousePlus,
         Programação,
         AgrupamentoDeRelatórios,
+        RadarPender,
     }
 }

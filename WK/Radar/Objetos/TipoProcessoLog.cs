@@ -16,5 +16,6 @@ namespace WK.Radar.Objetos
         SqlAlteracaoDeDesoneracao,
         EventosProgramados,
         Adicionais,
+        GruposEventos,
     }
 }

@@ -56,13 +56,14 @@ namespace WK.Radar.Windows
         public List<TId> GetIdsSelecionados<TId>() => ItensSelecionados.Select(i => (TId) Convert.ChangeType(IdItem(i), typeof(TId))).ToList();
 
         /// <summary>Chooses the items of these ids.</summary>
+        public void SetIdsSelecionados<TId>(IEnumerable<TId> ids) => SetIdsSelecionados((IEnumerable) ids);
+
+        /// <summary>Chooses the items of these ids.</summary>
         public void SetIdsSelecionados(IEnumerable ids)
         {
             var lista = ids.Cast<object>().Select(Convert.ToInt32).ToList();
             ItensSelecionados = lista.Count == 0 ? new T[0] : Itens.Where(i => lista.Contains(IdItem(i))).ToArray();
         }
-
-        public void SetIdsSelecionados<TId>(IEnumerable<TId> ids) => SetIdsSelecionados((IEnumerable) ids);
 
         protected override void OnTextChanged(EventArgs e)
         {

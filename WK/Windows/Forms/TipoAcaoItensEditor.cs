@@ -36,5 +36,15 @@ namespace WK.Windows.Forms
         Incluir = Incluindo,
         Alterar = Alterando,
         Remover = Removendo,
+        /// <summary>Editando, as the groups of items spell it.</summary>
+        Mostra = Editando,
+        /// <summary>EditandoFormCarregado, as the groups of items spell it.</summary>
+        Valida = EditandoFormCarregado,
+        /// <summary>Incluindo, as the groups of items spell it.</summary>
+        Adiciona = Incluindo,
+        /// <summary>Alterando, as the groups of items spell it.</summary>
+        Altera = Alterando,
+        /// <summary>Removendo, as the groups of items spell it.</summary>
+        Remove = Removendo,
     }
 }

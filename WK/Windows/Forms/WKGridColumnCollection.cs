@@ -4,6 +4,8 @@ namespace WK.Windows.Forms
 
     public class WKGridColumnCollection : List<WKGridColumn>
     {
+        public int GetColumnIndex(WKGridColumn coluna) => IndexOf(coluna);
+
         public WKGridColumnCollection()
         {
         }
@@ -15,7 +17,5 @@ namespace WK.Windows.Forms
         public WKGridColumnCollection(params WKGridColumn[] colunas) : base(colunas)
         {
         }
-
-        public int GetColumnIndex(WKGridColumn coluna) => IndexOf(coluna);
     }
 }

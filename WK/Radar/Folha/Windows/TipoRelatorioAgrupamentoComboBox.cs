@@ -31,7 +31,8 @@ namespace WK.Radar.Folha.Windows
             var nomes = new string[relatorios.Length + 1];
             nomes[0] = TipoRelatorioAgrupamento.Nenhum.ToString();
             relatorios.CopyTo(nomes, 1);
-            Filtro = nomes;
+            // Filtro names the values left out: all but these.
+            Filtro = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Except(System.Enum.GetNames(typeof(TipoRelatorioAgrupamento)), nomes));
         }
     }
 }
