@@ -45,6 +45,9 @@ namespace WK
         }
 
         /// <summary>"Sim" or "Não".</summary>
+        /// <summary>The value with the decimals given ("1.234,50").</summary>
+        public static string ParaString(decimal valor, int casasDecimais) => valor.ToString("N" + casasDecimais, Cultura);
+
         public static string ParaString(bool valor) => valor ? "Sim" : "Não";
     }
 }

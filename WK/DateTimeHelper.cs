@@ -13,6 +13,15 @@ namespace WK
 
         public static DateTime Today => Now.Date;
 
+        /// <summary>The age in whole years on the date (0 without a birth date).</summary>
+        public static int GetIdade(DateTime? nascimento, DateTime data)
+        {
+            if (nascimento == null || nascimento.Value == DateTime.MinValue)
+                return 0;
+            int idade = data.Year - nascimento.Value.Year;
+            return data.Date < nascimento.Value.Date.AddYears(idade) ? idade - 1 : idade;
+        }
+
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>
         public static bool DataHoraNoPeriodo(DateTime dataHora, DateTime inicio, DateTime fim)
         {

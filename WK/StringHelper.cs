@@ -50,6 +50,9 @@ namespace WK
             return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
         }
 
+        /// <summary>The value with two decimals ("1.234,50").</summary>
+        public static string ToStringFormatado(this decimal valor) => valor.ToString("N2", new System.Globalization.CultureInfo("pt-BR"));
+
         public static bool IsNullOrEmpty(string valor)
         {
             return string.IsNullOrEmpty(valor);

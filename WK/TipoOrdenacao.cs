@@ -5,5 +5,6 @@ namespace WK
     {
         Crescente,
         Decrescente,
+        OMesAno,
     }
 }

@@ -149,7 +149,7 @@ namespace FPCalcBenef
         {
             switch (tipoFolha)
             {
-                case TipoFolha.CalculoRescisao:
+                case TipoFolha.Rescisao:
                 case TipoFolha.Rescisao13o:
                 case TipoFolha.Retificacao:
                 case TipoFolha.RescisaoSemAtivos:

@@ -57,7 +57,7 @@ namespace FPCalcBenef
         /// </summary>
         public override bool PodeIncluirRegistros()
         {
-            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FP,
+            return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento,
                                                                           TipoPermissaoFolha.FPMntCalcPerdaInclusao));
         }
 
@@ -68,7 +68,7 @@ namespace FPCalcBenef
         public override bool PossuiPermissao()
         {
             return this.PodeIncluirRegistros() ||
-                 RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FP,
+                 RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.FolhaPagamento,
                                                                                  TipoPermissaoFolha.FPMntCalcPerdaAlteracao));
         }
         #endregion

@@ -13,6 +13,7 @@ using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Data;
+using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Objetos.Beneficios;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
@@ -304,7 +305,7 @@ namespace FPCalcBenef
             this.funcionarioTextBox.DataBase = resultados.FirstOrDefault()?.Calculo.MesAno.DataFinal ?? DateTime.MinValue;
 
             base.ContextHelp.HelpPath = RadarInstalacao.DiretorioAjuda;
-            base.ContextHelp.ContextHelpFileName = Modulo.Folha.ToString() + ".ContextHelp";
+            base.ContextHelp.ContextHelpFileName = Modulo.FolhaPagamento.ToString() + ".ContextHelp";
 
             //Label Funcionários
             this.funcLabel.Text = string.Format("{0}:", Funcionario.DescricaoTela.FirstCharToUpper());
@@ -484,9 +485,9 @@ namespace FPCalcBenef
                     funcionariosValidos.Add(empresa.Empresa, new List<uint>());
                 }
 
-                if (!funcionariosValidos[empresa.Empresa].Contains(funcionario.Id))
+                if (!funcionariosValidos[empresa.Empresa].Contains((uint) funcionario.Id))
                 {
-                    funcionariosValidos[empresa.Empresa].Add(funcionario.Id);
+                    funcionariosValidos[empresa.Empresa].Add((uint) funcionario.Id);
                 }
             }
 
@@ -598,7 +599,7 @@ namespace FPCalcBenef
                 return;
 
             FuncionarioFolhaInformacaoAdicional folhaInformacaoAdicional =
-                funcionario.GetInformacaoAdicional(Modulo.Folha) as
+                funcionario.GetInformacaoAdicional(Modulo.FolhaPagamento) as
                 FuncionarioFolhaInformacaoAdicional;
             if (folhaInformacaoAdicional == null)
                 return;

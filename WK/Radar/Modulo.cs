@@ -38,5 +38,6 @@ namespace WK.Radar
         SoftwareHouse,
         SoftwareHousePlus,
         Contabil,
+        Beneficios,
     }
 }

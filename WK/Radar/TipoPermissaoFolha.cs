@@ -13,5 +13,7 @@ namespace WK.Radar
         ValorContabilConsulta,
         ValorContabilInclusao,
         Principal_eSocial,
+        FPMntCalcPerdaInclusao,
+        FPMntCalcPerdaAlteracao,
     }
 }

@@ -17,5 +17,20 @@ namespace WK.Remoting
         public void Progresso(string descricao) => progresso?.Invoke(descricao);
 
         public void Finaliza() => finaliza?.Invoke();
+
+        /// <summary>As a handler of RemoteEvent: a progress ended (aborted, or none) finishes, any other is shown.</summary>
+        public static implicit operator Action<object>(RemoteEventHandler handler)
+        {
+            if (handler == null)
+                return null;
+            return args =>
+            {
+                var progresso = args as ProgressBarEventArgs;
+                if (args == null || (progresso != null && progresso.Abortado))
+                    handler.Finaliza();
+                else
+                    handler.Progresso(args.ToString());
+            };
+        }
     }
 }

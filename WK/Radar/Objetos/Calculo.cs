@@ -13,5 +13,11 @@ namespace WK.Radar.Objetos
 
         /// <summary>The payroll month calculated.</summary>
         public MesAno Competencia { get; set; }
+
+        /// <summary>The weekly kinds of payroll (none here).</summary>
+        public static TipoFolha FolhasSemanais => TipoFolha.Nenhum;
+
+        /// <summary>The fortnightly kinds of payroll (none here).</summary>
+        public static TipoFolha FolhasQuinzenais => TipoFolha.Nenhum;
     }
 }

@@ -33,5 +33,13 @@ namespace WK.Radar.Objetos
         }
 
         public override int GetHashCode() => (int) Id;
+
+        /// <summary>Orders employees by code.</summary>
+        public class CodigoComparer : System.Collections.Generic.IComparer<FuncionarioSimplificado>
+        {
+            public static CodigoComparer CreateInstance() => new CodigoComparer();
+
+            public int Compare(FuncionarioSimplificado x, FuncionarioSimplificado y) => x.Codigo.CompareTo(y.Codigo);
+        }
     }
 }

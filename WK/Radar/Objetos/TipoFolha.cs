@@ -1,14 +1,26 @@
 namespace WK.Radar.Objetos
 {
+    using System;
     using System.ComponentModel;
 
-    /// <summary>The kinds of payroll (monthly, advance, vacation, 13th salary, termination).</summary>
+    /// <summary>
+    /// The kinds of payroll (monthly, advance, vacation, 13th salary, termination, ...); flags, so
+    /// that a set of kinds is one value (Nenhum: none).
+    /// </summary>
+    [Flags]
     public enum TipoFolha
     {
-        [Description("Mensal")] Mensal,
-        [Description("Adiantamento")] Adiantamento,
-        [Description("Férias")] Ferias,
-        [Description("13º Salário")] DecimoTerceiro,
-        [Description("Rescisão")] Rescisao,
+        [Description("(Nenhum)")] Nenhum = 0,
+        [Description("Mensal")] Mensal = 1,
+        [Description("Adiantamento")] Adiantamento = 2,
+        [Description("Férias")] Ferias = 4,
+        [Description("13º Salário")] DecimoTerceiro = 8,
+        [Description("Rescisão")] Rescisao = 16,
+        [Description("Rescisão 13º Salário")] Rescisao13o = 32,
+        [Description("Retificação")] Retificacao = 64,
+        [Description("Rescisão sem Ativos")] RescisaoSemAtivos = 128,
+        [Description("Rescisão sem Ativos 13º Salário")] RescisaoSemAtivos13o = 256,
+        [Description("Adiantamento de Férias")] AdiantamentoFerias = 512,
+        [Description("Escritório")] Escritorio = 1024,
     }
 }

@@ -13,6 +13,12 @@ namespace WK.Radar.Windows
     {
         public TextBox FilialTextBox { get; set; }
 
+        /// <summary>The date the employees are listed at.</summary>
+        public System.DateTime DataBase { get; set; }
+
+        /// <summary>The company whose employees are listed (null: the open one).</summary>
+        public WK.Radar.Objetos.Empresa Empresa { get; set; }
+
         public object Filtro { get; set; }
 
         public List<T> GetIdsSelecionados<T>()

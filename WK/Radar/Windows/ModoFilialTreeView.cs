@@ -5,5 +5,6 @@ namespace WK.Radar.Windows
     {
         Todas,
         Matriz,
+        VisualizarFilial,
     }
 }

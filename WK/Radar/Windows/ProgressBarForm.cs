@@ -9,6 +9,7 @@ namespace WK.Radar.Windows
     {
         private readonly Label descricaoLabel = new Label { Dock = DockStyle.Top, Height = 30, TextAlign = ContentAlignment.MiddleCenter };
         private readonly ProgressBar progressBar = new ProgressBar { Dock = DockStyle.Top, Style = ProgressBarStyle.Marquee };
+        private readonly Button cancelarButton = new Button { Text = "Cancelar", Dock = DockStyle.Bottom, Visible = false };
         private readonly object trava = new object();
         private bool finalizado;
 
@@ -20,7 +21,31 @@ namespace WK.Radar.Windows
             ControlBox = false;
             ClientSize = new Size(400, 60);
             Controls.Add(progressBar);
+            Controls.Add(cancelarButton);
+            cancelarButton.Click += OnCancelar;
             Controls.Add(descricaoLabel);
+        }
+
+        /// <summary>Ends the task of the handler, which closes its window.</summary>
+        public static void FinalizaProcesso(RemoteEventHandler handler) => handler?.Finaliza();
+
+        /// <summary>The window offers a Cancelar button, which raises Abortou and closes it.</summary>
+        public bool FormPodeAbortar
+        {
+            get { return cancelarButton.Visible; }
+            set
+            {
+                cancelarButton.Visible = value;
+                ClientSize = new Size(400, value ? 90 : 60);
+            }
+        }
+
+        public event System.EventHandler Abortou;
+
+        private void OnCancelar(object sender, System.EventArgs e)
+        {
+            Abortou?.Invoke(this, System.EventArgs.Empty);
+            Close();
         }
 
         public RemoteEventHandler GetRemoteEventHandler()

@@ -47,6 +47,7 @@ namespace WK.Radar.Windows
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
+            LocalizarCommand = Cria("Localizar", true, (s, e) => Filtra());
             VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
             IntegrarGedBuscarDocCommand = Cria("Filtro documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.BuscarDocumentos());
             IntegrarGedVincularDocCommand = Cria("Vincular documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.VincularDocumentos());
@@ -61,6 +62,12 @@ namespace WK.Radar.Windows
         public RadarCommandList(IContainer container) : this()
         {
             container?.Add(this);
+        }
+
+        /// <summary>A command's update handler: the command is enabled only with a company open.</summary>
+        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e)
+        {
+            e.Enabled = RadarInstance.TemEmpresaAberta;
         }
 
         public Command AbreEmpresaCommand { get; }
@@ -78,6 +85,9 @@ namespace WK.Radar.Windows
         public Command ConteudoEIndiceCommand { get; }
         public Command EmptyCommand { get; }
         public Command FiltroCommand { get; }
+
+        /// <summary>Looks for a text in the grid's rows (the text filter).</summary>
+        public Command LocalizarCommand { get; }
         public Command ImprimirCommand { get; }
         public Command VisualizarEventosCommand { get; }
 

@@ -13,6 +13,7 @@ namespace WK.Radar.Windows
         public SelecaoFuncionariosControl()
         {
             Controls.Add(funcionariosListBox);
+            Controls.Add(multiEmpresaCheckBox);
             if (DesignModeHelper.Nao)
                 RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
         }
@@ -32,7 +33,69 @@ namespace WK.Radar.Windows
 
         public bool IniciarSelecionados { get; set; }
 
-        public bool MultiEmpresa { get; set; }
+        public bool MultiEmpresa
+        {
+            get { return multiEmpresaCheckBox.Checked; }
+            set { multiEmpresaCheckBox.Checked = value; }
+        }
+
+        /// <summary>
+        /// Offers (where the open company is the office's copy) to run for every company of the
+        /// office instead of the employees ticked (MultiEmpresa).
+        /// </summary>
+        public bool HabilitarMultiEmpresa
+        {
+            get { return habilitarMultiEmpresa; }
+            set
+            {
+                habilitarMultiEmpresa = value;
+                multiEmpresaCheckBox.Visible = value && RadarInstance.TemEmpresaAberta && RadarInstance.LePersonalizacaoEmpresaAtual(RadarInstance.EmpresaAtual).CopiaEscritorio;
+                if (!multiEmpresaCheckBox.Visible)
+                    MultiEmpresa = false;
+            }
+        }
+
+        private bool habilitarMultiEmpresa;
+
+        private readonly CheckBox multiEmpresaCheckBox = new CheckBox { Dock = DockStyle.Top, Text = "Todas as empresas do escritório", Visible = false };
+
+        /// <summary>The companies the process runs for: the office's (MultiEmpresa), else the open one.</summary>
+        public AbreEmpresaResult[] EmpresasSelecionadas
+        {
+            get
+            {
+                if (RadarInstance.EmpresaAtual == null)
+                    return new AbreEmpresaResult[0];
+                if (!MultiEmpresa)
+                    return new[] { RadarInstance.EmpresaAtual };
+                return RadarInstance.GetEmpresasEscritorio(RadarInstance.EmpresaAtual).Select(e => e.Empresa == RadarInstance.EmpresaAtual.Empresa ? RadarInstance.EmpresaAtual : e).ToArray();
+            }
+        }
+
+        /// <summary>Lists the open company's employees that the rule takes, keeping the ticks.</summary>
+        public void Mostra(WK.Radar.Objetos.FuncionarioFiltroRegra regra)
+        {
+            var selecionados = Selecionados;
+            funcionariosListBox.Items.Clear();
+            if (RadarInstance.EmpresaAtual == null)
+                return;
+            using (var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual))
+                foreach (var funcionario in biz.Busca().Where(regra.Aceita).OrderBy(f => f.Codigo))
+                    funcionariosListBox.Items.Add(new Item { Id = (uint) funcionario.Id, Texto = funcionario.Codigo + " - " + funcionario.Nome });
+            Selecionados = selecionados;
+        }
+
+        /// <summary>The employees ticked.</summary>
+        public WK.Radar.Objetos.FuncionarioSimplificado[] FuncionariosSelecionados
+        {
+            get
+            {
+                using (var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual))
+                    return Selecionados.Select(id => new WK.Radar.Objetos.FuncionarioSimplificado(biz.Le(id))).ToArray();
+            }
+        }
+
+        public bool GrupoEmpresas { get; set; }
 
         public bool TreeCentroCusto { get; set; }
 

@@ -10,6 +10,7 @@ namespace WK.Windows.Forms
         Text,
         ToDataSource,
         Default,
+        UsarSomenteConverter,
         Nenhum,
     }
 }

@@ -8,6 +8,9 @@ namespace WK.Windows.Forms
     {
         public RegistroEditor Editor { get; set; }
 
+        /// <summary>Where the form's help (F1) is read from.</summary>
+        public ContextHelp ContextHelp { get; } = new ContextHelp();
+
         /// <summary>The panel that holds the record's fields.</summary>
         public Control DataControlsParent { get; set; }
 

@@ -112,9 +112,13 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>Saves the edited records; a rule that refuses them shows its message and nothing is saved.</summary>
-        public virtual bool Grava()
+        public virtual bool Grava() => Grava(null);
+
+        /// <summary>As Grava, handing tag to the handlers (RegistroEventArgs.Tag).</summary>
+        public virtual bool Grava(object tag)
         {
-            var e = new RegistroEventArgs(Selecionados);
+            GravacaoAbortada = false;
+            var e = new RegistroEventArgs(Selecionados) { Tag = tag };
             try
             {
                 GravaRegistros?.Invoke(this, e);
@@ -130,6 +134,12 @@ namespace WK.Windows.Forms
 
         /// <summary>Tells the listeners that these records were saved.</summary>
         public void InvokeRegistrosGravados(RegistroEventArgs e) => RegistrosGravados?.Invoke(this, e);
+
+        /// <summary>Set by AbortaGravacao while a save (run on another thread) goes on; the next save clears it.</summary>
+        public bool GravacaoAbortada { get; private set; }
+
+        /// <summary>Asks the save under way to stop.</summary>
+        public void AbortaGravacao() => GravacaoAbortada = true;
 
         /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
         public virtual bool Exclui()

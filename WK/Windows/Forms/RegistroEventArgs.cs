@@ -9,6 +9,14 @@ namespace WK.Windows.Forms
             Registros = registros;
         }
 
+        public RegistroEventArgs(RegistroCollection registros, object tag) : this(registros)
+        {
+            Tag = tag;
+        }
+
         public RegistroCollection Registros { get; }
+
+        /// <summary>What the caller of Grava handed along with the records (such as a progress window's handler).</summary>
+        public object Tag { get; set; }
     }
 }

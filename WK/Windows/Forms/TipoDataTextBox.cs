@@ -6,5 +6,6 @@ namespace WK.Windows.Forms
         Competencia,
         MesAno,
         Dia,
+        MensalAnual,
     }
 }

@@ -25,6 +25,9 @@ namespace WK.Windows.Forms
         public bool ForcarLoadCellStyle { get; set; }
 
         /// <summary>The record of the row (1-based).</summary>
+        /// <summary>The selected rows, top to bottom, numbered from 1.</summary>
+        public int[] GetSelectedRows() => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Windows.Forms.DataGridViewRow>(SelectedRows), r => r.Index + 1), i => i));
+
         public object GetDataSourceFromRow(int rowIndex) => rowIndex >= 1 && rowIndex <= Rows.Count ? Rows[rowIndex - 1].Tag : null;
 
         /// <summary>Whether the control is being created or bound, when it selects its first row by itself.</summary>

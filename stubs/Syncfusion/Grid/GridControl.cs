@@ -21,6 +21,15 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridModelSelections Selections => new GridModelSelections(this);
 
+        /// <summary>Raised when a cell is double-clicked (rows numbered from 1, the header row 0).</summary>
+        public new event GridCellClickEventHandler CellDoubleClick;
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            CellDoubleClick?.Invoke(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+        }
+
         /// <summary>Raised when a check box cell is clicked, after its box is toggled.</summary>
         public event GridCellClickEventHandler CheckBoxClick;
 

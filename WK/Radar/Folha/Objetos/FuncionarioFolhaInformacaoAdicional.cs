@@ -25,6 +25,9 @@ namespace WK.Radar.Folha.Objetos
 
         public List<DependenteFolha> GetDependentes() => Dependentes;
 
+        /// <summary>The dependant of the id (null: none).</summary>
+        public Dependente GetDependente(uint id) => Dependentes.Find(d => d.Id == id);
+
         public List<EstabilidadeFuncionario> GetEstabilidades() => Estabilidades;
     }
 }

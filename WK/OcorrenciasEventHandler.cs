@@ -1,0 +1,4 @@
+namespace WK
+{
+    public delegate void OcorrenciasEventHandler(OcorrenciasEventArgs e);
+}

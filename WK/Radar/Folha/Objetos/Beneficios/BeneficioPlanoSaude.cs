@@ -1,0 +1,7 @@
+namespace WK.Radar.Folha.Objetos.Beneficios
+{
+    /// <summary>A benefit of the health plan kind.</summary>
+    public class BeneficioPlanoSaude : Beneficio
+    {
+    }
+}

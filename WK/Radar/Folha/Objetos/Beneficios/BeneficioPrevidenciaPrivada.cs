@@ -1,0 +1,7 @@
+namespace WK.Radar.Folha.Objetos.Beneficios
+{
+    /// <summary>A benefit of the private pension kind.</summary>
+    public class BeneficioPrevidenciaPrivada : Beneficio
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace WK.Radar.Folha.Objetos.Beneficios
+{
+    /// <summary>A benefit of the life insurance kind.</summary>
+    public class BeneficioSeguroVida : Beneficio
+    {
+    }
+}
