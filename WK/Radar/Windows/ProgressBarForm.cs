@@ -62,7 +62,14 @@ namespace WK.Radar.Windows
         {
             lock (trava)
                 if (IsHandleCreated && !IsDisposed)
-                    BeginInvoke(acao);
+                {
+                    // On the window's own thread (a handler the task's end runs there) it is done at
+                    // once, before any dialog that handler opens over it.
+                    if (InvokeRequired)
+                        BeginInvoke(acao);
+                    else
+                        acao();
+                }
         }
 
         protected override void OnShown(System.EventArgs e)

@@ -128,7 +128,11 @@ namespace WK.Windows.Forms
                 System.Windows.Forms.MessageBox.Show(ex.Message, WK.Windows.WinApp.Current?.Titulo ?? string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return false;
             }
-            RegistrosGravados?.Invoke(this, e);
+            // A save run on another thread tells its listeners on the thread of the editor's grid.
+            if (Grid != null && Grid.InvokeRequired)
+                Grid.Invoke((Action) (() => RegistrosGravados?.Invoke(this, e)));
+            else
+                RegistrosGravados?.Invoke(this, e);
             return true;
         }
 

@@ -5,6 +5,7 @@ namespace WK.Radar.Folha.Objetos.Beneficios
     using WK.Radar.Objetos;
 
     /// <summary>An employee's calculated benefits in one kind of payroll.</summary>
+    [Newtonsoft.Json.JsonObject]
     public class BeneficioCalculadoValores : IEnumerable<BeneficioCalculadoFuncionario>
     {
         public uint IdFuncionario { get; set; }
