@@ -15,5 +15,7 @@ namespace WK.Radar
         Principal_eSocial,
         FPMntCalcPerdaInclusao,
         FPMntCalcPerdaAlteracao,
+        IncluirContSub,
+        ConsultarContSub,
     }
 }

@@ -209,6 +209,9 @@ namespace WK.Radar.Windows
             }
         }
 
+        /// <summary>A CommandUpdate handler: the command runs only while a company is open.</summary>
+        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e) => e.Enabled = RadarInstance.TemEmpresaAberta;
+
         /// <summary>Puts the menu items of the grid's column list under the commands' rule.</summary>
         public void SetCommandsGrid(Menu.MenuItemCollection items)
         {

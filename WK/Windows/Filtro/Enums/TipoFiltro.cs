@@ -23,6 +23,8 @@ namespace WK.Windows.Filtro.Enums
         FiltroContains,
         /// <summary>Days from one to another (either blank: open).</summary>
         Periodo,
+        /// <summary>The field must equal the value given.</summary>
+        Restringir,
         /// <summary>A value the field equals.</summary>
         Igual,
         /// <summary>A text the field contains.</summary>
