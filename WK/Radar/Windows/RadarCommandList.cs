@@ -64,12 +64,6 @@ namespace WK.Radar.Windows
             container?.Add(this);
         }
 
-        /// <summary>A command's update handler: the command is enabled only with a company open.</summary>
-        public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e)
-        {
-            e.Enabled = RadarInstance.TemEmpresaAberta;
-        }
-
         public Command AbreEmpresaCommand { get; }
         public Command FechaEmpresaCommand { get; }
         public Command SairCommand { get; }

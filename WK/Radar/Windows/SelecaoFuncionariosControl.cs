@@ -98,8 +98,6 @@ namespace WK.Radar.Windows
 
         public bool GrupoEmpresas { get; set; }
 
-        public bool GrupoEmpresas { get; set; }
-
         public bool TreeCentroCusto { get; set; }
 
         public bool TreeEscalas { get; set; }
