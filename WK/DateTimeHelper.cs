@@ -15,11 +15,13 @@ namespace WK
 
         public static DateTime MontaData(int ano, int mes, int dia) => new DateTime(ano, mes, dia);
 
-        /// <summary>The age in whole years on the date.</summary>
-        public static int GetIdade(DateTime nascimento, DateTime data)
+        /// <summary>The age in whole years on the date (0 without a birth date).</summary>
+        public static int GetIdade(DateTime? nascimento, DateTime data)
         {
-            int idade = data.Year - nascimento.Year;
-            return data < nascimento.AddYears(idade) ? idade - 1 : idade;
+            if (nascimento == null || nascimento.Value == DateTime.MinValue)
+                return 0;
+            int idade = data.Year - nascimento.Value.Year;
+            return data.Date < nascimento.Value.Date.AddYears(idade) ? idade - 1 : idade;
         }
 
         /// <summary>Whether the moment lies between the two moments, both ends included.</summary>

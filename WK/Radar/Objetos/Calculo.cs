@@ -67,5 +67,11 @@ namespace WK.Radar.Objetos
         public string Descricao { get; set; }
 
         public override string ToString() => string.Format("{0} de {1}", TipoFolha.GetDescricao(), Competencia);
+
+        /// <summary>The weekly kinds of payroll (none here).</summary>
+        public static TipoFolha FolhasSemanais => TipoFolha.Nenhum;
+
+        /// <summary>The fortnightly kinds of payroll (none here).</summary>
+        public static TipoFolha FolhasQuinzenais => TipoFolha.Nenhum;
     }
 }

@@ -9,6 +9,7 @@ namespace WK.Radar.Windows
     {
         private readonly Label descricaoLabel = new Label { Dock = DockStyle.Top, Height = 30, TextAlign = ContentAlignment.MiddleCenter };
         private readonly ProgressBar progressBar = new ProgressBar { Dock = DockStyle.Top, Style = ProgressBarStyle.Marquee };
+        private readonly Button cancelarButton = new Button { Text = "Cancelar", Dock = DockStyle.Bottom, Visible = false };
         private readonly object trava = new object();
         private bool finalizado;
 
@@ -20,16 +21,35 @@ namespace WK.Radar.Windows
             ControlBox = false;
             ClientSize = new Size(400, 60);
             Controls.Add(progressBar);
+            Controls.Add(cancelarButton);
+            cancelarButton.Click += OnCancelar;
             Controls.Add(descricaoLabel);
         }
 
-        /// <summary>Whether the user may abort the task (this window offers no abort).</summary>
-        public bool FormPodeAbortar { get; set; }
-
         /// <summary>What the task is given to report its progress with.</summary>
         public ParametrosProgressBar ParametrosProgressBar { get; set; }
+
         /// <summary>Ends the task of the handler, which closes its window.</summary>
         public static void FinalizaProcesso(RemoteEventHandler handler) => handler?.Finaliza();
+
+        /// <summary>The window offers a Cancelar button, which raises Abortou and closes it.</summary>
+        public bool FormPodeAbortar
+        {
+            get { return cancelarButton.Visible; }
+            set
+            {
+                cancelarButton.Visible = value;
+                ClientSize = new Size(400, value ? 90 : 60);
+            }
+        }
+
+        public event System.EventHandler Abortou;
+
+        private void OnCancelar(object sender, System.EventArgs e)
+        {
+            Abortou?.Invoke(this, System.EventArgs.Empty);
+            Close();
+        }
 
         public RemoteEventHandler GetRemoteEventHandler()
         {
@@ -45,7 +65,14 @@ namespace WK.Radar.Windows
         {
             lock (trava)
                 if (IsHandleCreated && !IsDisposed)
-                    BeginInvoke(acao);
+                {
+                    // On the window's own thread (a handler the task's end runs there) it is done at
+                    // once, before any dialog that handler opens over it.
+                    if (InvokeRequired)
+                        BeginInvoke(acao);
+                    else
+                        acao();
+                }
         }
 
         /// <summary>Ends the dialog (a modal loop ends by its result) or closes the window.</summary>

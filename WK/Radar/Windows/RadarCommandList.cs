@@ -50,6 +50,7 @@ namespace WK.Radar.Windows
                     Filtra();
             });
             ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
+            LocalizarCommand = Cria("Localizar", true, (s, e) => Filtra());
             VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
             IntegrarGedBuscarDocCommand = Cria("Filtro documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.BuscarDocumentos());
             IntegrarGedVincularDocCommand = Cria("Vincular documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.VincularDocumentos());
@@ -81,6 +82,9 @@ namespace WK.Radar.Windows
         public Command ConteudoEIndiceCommand { get; }
         public Command EmptyCommand { get; }
         public Command FiltroCommand { get; }
+
+        /// <summary>Looks for a text in the grid's rows (the text filter).</summary>
+        public Command LocalizarCommand { get; }
         public Command ImprimirCommand { get; }
         public Command VisualizarEventosCommand { get; }
 

@@ -117,6 +117,7 @@ namespace WK.Windows.Forms
         /// <summary>As Grava, handing tag to the handlers (RegistroEventArgs.Tag).</summary>
         public virtual bool Grava(object tag)
         {
+            GravacaoAbortada = false;
             var e = new RegistroEventArgs(Selecionados) { Tag = tag };
             try
             {
@@ -127,7 +128,11 @@ namespace WK.Windows.Forms
                 System.Windows.Forms.MessageBox.Show(ex.Message, WK.Windows.WinApp.Current?.Titulo ?? string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return false;
             }
-            RegistrosGravados?.Invoke(this, e);
+            // A save run on another thread tells its listeners on the thread of the editor's grid.
+            if (Grid != null && Grid.InvokeRequired)
+                Grid.Invoke((Action) (() => RegistrosGravados?.Invoke(this, e)));
+            else
+                RegistrosGravados?.Invoke(this, e);
             return true;
         }
 
@@ -135,6 +140,12 @@ namespace WK.Windows.Forms
         public void InvokeRegistrosGravados(RegistroEventArgs e) => RegistrosGravados?.Invoke(this, e);
         /// <summary>InvokeRegistrosGravados, as an editor that saves by its own way calls it.</summary>
         protected void DisparaRegistrosGravados(RegistroEventArgs e) => InvokeRegistrosGravados(e);
+
+        /// <summary>Set by AbortaGravacao while a save (run on another thread) goes on; the next save clears it.</summary>
+        public bool GravacaoAbortada { get; private set; }
+
+        /// <summary>Asks the save under way to stop.</summary>
+        public void AbortaGravacao() => GravacaoAbortada = true;
 
         /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
         public virtual bool Exclui()

@@ -16,7 +16,7 @@ namespace WK.Windows.Forms
 
         public RegistroCollection Registros { get; }
 
-        /// <summary>What the caller of Grava handed along with the records (such as extra fields' values).</summary>
+        /// <summary>What the caller of Grava handed along with the records (such as extra fields' values or a progress window's handler).</summary>
         public object Tag { get; set; }
     }
 }
