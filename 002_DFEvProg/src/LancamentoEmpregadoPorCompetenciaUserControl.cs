@@ -384,7 +384,7 @@ namespace DFEvProg
       // Items load only when there is a period, an employee, and a payroll type. If the type is
       // salary-reference, a reference period is also required. Otherwise the list stays empty and
       // the group box keeps its current enabled state.
-      if (!(competencia == Competencia.MinValue) && (int) idFuncionario != 0 && ((this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.NaoDefinido && this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.SalarioReferencia || this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia && this.referenciaTextBox.Competencia != Competencia.MinValue)))
+      if (!(competencia == Competencia.MinValue) && (int) idFuncionario != 0 && ((this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Nenhum && this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.SalarioReferencia || this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia && this.referenciaTextBox.Competencia != Competencia.MinValue)))
       {
             this.eventosGroupBox.Enabled = true;
             EvtosProgramadosFiltro evtosProgFiltro = new EvtosProgramadosFiltro();

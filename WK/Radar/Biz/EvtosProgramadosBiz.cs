@@ -23,7 +23,7 @@ namespace WK.Radar.Biz
                 (filtro.IdEvento == 0 || e.GetEventos().Contains(filtro.IdEvento)) &&
                 (filtro.CompetenciaFinal == Competencia.MinValue || e.CompetenciaInicial <= filtro.CompetenciaFinal) &&
                 (filtro.CompetenciaInicial == Competencia.MinValue || e.CompetenciaFinal >= filtro.CompetenciaInicial) &&
-                (filtro.TipoFolha == TipoFolha.NaoDefinido || e.TipoFolha == filtro.TipoFolha) &&
+                (filtro.TipoFolha == TipoFolha.Nenhum || e.TipoFolha == filtro.TipoFolha) &&
                 (filtro.Referencia == Competencia.MinValue || e.Referencia == filtro.Referencia)).ToArray();
         }
 

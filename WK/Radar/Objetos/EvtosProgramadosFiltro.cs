@@ -13,8 +13,8 @@ namespace WK.Radar.Objetos
 
         public Competencia CompetenciaFinal { get; set; }
 
-        /// <summary>Only this payroll; NaoDefinido is any.</summary>
-        public TipoFolha TipoFolha { get; set; } = TipoFolha.NaoDefinido;
+        /// <summary>Only this payroll; Nenhum is any.</summary>
+        public TipoFolha TipoFolha { get; set; } = TipoFolha.Nenhum;
 
         public Competencia Referencia { get; set; }
 

@@ -27,8 +27,7 @@ namespace WK.Radar.Objetos
         [Description("Folha Ad Hoc")] FolhaAdHoc = 8192,
         [Description("Complementar")] FolhaComplementar = 16384,
         [Description("13º Salário Complementar")] Folha13Complementar = 32768,
-        /// <summary>The same kinds under the names some forms use.</summary>
-        [Description("(Nenhum)")] NaoDefinido = Nenhum,
+        /// <summary>The same kinds under the names some forms use (no second name for Nenhum: a flags value's text would name it too).</summary>
         [Description("Mensal")] FolhaMensal = Mensal,
         [Description("13º Salário")] Folha13Salario = DecimoTerceiro,
         [Description("Complementar")] Complementar = FolhaComplementar,

@@ -33,7 +33,7 @@ namespace WK.Radar.Windows
 
         public TipoFolha TipoFolhaSelecionado
         {
-            get { return SelectedItem == null ? TipoFolha.NaoDefinido : (TipoFolha) SelectedItem; }
+            get { return SelectedItem == null ? TipoFolha.Nenhum : (TipoFolha) SelectedItem; }
             set { SelectedItem = value; }
         }
 
@@ -42,7 +42,7 @@ namespace WK.Radar.Windows
             Items.Clear();
             var valores = Enum.GetNames(typeof(TipoFolha)).Where(n => !filtro.Contains(n)).Select(n => (TipoFolha) Enum.Parse(typeof(TipoFolha), n))
                 .Where(t => !filtro.Contains(t.GetDescricao())).Distinct();
-            Items.AddRange(valores.OrderBy(t => t != TipoFolha.NaoDefinido).Cast<object>().ToArray());
+            Items.AddRange(valores.OrderBy(t => t != TipoFolha.Nenhum).Cast<object>().ToArray());
             SelectedIndex = 0;
         }
     }
