@@ -62,5 +62,8 @@ namespace WK
 
         /// <summary>"Sim" or "Não".</summary>
         public static string ParaString(this bool valor) => valor ? "Sim" : "Não";
+
+        /// <summary>The value with the decimals given ("1.234,50").</summary>
+        public static string ParaString(decimal valor, int casasDecimais) => valor.ToString("N" + casasDecimais, Cultura);
     }
 }

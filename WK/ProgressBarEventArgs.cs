@@ -13,6 +13,11 @@ namespace WK
 
         public ParametrosProgressBar ParametrosProgressBar { get; set; }
 
+        public void InternalSetParametrosProgressoBar(ParametrosProgressBar parametros) => ParametrosProgressBar = parametros;
+
+        /// <summary>The bar starts again from zero (a new task's progress).</summary>
+        public bool Reinicializar { get; set; }
+
         public string Empresa { get; private set; }
 
         public int TotalElementos { get; private set; }

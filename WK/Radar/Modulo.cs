@@ -46,5 +46,6 @@ namespace WK.Radar
         Programação,
         AgrupamentoDeRelatórios,
         RadarPender,
+        Beneficios,
     }
 }

@@ -20,6 +20,8 @@ namespace WK.Radar
         AgrupamentosRelatorios,
         Convocacao,
         Principal_eSocial,
+        FPMntCalcPerdaInclusao,
+        FPMntCalcPerdaAlteracao,
         IncluirContSub,
         ConsultarContSub,
     }
