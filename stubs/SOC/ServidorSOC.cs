@@ -86,6 +86,9 @@ namespace SOC
             var resposta = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "S", Soap), new XElement(Soap + "Body", resultado));
             byte[] bytes = Encoding.UTF8.GetBytes(resposta.ToString(SaveOptions.DisableFormatting));
             contexto.Response.ContentType = "text/xml; charset=utf-8";
+            // Each answer closes its connection: a kept-alive one that Mono's listener drops meanwhile left the client waiting out its timeout.
+            contexto.Response.KeepAlive = false;
+            contexto.Response.ContentLength64 = bytes.Length;
             contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
