@@ -39,7 +39,8 @@ namespace WKGoogleAPI.Exemplo
             ok = GoogleCalendar.AtualizaEvento(usuario, pasta, idEvento, idAgenda, "Exame admissional", inicio.AddHours(1), fim.AddHours(1), inicio, ref retorno);
             Console.WriteLine("AtualizaEvento (novo assunto e horário): " + ok + " " + retorno);
 
-            Console.WriteLine("ChecaDisponibilidade: " + GoogleCalendar.ChecaDisponibilidade(usuario, pasta, idAgenda, inicio, fim));
+            Console.WriteLine("ChecaDisponibilidade (dentro do evento): " + GoogleCalendar.ChecaDisponibilidade(usuario, pasta, idAgenda, fim, fim.AddMinutes(30)));
+            Console.WriteLine("ChecaDisponibilidade (fora do evento): " + GoogleCalendar.ChecaDisponibilidade(usuario, pasta, idAgenda, inicio, fim));
 
             Console.WriteLine("DeletaEvento (agenda informada): \"" + GoogleCalendar.DeletaEvento(usuario, idEvento, idAgenda, pasta) + "\"");
             ok = GoogleCalendar.AtualizaEvento(usuario, pasta, idEvento, idAgenda, "Exame admissional", inicio, fim, DateTime.MinValue, ref retorno);

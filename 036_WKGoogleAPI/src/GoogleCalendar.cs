@@ -223,20 +223,18 @@ namespace WKGoogleAPI
                 ApplicationName = ApplicationName,
             });
 
-            // No calendar items are set on the request.
             FreeBusyRequest request = new FreeBusyRequest()
             {
                 TimeMax = dataFinal,
-                TimeMin = dataInicial
+                TimeMin = dataInicial,
+                Items = new List<FreeBusyRequestItem> { new FreeBusyRequestItem { Id = sIDAgenda } }
             };
 
             FreeBusyCalendar cal;
             FreeBusyResponse response = agendaService.Freebusy.Query(request).Execute();
-            // The result depends only on whether the response has an entry for sIDAgenda. The busy
-            // periods in that entry are not read.
             if (response.Calendars.TryGetValue(sIDAgenda, out cal) == false) return true;
 
-            return false;
+            return cal.Busy == null || cal.Busy.Count == 0;
         }
         #endregion
 

@@ -141,11 +141,12 @@ namespace WK.Testes
         }
 
         [Fact]
-        public void ChecaDisponibilidadeSemAgendaNaConsultaDizDisponivel()
+        public void ChecaDisponibilidadeDizOcupadoSoDentroDeUmEvento()
         {
             Adiciona("Exame", DateTime.MinValue);
 
-            Assert.True(GoogleCalendar.ChecaDisponibilidade(Usuario, pasta, Usuario, inicio, inicio.AddHours(1)));
+            Assert.False(GoogleCalendar.ChecaDisponibilidade(Usuario, pasta, Usuario, inicio.AddMinutes(30), inicio.AddMinutes(45)));
+            Assert.True(GoogleCalendar.ChecaDisponibilidade(Usuario, pasta, Usuario, inicio.AddHours(1), inicio.AddHours(2)));
         }
 
         [Theory]
