@@ -223,10 +223,10 @@ namespace PNRepSinc.Tests
         {
             Abre();
             string config = (string) typeof(MainForm).GetField("DIRETORIO_CONFIG", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            File.Delete(config);
             Chama("MainForm_KeyUp", form, new KeyEventArgs(Keys.Control | Keys.F12));
             Assert.Contains("name=\"gerarLogREPs\" value=\"1\"", File.ReadAllText(config));
             Chama("MainForm_KeyUp", form, new KeyEventArgs(Keys.Control | Keys.F12));
+            Assert.Contains("name=\"gerarLogREPs\" value=\"0\"", File.ReadAllText(config));
             Assert.Equal(new[] { "Log de sincronização ativado", "Log de sincronização desativado" }, ambiente.Mensagens);
         }
 
