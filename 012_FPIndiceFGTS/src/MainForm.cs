@@ -88,7 +88,7 @@ namespace FPIndiceFGTS
 			return WK.Radar.RadarInstance.EmpresaAtual != null
 				&& WK.Radar.RadarPermissao.PossuiPermissao(
 					WK.Radar.RadarInstance.EmpresaAtual,
-					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPagamento, TipoPermissaoFolha.Parametros));
+					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPonto, TipoPermissaoFolha.Parametros));
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace FPIndiceFGTS
 			return this.PodeIncluirRegistros()
 				|| WK.Radar.RadarPermissao.PossuiPermissao(
 					WK.Radar.RadarInstance.EmpresaAtual,
-					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPagamento, TipoPermissaoFolha.Parametros));
+					new WK.Radar.PermissaoAcesso(WK.Radar.Modulo.FolhaPonto, TipoPermissaoFolha.Parametros));
 		}
 
 		private void WKInitializeForm()
@@ -313,7 +313,7 @@ namespace FPIndiceFGTS
 		{
 			using (WK.Radar.Windows.RadarImportacaoForm form = new WK.Radar.Windows.RadarImportacaoForm())
 			{
-				form.Modulo = WK.Radar.Modulo.FolhaPagamento;
+				form.Modulo = WK.Radar.Modulo.FolhaPonto;
 				form.Funcao = "IndiceFGTSImp";
 				form.ImportacaoType = typeof(WK.Radar.Folha.Windows.Importacao.ImportacaoIndiceFGTS);
 				form.Controle = this;

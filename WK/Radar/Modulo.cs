@@ -47,5 +47,6 @@ namespace WK.Radar
         AgrupamentoDeRelatórios,
         RadarPender,
         Beneficios,
+        FolhaPonto,
     }
 }
