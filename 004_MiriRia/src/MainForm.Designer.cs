@@ -17,11 +17,13 @@ namespace MiriRia
         private MenuItem arquivoSairMenuItem;
         private MenuItem editarMenuItem;
         private MenuItem editarIncluirMenuItem;
+        private MenuItem editarExcluirMenuItem;
         private MenuItem editarLimparMenuItem;
         private MenuItem exibirMenuItem;
         private MenuItem exibirAtualizarMenuItem;
         private RadarCommandList radarCommandList;
         private RadarStatusBar radarStatusBar;
+        private RadarToolBar radarToolBar;
         private WKGrid mediasGrid;
         private WKGridColumn codigoGridColumn;
         private WKGridColumn descricaoGridColumn;
@@ -79,11 +81,13 @@ namespace MiriRia
             arquivoSairMenuItem = new MenuItem();
             editarMenuItem = new MenuItem();
             editarIncluirMenuItem = new MenuItem();
+            editarExcluirMenuItem = new MenuItem();
             editarLimparMenuItem = new MenuItem();
             exibirMenuItem = new MenuItem();
             exibirAtualizarMenuItem = new MenuItem();
             radarCommandList = new RadarCommandList();
             radarStatusBar = new RadarStatusBar();
+            radarToolBar = new RadarToolBar();
             mediasGrid = new WKGrid();
             codigoGridColumn = new WKGridColumn();
             descricaoGridColumn = new WKGridColumn();
@@ -145,12 +149,20 @@ namespace MiriRia
             arquivoFecharEmpresaMenuItem.Text = "&Fechar Empresa";
             arquivoSairMenuItem.Text = "&Sair";
             editarMenuItem.Text = "&Editar";
-            editarMenuItem.MenuItems.AddRange(new MenuItem[] { editarIncluirMenuItem, editarLimparMenuItem });
+            editarMenuItem.MenuItems.AddRange(new MenuItem[] { editarIncluirMenuItem, editarExcluirMenuItem, editarLimparMenuItem });
             editarIncluirMenuItem.Text = "&Incluir";
+            editarExcluirMenuItem.Text = "&Excluir";
             editarLimparMenuItem.Text = "&Limpar";
             exibirMenuItem.Text = "E&xibir";
             exibirMenuItem.MenuItems.AddRange(new MenuItem[] { exibirAtualizarMenuItem });
             exibirAtualizarMenuItem.Text = "&Atualizar";
+            // 
+            // radarToolBar
+            // 
+            radarToolBar.Appearance = ToolBarAppearance.Flat;
+            radarToolBar.Name = "radarToolBar";
+            radarToolBar.RadarCommandList = radarCommandList;
+            radarToolBar.ShowToolTips = true;
             // 
             // mediasGrid
             // 
@@ -355,6 +367,7 @@ namespace MiriRia
             Controls.Add(horzSplitter);
             Controls.Add(mediasGrid);
             Controls.Add(radarStatusBar);
+            Controls.Add(radarToolBar);
             DataControlsParent = dataPanel;
             Icon = (Icon) new System.ComponentModel.ComponentResourceManager(typeof(MainForm)).GetObject("$this.Icon");
             Menu = mainMenu;

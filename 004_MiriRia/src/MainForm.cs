@@ -13,8 +13,7 @@ namespace MiriRia
 {
     /// <summary>
     /// The table of averages: the grid lists them; the "Principal" tab edits how an average is
-    /// taken and the "Rubricas" tab the items it is taken from; Histórico opens its months. The
-    /// editor deletes no average, so the form offers no Excluir.
+    /// taken and the "Rubricas" tab the items it is taken from; Histórico opens its months.
     /// </summary>
     public partial class MainForm : RadarMainForm
     {
@@ -47,7 +46,12 @@ namespace MiriRia
             radarCommandList.SetCommand(exibirAtualizarMenuItem, radarCommandList.AtualizarCommand);
             radarCommandList.SetCommand(acaoLabel, radarCommandList.AlteracaoConsultaCommand);
             radarCommandList.SetCommand(editarIncluirMenuItem, radarCommandList.IncluirCommand);
+            radarCommandList.SetCommand(editarExcluirMenuItem, radarCommandList.ExcluirCommand);
             radarCommandList.SetCommand(editarLimparMenuItem, radarCommandList.LimparCommand);
+            radarToolBar.LocalizarToolBarButton.Visible = false;
+            radarToolBar.ImprimirToolBarButton.Visible = false;
+            radarToolBar.FiltroToolBarButton.Visible = false;
+            radarToolBar.SobreToolBarButton.Visible = false;
 
             RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
         }

@@ -151,6 +151,11 @@ namespace MiriRia
 
         private void OnExcluiRegistros(object sender, RegistroEventArgs e)
         {
+            foreach (MediaEvento media in e.Registros.GetIniciais())
+            {
+                MediaEvtoBiz.Exclui(media.Id);
+                LogExclusao(media.GetHashCode(), TipoProcessoLog.NaoInformado, string.Format("({0}) Principal: {1}", media.Id, TextoAbaPrincipal(media)));
+            }
         }
 
         private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

@@ -11,6 +11,7 @@ namespace DFAdicional
 		private System.Windows.Forms.MenuItem arquivoSairMenuItem;
 		private System.Windows.Forms.MenuItem editarMenuItem;
 		private System.Windows.Forms.MenuItem editarIncluirMenuItem;
+		private System.Windows.Forms.MenuItem editarExcluirMenuItem;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
 		private System.Windows.Forms.MenuItem exibirMenuItem;
 		private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
@@ -51,6 +52,7 @@ namespace DFAdicional
 			this.arquivoSairMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarIncluirMenuItem = new System.Windows.Forms.MenuItem();
+			this.editarExcluirMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarLimparMenuItem = new System.Windows.Forms.MenuItem();
 			this.exibirMenuItem = new System.Windows.Forms.MenuItem();
 			this.exibirBarraFerramentasMenuItem = new System.Windows.Forms.MenuItem();
@@ -94,9 +96,10 @@ namespace DFAdicional
 			this.arquivoSeparadorMenuItem.Text = "-";
 			this.arquivoSairMenuItem.Text = "Sai&r";
 			this.editarMenuItem.Text = "&Editar";
-			this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.editarIncluirMenuItem, this.editarLimparMenuItem });
+			this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.editarIncluirMenuItem, this.editarExcluirMenuItem, this.editarLimparMenuItem });
 			this.editarIncluirMenuItem.Text = "&Incluir";
 			this.editarIncluirMenuItem.Shortcut = System.Windows.Forms.Shortcut.CtrlN;
+			this.editarExcluirMenuItem.Text = "&Excluir";
 			this.editarLimparMenuItem.Text = "&Limpar";
 			this.exibirMenuItem.Text = "E&xibir";
 			this.exibirMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.exibirBarraFerramentasMenuItem, this.exibirBarraStatusMenuItem, this.exibirSeparadorMenuItem, this.exibirAtualizarMenuItem, this.exibirFiltroMenuItem });

@@ -47,6 +47,7 @@ namespace DFAdicional
 			radarCommandList.SetCommand(arquivoSairMenuItem, radarCommandList.SairCommand);
 			radarCommandList.SetCommand(exibirAtualizarMenuItem, radarCommandList.AtualizarCommand);
 			radarCommandList.SetCommand(editarIncluirMenuItem, radarCommandList.IncluirCommand);
+			radarCommandList.SetCommand(editarExcluirMenuItem, radarCommandList.ExcluirCommand);
 			radarCommandList.SetCommand(editarLimparMenuItem, radarCommandList.LimparCommand);
 			radarCommandList.SetCommand(exibirBarraStatusMenuItem, radarCommandList.ExibirBarraStatusCommand);
 			radarCommandList.SetCommand(exibirBarraFerramentasMenuItem, radarCommandList.ExibirBarraFerramentasCommand);
@@ -56,8 +57,6 @@ namespace DFAdicional
 
 			ajudaSobreMenuItem.Text = "&Sobre " + WinApp.Current.Nome;
 
-			// The editor's delete reaches no Biz, so no Excluir is offered.
-			radarToolBar.ExcluirToolBarButton.Visible = false;
 			radarToolBar.LocalizarToolBarButton.Visible = false;
 			radarToolBar.ImprimirToolBarButton.Visible = false;
 			radarToolBar.SobreToolBarButton.Visible = false;

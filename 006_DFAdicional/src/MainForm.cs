@@ -124,6 +124,11 @@ namespace DFAdicional
 
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
 		{
+			foreach (Adicional registro in e.Registros.GetIniciais())
+			{
+				AdicionalBiz.Exclui(registro.Id);
+				this.LogExclusao(registro.GetHashCode(), TipoProcessoLog.Adicionais, LogDFBiz.CriaMensagem(registro));
+			}
 		}
 
 		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

@@ -120,6 +120,11 @@ namespace FPAtestados
 
         private void OnExcluiRegistros(object sender, RegistroEventArgs e)
         {
+            foreach (Atestado registro in e.Registros.GetIniciais())
+            {
+                AtestadosBiz.Exclui(registro.Id);
+                this.LogExclusao(registro.GetHashCode(), registro.GetType() == typeof(Exame) ? TipoProcessoLog.AlteracaoExame : TipoProcessoLog.AlteracaoAtestado, LogFPBiz.CriaMensagem(registro, "", Modulo.Atestados));
+            }
         }
 
         private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

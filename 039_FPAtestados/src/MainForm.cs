@@ -27,6 +27,7 @@ namespace FPAtestados
         private MenuItem arquivoSairMenuItem;
         private MenuItem editarMenuItem;
         private MenuItem editarIncluirMenuItem;
+        private MenuItem editarExcluirMenuItem;
         private MenuItem editarLimparMenuItem;
         private MenuItem exibirMenuItem;
         private MenuItem exibirAtestadosMenuItem;
@@ -62,6 +63,7 @@ namespace FPAtestados
             this.radarCommandList.SetCommand(this.arquivoFecharEmpresaMenuItem, this.radarCommandList.FechaEmpresaCommand);
             this.radarCommandList.SetCommand(this.arquivoSairMenuItem, this.radarCommandList.SairCommand);
             this.radarCommandList.SetCommand(this.editarIncluirMenuItem, this.radarCommandList.IncluirCommand);
+            this.radarCommandList.SetCommand(this.editarExcluirMenuItem, this.radarCommandList.ExcluirCommand);
             this.radarCommandList.SetCommand(this.editarLimparMenuItem, this.radarCommandList.LimparCommand);
             this.radarCommandList.SetCommand(this.exibirAtestadosMenuItem, this.exibirAtestadosCommand);
             this.radarCommandList.SetCommand(this.exibirExamesMenuItem, this.exibirExamesCommand);
@@ -75,8 +77,6 @@ namespace FPAtestados
             this.radarCommandList.SetCommand(this.ajudaSobreMenuItem, this.radarCommandList.SobreCommand);
             this.ajudaSobreMenuItem.Text = "&Sobre " + WinApp.Current.Nome;
 
-            // Não há exclusão: o editor não exclui registros.
-            this.radarToolBar.ExcluirToolBarButton.Visible = false;
             this.radarToolBar.LocalizarToolBarButton.Visible = false;
             this.radarToolBar.ImprimirToolBarButton.Visible = false;
             this.radarToolBar.SobreToolBarButton.Visible = false;
@@ -203,6 +203,7 @@ namespace FPAtestados
             this.arquivoSairMenuItem = new System.Windows.Forms.MenuItem();
             this.editarMenuItem = new System.Windows.Forms.MenuItem();
             this.editarIncluirMenuItem = new System.Windows.Forms.MenuItem();
+            this.editarExcluirMenuItem = new System.Windows.Forms.MenuItem();
             this.editarLimparMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirAtestadosMenuItem = new System.Windows.Forms.MenuItem();
@@ -260,11 +261,14 @@ namespace FPAtestados
             this.editarMenuItem.Index = 1;
             this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.editarIncluirMenuItem,
+            this.editarExcluirMenuItem,
             this.editarLimparMenuItem});
             this.editarMenuItem.Text = "&Editar";
             this.editarIncluirMenuItem.Index = 0;
             this.editarIncluirMenuItem.Text = "&Incluir";
-            this.editarLimparMenuItem.Index = 1;
+            this.editarExcluirMenuItem.Index = 1;
+            this.editarExcluirMenuItem.Text = "&Excluir";
+            this.editarLimparMenuItem.Index = 2;
             this.editarLimparMenuItem.Text = "&Limpar";
             // 
             // exibirMenuItem

@@ -176,6 +176,11 @@ namespace DFEscala
         /// <param name="e">Evento dos Registros</param>
         private void OnExcluiRegistros(object sender, RegistroEventArgs e)
         {
+            foreach (Escala escala in e.Registros.GetIniciais())
+            {
+                this.EscalaBiz.Exclui(escala.Id);
+                LogExclusao(escala.GetHashCode(), TipoProcessoLog.ESCALA_CONSULTA_ESCALA, LogDFBiz.CriaMensagem(escala, String.Format("({0}) ", escala.Id), Modulo.WinMix));
+            }
         }
 
         /// <summary>

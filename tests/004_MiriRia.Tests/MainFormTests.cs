@@ -159,6 +159,22 @@ namespace MiriRia.Tests
         }
 
         [Fact]
+        public void ExcluirApagaAMediaDoBancoELogaEAsOutrasFicam()
+        {
+            Inicia();
+            var outra = new MediaEvento { Codigo = 5, Descricao = "Média de adicionais" };
+            new MediaEventoBiz(RadarInstance.EmpresaAtual).Grava(ref outra);
+            Campo<MenuItem>("exibirAtualizarMenuItem").PerformClick();
+            Edita(1);
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+
+            Assert.Equal(new[] { "Média de adicionais" }, Gravadas.Select(m => m.Descricao));
+            Assert.NotNull(Repositorio.Le<MediaEvento>(0, 401));
+            Assert.Equal(1, Grid.RowCount);
+            Assert.StartsWith("Exclusão: (4201) Principal: 1 - Média de horas extras - Tipo: Horas", Logs().Single());
+        }
+
+        [Fact]
         public void MediaSemCodigoOuDescricaoNaoEGravada()
         {
             Inicia();

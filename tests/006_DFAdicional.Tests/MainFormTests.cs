@@ -118,6 +118,18 @@ namespace DFAdicional.Tests
         }
 
         [Fact]
+        public void ExcluiAdicionalDoBancoComLogEOsOutrosFicam()
+        {
+            Grid.GridControl.Rows[1].Selected = true;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+
+            Assert.Null(Biz.Le(4201));
+            Assert.Equal(new[] { "Periculosidade", "Tempo de serviço" }, Biz.Busca().Select(a => a.Descricao));
+            Assert.Equal(new[] { "Periculosidade", "Tempo de serviço" }, Descricoes);
+            Assert.Equal("Exclusão: Id: 4201; Descricao: Insalubridade; Codigo: 1; IdPadrao: 1; Tipo: Percentual", Log().Single());
+        }
+
+        [Fact]
         public void GravarSemAlteracaoNaoRegistraDePara()
         {
             Grid.GridControl.Rows[0].Selected = true;

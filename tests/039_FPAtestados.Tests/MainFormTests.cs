@@ -181,6 +181,24 @@ namespace FPAtestados.Tests
         }
 
         [Fact]
+        public void ExcluiAtestadoEExameDoBancoComLogEOsOutrosFicam()
+        {
+            Preenche(2, TipoAtestadoExame.Indefinido, 0, 0);
+            Ok();
+            Controle.wkGrid.GridControl.Rows[0].Selected = true;
+            Ambiente.Campo<MenuItem>(form, "editarExcluirMenuItem").PerformClick();
+            ExibeExames();
+            Controle.wkGrid.GridControl.Rows[0].Selected = true;
+            Ambiente.Campo<MenuItem>(form, "editarExcluirMenuItem").PerformClick();
+
+            Assert.Equal(new[] { 2 }, new AtestadoBiz(RadarInstance.EmpresaAtual).Busca().Select(a => (int) ((Atestado) a).Codigo));
+            Assert.Empty(new ExameBiz(RadarInstance.EmpresaAtual).Busca());
+            Assert.Equal(0, Controle.wkGrid.RowCount);
+            Assert.StartsWith("Exclusão: Id: 3901; Codigo: 1;", Log("AlteracaoAtestado").Last());
+            Assert.StartsWith("Exclusão: ", Assert.Single(Log("AlteracaoExame")));
+        }
+
+        [Fact]
         public void AlteraSoLogaDeParaQuandoMuda()
         {
             foreach (bool exame in new[] { false, true })

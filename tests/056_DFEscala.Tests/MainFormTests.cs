@@ -143,6 +143,20 @@ namespace DFEscala.Tests
         }
 
         [Fact]
+        public void ExcluiEscalaDoBancoComLogEAsOutrasFicam()
+        {
+            var outra = new Escala { CodEscala = 2, Descricao = "Escala 2" };
+            new EscalaBiz(Demo).Grava(ref outra);
+            AbreEmpresa();
+            Grid.GridControl.Rows[1].Selected = true;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+
+            Assert.Equal(new[] { "Revezamento 12x36" }, Biz.Busca().Select(e => e.Descricao));
+            Assert.Equal(1, Grid.RowCount);
+            Assert.StartsWith("Exclusão: (2) Id: 2; CodEscala: 2; Descricao: Escala 2;", Log().Single());
+        }
+
+        [Fact]
         public void FiltroMostraSoAsEscalasQueContemOTexto()
         {
             var escala = new Escala { CodEscala = 7, Descricao = "Administrativo" };

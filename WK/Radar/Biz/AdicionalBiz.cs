@@ -24,5 +24,7 @@ namespace WK.Radar.Biz
             Grava(registro.Id, registro);
             registro = Le<Adicional>(registro.Id);
         }
+
+        public void Exclui(int id) => Exclui<Adicional>(id);
     }
 }

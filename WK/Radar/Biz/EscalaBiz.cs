@@ -37,6 +37,8 @@ namespace WK.Radar.Biz
             escala = Le(registro.Id);
         }
 
+        public void Exclui(int id) => Exclui<Escala>(id);
+
         /// <summary>
         /// The team's schedule on each day from inicio to termino, both included, in date order: the
         /// day of the team's cycle counted from the rotation's DataInicial. None for a team without

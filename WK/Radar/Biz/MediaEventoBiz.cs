@@ -46,5 +46,7 @@ namespace WK.Radar.Biz
             Repositorio.Grava(Tabela, media.Id, media);
             media = Repositorio.Le<MediaEvento>(Tabela, media.Id);
         }
+
+        public void Exclui(int id) => Repositorio.Exclui<MediaEvento>(Tabela, id);
     }
 }

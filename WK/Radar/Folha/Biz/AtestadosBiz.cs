@@ -30,5 +30,7 @@ namespace WK.Radar.Folha.Biz
             Grava(atestado.Id, atestado);
             registro = Le<T>(atestado.Id);
         }
+
+        public void Exclui(int id) => Exclui<T>(id);
     }
 }

@@ -16,5 +16,7 @@ namespace WK.Radar.Folha.Biz
         string SugereNovoCodigo();
 
         void Grava(ref IAtestado registro);
+
+        void Exclui(int id);
     }
 }
