@@ -36,8 +36,10 @@ namespace FPReaSal
 		public MainForm()
 		{
 			InitializeComponent();
-			WKInitializeForm();
+			// The editor first: its own handler of InicializouEmpresa points its Biz at the company before
+			// OnInicializouEmpresa lists the employees (a Biz made before, when the departments box was left, has none).
 			InicializaEditor(new IndividualUserControl());
+			WKInitializeForm();
 		}
 
 		private void WKInitializeForm()

@@ -27,6 +27,9 @@ namespace FPReaSal.Tests
             RadarInstance.Modulo = Modulo.ModuleReaSal;
             form = (MainForm) app.CriaMainForm(typeof(MainForm));
             form.Show();
+            // As a click on the toolbar does, the focus leaves the departments box before a company is open.
+            Ambiente.Campo<Control>(form, "departamentoTextBox").Select();
+            Grid.Select();
             ambiente.Ao<AbrirEmpresaForm>(f =>
             {
                 f.Empresa = (Empresa) f.Empresas[0];
