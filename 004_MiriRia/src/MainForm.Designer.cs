@@ -198,6 +198,7 @@ namespace MiriRia
             principalTabPage.Text = "Principal";
             principalTabPage.Controls.AddRange(new Control[] { codigoLabel, codigoTextBox, descricaoLabel, descricaoTextBox, tipoLabel, tipoComboBox, tipoValorLabel, tipoValorComboBox, tipoPeriodoLabel, tipoPeriodoComboBox, mesesPeriodoLabel, mesesPeriodoTextBox, mesesMaiorValorLabel, mesesMaiorValorTextBox, mesesMediaLabel, mesesMediaTextBox, considerarMesCalculoCheckBox, somenteMesGerouAvoCheckBox, calcularNaProvisaoCheckBox, percentualSalarioHoraLabel, percentualSalarioHoraTextBox });
             rubricasTabPage.Text = "Rubricas";
+            rubricasTabPage.Size = new Size(608, 243);
             rubricasTabPage.Controls.AddRange(new Control[] { eventosGrid, eventoLabel, eventoTextBox, eventoDescricaoLabel, adicionarButton, removerButton });
             codigoLabel.Location = new Point(8, 15);
             codigoLabel.Size = new Size(110, 16);
