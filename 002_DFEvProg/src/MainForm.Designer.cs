@@ -171,6 +171,7 @@ namespace DFEvProg
 			this.lancamentoPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lancamentoPanel.AutoScroll = true;
 			this.lancamentoPanel.Name = "lancamentoPanel";
+			this.lancamentoPanel.Size = new System.Drawing.Size(727, 369);
 			this.acaoLabel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.acaoLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.acaoLabel.Height = 18;

@@ -20,7 +20,7 @@ namespace DFEvProg
 	{
 		private readonly EvtosProgramadosRegistroEditor evtosProgramadosRegistroEditor = new EvtosProgramadosRegistroEditor();
 		private readonly FuncEvtoProgramadoRegistroEditor funcEvtoProgramadoRegistroEditor = new FuncEvtoProgramadoRegistroEditor();
-		private readonly SelecaoFuncionariosControl selecaoFuncionariosControl = new SelecaoFuncionariosControl { Name = "selecaoFuncionariosControl", Dock = DockStyle.Right, Width = 260 };
+		private readonly SelecaoFuncionariosControl selecaoFuncionariosControl = new SelecaoFuncionariosControl { Name = "selecaoFuncionariosControl", Dock = DockStyle.Right, Width = 240 };
 		private LancamentoEmpregadoPorCompetenciaUserControl porCompetenciaUserControl;
 		private LancamentoEmpregadoPorNEventosUserControl porNEventosUserControl;
 		private LancamentoEventoPorNEmpregadosUserControl porNEmpregadosUserControl;
