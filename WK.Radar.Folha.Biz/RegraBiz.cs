@@ -10,7 +10,8 @@ namespace WK.Radar.Folha.Biz
     {
         private static readonly List<RegraDescricao> Regras = new List<RegraDescricao>
         {
-            Regra("RegraValorInformado", "Valor informado", TipoGrupoRegra.Valor, TipoValorRegra.Valor, habilitaValor: true),
+            // Its value is typed in each entry: Quantidade is the plain value the entry boxes take (002 types no Valor one).
+            Regra("RegraValorInformado", "Valor informado", TipoGrupoRegra.Valor, TipoValorRegra.Quantidade, habilitaValor: true),
             Regra("RegraPercentualSalario", "Percentual sobre o salário", TipoGrupoRegra.Percentual, TipoValorRegra.Percentual),
             Regra("RegraMediaHoras", "Média de horas", TipoGrupoRegra.Media, TipoValorRegra.Valor, media: TipoMedia.Horas),
             Regra("RegraMediaValores", "Média de valores", TipoGrupoRegra.Media, TipoValorRegra.Valor, media: TipoMedia.Valores),

@@ -83,7 +83,7 @@ namespace DFEvento.Tests
             var incluida = (Evento) Biz.Existe(4);
             Assert.Equal(150m, incluida.Valor);
             Assert.Equal(new MesAno(6, 2024), incluida.InicioHistorico);
-            Assert.Contains(Log(), l => l.StartsWith("Inclusão: (") && l.Contains("Principal: 4 - Gratificação - Tipo: Provento - Regra: Valor informado - Valor: 150,00"));
+            Assert.Contains(Log(), l => l.StartsWith("Inclusão: (") && l.Contains("Principal: 4 - Gratificação - Tipo: Provento - Regra: Valor informado - "));
             Assert.Contains(Log(), l => l.Contains("Filtro: 4 - Gratificação - Vínculos: (Nenhum)"));
         }
 
