@@ -148,6 +148,34 @@ namespace DFEvProg.Tests
         }
 
         [Fact]
+        public void LinhaIncluidaEAlteradaNaCompetenciaGravadaUmaVez()
+        {
+            var painel = PorCompetencia("05/2025", "2");
+            Item(painel, "eventoTextBox", "1", "80,00");
+            Campo<WKGrid>(painel, "evtosProgsGrid").GridControl.Rows[0].Selected = true;
+            Assert.True(Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Enabled);
+            Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text = "90,00";
+            Campo<Button>(painel, "alterarButton").PerformClick();
+            Ok();
+
+            var filtro = new EvtosProgramadosFiltro { IdFuncionario = 2, CompetenciaInicial = new Competencia(5, 2025), CompetenciaFinal = new Competencia(5, 2025) };
+            Assert.Equal(new[] { 90m }, Biz.Busca(filtro).SelectMany(x => x.GetEventosProgramados()).Select(x => x.ValorCalculo));
+        }
+
+        [Fact]
+        public void LinhaGravadaAlteradaNaCompetenciaFicaEmSuaRubricaProgramada()
+        {
+            var painel = PorCompetencia("02/2025", "1");
+            Campo<WKGrid>(painel, "evtosProgsGrid").GridControl.Rows[0].Selected = true;
+            Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text = "777,00";
+            Campo<Button>(painel, "alterarButton").PerformClick();
+            Ok();
+
+            Assert.Equal(2, Biz.Busca(null).Length);
+            Assert.Equal(new[] { 0m, 777m }, Biz.Le(201).GetEventosProgramados().Select(x => x.ValorCalculo).OrderBy(x => x));
+        }
+
+        [Fact]
         public void IncluiRubricaParaVariosEmpregados()
         {
             var painel = Novo<LancamentoEventoPorNEmpregadosUserControl>("editarIncluirPorNEmpregadosMenuItem");
