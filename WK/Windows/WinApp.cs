@@ -15,7 +15,10 @@ namespace WK.Windows
 
         public string Nome { get; set; }
 
-        public string Titulo { get; set; }
+        private string titulo;
+
+        /// <summary>The windows' title: the program's name where the start sets none.</summary>
+        public string Titulo { get => titulo ?? Nome; set => titulo = value; }
 
         public Form MainForm { get; private set; }
 
