@@ -53,9 +53,11 @@ namespace WK.Radar
             return GetEmpresasEscritorio(empresa, ref naoIncluidas);
         }
 
-        /// <summary>The company's personalization (e.g. whether it is an office copy); a blank one where none is stored.</summary>
+        /// <summary>The company's personalization (e.g. whether it is an office copy); a blank one where none is stored; none (null) while no company is open.</summary>
         public static RadarPersonalizacaoBaseInfo LePersonalizacaoEmpresaAtual(Empresa empresa)
         {
+            if (empresa == null)
+                return null;
             return Repositorio.Lista<RadarPersonalizacaoBaseInfo>(empresa.Id).FirstOrDefault() ?? new RadarPersonalizacaoBaseInfo();
         }
 

@@ -72,8 +72,30 @@ namespace FPContab.Tests
         }
 
         [Fact]
-        public void FiltraPorCodigoEPorDecisao()
+        public void SemEmpresaAbreEEsperaAbrirEmpresa()
         {
+            // As the README starts it: no /E.
+            RadarWinApp.Argumentos = new string[0];
+            RadarInstance.Modulo = Modulo.FolhaPagamento;
+            form = (MainForm) new RadarWinApp { Nome = "Contabilização" }.CriaMainForm(typeof(MainForm));
+            form.Show();
+            Assert.False(RadarInstance.TemEmpresaAberta);
+
+            ambiente.Ao<AbrirEmpresaForm>(f =>
+            {
+                f.Empresa = (Empresa) f.Empresas[0];
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            Campo<MenuItem>("arquivoAbrirEmpresaMenuItem").PerformClick();
+            Assert.Equal(1, Grid.RowCount);
+        }
+
+        [Fact]
+        public void FiltraPorCodigoNumeroEDecisao()
+        {
+            var numerada = Gravada;
+            numerada.Numero = 7;
+            Repositorio.Grava(1, 901, numerada);
             Abre();
             void Filtra(string nome, Action<Control> valor)
             {
@@ -89,6 +111,10 @@ namespace FPContab.Tests
             Filtra("ctb_cod", c => c.Text = "0324-000999");
             Assert.Equal(0, Grid.RowCount);
             Filtra("ctb_cod", c => c.Text = "");
+            Filtra("ctb_nro", c => c.Text = "8");
+            Assert.Equal(0, Grid.RowCount);
+            Filtra("ctb_nro", c => c.Text = "7");
+            Assert.Equal(1, Grid.RowCount);
             Filtra("ctb_contab", c => ((ComboBox) c).SelectedIndex = 2);
             Assert.Equal(0, Grid.RowCount);
             Filtra("ctb_contab", c => ((ComboBox) c).SelectedIndex = 1);

@@ -130,8 +130,9 @@ namespace WK.Windows.Filtro.Campos
         public CampoFiltro<T> NumericTextBox<TNumero>() where TNumero : struct
         {
             CriaControle = () => new NumericTextBox<TNumero>();
-            // A range of the chart-of-accounts kind reads its numbers as decimals.
-            LeValor = c => TipoFiltro == TipoFiltro.FiltroPlanoContas ? Convert.ToDecimal(((NumericTextBox<TNumero>) c).Valor) : (object) ((NumericTextBox<TNumero>) c).Valor;
+            // A range of the chart-of-accounts kind, and a field given no kind (which the form filters
+            // itself, as 009's Número), read their numbers as decimals.
+            LeValor = c => TipoFiltro == TipoFiltro.FiltroPlanoContas || TipoFiltro == TipoFiltro.String ? Convert.ToDecimal(((NumericTextBox<TNumero>) c).Valor) : (object) ((NumericTextBox<TNumero>) c).Valor;
             return this;
         }
 
