@@ -238,9 +238,25 @@ namespace ObveVex.Tests
 
             var registro = Repositorio.Lista<RegistroeSocial>(1).Single(r => r.Tipo == TipoRegistroeSocial.S1050);
             Assert.Equal(Horario.GetCodigoeSocial((uint) horario.Id), registro.CodigoeSocial);
-            var evento = registro.Eventos.Single();
-            Assert.Equal(TipoOperacaoEvento.Inclusao, evento.OperacaoeSocial);
+            // After the one the inclusion's save wrote.
+            Assert.Equal(TipoOperacaoEvento.Inclusao, registro.Eventos.Last().OperacaoeSocial);
             Assert.Empty(((Horario) form.Editor.Selecionados[0].Editado).Historicos);
+        }
+
+        [Fact]
+        public void GravarHorarioComOperacaoeSocialGeraSuaPendenciaS1050()
+        {
+            AbreEmpresa();
+            var horario = IncluiComercial();
+            Seleciona(4);
+            Campo<TextBox>("descricaoTextBox").Text = "Comercial 2";
+            Ok();
+
+            var eventos = Repositorio.Lista<RegistroeSocial>(1).Single(r => r.CodigoeSocial == Horario.GetCodigoeSocial((uint) horario.Id)).Eventos;
+            Assert.Equal(2, eventos.Count);
+            Assert.All(eventos, e => Assert.Equal((TipoOperacaoEvento.Alteracao, StatusEventoeSocial.Pendente), (e.OperacaoeSocial, e.Status)));
+            // Sent, the entry is stored at rest, so that a later save sends it again only when altered.
+            Assert.Equal(TipoOperacaoEvento.Inclusao, Biz.Existe(4).Historicos.Single().OperacaoeSocial);
         }
 
         [Fact]

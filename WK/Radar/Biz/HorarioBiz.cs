@@ -29,7 +29,12 @@ namespace WK.Radar.Biz
         /// <summary>The schedule of the code.</summary>
         public Horario Le(ushort codigo) => Existe(codigo);
 
-        /// <summary>Stores the record (a new one, id 0, gets its id; new history entries theirs) and hands back the stored copy.</summary>
+        /// <summary>
+        /// Stores the record (a new one, id 0, gets its id; new history entries theirs) and hands back the stored copy.
+        /// An entry the form marked with an operation (an alteration or exclusion; an inclusion is an entry at rest)
+        /// has its pending S-1050 written, as Gerar Pendência writes it, and is stored at rest; the copy handed back
+        /// keeps the operations, which the editor's indirect pendencies read.
+        /// </summary>
         public void Grava(ref Horario registro)
         {
             if (string.IsNullOrWhiteSpace(registro.Descricao))
@@ -43,8 +48,16 @@ namespace WK.Radar.Biz
                 if (historico.IdHistorico == 0)
                     historico.IdHistorico = proximo++;
             }
+            var operacoes = registro.Historicos.Select(h => h.OperacaoeSocial).ToList();
+            foreach (var historico in registro.Historicos.Where(h => h.OperacaoeSocial == TipoOperacaoEvento.Alteracao || h.OperacaoeSocial == TipoOperacaoEvento.Exclusao))
+            {
+                GravaRegistroeSocial(historico);
+                historico.OperacaoeSocial = TipoOperacaoEvento.Inclusao;
+            }
             Grava(registro.Id, registro);
             registro = Le<Horario>(registro.Id);
+            for (int i = 0; i < operacoes.Count; i++)
+                registro.Historicos[i].OperacaoeSocial = operacoes[i];
         }
 
         public Horario Existe(ushort codigo)
