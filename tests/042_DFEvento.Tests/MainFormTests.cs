@@ -149,8 +149,32 @@ namespace DFEvento.Tests
             Ok();
 
             Assert.Equal(2, Biz.Le(4201).ListaHistoricos.Count);
-            var registro = new WK.Radar.eSocial.Biz.RegistroeSocialBiz(RadarInstance.EmpresaAtual, TipoIdentificacaoAmbiente.Producao).Busca(WK.Radar.eSocial.TipoRegistroeSocial.S1010, 0);
+            var registro = Repositorio.Lista<WK.Radar.eSocial.RegistroeSocial>(1).Single(r => r.CodigoeSocial == EventoSistema.GetCodigoeSocial(4201, default(TipoFolha)).Single());
             Assert.Equal("S1010-1-06/2024", registro.Eventos.Single().IDEvento);
+
+            // Eventos eSocial lists the item's stored event.
+            Seleciona(0);
+            string[] linhas = null;
+            ambiente.Ao<EventoseSocialForm>(f => { linhas = f.Grid.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[0].Value} {r.Cells[1].Value} {r.Cells[2].Value}").ToArray(); f.Close(); });
+            Campo<MenuItem>("exibirEventoseSocialMenuItem").PerformClick();
+            Assert.Equal(new[] { "S-1010 - Tabela de Rubricas Inclusao 06/2024" }, linhas);
+        }
+
+        [Fact]
+        public void SincronizarDaCodigoSemUsoQuandoOsMaioresEstaoInativos()
+        {
+            var insalubridade = Repositorio.Le<Evento>(1, 4203);
+            insalubridade.Inativo = true;
+            Repositorio.Grava(1, 4203, insalubridade);
+            insalubridade.Id = 4205;
+            insalubridade.Codigo = 4;
+            Repositorio.Grava(1, 4205, insalubridade);
+            Inicia();
+
+            // The standard item 4 the company lacks takes the code after the highest, inactive ones counted.
+            ambiente.Ao<SelecaoAcaoEventos>(f => f.Controls.OfType<WKButton>().First(b => b.Text == "Cancelar").PerformClick());
+            Campo<MenuItem>("arquivoSincronizarMenuItem").PerformClick();
+            Assert.Equal(5, Biz.Busca(false).Single(e => e.IdPadrao == 4204).Codigo);
         }
 
         [Fact]
@@ -194,6 +218,24 @@ namespace DFEvento.Tests
             var grupos = new WK.Radar.Folha.Biz.GrupoEventosBiz().GetTiposGrupoRubrica(copia.Id).ToArray();
             Assert.Equal(new[] { TipoGrupoEventos.Proventos, TipoGrupoEventos.HorasExtras }, grupos);
             Assert.Equal(TipoIncidenciaINSS.BaseMensal, new RubricaIncidenciaBiz(RadarInstance.EmpresaAtual).Le(4201, copia.Id).IncidenciaMensalINSS);
+        }
+
+        [Fact]
+        public void ComSIncluiEAlteraNaTabelaDoSistema()
+        {
+            Inicia("/S");
+            Assert.Equal("5", Campo<WKTextBox>("codigoTextBox").Text);
+            Campo<WKTextBox>("descricaoTextBox").Text = "Gratificação";
+            Campo<DataTextBox>("historicoTextBox").Text = "06/2024";
+            EscolheRegra("RegraValorInformado");
+            Ok();
+            Seleciona(2);
+            Campo<WKTextBox>("descricaoTextBox").Text = "Adicional noturno 25%";
+            ambiente.Resposta = DialogResult.Yes;
+            Ok();
+
+            Assert.Equal(new[] { "Salário", "Horas extras 50%", "Adicional noturno 25%", "Gratificação" }, Repositorio.Lista<Evento>(0).OrderBy(e => e.Codigo).Select(e => e.Descricao));
+            Assert.Equal(3, Repositorio.Lista<Evento>(1).Count);
         }
 
         [Fact]

@@ -43,9 +43,10 @@ namespace WK.Radar.Biz
 
         public EventoSistema Existe(ushort codigo) => Existe(codigo, TabelaSistema);
 
+        /// <summary>The code after the highest of the table worked on (the standard one under /S), inactive items counted: never one in use.</summary>
         public ushort SugereNovoCodigo()
         {
-            var lista = Busca();
+            var lista = Repositorio.Lista<Evento>(Tabela(TabelaSistema));
             return (ushort) (lista.Count == 0 ? 1 : lista.Max(e => e.Codigo) + 1);
         }
 
@@ -70,11 +71,13 @@ namespace WK.Radar.Biz
             evento = Le(evento.Id);
         }
 
-        /// <summary>Queues the history's S-1010 (table of rubricas) event, to be sent with its operation.</summary>
+        /// <summary>Queues the history's S-1010 (table of rubricas) event, to be sent with its operation, in the item's record (by its eSocial code).</summary>
         public void GravaRegistroeSocial(HistoricoRubrica historico)
         {
             var biz = new RegistroeSocialBiz(Empresa, TipoIdentificacaoAmbiente.Producao);
-            var registro = biz.Busca(TipoRegistroeSocial.S1010, 0) ?? new RegistroeSocial { Tipo = TipoRegistroeSocial.S1010 };
+            var codigo = EventoSistema.GetCodigoeSocial(historico.Id, default(TipoFolha))[0];
+            var registro = Lista<RegistroeSocial>().FirstOrDefault(r => r.Tipo == TipoRegistroeSocial.S1010 && r.Ambiente == biz.Ambiente && r.CodigoeSocial == codigo)
+                ?? new RegistroeSocial { Tipo = TipoRegistroeSocial.S1010, CodigoeSocial = codigo };
             registro.Eventos.Add(new EventoeSocial
             {
                 IDEvento = $"S1010-{historico.Codigo}-{historico.Inicio}",

@@ -1,6 +1,5 @@
 namespace WK.Radar.Windows
 {
-    using System;
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
@@ -40,16 +39,12 @@ namespace WK.Radar.Windows
                 eventosGrid.Rows.Add(RegistroeSocial.GetDescricaoTipoEvento(evento.Tipo), evento.Evento.OperacaoeSocial.ToString(), evento.Evento.Periodo.ToString(), evento.Evento.Status.ToString(), evento.Evento.DataGeracao.ToString("dd/MM/yyyy HH:mm"));
         }
 
-        /// <summary>Lists the eSocial events (by type code, such as "S-1010") a record is reported in, and the eSocial tables considered.</summary>
+        /// <summary>The events of the records of the item's eSocial codes (the tables considered are not needed to find them here).</summary>
         public void MostrarEventos(string[] codigos, ushort[] tabelas)
         {
             eventosGrid.Rows.Clear();
             foreach (var codigo in codigos)
-            {
-                TipoRegistroeSocial tipo;
-                eventosGrid.Rows.Add(Enum.TryParse(codigo.Replace("-", string.Empty), out tipo) ? tipo.GetDescricao() : codigo);
-            }
-            eventosGrid.Rows.Add("Tabelas consideradas: " + (tabelas.Length == 0 ? "(nenhuma)" : string.Join(", ", tabelas.Select(t => t.ToString()))));
+                Adiciona(codigo);
         }
     }
 }
