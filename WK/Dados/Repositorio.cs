@@ -4,6 +4,8 @@ namespace WK.Dados
     using System.Collections.Generic;
     using System.Configuration;
     using System.IO;
+    using System.Linq;
+    using System.Reflection;
     using Mono.Data.Sqlite;
     using Newtonsoft.Json;
 
@@ -67,15 +69,28 @@ namespace WK.Dados
             return comando;
         }
 
+        /// <summary>The company's records of T and of the loaded classes deriving from it, each read as its own type.</summary>
         public static List<T> Lista<T>(int empresa)
         {
+            var tipos = Subtipos(typeof(T));
             var lista = new List<T>();
             using (var conexao = Abre())
-            using (var comando = Comando(conexao, "SELECT Dados FROM Registro WHERE Tipo = @p0 AND Empresa = @p1 ORDER BY Id", typeof(T).Name, empresa))
+            using (var comando = Comando(conexao, "SELECT Tipo, Dados FROM Registro WHERE Empresa = @p0 AND Tipo IN (" + string.Join(", ", tipos.Keys.Select((t, i) => "@p" + (i + 1))) + ") ORDER BY Id",
+                new object[] { empresa }.Concat(tipos.Keys).ToArray()))
             using (var leitor = comando.ExecuteReader())
                 while (leitor.Read())
-                    lista.Add(JsonConvert.DeserializeObject<T>(leitor.GetString(0)));
+                    lista.Add((T) JsonConvert.DeserializeObject(leitor.GetString(1), tipos[leitor.GetString(0)]));
             return lista;
+        }
+
+        /// <summary>The type and the concrete classes deriving from it in the loaded assemblies that may hold them, by the name their records are stored under.</summary>
+        private static Dictionary<string, Type> Subtipos(Type tipo)
+        {
+            return new[] { tipo }.Concat(AppDomain.CurrentDomain.GetAssemblies()
+                    .Where(a => !a.IsDynamic && (a == tipo.Assembly || a.GetReferencedAssemblies().Any(r => r.FullName == tipo.Assembly.FullName)))
+                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                    .Where(t => t != tipo && !t.IsAbstract && tipo.IsAssignableFrom(t)))
+                .GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
         }
 
         public static T Le<T>(int empresa, long id)

@@ -44,6 +44,15 @@ namespace WK.Tests
         }
 
         [Fact]
+        public void ListaDeUmTipoTrazOsRegistrosDasSubclasses()
+        {
+            var terceiros = Repositorio.Lista<WK.Radar.Folha.Objetos.Terceiro>(1);
+            Assert.IsType<WK.Radar.Folha.Objetos.ContribuinteIndividual>(terceiros.Single(t => t.Id == 3301));
+            Assert.IsType<WK.Radar.Folha.Objetos.Terceiro>(terceiros.Single(t => t.Id == 1402));
+            Assert.DoesNotContain(Repositorio.Lista<WK.Radar.Folha.Objetos.ContribuinteIndividual>(1), t => t.Id == 1402);
+        }
+
+        [Fact]
         public void ArgumentosDaLinhaDeComando()
         {
             var anteriores = RadarWinApp.Argumentos;

@@ -9,7 +9,7 @@ namespace WK.Radar.Windows
     public class TerceiroTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<TerceiroBase>
     {
         protected override IEnumerable<TerceiroBase> BuscaItens() => RadarInstance.TemEmpresaAberta
-            ? Repositorio.Lista<TerceiroBase>(RadarInstance.EmpresaAtual.Id).Concat(new WK.Radar.Folha.Biz.TerceiroBiz(RadarInstance.EmpresaAtual).Busca()) : new List<TerceiroBase>();
+            ? Repositorio.Lista<TerceiroBase>(RadarInstance.EmpresaAtual.Id) : new List<TerceiroBase>();
 
         protected override int Codigo(TerceiroBase item) => item.Id;
 

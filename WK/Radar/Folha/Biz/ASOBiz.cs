@@ -23,7 +23,7 @@ namespace WK.Radar.Folha.Biz
             Lista<ASOEmpregado>().Where(a => NoFiltro(a, filtro) && (filtro.Funcionarios.Count == 0 || filtro.Funcionarios.Contains(a.IdFuncionario))
                                              && (filtro.IdFuncionario == 0 || a.IdFuncionario == filtro.IdFuncionario)).ToArray();
 
-        public ASO[] BuscaColetivos(ASOFiltro filtro) => Lista<ASO>().Where(a => NoFiltro(a, filtro)).ToArray();
+        public ASO[] BuscaColetivos(ASOFiltro filtro) => Lista<ASO>().Where(a => !(a is ASOEmpregado) && NoFiltro(a, filtro)).ToArray();
 
         public ASO LeColetivo(MesAno mesAno, uint id)
         {

@@ -11,19 +11,22 @@ namespace WK.Radar.Folha.Biz
         {
         }
 
-        public IAtestado[] Busca() => Lista<T>().OrderBy(a => a.Codigo).ToArray();
+        /// <summary>The records of T itself: a listing of T also holds its subclasses' (Exame derives from Atestado).</summary>
+        private System.Collections.Generic.IEnumerable<T> Registros() => Lista<T>().Where(a => a.GetType() == typeof(T));
+
+        public IAtestado[] Busca() => Registros().OrderBy(a => a.Codigo).ToArray();
 
         public IAtestado Le(int id) => Le<T>(id);
 
-        public IAtestado Existe(ushort codigo) => Lista<T>().FirstOrDefault(a => a.Codigo == codigo);
+        public IAtestado Existe(ushort codigo) => Registros().FirstOrDefault(a => a.Codigo == codigo);
 
-        public string SugereNovoCodigo() => (Lista<T>().Select(a => (int) a.Codigo).DefaultIfEmpty(0).Max() + 1).ToString();
+        public string SugereNovoCodigo() => (Registros().Select(a => (int) a.Codigo).DefaultIfEmpty(0).Max() + 1).ToString();
 
         /// <summary>Stores the record (a new one, id 0, gets its id) and hands back the stored copy; a code in use by another is refused.</summary>
         public void Grava(ref IAtestado registro)
         {
             var atestado = (T) registro;
-            if (Lista<T>().Any(a => a.Codigo == atestado.Codigo && a.Id != atestado.Id))
+            if (Registros().Any(a => a.Codigo == atestado.Codigo && a.Id != atestado.Id))
                 throw new WKConsistenciaException(string.Format("Já existe um {0} com o código {1}.", typeof(T).Name.ToLower(), atestado.Codigo));
             if (atestado.Id == 0)
                 atestado.Id = NovoId<T>();

@@ -24,7 +24,7 @@ namespace WK.Radar.Folha.Biz
 
         public ContribuicaoSubstituida[] Busca(ContribuicaoSubstituidaFiltro filtro)
         {
-            return Lista<ContribuicaoSubstituida>().Where(c => Atende(c.InicioPeriodo, filtro)
+            return Lista<ContribuicaoSubstituida>().Where(c => !(c is ContribuicaoSubstituidaColetiva) && Atende(c.InicioPeriodo, filtro)
                 && (filtro.Funcionarios.Count == 0 || filtro.Funcionarios.Contains(c.IdFuncionario))).ToArray();
         }
 

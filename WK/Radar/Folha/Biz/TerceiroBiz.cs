@@ -41,7 +41,7 @@ namespace WK.Radar.Folha.Biz
         /// <summary>All of them, groups and third parties, by classification and code.</summary>
         public IList<TerceiroBase> Busca()
         {
-            return Tipos.SelectMany(t => ((System.Collections.IEnumerable) Repo("Lista", t, EmpresaId)).Cast<TerceiroBase>())
+            return Lista<TerceiroBase>().Where(t => t.GetType() != typeof(TerceiroBase))
                 .OrderBy(t => t.Classificacao, StringComparer.Ordinal).ThenBy(t => t.Codigo).ToList();
         }
 
