@@ -4,6 +4,7 @@ namespace PortalEmpregado.Tests
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
+    using System.IO.Compression;
     using System.Linq;
     using System.Net;
     using System.Net.Http;
@@ -12,9 +13,13 @@ namespace PortalEmpregado.Tests
     using WK.Testes;
     using Ambiente = WK.Testes.Ambiente;
     using WK.Dados;
+    using WK.Radar.Folha.Biz;
+    using WK.Radar.Folha.Objetos;
     using WK.Radar.Objetos;
     using WK.Radar.Ponto.Objetos;
     using RadarWebNetMVC.Areas.PortalEmpregado.Models;
+    using PdfSharp.Pdf;
+    using PdfSharp.Pdf.IO;
     using Xunit;
 
     /// <summary>The site served as ./run serves it, over the test's database, asked as a browser asks.</summary>
@@ -75,10 +80,17 @@ namespace PortalEmpregado.Tests
             return cliente.PostAsync(url, new FormUrlEncodedContent(valores)).Result;
         }
 
-        public HttpResponseMessage Entra(string codigo = "4001", string senha = "1234", bool cpf = false)
+        public HttpResponseMessage Entra(string codigo = "4001", string senha = "1234", bool cpf = false, bool contratado = false)
         {
             Get("Login");
-            return Post("Login", "Empresa", "1", "Codigo", codigo, "Senha", senha, "CpfFuncionario", cpf.ToString(), "ContribuinteIndividual", "false");
+            return Post("Login", "Empresa", "1", "Codigo", codigo, "Senha", senha, "CpfFuncionario", cpf.ToString(), "ContribuinteIndividual", contratado.ToString());
+        }
+
+        /// <summary>The files the site's process holds open, as Linux lists them.</summary>
+        public string ArquivosAbertos()
+        {
+            using (var ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + servidor.Id + "/fd") { UseShellExecute = false, RedirectStandardOutput = true }))
+                return ls.StandardOutput.ReadToEnd();
         }
 
         public void Dispose()
@@ -109,6 +121,29 @@ namespace PortalEmpregado.Tests
                 var formulario = site.Texto("Login");
                 Assert.Contains("id=\"Empresa\" name=\"Empresa\" type=\"text\" value=\"1\"", formulario);
                 Assert.Contains("value=\"4001\"", formulario);
+            }
+        }
+
+        [Fact]
+        public void Login_ContribuinteIndividualEEmpresaContratadaEntram_SenhaErradaRecusa()
+        {
+            using (var ambiente = new Ambiente())
+            {
+                var biz = new TerceiroBiz(Repositorio.Le<Empresa>(0, 1));
+                foreach (var id in new[] { 3301, 1402 })
+                {
+                    var terceiro = biz.Le(id);
+                    ((Terceiro) terceiro).SetNewPassword("web" + id);
+                    biz.Grava(ref terceiro);
+                }
+                using (var site = new Site(ambiente))
+                {
+                    Assert.Contains("Código ou senha inválidos.", WebUtility.HtmlDecode(site.Entra("3301", "errada", contratado: true).Content.ReadAsStringAsync().Result));
+                    Assert.Equal(HttpStatusCode.Found, site.Entra("3301", "web3301", contratado: true).StatusCode);
+                    Assert.Contains("Bem-vindo, Carlos Prestador.", site.Texto("Home"));
+                    Assert.Equal(HttpStatusCode.Found, site.Entra("2", "web1402", contratado: true).StatusCode);
+                    Assert.Contains("Bem-vindo, Limpeza Demonstração Ltda.", WebUtility.HtmlDecode(site.Texto("Home")));
+                }
             }
         }
 
@@ -149,6 +184,28 @@ namespace PortalEmpregado.Tests
             }
         }
 
+        /// <summary>Each /FlateDecode stream of the PDF holds zlib data: header, deflate data and the Adler-32 of what it inflates to.</summary>
+        private static void AssertStreamsZlib(byte[] pdf)
+        {
+            var documento = PdfReader.Open(new MemoryStream(pdf), PdfDocumentOpenMode.Import);
+            var streams = documento.Internals.GetAllObjects().OfType<PdfDictionary>().Where(d => d.Stream != null && d.Elements.GetName("/Filter") == "/FlateDecode").Select(d => d.Stream.Value).ToList();
+            Assert.NotEmpty(streams);
+            foreach (var zlib in streams)
+            {
+                Assert.Equal(0, (zlib[0] * 256 + zlib[1]) % 31);
+                var dados = new MemoryStream();
+                using (var deflate = new DeflateStream(new MemoryStream(zlib, 2, zlib.Length - 6), CompressionMode.Decompress))
+                    deflate.CopyTo(dados);
+                uint a = 1, b = 0;
+                foreach (var d in dados.ToArray())
+                {
+                    a = (a + d) % 65521;
+                    b = (b + a) % 65521;
+                }
+                Assert.Equal(new[] { (byte)(b >> 8), (byte)b, (byte)(a >> 8), (byte)a }, zlib.Skip(zlib.Length - 4));
+            }
+        }
+
         [Fact]
         public void Ferias_ListaGeraOPdfEEnviaPorEmail()
         {
@@ -160,15 +217,19 @@ namespace PortalEmpregado.Tests
                 Assert.Contains("\"sucesso\":true", site.Texto("Ferias/ValidateGerarFeriasPDF?idFerias=4001&idCalculoFerias=1"));
                 Assert.Contains("\"sucesso\":false", site.Texto("Ferias/ValidateGerarFeriasPDF?idFerias=4001&idCalculoFerias=2"));
 
-                var pdf = site.Get("Ferias/GerarFeriasPDF?idFerias=4001&idCalculoFerias=1");
-                Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType);
-                Assert.StartsWith("%PDF", pdf.Content.ReadAsStringAsync().Result);
-
+                // The same receipt is mailed twice, its PDF opened in between: each is written.
                 var envio = site.Post("Ferias/EnviarEmail", "idFerias", "4001", "idCalculoFerias", "1", "para", "eduardo@exemplo.com.br", "assunto", "Recibo", "mensagem", "Segue");
                 Assert.Contains("\"sucesso\":true", envio.Content.ReadAsStringAsync().Result);
-                var email = File.ReadAllText(Directory.GetFiles(Path.Combine(site.Pasta, "email")).Single());
-                Assert.Contains("eduardo@exemplo.com.br", email);
-                Assert.Contains("application/pdf", email);
+                Assert.DoesNotContain("ReciboFerias_", site.ArquivosAbertos());
+                var pdf = site.Get("Ferias/GerarFeriasPDF?idFerias=4001&idCalculoFerias=1");
+                Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType);
+                AssertStreamsZlib(pdf.Content.ReadAsByteArrayAsync().Result);
+                envio = site.Post("Ferias/EnviarEmail", "idFerias", "4001", "idCalculoFerias", "1", "para", "eduardo@exemplo.com.br", "assunto", "Recibo", "mensagem", "Segue");
+                Assert.Contains("\"sucesso\":true", envio.Content.ReadAsStringAsync().Result);
+                var emails = Directory.GetFiles(Path.Combine(site.Pasta, "email")).Select(File.ReadAllText).ToList();
+                Assert.Equal(2, emails.Count);
+                Assert.All(emails, email => Assert.Contains("eduardo@exemplo.com.br", email));
+                Assert.All(emails, email => Assert.Contains("application/pdf", email));
             }
         }
 

@@ -9,6 +9,8 @@ using System.Net.Mail;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
+using PdfSharp.Pdf.Filters;
+using PdfSharp.Pdf.IO;
 using PdfSharp.Snippets.Font;
 using RadarWebNetMVC.Helpers;
 using WK.Dados;
@@ -63,8 +65,27 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
                     grafico.DrawString(linhas[i], fonte, XBrushes.Black, 50, 60 + i * 20);
             }
             var arquivo = Path.Combine(Path.GetTempPath(), string.Format("ReciboFerias_{0}_{1}_{2}.pdf", usuario.Empresa, idFerias, idCalculoFerias));
-            documento.Save(arquivo);
+            // PDFsharp writes each /FlateDecode stream as a zlib header over raw deflate data, leaving off
+            // the Adler-32 that ends zlib data: it is added to each stream of the saved document.
+            var memoria = new MemoryStream();
+            documento.Save(memoria);
+            var salvo = PdfReader.Open(memoria, PdfDocumentOpenMode.Modify);
+            foreach (var objeto in salvo.Internals.GetAllObjects().OfType<PdfDictionary>().Where(d => d.Stream != null && d.Elements.GetName("/Filter") == "/FlateDecode"))
+                objeto.Stream.Value = objeto.Stream.Value.Concat(Adler32(Filtering.FlateDecode.Decode(objeto.Stream.Value, (FilterParms)null))).ToArray();
+            salvo.Save(arquivo);
             return arquivo;
+        }
+
+        /// <summary>The Adler-32 checksum of the data, most significant byte first (RFC 1950).</summary>
+        private static byte[] Adler32(byte[] dados)
+        {
+            uint a = 1, b = 0;
+            foreach (var d in dados)
+            {
+                a = (a + d) % 65521;
+                b = (b + a) % 65521;
+            }
+            return new[] { (byte)(b >> 8), (byte)b, (byte)(a >> 8), (byte)a };
         }
 
         /// <summary>Mails the receipt's PDF by the site's mail settings; false when it could not be sent.</summary>
@@ -75,12 +96,14 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Helpers
             var configuracao = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
             using (var email = new MailMessage { From = new MailAddress(configuracao.From) })
             using (var cliente = new SmtpClient(configuracao.Network.Host, configuracao.Network.Port) { DeliveryMethod = configuracao.DeliveryMethod })
+            // Mono's MailMessage leaves its attachments open: the PDF's file is released here.
+            using (var anexo = new Attachment(arquivo, "application/pdf"))
             {
                 cliente.PickupDirectoryLocation = Path.GetFullPath(configuracao.SpecifiedPickupDirectory.PickupDirectoryLocation ?? ".");
                 email.To.Add(para);
                 email.Subject = assunto;
                 email.Body = mensagem;
-                email.Attachments.Add(new Attachment(arquivo, "application/pdf"));
+                email.Attachments.Add(anexo);
                 if (cliente.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
                     Directory.CreateDirectory(cliente.PickupDirectoryLocation);
                 try
