@@ -49,7 +49,7 @@ namespace WK.Radar.Windows
                 if (Form?.ExibeFiltro() != true)
                     Filtra();
             });
-            ImprimirCommand = Cria("Imprimir", true, (s, e) => { });
+            ImprimirCommand = Cria("Imprimir", true, (s, e) => Imprime());
             LocalizarCommand = Cria("Localizar", true, (s, e) => Filtra());
             VisualizarEventosCommand = Cria("Eventos eSocial", true, (s, e) => Form?.VisualizaEventoseSocial());
             IntegrarGedBuscarDocCommand = Cria("Filtro documentos digitais", true, (s, e) => ZALBETIAConxNet.CGDIntegracaoNet.BuscarDocumentos());
@@ -58,6 +58,7 @@ namespace WK.Radar.Windows
             {
                 RadarInstance.InicializouEmpresa += OnEmpresa;
                 RadarInstance.FechouEmpresa += OnEmpresa;
+                Application.Idle += OnIdle;
                 AtualizaComandos();
             }
         }
@@ -162,6 +163,16 @@ namespace WK.Radar.Windows
                 }
         }
 
+        /// <summary>Previews the rows and columns the form's grid shows, under the window's title, to print them.</summary>
+        private void Imprime()
+        {
+            var grid = Grid ?? GridDoForm(Form);
+            if (grid != null)
+                ImpressaoGrid.Visualiza(Form, Form?.Text, grid.GridControl);
+        }
+
+        private static WKGrid GridDoForm(Control control) => control?.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c as WKGrid ?? GridDoForm(c)).FirstOrDefault(g => g != null);
+
         private static void Alterna(Control control)
         {
             if (control != null)
@@ -183,6 +194,13 @@ namespace WK.Radar.Windows
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
                 command.CheckedChanged += (s, e) => menuItem.Checked = command.Checked;
+                // Under Mono, where the framework prints the window's list, a form that hides Imprimir shows it, with Ctrl+P, when it loads.
+                if (command == ImprimirCommand && Type.GetType("Mono.Runtime") != null && menuItem.GetMainMenu()?.GetForm() is Form form)
+                    form.Load += (s, e) =>
+                    {
+                        menuItem.Visible = true;
+                        menuItem.Shortcut = Shortcut.CtrlP;
+                    };
             }
             else if (component is ToolBarButton button)
             {
@@ -221,19 +239,37 @@ namespace WK.Radar.Windows
             foreach (var command in precisamEmpresa)
                 command.Enabled = aberta;
             var editor = Grid?.Editor ?? EditorForm();
-            foreach (var command in Commands)
-            {
-                command.Enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
-                // The form's own rule runs once it shows a record (its handlers read the one shown).
-                if (regrasDoForm && (Form?.Editor == null || Form.Editor.RegistroAtual != null))
-                    command.Atualiza();
-            }
+            AtualizaRegras(regrasDoForm);
             var form = Form;
             IncluirCommand.Enabled = aberta && (form == null || form.PodeIncluirRegistros());
             ExcluirCommand.Enabled = aberta && editor != null && !editor.EmInclusao;
             if (acaoLabel != null && editor != null)
                 acaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
         }
+
+        /// <summary>
+        /// Enables the form's commands and runs their rules (CommandUpdate), and those of the standard
+        /// commands that have one, setting each command once; run again whenever the program is idle,
+        /// so that the commands follow the form's state (a view switched, a row selected).
+        /// </summary>
+        private void AtualizaRegras(bool regrasDoForm = true)
+        {
+            bool aberta = RadarInstance.TemEmpresaAberta;
+            var editor = Grid?.Editor ?? EditorForm();
+            // The form's own rule runs once it shows a record (its handlers read the one shown).
+            bool regras = regrasDoForm && (Form?.Editor == null || Form.Editor.RegistroAtual != null);
+            foreach (var command in Commands)
+            {
+                bool enabled = aberta && (!command.UpdateOnly || (editor != null && !editor.EmInclusao));
+                if (!regras || !command.Atualiza(enabled))
+                    command.Enabled = enabled;
+            }
+            if (regras)
+                foreach (var command in precisamEmpresa)
+                    command.Atualiza(aberta);
+        }
+
+        private void OnIdle(object sender, EventArgs e) => AtualizaRegras();
 
         /// <summary>The editor of a form with no grid of records; the commands follow the records it shows.</summary>
         private RegistroEditor EditorForm()
@@ -265,6 +301,7 @@ namespace WK.Radar.Windows
             {
                 RadarInstance.InicializouEmpresa -= OnEmpresa;
                 RadarInstance.FechouEmpresa -= OnEmpresa;
+                Application.Idle -= OnIdle;
             }
             base.Dispose(disposing);
         }

@@ -21,6 +21,13 @@ namespace WK.Radar.Windows
             Buttons.AddRange(new[] { AlterarToolBarButton, LimparToolBarButton, EmpresaSeparatorToolBarButton, AcoesSeparatorToolBarButton, EventoseSocialToolBarButton, GerarPendenciaeSocialButton, IntegracaoGedSeparatorToolBarButton, IntegracaoGedBuscarDocToolBarButton, IntegracaoGedVincularDocToolBarButton, VisualizarQualificacaoCadastralButton });
         }
 
+        /// <summary>
+        /// Kept, not handed to the toolbar: Mono lays out every button of a toolbar with a ButtonSize at
+        /// one size (a flat one's at its longest text's width, image-only buttons too); without it each
+        /// button is sized to its own text or image.
+        /// </summary>
+        public new System.Drawing.Size ButtonSize { get; set; }
+
         public ToolBarButton AbrirEmpresaToolBarButton { get; } = new ToolBarButton("Abrir Empresa");
 
         public ToolBarButton IncluirToolBarButton { get; } = new ToolBarButton("Incluir");
@@ -106,8 +113,8 @@ namespace WK.Radar.Windows
                 Liga(IncluirToolBarButton, value.IncluirCommand);
                 Liga(ExcluirToolBarButton, value.ExcluirCommand);
                 Liga(AtualizarToolBarButton, value.AtualizarCommand);
-                Liga(LocalizarToolBarButton, value.EmptyCommand);
-                Liga(ImprimirToolBarButton, value.EmptyCommand);
+                Liga(LocalizarToolBarButton, value.LocalizarCommand);
+                Liga(ImprimirToolBarButton, value.ImprimirCommand);
                 Liga(FiltroToolBarButton, value.FiltroCommand);
                 Liga(SobreToolBarButton, value.SobreCommand);
             }

@@ -61,14 +61,21 @@ namespace WK.Windows.Forms
         public event CommandUpdateEventHandler CommandUpdate;
 
         /// <summary>Lets the CommandUpdate handler decide whether the command is enabled.</summary>
-        public void Atualiza()
+        public void Atualiza() => Atualiza(Enabled);
+
+        /// <summary>
+        /// Lets the CommandUpdate handler decide from enabled (the state without its rule) whether the
+        /// command is enabled, setting it once; false where it has no handler (nothing is set).
+        /// </summary>
+        public bool Atualiza(bool enabled)
         {
             if (CommandUpdate == null)
-                return;
-            var e = new CommandUpdateEventArgs(Enabled) { Checked = Checked };
+                return false;
+            var e = new CommandUpdateEventArgs(enabled) { Checked = Checked };
             CommandUpdate(this, e);
             Enabled = e.Enabled;
             Checked = e.Checked;
+            return true;
         }
 
         public void Execute()
