@@ -154,6 +154,23 @@ namespace DFGrpEmp.Tests
             Assert.Equal(0, Grid.RowCount);
         }
 
+        [Fact]
+        public void ImprimirMostraAsLinhasDaListaSobOTituloDaJanela()
+        {
+            AbreEmpresa();
+            ImpressaoGrid documento = null;
+            ambiente.Ao<PrintPreviewDialog>(d =>
+            {
+                documento = (ImpressaoGrid) d.Document;
+                d.Close();
+            });
+            Campo<MenuItem>("arquivoImprimirMenuItem").PerformClick();
+
+            Assert.Equal("Grupos de Empresas - Empresa Demonstração Ltda", documento.Titulo);
+            Assert.Equal(new[] { "Código", "Descrição" }, documento.Cabecalho);
+            Assert.Equal(new[] { "1", "Grupo Demonstração" }, Assert.Single(Assert.Single(documento.Paginas)));
+        }
+
         private void Filtra(string de, string ate, string descricao)
         {
             ambiente.Ao<FiltroForm>(f =>

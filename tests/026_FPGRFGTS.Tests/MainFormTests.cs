@@ -74,10 +74,16 @@ namespace FPGRFGTS.Tests
             Assert.Equal(new[] { 2601, 2602 }, Linhas.Select(g => g.Id).ToArray());
             Assert.True(Campo<FilialTreeView>("filialTreeView").Nodes[0].Nodes.Count > 0);
 
+            var solicitarEmissao = Ambiente.Campo<Command>(form, "emitirGuiasCommand");
             Executa("emissoesCommand");
             Assert.Empty(Linhas);
+            // The commands follow the view as soon as the program is idle.
+            Application.RaiseIdle(EventArgs.Empty);
+            Assert.True(solicitarEmissao.Enabled);
             Executa("solicitacoesCommand");
             Assert.Equal(2, Linhas.Length);
+            Application.RaiseIdle(EventArgs.Empty);
+            Assert.False(solicitarEmissao.Enabled);
         }
 
         [Fact]

@@ -18,6 +18,7 @@ namespace WK.Windows.Forms
         private readonly Font negrito;
         private readonly float[] larguras;
         private readonly StringFormat[] formatos;
+        private readonly bool paisagem;
         private int proxima;
 
         public ImpressaoGrid(string titulo, DataGridView grid)
@@ -28,7 +29,9 @@ namespace WK.Windows.Forms
             var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             Cabecalho = colunas.Select(c => c.HeaderText).ToArray();
             larguras = colunas.Select(c => (float) c.Width).ToArray();
-            formatos = colunas.Select(c => new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, Alignment = Alinhamento(c.DefaultCellStyle.Alignment) }).ToArray();
+            // Columns wider than an upright A4 page (hundredths of an inch, as pixels nearly are) go across the sheet.
+            DefaultPageSettings.Landscape = paisagem = larguras.Sum() > 627;
+            formatos = colunas.Select(c => new StringFormat(StringFormatFlags.LineLimit) { Trimming = StringTrimming.EllipsisCharacter, Alignment = Alinhamento(c.DefaultCellStyle.Alignment) }).ToArray();
             Linhas = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => colunas.Select(c => Texto(r.Cells[c.Index])).ToArray()).ToList();
         }
 
@@ -56,10 +59,10 @@ namespace WK.Windows.Forms
             }
         }
 
-        /// <summary>Draws the pages on A4 sheets, in hundredths of an inch with one-inch margins.</summary>
+        /// <summary>Draws the pages on A4 sheets (across them for a wide list), in hundredths of an inch with one-inch margins.</summary>
         private PreviewPageInfo[] DesenhaPaginas()
         {
-            var folha = new Size(827, 1169);
+            var folha = paisagem ? new Size(1169, 827) : new Size(827, 1169);
             var paginas = new List<PreviewPageInfo>();
             OnBeginPrint(new PrintEventArgs());
             PrintPageEventArgs e;
@@ -120,7 +123,7 @@ namespace WK.Windows.Forms
         {
             for (int i = 0; i < textos.Length; i++)
             {
-                graphics.DrawString(textos[i], font, Brushes.Black, new RectangleF(x, y, larguras[i] * escala, altura), formatos[i]);
+                graphics.DrawString(textos[i], font, Brushes.Black, new RectangleF(x, y, larguras[i] * escala - 4, altura), formatos[i]);
                 x += larguras[i] * escala;
             }
         }
