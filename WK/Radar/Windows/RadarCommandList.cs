@@ -194,13 +194,6 @@ namespace WK.Radar.Windows
                 menuItem.Enabled = command.Enabled;
                 command.EnabledChanged += (s, e) => menuItem.Enabled = command.Enabled;
                 command.CheckedChanged += (s, e) => menuItem.Checked = command.Checked;
-                // Under Mono, where the framework prints the window's list, a form that hides Imprimir shows it, with Ctrl+P, when it loads.
-                if (command == ImprimirCommand && Type.GetType("Mono.Runtime") != null && menuItem.GetMainMenu()?.GetForm() is Form form)
-                    form.Load += (s, e) =>
-                    {
-                        menuItem.Visible = true;
-                        menuItem.Shortcut = Shortcut.CtrlP;
-                    };
             }
             else if (component is ToolBarButton button)
             {
