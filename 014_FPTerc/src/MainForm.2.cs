@@ -31,7 +31,7 @@ namespace FPTerc
 					terceiro.NumeroInscricao		= this.inscricaoMascaraTextBox.Text;
 					terceiro.Endereco.Logradouro		= this.enderecoTextBox.Text;
 					terceiro.Endereco.TipoLogradouro	= (WK.Objetos.TipoLogradouro) this.tipoLogradouroComboBox.SelectedEnumValue;
-					terceiro.Endereco.Numero		= Conversao.ParaUshort(this.numeroTextBox.Text).ToString();
+					terceiro.Endereco.Numero		= Conversao.ParaUshort(this.numeroTextBox.Text);
 					terceiro.Endereco.Complemento	= this.complementoTextBox.Text;
 					terceiro.Endereco.Bairro		= this.bairroTextBox.Text;
 					// 0 is stored when no municipality is selected; the same convention is used

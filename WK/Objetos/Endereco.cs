@@ -5,7 +5,7 @@ namespace WK.Objetos
     {
         public string Logradouro { get; set; }
 
-        public string Numero { get; set; }
+        public ushort Numero { get; set; }
 
         public string Bairro { get; set; }
 

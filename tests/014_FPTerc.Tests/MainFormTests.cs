@@ -195,6 +195,20 @@ namespace FPTerc.Tests
         }
 
         [Fact]
+        public void MostraTerceirosSemEnderecoESalvaNumero()
+        {
+            foreach (var nome in new[] { "Cooperativa de Transportes Demonstração", "Sítio Boa Vista", "Ana Empregada Cedida", "Carlos Prestador" })
+            {
+                Grid.GridControl.ClearSelection();
+                Seleciona(nome);
+                Assert.Equal(nome, Campo<Control>("nomeTextBox").Text);
+            }
+            Texto("numeroTextBox", "45");
+            Ok();
+            Assert.Equal(45, ((Terceiro) Biz.Le(3301)).Endereco.Numero);
+        }
+
+        [Fact]
         public void MudarCaracteristicaSoERecusadaComPagamento()
         {
             Seleciona("João Autônomo");
