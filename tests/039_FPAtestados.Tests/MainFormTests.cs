@@ -123,6 +123,11 @@ namespace FPAtestados.Tests
             Assert.Equal("Alteração", Controle.AcaoLabel.Text);
             Assert.Equal(TipoAtestadoExame.ExamePeriodico, Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado);
             Assert.Equal("1", Campo<WKValorTextBox>("anosTextBox").Text);
+
+            // Saved, it replaces the listed one (an equal copy) in the grid.
+            Campo<WKValorTextBox>("anosTextBox").Text = "2";
+            Ok();
+            Assert.Equal(new[] { "2 anos" }, Enumerable.Range(0, Controle.wkGrid.RowCount).Select(i => Celula(i, "Validade")));
         }
 
         [Fact]

@@ -54,5 +54,10 @@ namespace WK.Radar.Objetos
         public void LimpaCargos() => Cargos.Clear();
 
         public void AdicionaCargos(params int[] cargos) => Cargos.AddRange(cargos.Except(Cargos));
+
+        /// <summary>A certificate or exam type saved is equal to another copy of it (the same Id).</summary>
+        public override bool Equals(object obj) => ReferenceEquals(this, obj) || (Id != 0 && obj != null && obj.GetType() == GetType() && ((Atestado) obj).Id == Id);
+
+        public override int GetHashCode() => Id;
     }
 }
