@@ -70,6 +70,7 @@ namespace PNOcorrencia.Tests
 
             Assert.Equal(Enumerable.Range(2020, 11).Select(a => a.ToString()), Anos.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "Consulta médica", "Curso de segurança" }, Descricoes);
+            Assert.Equal("10/03/2025", Grid.GridControl.Rows[0].Cells[1].Value);
             Assert.Equal("Ana Souza", Grid.GridControl.Rows[0].Cells[3].Value);
             Assert.Equal("2 empregados", Grid.GridControl.Rows[1].Cells[3].Value);
             Assert.Equal("Atestado médico", Grid.GridControl.Rows[0].Cells[4].Value);

@@ -4,6 +4,7 @@ namespace WK.Windows.Forms
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
     using Syncfusion.Windows.Forms.Grid;
@@ -169,6 +170,9 @@ namespace WK.Windows.Forms
             object valor = registro;
             foreach (var nome in propriedade.Split('.'))
                 valor = valor?.GetType().GetProperty(nome)?.GetValue(valor, null);
+            // Dates read day first, as everywhere in the suite (with the time when they hold one).
+            if (valor is DateTime data)
+                return data.ToString(data.TimeOfDay == TimeSpan.Zero ? "dd/MM/yyyy" : "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             return valor == null ? string.Empty : valor.ToString();
         }
 
