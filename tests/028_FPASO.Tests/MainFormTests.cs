@@ -81,6 +81,24 @@ namespace FPASO.Tests
 
         private void Procedimento(ExamesUserControl exames, object valor) => Ambiente.Campo<DataGridView>(exames, "ExamesGrid").Rows[0].Cells[4].Value = valor;
 
+        /// <summary>Picks the offered exam by hand in the grid's new row, as the user does; then its procedure and employees.</summary>
+        private static void Escolhe(ExamesUserControl exames, int indice, params object[] outras)
+        {
+            var grid = Ambiente.Campo<DataGridView>(exames, "ExamesGrid");
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            grid.BeginEdit(true);
+            ((ComboBox) grid.EditingControl).SelectedIndex = indice;
+            grid.EndEdit();
+            for (int i = 0; i < outras.Length; i++)
+                grid.Rows[grid.Rows.Count - 2].Cells[4 + i].Value = outras[i];
+        }
+
+        private void OkVisivel()
+        {
+            var ok = Campo<Button>("okButton");
+            Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))));
+        }
+
         [Fact]
         public void ArvoresDeMesEEmpregadoListamOsAtestados()
         {
@@ -168,6 +186,31 @@ namespace FPASO.Tests
             Menu("editarExcluirMenuItem");
             Assert.Empty(Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()));
             Assert.DoesNotContain(Biz.Busca(), x => x.IdColetivo == coletivo.Id);
+        }
+
+        [Fact]
+        public void ExamesEscolhidosAMaoNasDuasVisoesEColetivoLidoDeVolta()
+        {
+            IAtestado audiometria = new Exame { Codigo = 2, Descricao = "Audiometria", TipoAtestado = TipoAtestadoExame.Admissional, Validade = 12 };
+            new ExameBiz(RadarInstance.GetEmpresas()[0]).Grava(ref audiometria);
+            Inicia();
+            OkVisivel();
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+            Escolhe(Campo<ExamesUserControl>("examesUserControl"), 1);
+            Assert.Equal(new[] { audiometria.Id }, Campo<ExamesUserControl>("examesUserControl").GetExames().Select(x => x.Id));
+
+            Ambiente.Campo<WK.Windows.Forms.Command>(form, "exibirASOColetivoCommand").Execute();
+            OkVisivel();
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            var exames = Campo<ExamesColetivosUserControl>("examesUserControl");
+            Escolhe(exames, 0, 1u, "2801, 2802");
+            Escolhe(exames, 1, 2u, "2801");
+            Campo<Button>("okButton").PerformClick();
+
+            Seleciona(Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()).Single().Id);
+            Assert.Equal(new[] { "3901: 2801 2802", audiometria.Id + ": 2801" }, exames.GetExames().Select(x => x.Id + ": " + string.Join(" ", x.Funcionarios)));
         }
 
         [Fact]

@@ -77,6 +77,10 @@ namespace WK.Radar.Windows
                     AbreEmpresa(empresa);
             }
             base.OnLoad(e);
+            // The window opens tall enough to show the data control it hosts whole (Mono's toolbar
+            // and fonts take more room than the designer gave them).
+            foreach (var controle in Controls.OfType<DataUserControl>().Where(c => c.AutoScroll))
+                Height += System.Math.Max(0, controle.DisplayRectangle.Height - controle.ClientSize.Height);
         }
 
         public bool AbreEmpresa(Empresa empresa)

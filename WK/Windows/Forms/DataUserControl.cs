@@ -1,10 +1,33 @@
 namespace WK.Windows.Forms
 {
+    using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
 
     /// <summary>A user control that edits records inside a DataForm.</summary>
     public class DataUserControl : UserControl
     {
+        /// <summary>
+        /// Mono leaves two things of .NET's scrolling out: a docked panel's minimum size does not
+        /// widen the scroll area, and controls anchored in a scrolling panel that shrinks move only
+        /// part of the way in one layout (they are laid out against the area they extend). Both are
+        /// made up here, so that the buttons at the foot of the data panel stay in reach.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            var docados = Controls.Cast<Control>().Where(c => c.Visible && (c.Dock == DockStyle.Top || c.Dock == DockStyle.Bottom || c.Dock == DockStyle.Fill));
+            var minimo = new Size(0, docados.Sum(c => c.Dock == DockStyle.Fill ? c.MinimumSize.Height : c.Height));
+            if (AutoScroll && AutoScrollMinSize != minimo)
+                AutoScrollMinSize = minimo;
+            base.OnLayout(e);
+            foreach (var painel in Controls.OfType<ScrollableControl>().Where(c => c.AutoScroll))
+                for (int altura = 0, i = 0; altura != painel.DisplayRectangle.Height && i < 10; i++)
+                {
+                    altura = painel.DisplayRectangle.Height;
+                    painel.PerformLayout();
+                }
+        }
+
         /// <summary>Clears the control's fields; false stops the clearing.</summary>
         protected virtual bool OnLimpaCampos() => true;
 

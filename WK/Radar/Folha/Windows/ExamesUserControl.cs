@@ -31,6 +31,12 @@ namespace WK.Radar.Folha.Windows
             ExamesGrid.DefaultValuesNeeded += (s, e) => e.Row.Cells[dataColumn.Index].Value = DataAtestado == DateTime.MinValue ? (object) null : DataAtestado;
             ExamesGrid.CellValueChanged += OnCellValueChanged;
             ExamesGrid.DataError += (s, e) => e.ThrowException = false;
+            // Mono shows an exam by its Id: it shows its description, as on .NET.
+            ExamesGrid.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == exameColumn.Index && e.Value is int id)
+                    e.Value = ((List<Exame>) exameColumn.DataSource)?.FirstOrDefault(x => x.Id == id)?.Descricao;
+            };
             Controls.Add(ExamesGrid);
         }
 
@@ -48,8 +54,13 @@ namespace WK.Radar.Folha.Windows
             Oferece(GetExames());
         }
 
-        private void Oferece(List<ExameEmpregado> listados) =>
+        private void Oferece(List<ExameEmpregado> listados)
+        {
             exameColumn.DataSource = Exames.Where(x => x.TipoAtestado == tipo || listados.Any(e => e.Id == x.Id)).ToList();
+            // Mono gives a column's data source only to the rows made after it (the new row exists already).
+            foreach (DataGridViewRow linha in ExamesGrid.Rows)
+                ((DataGridViewComboBoxCell) linha.Cells[exameColumn.Index]).DataSource = exameColumn.DataSource;
+        }
 
         public void SetExames(Funcionario funcionario, List<ExameEmpregado> exames) => SetExames(exames);
 
@@ -67,6 +78,13 @@ namespace WK.Radar.Folha.Windows
 
         private static object Valor(DateTime data) => data == DateTime.MinValue ? (object) null : data;
 
+        /// <summary>The row's exam; Mono keeps one picked by hand as its text (.NET as its Id), none: 0.</summary>
+        private int IdExame(DataGridViewRow linha)
+        {
+            var valor = linha.Cells[exameColumn.Index].Value;
+            return valor is string descricao ? ((List<Exame>) exameColumn.DataSource).FirstOrDefault(x => x.Descricao == descricao)?.Id ?? 0 : Convert.ToInt32(valor ?? 0);
+        }
+
         /// <summary>A row's other cells (those of a derived control).</summary>
         protected virtual void MostraLinha(DataGridViewRow linha, ExameEmpregado exame)
         {
@@ -81,11 +99,11 @@ namespace WK.Radar.Folha.Windows
             var exames = new List<ExameEmpregado>();
             foreach (DataGridViewRow linha in ExamesGrid.Rows)
             {
-                if (linha.IsNewRow || linha.Cells[exameColumn.Index].Value == null)
+                if (linha.IsNewRow || IdExame(linha) == 0)
                     continue;
                 var exame = new ExameEmpregado
                 {
-                    Id = Convert.ToInt32(linha.Cells[exameColumn.Index].Value),
+                    Id = IdExame(linha),
                     Obrigatorio = linha.Cells[obrigatorioColumn.Index].Value as bool? ?? false,
                     Data = linha.Cells[dataColumn.Index].Value as DateTime? ?? DateTime.MinValue,
                     Validade = linha.Cells[validadeColumn.Index].Value as DateTime? ?? DateTime.MinValue,
@@ -101,7 +119,7 @@ namespace WK.Radar.Folha.Windows
         public void EditaExame(ExameEmpregado exame)
         {
             foreach (DataGridViewRow linha in ExamesGrid.Rows)
-                if (!linha.IsNewRow && Convert.ToInt32(linha.Cells[exameColumn.Index].Value) == exame.Id)
+                if (!linha.IsNewRow && IdExame(linha) == exame.Id)
                 {
                     ExamesGrid.CurrentCell = linha.Cells[procedimentoColumn.Index];
                     ExamesGrid.BeginEdit(true);
@@ -122,7 +140,7 @@ namespace WK.Radar.Folha.Windows
             if (e.RowIndex < 0 || (e.ColumnIndex != exameColumn.Index && e.ColumnIndex != dataColumn.Index))
                 return;
             var linha = ExamesGrid.Rows[e.RowIndex];
-            var exame = Exames.FirstOrDefault(x => x.Id == Convert.ToInt32(linha.Cells[exameColumn.Index].Value ?? 0));
+            var exame = Exames.FirstOrDefault(x => x.Id == IdExame(linha));
             var data = linha.Cells[dataColumn.Index].Value as DateTime?;
             if (exame != null && data.HasValue && exame.Validade > 0)
                 linha.Cells[validadeColumn.Index].Value = data.Value.AddMonths(exame.Validade);
