@@ -253,8 +253,9 @@ namespace FPAmbiente.Tests
                 Assert.Contains("O histórico possui eventos eSocial em envio ou enviados e não pode ser excluído.", teste.Mensagens);
                 Assert.Equal(new[] { false, true }, lista.GetHistoricos().Select(h => h.Excluido));
                 var registro = Biz.BuscaRegistros(TipoRegistroeSocial.S1060, new VinculoeSocial((uint) ambiente.Id, TipoIdRegistroeSocial.Nenhum, 0)).Single();
-                Assert.Equal(new[] { "Inclusao", "Exclusao" }, registro.Eventos.Select(e => e.OperacaoeSocial.ToString()));
-                Assert.Equal(new[] { 1, 2 }, registro.Eventos.Select(e => e.IdHistorico));
+                // After the one the inclusion's save wrote.
+                Assert.Equal(new[] { "Inclusao", "Exclusao" }, registro.Eventos.Skip(1).Select(e => e.OperacaoeSocial.ToString()));
+                Assert.Equal(new[] { 1, 2 }, registro.Eventos.Skip(1).Select(e => e.IdHistorico));
             }
         }
 
@@ -263,8 +264,7 @@ namespace FPAmbiente.Tests
         {
             AbreEmpresa();
             Inclui(TipoLocal.Obra, "Canteiro", "3501");
-            var ambiente = Biz.Existe(1);
-            Biz.GravaRegistroeSocial(ambiente.Historicos[0]);
+            // The inclusion's save wrote its pending S-1060.
             Grid.GridControl.Rows[0].Selected = true;
             int eventos = -1;
             teste.Ao<EventoseSocialForm>(f =>
@@ -278,6 +278,24 @@ namespace FPAmbiente.Tests
             Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
             Assert.Empty(Biz.Busca());
             Assert.Equal(0, Grid.RowCount);
+        }
+
+        [Fact]
+        public void GravarAmbienteAlteradoGeraSuaPendenciaS1060()
+        {
+            AbreEmpresa();
+            Inclui(TipoLocal.Obra, "Canteiro", "3501");
+            Grid.GridControl.Rows[0].Selected = true;
+            Campo<WKTextBox>("observacaoWkTextBox").Text = "Canteiro norte";
+            Ok();
+            // Unchanged, the entry stored at rest sends nothing.
+            Ok();
+
+            var ambiente = Biz.Existe(1);
+            var registro = Biz.BuscaRegistros(TipoRegistroeSocial.S1060, new VinculoeSocial((uint) ambiente.Id, TipoIdRegistroeSocial.Nenhum, 0)).Single();
+            Assert.Equal(2, registro.Eventos.Count);
+            Assert.All(registro.Eventos, e => Assert.Equal((TipoOperacaoEvento.Alteracao, StatusEventoeSocial.Pendente, 1), (e.OperacaoeSocial, e.Status, e.IdHistorico)));
+            Assert.Equal(TipoOperacaoEvento.Inclusao, Assert.Single(ambiente.Historicos).OperacaoeSocial);
         }
 
         [Fact]

@@ -22,7 +22,10 @@ namespace WK.Radar.Biz
 
         public ushort PegaProximoCodigo() => (ushort) (Lista<Ambiente>().Select(a => (int) a.Codigo).DefaultIfEmpty(0).Max() + 1);
 
-        /// <summary>Stores the environment; a code that another environment holds is refused.</summary>
+        /// <summary>
+        /// Stores the environment; a code that another environment holds is refused. An entry the form marked with an
+        /// operation has its pending S-1060 written and is stored at rest.
+        /// </summary>
         public void Grava(ref Ambiente ambiente)
         {
             var gravado = ambiente;
@@ -31,6 +34,7 @@ namespace WK.Radar.Biz
             if (ambiente.Id == 0)
                 ambiente.Id = NovoId<Ambiente>();
             ambiente.AjustaHistoricos();
+            GravaPendenciaseSocial(ambiente.Historicos, GravaRegistroeSocial);
             Grava(ambiente.Id, ambiente);
         }
 

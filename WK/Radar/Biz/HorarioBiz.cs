@@ -48,12 +48,7 @@ namespace WK.Radar.Biz
                 if (historico.IdHistorico == 0)
                     historico.IdHistorico = proximo++;
             }
-            var operacoes = registro.Historicos.Select(h => h.OperacaoeSocial).ToList();
-            foreach (var historico in registro.Historicos.Where(h => h.OperacaoeSocial == TipoOperacaoEvento.Alteracao || h.OperacaoeSocial == TipoOperacaoEvento.Exclusao))
-            {
-                GravaRegistroeSocial(historico);
-                historico.OperacaoeSocial = TipoOperacaoEvento.Inclusao;
-            }
+            var operacoes = GravaPendenciaseSocial(registro.Historicos, GravaRegistroeSocial);
             Grava(registro.Id, registro);
             registro = Le<Horario>(registro.Id);
             for (int i = 0; i < operacoes.Count; i++)

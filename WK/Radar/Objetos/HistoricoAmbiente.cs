@@ -3,7 +3,7 @@ namespace WK.Radar.Objetos
     using WK.Radar.eSocial;
 
     /// <summary>An environment as it was from a month on, with the eSocial operation that reports it.</summary>
-    public class HistoricoAmbiente : Ambiente, IHistoricoMesAno
+    public class HistoricoAmbiente : Ambiente, IHistoricoMesAno, IHistoricoeSocial
     {
         public HistoricoAmbiente()
         {

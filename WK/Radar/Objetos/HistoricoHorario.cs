@@ -8,7 +8,7 @@ namespace WK.Radar.Objetos
     /// One dated entry of a schedule's history: the schedule's data in force from Inicio on. The
     /// first entry (the earliest start) holds the day base and marking type every later one keeps.
     /// </summary>
-    public class HistoricoHorario : Horario, IHistoricoData
+    public class HistoricoHorario : Horario, IHistoricoData, IHistoricoeSocial
     {
         public HistoricoHorario()
         {
