@@ -34,7 +34,7 @@ namespace WK.Radar.Windows
             SairCommand = Cria("Sair", false, (s, e) => Form?.Close());
             AtualizarCommand = Cria("Atualizar", true, (s, e) => WinApp.Current?.Atualiza());
             AlteracaoConsultaCommand = Cria("Inclusão ou alteração", true, (s, e) => { });
-            IncluirCommand = Cria("Incluir", true, (s, e) => Form?.LimpaCampos());
+            IncluirCommand = Cria("Incluir", true, (s, e) => Inclui());
             ExcluirCommand = Cria("Excluir", true, (s, e) => Form?.Editor?.Exclui());
             ExibirBarraStatusCommand = Cria("Barra de status", false, (s, e) => Alterna(StatusBar));
             ExibirBarraFerramentasCommand = Cria("Barra de ferramentas", false, (s, e) => Alterna(ToolBar));
@@ -142,6 +142,22 @@ namespace WK.Radar.Windows
                     else
                         RadarInstance.AbreEmpresa(dialogo.Empresa);
                 }
+        }
+
+        /// <summary>
+        /// Empties the form and puts its editor on a new record (its own inclusion handlers run), unless
+        /// the form's LimpaCampos already did; the grid's row is no longer selected.
+        /// </summary>
+        private void Inclui()
+        {
+            var form = Form;
+            if (form == null)
+                return;
+            Grid?.ClearSelection();
+            var mostrados = form.Editor?.Selecionados;
+            form.LimpaCampos();
+            if (form.Editor != null && form.Editor.Selecionados == mostrados)
+                form.Editor.OnInclusao();
         }
 
         /// <summary>Asks for a text and keeps listed only the records whose row shows it, through the editor.</summary>

@@ -147,7 +147,7 @@ namespace WK.Windows.Forms
         /// <summary>Asks the save under way to stop.</summary>
         public void AbortaGravacao() => GravacaoAbortada = true;
 
-        /// <summary>Deletes the records shown; nothing happens in inclusion.</summary>
+        /// <summary>Deletes the records shown, then shows a new record unless a handler showed another; nothing happens in inclusion.</summary>
         public virtual bool Exclui()
         {
             if (EmInclusao || Selecionados.Count == 0)
@@ -163,6 +163,8 @@ namespace WK.Windows.Forms
                 return false;
             }
             RegistrosExcluidos?.Invoke(this, e);
+            if (Selecionados == e.Registros)
+                OnInclusao();
             return true;
         }
 
