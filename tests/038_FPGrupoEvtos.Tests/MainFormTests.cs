@@ -124,6 +124,22 @@ namespace FPGrupoEvtos.Tests
         }
 
         [Fact]
+        public void IncluirComGrupoSelecionadoGravaOutroGrupo()
+        {
+            Inicia();
+            Edita(2);
+            Campo<MenuItem>("editarIncluirMenuItem").PerformClick();
+            Assert.Equal("Inclusão", Campo<Label>("acaoLabel").Text);
+            Assert.True(Campo<WKTextBox>("codigoTextBox").Enabled);
+            Assert.Equal("5", Campo<WKTextBox>("codigoTextBox").Text);
+
+            Campo<WKTextBox>("nomeTextBox").Text = "Novo";
+            Ok();
+            Assert.Equal("Novo", Biz.Existe(5).Nome);
+            Assert.Equal("Horas extras", Biz.Existe(2).Nome);
+        }
+
+        [Fact]
         public void AlteraCodigoComLogDeParaEExcluiGrupoComum()
         {
             Inicia();

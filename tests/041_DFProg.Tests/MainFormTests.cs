@@ -107,6 +107,18 @@ namespace DFProg.Tests
         }
 
         [Fact]
+        public void DepoisDeExcluirOkGravaUmNovo()
+        {
+            Grid.GridControl.Rows[1].Selected = true;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+            Assert.Equal("Inclusão", Campo<Label>("acaoLabel").Text);
+
+            Grava("15/08/2025");
+            Assert.Equal(new[] { "10/03/2024", "15/08/2025" }, Datas);
+            Assert.Contains(Gravadas(TipoProgramacao.Ferias), p => p.Data == new DateTime(2025, 8, 15) && p.Id != 4102);
+        }
+
+        [Fact]
         public void FiltroEstreitaEGravarOuExcluirMantemOFiltrado()
         {
             Filtra("01/01/2025", "31/12/2025");
