@@ -147,7 +147,7 @@ namespace WK.Windows.Forms
         /// <summary>Asks the save under way to stop.</summary>
         public void AbortaGravacao() => GravacaoAbortada = true;
 
-        /// <summary>Deletes the records shown, then shows a new record unless a handler showed another; nothing happens in inclusion.</summary>
+        /// <summary>Deletes the records shown, then shows a new record unless a handler showed another or kept them; nothing happens in inclusion.</summary>
         public virtual bool Exclui()
         {
             if (EmInclusao || Selecionados.Count == 0)
@@ -163,7 +163,9 @@ namespace WK.Windows.Forms
                 return false;
             }
             RegistrosExcluidos?.Invoke(this, e);
-            if (Selecionados == e.Registros)
+            // A record the handlers kept (not cleared and still listed: the user said No) stays shown.
+            var lista = DataSource as IList;
+            if (Selecionados == e.Registros && !e.Registros.Any(r => r.Editado != null && lista != null && lista.Contains(r.Inicial)))
                 OnInclusao();
             return true;
         }
