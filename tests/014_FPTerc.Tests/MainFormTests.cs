@@ -69,6 +69,16 @@ namespace FPTerc.Tests
         }
 
         [Fact]
+        public void BotaoIncluirDaBarraIniciaUmNovoTerceiro()
+        {
+            Seleciona("Limpeza Demonstração Ltda");
+            Assert.Equal("2", Campo<WKTextBox>("codigoTextBox").Text);
+            var barra = Campo<RadarToolBar>("radarToolBar");
+            barra.GetType().GetMethod("OnButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(barra, new object[] { new ToolBarButtonClickEventArgs(barra.IncluirToolBarButton) });
+            Assert.Equal("3304", Campo<WKTextBox>("codigoTextBox").Text);
+        }
+
+        [Fact]
         public void IncluiGrupoEEmpresaComCodigoSugerido()
         {
             Assert.Equal("3304", Campo<WKTextBox>("codigoTextBox").Text);

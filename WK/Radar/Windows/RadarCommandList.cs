@@ -100,7 +100,19 @@ namespace WK.Radar.Windows
 
         public RadarStatusBar StatusBar { get; set; }
 
-        public RadarToolBar ToolBar { get; set; }
+        private RadarToolBar toolBar;
+
+        /// <summary>The form's toolbar, whose buttons run this list's commands (014 hands the toolbar only this way).</summary>
+        public RadarToolBar ToolBar
+        {
+            get => toolBar;
+            set
+            {
+                toolBar = value;
+                if (value != null && value.RadarCommandList == null)
+                    value.RadarCommandList = this;
+            }
+        }
 
         public WKGrid Grid
         {
