@@ -83,7 +83,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Cargo', 1, 4601, '{"Id"
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 4601, '{"Id":4601,"Codigo":4,"Nome":"Daniel Rocha","IdFilial":1,"IdDepartamento":4601,"IdCargo":4601,"IdSindicato":4601,"Email":"daniel.rocha@demo.local"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('HorarioFuncionario', 1, 4601, '{"IdFuncionario":4601,"IdHorario":1301,"Inicio":"2024-01-01T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('BancoDeHoras', 1, 4601, '{"Id":4601,"Descricao":"Banco mensal","Inicio":"2024-01-01T00:00:00","Meses":1}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SindicatoEmpregados', 1, 4601, '{"Id":4601,"Nome":"Sindicato dos Comerciários","Convencoes":[{"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"},"ClausulasBancoDeHoras":[{"IdBancoDeHoras":4601,"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"}}]}]}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SindicatoEmpregados', 1, 4601, '{"Id":4601,"Codigo":46,"Nome":"Sindicato dos Comerciários","Convencoes":[{"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"},"ClausulasBancoDeHoras":[{"IdBancoDeHoras":4601,"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"}}]}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Excedente', 1, 4601, '{"Id":4601,"Descricao":"HE 100% campanha","IncidenciasExcedente":{"Empregados":[4601]},"TerminoVigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"' || date('now', 'localtime', '+10 days') || 'T00:00:00"}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 4601, '{"Id":4601,"Descricao":"Marcações não identificadas"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PropriedadesPonto', 1, 4601, '{"Id":4601,"IdSituacaoMarcacoesNaoIdentificadas":4601}');
@@ -177,7 +177,7 @@ UPDATE Registro SET Dados = json_insert(Dados, '$.Modulos[#]', 'eSocial') WHERE 
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 3501, '{"Id":3501,"Usuario":"DEMO","Nome":"CadastroTrabalhador"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 3501, '{"Id":3501,"Descricao":"Obra Residencial Jardim","Tipo":"ObraConstrucaoCivil"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CentroCusto', 1, 3502, '{"Id":3502,"Descricao":"Tomador Logística Sul","Tipo":"TomadorServico"}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 3501, '{"Id":3501,"Nome":"Metalúrgica Parceira Ltda"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Terceiro', 1, 3501, '{"Id":3501,"Codigo":3501,"Nome":"Metalúrgica Parceira Ltda","Classificacao":"1.7","TipoInscricao":1,"NumeroInscricao":"44555666000181"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Municipio', 0, 3501, '{"Id":3501,"Nome":"São Paulo","UF":"SP"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Pais', 0, 3501, '{"Id":3501,"Nome":"Portugal"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Endereco', 0, 3501, '{"Cep":"01310-100","TipoLogradouro":"Avenida","Logradouro":"Paulista","Bairro":"Bela Vista","Cidade":"São Paulo","Uf":"SP","IdCidade":3501}');
@@ -254,7 +254,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LancamentoValeTransport
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LancamentoValeTransporteColetivo', 1, 2, '{"Id":2,"Descricao":"Vales de março - Filial"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LancamentoValeTransporteColetivo', 1, 3, '{"Id":3,"Descricao":"Vales de abril - Matriz"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 1801, '{"Id":1801,"Codigo":1801,"Nome":"Juliana Prado","IdFilial":3401,"IdDepartamento":5501,"DataAdmissao":"2021-03-01T00:00:00"}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 1801, '{"Id":1801,"Nome":"Viação Demonstração Ltda"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Terceiro', 1, 1801, '{"Id":1801,"Codigo":1801,"Nome":"Viação Demonstração Ltda","Classificacao":"1.5","TipoInscricao":1,"NumeroInscricao":"55666777000181"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LinhaTransporte', 1, 1801, '{"Id":1801,"Codigo":101,"Nome":"Linha 101 - Centro","IdTerceiroTransporte":1801,"Tarifas":[{"Inicio":"2024-01-01T00:00:00","Valor":4.50}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('LinhaTransporte', 1, 1802, '{"Id":1802,"Codigo":202,"Nome":"Linha 202 - Norte","IdTerceiroTransporte":1801,"Tarifas":[{"Inicio":"2024-01-01T00:00:00","Valor":5.00},{"Inicio":"2025-01-01T00:00:00","Valor":5.50}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('CalculoValeTransporte', 1, 1801, '{"Id":1801,"MesAno":{"Mes":3,"Ano":2024},"InicioEntrega":"2024-03-01T00:00:00","TerminoEntrega":"2024-03-31T00:00:00"}');
@@ -276,7 +276,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Adicional', 1, 601, '{"
 UPDATE Registro SET Dados = json_set(Dados, '$.CodigoCBO', '7825-10') WHERE Tipo = 'Cargo' AND Empresa = 1 AND Id = 3901;
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2801, '{"Id":2801,"Codigo":15,"Nome":"Heitor Campos","IdFilial":1,"IdCargo":3901,"DataNascimento":"1980-05-10T00:00:00","DataAdmissao":"2021-03-01T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2802, '{"Id":2802,"Codigo":27,"Nome":"Iara Moraes","IdFilial":1,"IdCargo":3901,"DataNascimento":"1990-02-20T00:00:00","DataAdmissao":"2021-03-01T00:00:00","DataDemissao":"2025-06-30T00:00:00"}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('TerceiroBase', 1, 2801, '{"Id":2801,"Nome":"Dra. Helena Prado (coordenadora do PCMSO)"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SaudeSegurancaTrabalhador', 1, 2801, '{"Id":2801,"Codigo":2801,"Nome":"Dra. Helena Prado (coordenadora do PCMSO)","Classificacao":"1.6","TipoInscricao":3,"NumeroInscricao":"52998224725","TipoSeguranca":"MedicoCoordenador"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 2801, '{"Id":2801,"Usuario":"DEMO","Nome":"FolhaIncluir"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1001, '{"Id":1001,"Usuario":"DEMO","Nome":"ValorContabilConsulta"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 1002, '{"Id":1002,"Usuario":"DEMO","Nome":"ValorContabilInclusao"}');

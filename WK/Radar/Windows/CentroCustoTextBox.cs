@@ -1,6 +1,7 @@
 namespace WK.Radar.Windows
 {
     using System.Collections.Generic;
+    using System.Linq;
     using WK.Dados;
     using WK.Radar.Objetos;
 
@@ -14,18 +15,15 @@ namespace WK.Radar.Windows
         /// <summary>The cost centre's id typed (0: none).</summary>
         public ushort IdCentro
         {
-            get { return (ushort) Conversao.ParaInt(Text); }
-            set { Text = value.ToString(); }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
         public void LimpaTiposCentrosCustos() => tipos.Clear();
 
         public void AdicionaTipoCentroCusto(TipoTerceiro tipo) => tipos.Add(tipo);
 
-        protected override string Descricao(int id)
-        {
-            var centroCusto = Repositorio.Le<CentroCusto>(RadarInstance.EmpresaAtual.Id, id);
-            return centroCusto != null && (tipos.Count == 0 || tipos.Contains(centroCusto.Tipo)) ? centroCusto.Descricao : null;
-        }
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            Repositorio.Lista<CentroCusto>(RadarInstance.EmpresaAtual.Id).Where(c => tipos.Count == 0 || tipos.Contains(c.Tipo)).Select(c => ((long) c.Id, c.Descricao, (long) c.Id));
     }
 }

@@ -1,16 +1,18 @@
 namespace WK.Radar.Windows
 {
-    using WK.Windows.Forms;
+    using System.Collections.Generic;
+    using System.Linq;
 
     /// <summary>A department of the open company, typed by its number.</summary>
     public class DepartamentoTextBox : F4TextBox
     {
-        protected override string Descricao(int id) => WK.Dados.Repositorio.Le<WK.Radar.Objetos.Departamento>(RadarInstance.EmpresaAtual.Id, id)?.Descricao;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            WK.Dados.Repositorio.Lista<WK.Radar.Objetos.Departamento>(RadarInstance.EmpresaAtual.Id).Select(d => ((long) d.Id, d.Descricao, (long) d.Id));
 
         public int IdDepartamento
         {
-            get { return (int) Conversao.ParaUlong(Text); }
-            set { Text = value == 0 ? string.Empty : value.ToString(); }
+            get { return (int) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
     }
 }

@@ -1,5 +1,7 @@
 namespace WK.Radar.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Dados;
     using WK.Radar.Objetos;
 
@@ -12,10 +14,11 @@ namespace WK.Radar.Windows
 
         public ushort IdDocumento
         {
-            get { return (ushort) Conversao.ParaUlong(Text); }
-            set { Text = value.ToString(); }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
-        protected override string Descricao(int id) => Repositorio.Le<Documento>(RadarInstance.EmpresaAtual.Id, id)?.Descricao;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            Repositorio.Lista<Documento>(RadarInstance.EmpresaAtual.Id).Select(d => ((long) d.Id, d.Descricao, (long) d.Id));
     }
 }

@@ -1,5 +1,6 @@
 namespace WK.Radar.Windows
 {
+    using System.Collections.Generic;
     using System.Linq;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
@@ -17,28 +18,15 @@ namespace WK.Radar.Windows
         public TipoEvento[] TiposEvento { get; set; } = new TipoEvento[0];
 
         /// <summary>The item of the code typed, or null.</summary>
-        public EventoSistema EventoSelecionado
-        {
-            get
-            {
-                ushort codigo;
-                if (!RadarInstance.TemEmpresaAberta || !ushort.TryParse(Text.Trim(), out codigo))
-                    return null;
-                var evento = new EventoBiz(RadarInstance.EmpresaAtual).Existe(codigo, false);
-                return evento != null && (TiposEvento.Length == 0 || TiposEvento.Contains(evento.Tipo)) ? evento : null;
-            }
-        }
+        public EventoSistema EventoSelecionado => IdEvento == 0 ? null : new EventoBiz(RadarInstance.EmpresaAtual).Busca(false).FirstOrDefault(e => e.Id == IdEvento);
 
         public ushort IdEvento
         {
-            get { return EventoSelecionado?.Id ?? 0; }
-            set
-            {
-                var evento = value == 0 || !RadarInstance.TemEmpresaAberta ? null : new EventoBiz(RadarInstance.EmpresaAtual).Busca(false).FirstOrDefault(e => e.Id == value);
-                Text = evento == null ? string.Empty : evento.Codigo.ToString();
-            }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
-        protected override string Descricao(int codigo) => EventoSelecionado?.Descricao;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            new EventoBiz(RadarInstance.EmpresaAtual).Busca(false).Where(e => TiposEvento.Length == 0 || TiposEvento.Contains(e.Tipo)).Select(e => ((long) e.Codigo, e.Descricao, (long) e.Id));
     }
 }

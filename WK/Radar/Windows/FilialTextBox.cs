@@ -1,9 +1,10 @@
 namespace WK.Radar.Windows
 {
-    using WK.Dados;
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Objetos;
 
-    /// <summary>A box for a branch of the open company, by id.</summary>
+    /// <summary>A box for a branch of the open company, by its code.</summary>
     public class FilialTextBox : F4TextBox
     {
         private WK.Radar.Biz.FilialBiz filialBiz;
@@ -27,10 +28,10 @@ namespace WK.Radar.Windows
         /// <summary>The branch typed; 0 where none.</summary>
         public ushort IdFilial
         {
-            get { return (ushort) Conversao.ParaUlong(Text); }
-            set { Text = value.ToString(); }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
-        protected override string Descricao(int id) => Repositorio.Le<Filial>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() => FilialBiz.Busca().Select(f => ((long) f.Codigo, f.Nome, (long) f.Id));
     }
 }

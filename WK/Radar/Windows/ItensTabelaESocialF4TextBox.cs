@@ -1,5 +1,7 @@
 namespace WK.Radar.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
 
@@ -10,10 +12,10 @@ namespace WK.Radar.Windows
 
         public ItemTabelaESocial ItemTabelaSelecionado
         {
-            get { return CadastroBiz.Le(Conversao.ParaInt(Text), TipoTabela); }
-            set { Text = value == null ? string.Empty : value.Id.ToString(); }
+            get { return CadastroBiz.Le((int) IdSelecionado, TipoTabela); }
+            set { IdSelecionado = value?.Id ?? 0; }
         }
 
-        protected override string Descricao(int id) => CadastroBiz.Le(id, TipoTabela)?.Descricao;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() => CadastroBiz.Busca(TipoTabela).Select(i => ((long) i.Id, i.Descricao, (long) i.Id));
     }
 }

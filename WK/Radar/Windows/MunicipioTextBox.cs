@@ -1,5 +1,7 @@
 namespace WK.Radar.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Windows.Forms;
     using WK.Dados;
     using WK.Radar.Objetos;
@@ -11,16 +13,13 @@ namespace WK.Radar.Windows
 
         public ushort IdMunicipio
         {
-            get { return Conversao.ParaUshort(Text); }
-            set { Text = value == 0 ? string.Empty : value.ToString(); }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
         public Municipio MunicipioSelecionado => IdMunicipio == 0 ? null : Repositorio.Le<Municipio>(0, IdMunicipio);
 
-        protected override string Descricao(int id)
-        {
-            var municipio = Repositorio.Le<Municipio>(0, id);
-            return municipio == null ? null : municipio.Nome + "/" + municipio.UF;
-        }
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            Repositorio.Lista<Municipio>(0).Select(m => ((long) m.Id, m.Nome + "/" + m.UF, (long) m.Id));
     }
 }

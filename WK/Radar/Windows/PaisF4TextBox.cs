@@ -1,5 +1,7 @@
 namespace WK.Radar.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Dados;
     using WK.Radar.Objetos;
 
@@ -8,10 +10,10 @@ namespace WK.Radar.Windows
     {
         public object IdRegistroSelecionado
         {
-            get { return Conversao.ParaLong(Text); }
-            set { Text = Conversao.ParaLong(value) == 0 ? string.Empty : value.ToString(); }
+            get { return IdSelecionado; }
+            set { IdSelecionado = Conversao.ParaLong(value); }
         }
 
-        protected override string Descricao(int id) => Repositorio.Le<Pais>(0, id)?.Nome;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() => Repositorio.Lista<Pais>(0).Select(p => ((long) p.Id, p.Nome, (long) p.Id));
     }
 }

@@ -1,9 +1,11 @@
 namespace WK.Radar.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Dados;
     using WK.Radar.Objetos;
 
-    /// <summary>A box for a person or firm responsible for the company's documents, by id.</summary>
+    /// <summary>A box for a person or firm responsible for the company's documents, by its code.</summary>
     public class ResponsavelTextBox : F4TextBox, WK.Windows.Forms.IF4TextBox
     {
         public object ValorSelecionado => IdResponsavel;
@@ -18,10 +20,11 @@ namespace WK.Radar.Windows
         /// <summary>The responsible typed; 0 where none.</summary>
         public ushort IdResponsavel
         {
-            get { return (ushort) Conversao.ParaUlong(Text); }
-            set { Text = value.ToString(); }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
-        protected override string Descricao(int id) => Repositorio.Le<Responsavel>(RadarInstance.EmpresaAtual.Id, id)?.Nome;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            Repositorio.Lista<Responsavel>(RadarInstance.EmpresaAtual.Id).Select(r => ((long) r.Codigo, r.Nome, (long) r.Id));
     }
 }

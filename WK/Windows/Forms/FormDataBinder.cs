@@ -118,6 +118,9 @@ namespace WK.Windows.Forms
             // An employee box shows the code of the employee whose id it is bound to.
             else if (control is WK.Radar.Windows.FuncionarioTextBox funcionario)
                 funcionario.IdFuncionario = valor == null ? 0u : Convert.ToUInt32(valor);
+            // A box that picks a record by its code shows the code of the record whose id it is bound to.
+            else if (control is WK.Radar.Windows.F4TextBox f4 && !(valor is Enum || valor is string))
+                f4.IdSelecionado = valor == null ? 0 : Convert.ToInt64(valor);
             else if (control is CheckBox check)
                 check.Checked = valor is bool && (bool) valor;
             else if (control is HoraTextBox hora)
@@ -137,6 +140,8 @@ namespace WK.Windows.Forms
                 return check.Checked;
             if (control is WK.Radar.Windows.FuncionarioTextBox funcionario)
                 return Convert.ChangeType(funcionario.IdFuncionario, subjacente);
+            if (control is WK.Radar.Windows.F4TextBox f4 && !subjacente.IsEnum && subjacente != typeof(string))
+                return Convert.ChangeType(f4.IdSelecionado, subjacente);
             if (control is HoraTextBox hora)
                 return subjacente == typeof(TimeSpan) ? (object) hora.HoraValue.ToTimeSpan() : hora.HoraValue;
             if (control is ComboBox combo)

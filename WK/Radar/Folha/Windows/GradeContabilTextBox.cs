@@ -1,25 +1,23 @@
 namespace WK.Radar.Folha.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Folha.Biz;
-    using WK.Radar.Folha.Objetos;
     using WK.Radar.Windows;
     using WK.Windows.Forms;
 
-    /// <summary>An accounting grid of the open company, typed by its id.</summary>
+    /// <summary>An accounting grid of the open company, typed by its code.</summary>
     public class GradeContabilTextBox : F4TextBox, IF4TextBox
     {
         public ushort IdGradeContabil
         {
-            get { return Conversao.ParaUshort(Text); }
-            set { Text = value == 0 ? string.Empty : value.ToString(); }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
         public object ValorSelecionado => IdGradeContabil;
 
-        protected override string Descricao(int id)
-        {
-            GradeContabil grade = new GradeContabilBiz(RadarInstance.EmpresaAtual).Le((ushort) id);
-            return grade == null ? null : grade.Descricao;
-        }
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            new GradeContabilBiz(RadarInstance.EmpresaAtual).Busca().Select(g => ((long) g.Codigo, g.Descricao, (long) g.Id));
     }
 }

@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Windows
 {
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using WK.Radar.Folha.Objetos;
     using WK.Radar.Windows;
     using WK.Windows.Forms;
@@ -41,7 +43,8 @@ namespace WK.Radar.Folha.Windows
 
         public object ValorSelecionado => IndicativoSelecionado?.Tipo;
 
-        protected override string Descricao(int id) =>
-            id != 0 && Enum.IsDefined(typeof(TipoIndicativoeSocialPagtoTerceiros), id) ? ((TipoIndicativoeSocialPagtoTerceiros) id).GetDescricao() : null;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            Enum.GetValues(typeof(TipoIndicativoeSocialPagtoTerceiros)).Cast<TipoIndicativoeSocialPagtoTerceiros>().Where(t => t != TipoIndicativoeSocialPagtoTerceiros.Nenhum)
+                .Select(t => ((long) t, t.GetDescricao(), (long) t));
     }
 }

@@ -1,5 +1,8 @@
 namespace WK.Radar.Folha.Windows
 {
+    using System.Collections.Generic;
+    using System.Linq;
+    using WK.Dados;
     using WK.Radar.Folha.Biz;
     using WK.Radar.Folha.Objetos;
     using WK.Radar.Windows;
@@ -17,25 +20,13 @@ namespace WK.Radar.Folha.Windows
 
         public TerceiroTextBox TerceiroTextBox { get; set; }
 
-        public LinhaTransporte LinhaTransporteSelecionada
-        {
-            get
-            {
-                ushort codigo;
-                if (Empresa == null || !ushort.TryParse(Text.Trim(), out codigo))
-                    return null;
-                var linha = new LinhaTransporteBiz(Empresa).Existe(codigo);
-                if (linha == null || (TerceiroTextBox != null && TerceiroTextBox.IdTerceiro != 0 && linha.IdTerceiroTransporte != TerceiroTextBox.IdTerceiro))
-                    return null;
-                return linha;
-            }
-        }
+        public LinhaTransporte LinhaTransporteSelecionada => IdLinhaTransporte == 0 ? null : new LinhaTransporteBiz(Empresa).Le(IdLinhaTransporte);
 
         /// <summary>The selected line's id; 0 clears the box.</summary>
         public ushort IdLinhaTransporte
         {
-            get { return (ushort) (LinhaTransporteSelecionada?.Id ?? 0); }
-            set { Text = value == 0 || Empresa == null ? string.Empty : new LinhaTransporteBiz(Empresa).Le(value)?.Codigo.ToString() ?? string.Empty; }
+            get { return (ushort) IdSelecionado; }
+            set { IdSelecionado = value; }
         }
 
         public ushort IdRegistroSelecionado
@@ -44,6 +35,9 @@ namespace WK.Radar.Folha.Windows
             set { IdLinhaTransporte = value; }
         }
 
-        protected override string Descricao(int id) => LinhaTransporteSelecionada?.Nome;
+        protected override IEnumerable<(long Codigo, string Descricao, long Id)> Registros() =>
+            Empresa == null ? Enumerable.Empty<(long, string, long)>() : Repositorio.Lista<LinhaTransporte>(Empresa.Id)
+                .Where(l => TerceiroTextBox == null || TerceiroTextBox.IdTerceiro == 0 || l.IdTerceiroTransporte == TerceiroTextBox.IdTerceiro)
+                .Select(l => ((long) l.Codigo, l.Nome, (long) l.Id));
     }
 }

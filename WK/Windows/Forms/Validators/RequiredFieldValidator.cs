@@ -2,7 +2,7 @@ namespace WK.Windows.Forms.Validators
 {
     using System.Windows.Forms;
 
-    /// <summary>The control must hold a value: text, a date or month, a non-zero amount, a chosen item.</summary>
+    /// <summary>The control must hold a value: text, a date or month, a non-zero amount, a chosen item or record.</summary>
     public class RequiredFieldValidator : BaseValidator
     {
         public override bool Valida()
@@ -14,6 +14,8 @@ namespace WK.Windows.Forms.Validators
                 return valor.Valor != 0m;
             if (control is WK.Radar.Windows.SelecaoFuncionariosControl selecao)
                 return selecao.Selecionados.Length > 0;
+            if (control is WK.Radar.Windows.F4TextBox f4)
+                return f4.IdSelecionado != 0;
             if (control is ComboBox combo)
                 return combo.SelectedIndex >= 0 || combo.Text.Trim().Length > 0;
             return control == null || control.Text.Trim().Length > 0;
