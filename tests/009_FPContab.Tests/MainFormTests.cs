@@ -47,7 +47,7 @@ namespace FPContab.Tests
 
         private void Seleciona() => Grid.GridControl.Rows[0].Selected = true;
 
-        private void Posta(string data = "10/04/2024", string grade = "901")
+        private void Posta(string data = "10/04/2024", string grade = "1")
         {
             Seleciona();
             Campo<DataTextBox>("dataTextBox").Text = data;

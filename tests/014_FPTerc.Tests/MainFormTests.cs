@@ -63,7 +63,7 @@ namespace FPTerc.Tests
         [Fact]
         public void AbrirEmpresaListaTerceirosEGrupos()
         {
-            Assert.Equal(7, Grid.RowCount);
+            Assert.Equal(11, Grid.RowCount);
             Assert.Equal("Grupo", Grid.GridControl.Rows[0].Cells[3].Value);
             Assert.Equal("Limpeza Demonstração Ltda", Grid.GridControl.Rows[1].Cells[1].Value);
         }
@@ -71,14 +71,14 @@ namespace FPTerc.Tests
         [Fact]
         public void IncluiGrupoEEmpresaComCodigoSugerido()
         {
-            Assert.Equal("3304", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("3502", Campo<WKTextBox>("codigoTextBox").Text);
             Campo<RadioButton>("grupoRadioButton").Checked = true;
             Texto("classificacaoTextBox", "2");
             Texto("nomeTextBox", "Planos");
             Ok();
             Assert.IsType<GrupoTerceiro>(Biz.Busca().Single(t => t.Nome == "Planos"));
 
-            Assert.Equal("3305", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("3503", Campo<WKTextBox>("codigoTextBox").Text);
             Campo<RadioButton>("terceiroRadioButton").Checked = true;
             Texto("codigoTextBox", "20");
             Texto("nomeTextBox", "Transportes Beta SA");
@@ -161,7 +161,7 @@ namespace FPTerc.Tests
             Texto("emissorConselhoTextBox", "3");
             Texto("numeroConselhoTextBox", "CRM 1234");
             Texto("ufConselhoTextBox", "sp");
-            Texto("respTecnicoTextBox", "1402");
+            Texto("respTecnicoTextBox", "2");
             Ok();
             var prof = (SaudeSegurancaTrabalhador) Biz.Busca().Single(t => t.Nome == "Dr. Paulo");
             Assert.Equal("SP", prof.UFConselho);
@@ -171,7 +171,7 @@ namespace FPTerc.Tests
             Caracteristica(TipoTerceiro.SaudeSegurancaTrabalhador);
             Campo<RadioButton>("clinicasRadioButton").Checked = true;
             Texto("emissorConselhoTextBox", "3");
-            Texto("respTecnicoTextBox", "1402");
+            Texto("respTecnicoTextBox", "2");
             Ok();
             var clinica = (SaudeSegurancaTrabalhador) Biz.Busca().Single(t => t.Nome == "Clínica Vida");
             Assert.Equal(1402, clinica.IdResponsavelTecnico);

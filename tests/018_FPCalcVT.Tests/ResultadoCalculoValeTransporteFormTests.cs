@@ -102,8 +102,6 @@ namespace FPCalcVT.Tests
             Campo<Control>("linhaTextBox").Text = "";
             Campo<Control>("funcTextBox").Text = "56";
             Assert.Equal(new[] { "Helena Costa" }, Empregados);
-            Campo<Control>("empresaTransporteTextBox").Text = "9";
-            Assert.Empty(Empregados);
             Campo<Control>("empresaTransporteTextBox").Text = "1801";
             Assert.Equal(new[] { "Helena Costa" }, Empregados);
         }

@@ -96,10 +96,21 @@ namespace FPRem.Tests
         }
 
         [Fact]
+        public void TerceiroSoEUmEmpregadoDigitadoPeloCodigo()
+        {
+            AbreEmpresa();
+            var caixa = Campo<TerceiroTextBox>("terceiroTextBox");
+            caixa.Text = "2";
+            Assert.Equal(new object[] { (ushort) 0, "" }, new object[] { caixa.IdTerceiro, Campo<Label>("terceiroLabel").Text });
+            caixa.Text = "2702";
+            Assert.Equal(new object[] { (ushort) 2702, "Bruno Empregado Cedido" }, new object[] { caixa.IdTerceiro, Campo<Label>("terceiroLabel").Text });
+        }
+
+        [Fact]
         public void IncluiMesesSugerindoContribuicao()
         {
             AbreEmpresa();
-            Terceiro(1402);
+            Terceiro(2702);
             Mes("05/2025", 2000m);
             Assert.Equal(new[] { 2000m, 400m, 400m }, new[] { Valor("salarioContribuicaoTextBox"), Valor("valorContribuicaoTextBox"), Valor("valorRecolherTextBox") });
             Campo<WKButton>("adicionarButton").PerformClick();
@@ -107,7 +118,7 @@ namespace FPRem.Tests
             Campo<WKButton>("adicionarButton").PerformClick();
             Campo<WKButton>("okButton").PerformClick();
 
-            var gravadas = Gravadas(1402);
+            var gravadas = Gravadas(2702);
             Assert.Equal(new[] { 400m, 303.60m }, gravadas.Select(r => r.ValorRecolher));
             Assert.Equal(new ushort[] { 1, 2 }, gravadas.Select(r => r.Id));
             Assert.Contains("Valor de contribuição deve ser maior ou igual a 20% sobre o salário mínimo vigente.", ambiente.Mensagens);
@@ -157,9 +168,9 @@ namespace FPRem.Tests
             var erro = Assert.Throws<System.Reflection.TargetInvocationException>(() => Mes("01/2020", 1000m));
             Assert.StartsWith("Não existe uma tabela de INSS vigente", erro.InnerException.Message);
 
-            Terceiro(1402);
+            Terceiro(2702);
             Campo<WKButton>("okButton").PerformClick();
-            Assert.Empty(Gravadas(1402));
+            Assert.Empty(Gravadas(2702));
             Assert.Equal(new[] { "Já existe uma remuneração para a competência informada.", "Valor da dedução deve ser menor ou igual ao valor da contribuição.", "Deve ser informada ao menos uma remuneração." }, ambiente.Mensagens);
         }
 
@@ -203,7 +214,7 @@ namespace FPRem.Tests
         {
             Repositorio.Grava(0, 9, new INSS { Id = 9, Vigencia = new MesAno(1, 2030), SalarioMinimo = 5000m, Aliquotas = { new AliquotaINSS { ValorLimite = 1000m } } });
             AbreEmpresa();
-            Terceiro(1402);
+            Terceiro(2702);
             Mes("05/2025", 5001.23m);
             // 5001,23 × 20 % = 1000,246: two places.
             Assert.Equal(1000.25m, Valor("valorContribuicaoTextBox"));

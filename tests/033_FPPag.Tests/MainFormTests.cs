@@ -89,6 +89,31 @@ namespace FPPag.Tests
         }
 
         [Fact]
+        public void TerceiroPeloCodigoOuPelaListaDoBotaoEntreOsQueOsPagamentosAceitam()
+        {
+            AbreEmpresa();
+            var terceiro = Campo<TerceiroTextBox>("terceiroTextBox");
+            terceiro.Text = "3";
+            Assert.Equal(new object[] { (ushort) 1403, "João Autônomo", true }, new object[] { terceiro.IdTerceiro, Campo<Control>("descTerceiroLabel").Text, Campo<Control>("diasTrabalhadosTextBox").Visible });
+            terceiro.Text = "39";
+            Assert.Equal(new object[] { (ushort) 0, "", false }, new object[] { terceiro.IdTerceiro, Campo<Control>("descTerceiroLabel").Text, Campo<Control>("diasTrabalhadosTextBox").Visible });
+
+            var linhas = new string[0];
+            ambiente.Ao<SelecaoRegistroForm>(f =>
+            {
+                var lista = Ambiente.Campo<ListBox>(f, "lista");
+                linhas = lista.Items.Cast<string>().ToArray();
+                lista.SelectedIndex = 2;
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            terceiro.BotaoEstendido.PerformClick();
+            // The firms (2, 1801, 3501), the employee lent (2701, 2702) and the physician (2801) are not paid here.
+            Assert.Equal(new[] { "3 - João Autônomo", "3301 - Carlos Prestador", "3302 - Cooperativa de Transportes Demonstração", "3303 - Sítio Boa Vista" }, linhas);
+            Assert.Equal("3302", terceiro.Text);
+            Assert.True(Campo<CooperativaUserControl>("cooperativaUserControl").Visible);
+        }
+
+        [Fact]
         public void NovoPagamentoSugereINSSEIRRFEParaNoLUT()
         {
             AbreEmpresa();

@@ -82,6 +82,29 @@ namespace FPConSin.Tests
         }
 
         [Fact]
+        public void SindicatoPeloCodigoDaGradeOuPelaListaDoF4()
+        {
+            Campo<TextBox>("anoTextBox").Text = "2026";
+            var caixa = Campo<SindicatoTextBox>("sindicatoTextBox");
+            caixa.Text = "4501";
+            Assert.Equal(0, caixa.IdSindicato);
+            caixa.Text = "45";
+            Assert.Equal(new object[] { (ushort) 4501, "Sindicato dos Metalúrgicos", true }, new object[] { caixa.IdSindicato, Campo<Label>("sindicatoDescricaoLabel").Text, Campo<Control>("funcionarioTextBox").Enabled });
+
+            var linhas = new string[0];
+            ambiente.Ao<SelecaoRegistroForm>(f =>
+            {
+                var lista = Ambiente.Campo<ListBox>(f, "lista");
+                linhas = lista.Items.Cast<string>().ToArray();
+                lista.SelectedIndex = 1;
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(caixa, new object[] { new KeyEventArgs(Keys.F4) });
+            Assert.Equal(new[] { "45 - Sindicato dos Metalúrgicos", "46 - Sindicato dos Comerciários" }, linhas);
+            Assert.Equal(4601, caixa.IdSindicato);
+        }
+
+        [Fact]
         public void IncluiContribuicaoComAutorizacoesEmVermelhoQuemNaoAutorizou()
         {
             Cabecalho("2026", 4501);

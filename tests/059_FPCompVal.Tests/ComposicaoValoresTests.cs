@@ -119,7 +119,7 @@ namespace FPCompVal.Tests
         }
 
         [Fact]
-        public void FolhaNovaRecebeAlteraERemoveRubricasERecusaSemValor()
+        public void FolhaNovaRecebeAlteraERemoveRubricasERecusaSemValorOuDeCodigoInexistente()
         {
             DefineCalculo("06/2025", "01/06/2025", "05/07/2025");
             SelecionaCalculo();
@@ -128,7 +128,8 @@ namespace FPCompVal.Tests
 
             AdicionaRubrica("1", "3.500,00");
             AdicionaRubrica("2", "0,00");
-            Assert.Equal(new[] { "O valor calculado da rubrica deve ser informado." }, ambiente.Mensagens);
+            AdicionaRubrica("99", "400,00");
+            Assert.Equal(new[] { "O valor calculado da rubrica deve ser informado.", "A rubrica deve ser informada." }, ambiente.Mensagens);
             AdicionaRubrica("2", "400,00");
             Campo<WKGrid>("eventosCalculadosGrid").GridControl.Rows[1].Selected = true;
             Campo<WKValorTextBox>("valorTextBox").Text = "450,00";
