@@ -3,7 +3,7 @@ namespace WK.Windows.Forms
     using System.Drawing;
     using System.Windows.Forms;
 
-    /// <summary>The F4 list of a box that picks one record: a line a record; OK or a double click picks the one selected.</summary>
+    /// <summary>The F4 list of a box that picks one record: a line a record; OK or a double click picks the one selected, Esc picks none.</summary>
     public class SelecaoRegistroForm : BaseForm
     {
         private readonly ListBox lista = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
@@ -18,6 +18,7 @@ namespace WK.Windows.Forms
             lista.SelectedIndex = selecionada;
             var ok = new WKButton { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             lista.DoubleClick += (s, e) => ok.PerformClick();
+            lista.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             AcceptButton = ok;
             Controls.Add(lista);
             Controls.Add(ok);
