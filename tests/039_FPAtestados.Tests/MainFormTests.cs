@@ -123,6 +123,11 @@ namespace FPAtestados.Tests
             Assert.Equal("Alteração", Controle.AcaoLabel.Text);
             Assert.Equal(TipoAtestadoExame.ExamePeriodico, Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado);
             Assert.Equal("1", Campo<WKValorTextBox>("anosTextBox").Text);
+
+            // Saved, it replaces the listed one (an equal copy) in the grid.
+            Campo<WKValorTextBox>("anosTextBox").Text = "2";
+            Ok();
+            Assert.Equal(new[] { "2 anos" }, Enumerable.Range(0, Controle.wkGrid.RowCount).Select(i => Celula(i, "Validade")));
         }
 
         [Fact]
@@ -178,6 +183,24 @@ namespace FPAtestados.Tests
             Assert.Equal(new object[] { "Audiometria", "Avaliação auditiva", true, (ushort) 45, true, (ushort) 12 },
                 new object[] { exame.Descricao, exame.Finalidade, exame.Obrigatorio, exame.IdadeObrigatorio, exame.Toxicologico, exame.Validade });
             Assert.Empty(ambiente.Mensagens);
+        }
+
+        [Fact]
+        public void ExcluiAtestadoEExameDoBancoComLogEOsOutrosFicam()
+        {
+            Preenche(2, TipoAtestadoExame.Indefinido, 0, 0);
+            Ok();
+            Controle.wkGrid.GridControl.Rows[0].Selected = true;
+            Ambiente.Campo<MenuItem>(form, "editarExcluirMenuItem").PerformClick();
+            ExibeExames();
+            Controle.wkGrid.GridControl.Rows[0].Selected = true;
+            Ambiente.Campo<MenuItem>(form, "editarExcluirMenuItem").PerformClick();
+
+            Assert.Equal(new[] { 2 }, new AtestadoBiz(RadarInstance.EmpresaAtual).Busca().Select(a => (int) ((Atestado) a).Codigo));
+            Assert.Empty(new ExameBiz(RadarInstance.EmpresaAtual).Busca());
+            Assert.Equal(0, Controle.wkGrid.RowCount);
+            Assert.StartsWith("Exclusão: Id: 3901; Codigo: 1;", Log("AlteracaoAtestado").Last());
+            Assert.StartsWith("Exclusão: ", Assert.Single(Log("AlteracaoExame")));
         }
 
         [Fact]
