@@ -12,7 +12,8 @@ namespace WK.Radar.Windows
     /// grids show): the record chosen is the one the box offers (Registros, within its filter) of the
     /// code typed, none for a code that names none. Its DescricaoLabel shows the chosen record's
     /// description, RegistroChanged tells that another (or none) was chosen, and F4 or the "..."
-    /// button inside the box (BotaoEstendido) opens the list of the records offered to pick one.
+    /// button over the box's right edge (BotaoEstendido) opens the list of the records offered to
+    /// pick one.
     /// </summary>
     public class F4TextBox : WKTextBox
     {
