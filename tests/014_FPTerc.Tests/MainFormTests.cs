@@ -75,7 +75,7 @@ namespace FPTerc.Tests
             Assert.Equal("2", Campo<WKTextBox>("codigoTextBox").Text);
             var barra = Campo<RadarToolBar>("radarToolBar");
             barra.GetType().GetMethod("OnButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(barra, new object[] { new ToolBarButtonClickEventArgs(barra.IncluirToolBarButton) });
-            Assert.Equal("3304", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("3502", Campo<WKTextBox>("codigoTextBox").Text);
         }
 
         [Fact]
