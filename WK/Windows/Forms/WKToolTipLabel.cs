@@ -20,6 +20,10 @@ namespace WK.Windows.Forms
                 toolTip = new ToolTip(container);
         }
 
+        /// <summary>Mono draws no text in a label lower than a line of its font (the designers' 13 pixels): the label is a line high at least.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) =>
+            base.SetBoundsCore(x, y, width, System.Math.Max(height, TextRenderer.MeasureText("X", Font).Height), specified);
+
         protected override void OnTextChanged(System.EventArgs e)
         {
             toolTip.SetToolTip(this, Text);
