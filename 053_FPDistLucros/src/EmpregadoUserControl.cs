@@ -363,6 +363,7 @@ namespace FPDistLucros
             // 
             // panelIndividual
             // 
+            this.panelIndividual.AutoScroll = true;
             this.panelIndividual.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panelIndividual.Controls.Add(this.anoTextBox);
             this.panelIndividual.Controls.Add(this.valoresGroupBox);
