@@ -83,8 +83,17 @@ namespace WK.Dados
             return lista;
         }
 
-        /// <summary>The type and the concrete classes deriving from it in the loaded assemblies that may hold them, by the name their records are stored under.</summary>
-        private static Dictionary<string, Type> Subtipos(Type tipo)
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<Tuple<Type, int>, Dictionary<string, Type>> subtipos =
+            new System.Collections.Concurrent.ConcurrentDictionary<Tuple<Type, int>, Dictionary<string, Type>>();
+
+        /// <summary>
+        /// The type and the concrete classes deriving from it in the loaded assemblies that may hold them, by the name their records are
+        /// stored under; looked up once for each type while no assembly is loaded (listings run at every command update).
+        /// </summary>
+        private static Dictionary<string, Type> Subtipos(Type tipo) =>
+            subtipos.GetOrAdd(Tuple.Create(tipo, AppDomain.CurrentDomain.GetAssemblies().Length), chave => ProcuraSubtipos(chave.Item1));
+
+        private static Dictionary<string, Type> ProcuraSubtipos(Type tipo)
         {
             return new[] { tipo }.Concat(AppDomain.CurrentDomain.GetAssemblies()
                     .Where(a => !a.IsDynamic && (a == tipo.Assembly || a.GetReferencedAssemblies().Any(r => r.FullName == tipo.Assembly.FullName)))
