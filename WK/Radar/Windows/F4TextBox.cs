@@ -1,4 +1,3 @@
-
 namespace WK.Radar.Windows
 {
     using System;
