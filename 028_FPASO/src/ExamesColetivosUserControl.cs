@@ -7,10 +7,12 @@ namespace FPASO
 {
     /// <summary>
     /// The exams of a collective certificate: each exam of the chosen type with its procedure and
-    /// the employees who took it (their ids, separated by commas).
+    /// the employees who took it (their codes, separated by commas, as the employees' box takes them).
     /// </summary>
     public partial class ExamesColetivosUserControl : WK.Radar.Folha.Windows.ExamesUserControl
     {
+        private readonly WK.Radar.Windows.FuncionarioTextBoxSelecaoMultipla funcionarios = new WK.Radar.Windows.FuncionarioTextBoxSelecaoMultipla();
+
         public ExamesColetivosUserControl()
         {
             InitializeComponent();
@@ -18,14 +20,14 @@ namespace FPASO
 
         protected override void MostraLinha(DataGridViewRow linha, ExameEmpregado exame)
         {
-            linha.Cells[funcionariosColumn.Index].Value = string.Join(", ", exame.Funcionarios);
+            funcionarios.SetIdsSelecionados(exame.Funcionarios);
+            linha.Cells[funcionariosColumn.Index].Value = funcionarios.Text;
         }
 
         protected override void RecuperaLinha(DataGridViewRow linha, ExameEmpregado exame)
         {
-            exame.Funcionarios = Convert.ToString(linha.Cells[funcionariosColumn.Index].Value)
-                .Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(WK.Conversao.ParaUint).Where(x => x != 0).Distinct().ToList();
+            funcionarios.Text = Convert.ToString(linha.Cells[funcionariosColumn.Index].Value);
+            exame.Funcionarios = funcionarios.GetIdsSelecionados<uint>();
         }
     }
 }

@@ -205,12 +205,16 @@ namespace FPASO.Tests
             Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
             Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
             var exames = Campo<ExamesColetivosUserControl>("examesUserControl");
-            Escolhe(exames, 0, 1u, "2801, 2802");
-            Escolhe(exames, 1, 2u, "2801");
+            // The employees by the codes the program shows: 15 (id 2801) and 4 (id 4601).
+            Escolhe(exames, 0, 1u, "15, 4");
+            Escolhe(exames, 1, 2u, "15");
             Campo<Button>("okButton").PerformClick();
 
-            Seleciona(Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()).Single().Id);
-            Assert.Equal(new[] { "3901: 2801 2802", audiometria.Id + ": 2801" }, exames.GetExames().Select(x => x.Id + ": " + string.Join(" ", x.Funcionarios)));
+            var coletivo = Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()).Single();
+            Assert.Equal(new uint[] { 2801, 4601 }, Biz.Busca().Where(x => x.IdColetivo == coletivo.Id).Select(x => x.IdFuncionario).OrderBy(x => x));
+            Seleciona(coletivo.Id);
+            Assert.Equal(new[] { "3901: 2801 4601", audiometria.Id + ": 2801" }, exames.GetExames().Select(x => x.Id + ": " + string.Join(" ", x.Funcionarios)));
+            Assert.Equal("15,4", Ambiente.Campo<DataGridView>(exames, "ExamesGrid").Rows[0].Cells[5].Value);
         }
 
         [Fact]
@@ -235,7 +239,7 @@ namespace FPASO.Tests
             Inicia();
             ambiente.Ao<FiltroForm>(f =>
             {
-                f.Controls.Find("aso_func", true)[0].Text = "2801";
+                f.Controls.Find("aso_func", true)[0].Text = "15";
                 ((Button) f.AcceptButton).PerformClick();
             });
             ((RadarMainForm) form).ExibeFiltro();

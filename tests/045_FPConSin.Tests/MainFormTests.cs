@@ -181,6 +181,23 @@ namespace FPConSin.Tests
             Assert.Equal(new[] { "2025" }, Anos);
         }
 
+        [Fact]
+        public void FiltroPeloCodigoDoSindicatoQueAGradeMostra()
+        {
+            var linhas = new string[0];
+            ambiente.Ao<FiltroForm>(f =>
+            {
+                var sindicatos = (SindicatoTextBoxSelecaoMultipla) f.Controls.Find("cs_sind", true)[0];
+                ambiente.Ao<SelecaoItensForm>(l => { linhas = Ambiente.Campo<CheckedListBox>(l, "lista").Items.Cast<string>().ToArray(); l.Close(); });
+                sindicatos.Seleciona();
+                sindicatos.Text = "45";
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            form.ExibeFiltro();
+            Assert.Equal(new[] { "45 - Sindicato dos Metalúrgicos", "46 - Sindicato dos Comerciários" }, linhas);
+            Assert.Equal(new[] { "2024" }, Anos);
+        }
+
         [Theory]
         [InlineData("", 4501, 4501u, "Campo 'Ano' deve ser informado.")]
         [InlineData("2026", 0, 4501u, "Campo 'Sindicato' deve ser informado.")]
@@ -241,7 +258,7 @@ namespace FPConSin.Tests
             Autoriza(4501, true);
             int ocorrencias = -1;
             ambiente.Ao<OcorrenciaForm>(f => { ocorrencias = f.Grid.RowCount; f.Close(); });
-            Campo<FuncionarioTextBoxSelecaoMultipla>("funcionarioTextBox").Text = "4501, 4503";
+            Campo<FuncionarioTextBoxSelecaoMultipla>("funcionarioTextBox").Text = "451, 453";
             Campo<Button>("adicionarButton").PerformClick();
 
             Assert.Equal(1, ocorrencias);

@@ -65,7 +65,7 @@ namespace PNExcedente.Tests
         public void EmpregadoDesligaEReligaOsOutrosFiltros()
         {
             Filtro("filial").Text = "1";
-            Filtro("sindicato").Text = "4601";
+            Filtro("sindicato").Text = "46";
             Filtro("departamento").Text = "4601";
 
             Filtro("funcionario").Text = "1";

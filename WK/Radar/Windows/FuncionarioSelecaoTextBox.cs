@@ -5,7 +5,7 @@ namespace WK.Radar.Windows
     using WK.Radar.Objetos;
 
     /// <summary>
-    /// Chooses employees by their ids, separated by commas; its label shows the name of the one
+    /// Chooses employees by their codes, separated by commas; its label shows the name of the one
     /// employee chosen, or how many. RegistroChanged tells of each change.
     /// </summary>
     public class FuncionarioSelecaoTextBox : FuncionarioTextBoxSelecaoMultipla

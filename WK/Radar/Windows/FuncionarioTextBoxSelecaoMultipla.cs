@@ -1,14 +1,11 @@
 namespace WK.Radar.Windows
 {
-    using System;
-    using System.Collections;
     using System.Collections.Generic;
-    using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.Biz;
     using WK.Radar.Objetos;
 
-    /// <summary>A box for several employees' ids, separated by commas.</summary>
+    /// <summary>A box where several employees are chosen by their codes, separated by commas; their ids are what it returns.</summary>
     public class FuncionarioTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<FuncionarioSimplificado>
     {
         public TextBox FilialTextBox { get; set; }
@@ -21,17 +18,6 @@ namespace WK.Radar.Windows
 
         public object Filtro { get; set; }
 
-        public List<T> GetIdsSelecionados<T>()
-        {
-            return Text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(id => (T) Convert.ChangeType(id.Trim(), typeof(T))).ToList();
-        }
-
-        public void SetIdsSelecionados(IEnumerable ids)
-        {
-            Text = string.Join(", ", ids.Cast<object>());
-        }
-
         /// <summary>The open company's employees (none while no company is open).</summary>
         protected override IEnumerable<FuncionarioSimplificado> BuscaItens()
         {
@@ -40,7 +26,9 @@ namespace WK.Radar.Windows
             return new FuncionarioBiz(RadarInstance.EmpresaAtual).BuscaSimplificado(Filtro as FuncionarioFiltro ?? new FuncionarioFiltro());
         }
 
-        protected override int Codigo(FuncionarioSimplificado item) => (int) item.Id;
+        protected override int Codigo(FuncionarioSimplificado item) => item.Codigo;
+
+        protected override int IdItem(FuncionarioSimplificado item) => (int) item.Id;
 
         protected override string Descricao(FuncionarioSimplificado item) => item.Nome;
     }
