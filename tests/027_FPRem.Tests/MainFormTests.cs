@@ -153,6 +153,33 @@ namespace FPRem.Tests
         }
 
         [Fact]
+        public void MesGravadoNaMesmaExecucaoEAlteradoEExcluido()
+        {
+            AbreEmpresa();
+            Terceiro(2702);
+            Mes("09/2025", 2000m);
+            Campo<WKButton>("adicionarButton").PerformClick();
+            Campo<WKButton>("okButton").PerformClick();
+
+            var grid = Campo<WKGrid>("wkGrid").GridControl;
+            void Seleciona2702()
+            {
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(l => Equals(l.Cells[0].FormattedValue, "2702")).Selected = true;
+            }
+            Seleciona2702();
+            SelecionaMes(0);
+            Mes("09/2025", 2200m);
+            Campo<WKButton>("alterarButton").PerformClick();
+            Campo<WKButton>("okButton").PerformClick();
+            Assert.Equal(new[] { 2200m }, Gravadas(2702).Select(r => r.ValorRemuneracao));
+
+            Seleciona2702();
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+            Assert.Empty(Gravadas(2702));
+        }
+
+        [Fact]
         public void EnganosSaoRecusados()
         {
             AbreRegistro2701();

@@ -15,13 +15,13 @@ namespace WK.Radar.Folha.Biz
         /// <summary>The third parties that have months.</summary>
         public RemuneracaoTerceiro[] Busca() => Lista<RemuneracaoTerceiro>().Where(r => r.Remuneracoes.Count > 0).ToArray();
 
-        /// <summary>Stores the month of the third party (a new one gets its id) and hands back the stored copy.</summary>
+        /// <summary>Stores the month of the third party (a new one gets its id, the month given too) and hands back the stored copy.</summary>
         public void Grava(ushort idTerceiro, ref Remuneracao remuneracao)
         {
             var registro = Le<RemuneracaoTerceiro>(idTerceiro) ?? new RemuneracaoTerceiro { IdTerceiro = idTerceiro };
+            if (remuneracao.Id == 0)
+                remuneracao.Id = (ushort) (registro.Remuneracoes.Count == 0 ? 1 : registro.Remuneracoes.Max(r => r.Id) + 1);
             var mes = new Remuneracao(remuneracao) { Editada = false };
-            if (mes.Id == 0)
-                mes.Id = (ushort) (registro.Remuneracoes.Count == 0 ? 1 : registro.Remuneracoes.Max(r => r.Id) + 1);
             int indice = registro.Remuneracoes.FindIndex(r => r.Id == mes.Id);
             if (indice < 0)
                 registro.Remuneracoes.Add(mes);
