@@ -93,6 +93,16 @@ namespace FPASO.Tests
                 grid.Rows[grid.Rows.Count - 2].Cells[4 + i].Value = outras[i];
         }
 
+        /// <summary>Types a date into the Data cell of the exam picked last, as the user does.</summary>
+        private static void DigitaData(ExamesUserControl exames, string data)
+        {
+            var grid = Ambiente.Campo<DataGridView>(exames, "ExamesGrid");
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 2].Cells[2];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = data;
+            grid.EndEdit();
+        }
+
         private void OkVisivel()
         {
             var ok = Campo<Button>("okButton");
@@ -211,6 +221,36 @@ namespace FPASO.Tests
 
             Seleciona(Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()).Single().Id);
             Assert.Equal(new[] { "3901: 2801 2802", audiometria.Id + ": 2801" }, exames.GetExames().Select(x => x.Id + ": " + string.Join(" ", x.Funcionarios)));
+        }
+
+        [Fact]
+        public void DataDigitadaNoExameGravadaComSuaValidadeNasDuasVisoes()
+        {
+            IAtestado audiometria = new Exame { Codigo = 2, Descricao = "Audiometria", TipoAtestado = TipoAtestadoExame.Admissional, Validade = 12 };
+            new ExameBiz(RadarInstance.GetEmpresas()[0]).Grava(ref audiometria);
+            Inicia();
+            Campo<FuncionarioTextBox>("funcionarioTextBox").IdFuncionario = 2801;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            var exames = Campo<ExamesUserControl>("examesUserControl");
+            Procedimento(exames, 7u);
+            Escolhe(exames, 1, 2u);
+            DigitaData(exames, "12/05/2025");
+            Campo<Button>("okButton").PerformClick();
+            var exame = Biz.Busca().Single(x => x.IdFuncionario == 2801).Exames.Single(x => x.Id == audiometria.Id);
+            Assert.Equal(new[] { new DateTime(2025, 5, 12), new DateTime(2026, 5, 12) }, new[] { exame.Data, exame.Validade });
+
+            Ambiente.Campo<WK.Windows.Forms.Command>(form, "exibirASOColetivoCommand").Execute();
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            var coletivos = Campo<ExamesColetivosUserControl>("examesUserControl");
+            Escolhe(coletivos, 1, 2u, "2802");
+            DigitaData(coletivos, "12/05/2025");
+            Campo<Button>("okButton").PerformClick();
+            exame = Biz.BuscaColetivos(new WK.Radar.Folha.Objetos.ASOFiltro()).Single().Exames.Single();
+            Assert.Equal(new[] { new DateTime(2025, 5, 12), new DateTime(2026, 5, 12) }, new[] { exame.Data, exame.Validade });
         }
 
         [Fact]

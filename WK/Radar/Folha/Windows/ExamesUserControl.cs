@@ -2,6 +2,7 @@ namespace WK.Radar.Folha.Windows
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
     using WK.Radar.Folha.Biz;
@@ -24,6 +25,8 @@ namespace WK.Radar.Folha.Windows
         private readonly DataGridViewTextBoxColumn dataColumn = new DataGridViewTextBoxColumn { HeaderText = "Data", ValueType = typeof(DateTime) };
         private readonly DataGridViewTextBoxColumn validadeColumn = new DataGridViewTextBoxColumn { HeaderText = "Validade", ValueType = typeof(DateTime) };
         private readonly DataGridViewTextBoxColumn procedimentoColumn = new DataGridViewTextBoxColumn { HeaderText = "Procedimento", ValueType = typeof(uint) };
+
+        private static readonly CultureInfo Cultura = CultureInfo.GetCultureInfo("pt-BR");
 
         public ExamesUserControl()
         {
@@ -85,6 +88,10 @@ namespace WK.Radar.Folha.Windows
             return valor is string descricao ? ((List<Exame>) exameColumn.DataSource).FirstOrDefault(x => x.Descricao == descricao)?.Id ?? 0 : Convert.ToInt32(valor ?? 0);
         }
 
+        /// <summary>A date cell's date; Mono keeps one typed as its text (.NET as a DateTime), none: null.</summary>
+        private static DateTime? Data(DataGridViewCell celula) =>
+            celula.Value is string texto ? (DateTime.TryParse(texto, Cultura, DateTimeStyles.None, out var data) ? data : (DateTime?) null) : celula.Value as DateTime?;
+
         /// <summary>A row's other cells (those of a derived control).</summary>
         protected virtual void MostraLinha(DataGridViewRow linha, ExameEmpregado exame)
         {
@@ -105,8 +112,8 @@ namespace WK.Radar.Folha.Windows
                 {
                     Id = IdExame(linha),
                     Obrigatorio = linha.Cells[obrigatorioColumn.Index].Value as bool? ?? false,
-                    Data = linha.Cells[dataColumn.Index].Value as DateTime? ?? DateTime.MinValue,
-                    Validade = linha.Cells[validadeColumn.Index].Value as DateTime? ?? DateTime.MinValue,
+                    Data = Data(linha.Cells[dataColumn.Index]) ?? DateTime.MinValue,
+                    Validade = Data(linha.Cells[validadeColumn.Index]) ?? DateTime.MinValue,
                     IdProcedimento = Conversao.ParaUint(linha.Cells[procedimentoColumn.Index].Value),
                 };
                 RecuperaLinha(linha, exame);
@@ -141,7 +148,7 @@ namespace WK.Radar.Folha.Windows
                 return;
             var linha = ExamesGrid.Rows[e.RowIndex];
             var exame = Exames.FirstOrDefault(x => x.Id == IdExame(linha));
-            var data = linha.Cells[dataColumn.Index].Value as DateTime?;
+            var data = Data(linha.Cells[dataColumn.Index]);
             if (exame != null && data.HasValue && exame.Validade > 0)
                 linha.Cells[validadeColumn.Index].Value = data.Value.AddMonths(exame.Validade);
         }
