@@ -143,6 +143,22 @@ namespace FPTerc.Tests
         }
 
         [Fact]
+        public void CaixaDaSenhaVaziaNaoDaSenhaAoTerceiro()
+        {
+            Seleciona("Carlos Prestador");
+            Assert.Equal("", Campo<Control>("senhaTextBox").Text);
+            Texto("enderecoTextBox", "Rua Nova");
+            Ok();
+            var carlos = (Terceiro) Biz.Busca().Single(t => t.Nome == "Carlos Prestador");
+            Assert.Equal("Rua Nova", carlos.Endereco.Logradouro);
+            // The portal signs in through ValidatePassword.
+            Assert.False(carlos.TemPassword || carlos.ValidatePassword(""));
+
+            Seleciona("Carlos Prestador");
+            Assert.Equal("", Campo<Control>("senhaTextBox").Text);
+        }
+
+        [Fact]
         public void IncluiPlanoDeSaudeComValores()
         {
             Texto("nomeTextBox", "Saúde Total");

@@ -43,7 +43,8 @@ namespace WK.Radar.Folha.Objetos
 
         public bool TemPassword => !string.IsNullOrEmpty(HashPassword);
 
-        public void SetNewPassword(string senha) => HashPassword = Funcionario.Hash(senha);
+        /// <summary>The web password; an empty one leaves none (the portal refuses the party).</summary>
+        public void SetNewPassword(string senha) => HashPassword = string.IsNullOrEmpty(senha) ? null : Funcionario.Hash(senha);
 
         public void ResetRestrictPassword() => HashRestrictPassword = null;
 
