@@ -178,6 +178,21 @@ namespace DFEvento.Tests
         }
 
         [Fact]
+        public void FiltroAposSincronizarListaOsItensAdicionados()
+        {
+            Inicia();
+            ambiente.Ao<SelecaoAcaoEventos>(f => f.Controls.OfType<WKButton>().First(b => b.Text == "Cancelar").PerformClick());
+            Campo<MenuItem>("arquivoSincronizarMenuItem").PerformClick();
+            ambiente.Ao<WK.Windows.Filtro.FiltroForm>(f =>
+            {
+                f.Controls["ev_des"].Text = "adicional";
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            Campo<MenuItem>("filtroMenuItem").PerformClick();
+            Assert.Contains("Adicional noturno", Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => ((Evento) r.Tag).Descricao));
+        }
+
+        [Fact]
         public void SincronizaComparaEInativaComATabelaPadrao()
         {
             Inicia();

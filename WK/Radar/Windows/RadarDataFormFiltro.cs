@@ -10,7 +10,8 @@ namespace WK.Radar.Windows
     /// <summary>
     /// A main form whose grid shows the editor's records through a filter window (the Filtro command).
     /// SetDataSourceFiltro takes the editor's records as the whole list and shows what the filter
-    /// keeps; saves and deletions keep the whole list in step, matched by ChaveAlteracaoFiltro. The
+    /// keeps; saves and deletions keep the whole list in step, matched by ChaveAlteracaoFiltro, and so
+    /// do the records the editor read again (taken in when the filter window opens). The
     /// filter's fields (AdicionaCamposFiltro) start blank for each company opened.
     /// </summary>
     public class RadarDataFormFiltro<T> : RadarMainForm
@@ -18,6 +19,7 @@ namespace WK.Radar.Windows
         protected FiltroHelper<T> filtroHelper;
         private FiltroForm filtroForm;
         private RegistroEditor editorFiltrado;
+        private object[] filtrados = new object[0];
 
         public virtual Func<T, IComparable> ChaveAlteracaoFiltro => null;
 
@@ -63,6 +65,7 @@ namespace WK.Radar.Windows
         private void Filtra()
         {
             Editor.SetDataSourceFiltrado(new ArrayList(filtroHelper.FiltrarCampos().ToList()));
+            filtrados = ((IEnumerable) Editor.DataSource).Cast<object>().ToArray();
             WKGrid?.Reload();
         }
 
@@ -70,6 +73,9 @@ namespace WK.Radar.Windows
         {
             if (filtroHelper == null)
                 return false;
+            // Records the editor lists that it did not list after the last filtering (read again by its Atualiza, as after
+            // 042's Sincronizar, or saved) take the place of those of their key in the whole list, or join it.
+            filtroHelper.AtualizaRegistros(ChaveAlteracaoFiltro, ((IEnumerable) Editor.DataSource).Cast<T>().Where(r => !filtrados.Any(f => ReferenceEquals(f, r))));
             if (filtroForm == null)
             {
                 filtroForm = filtroHelper.MontarForm(TituloFiltro);
