@@ -16,7 +16,7 @@ namespace WK.Windows.Forms
         protected override void OnLayout(LayoutEventArgs e)
         {
             var docados = Controls.Cast<Control>().Where(c => c.Visible && (c.Dock == DockStyle.Top || c.Dock == DockStyle.Bottom || c.Dock == DockStyle.Fill));
-            var minimo = new Size(0, docados.Sum(c => c.Dock == DockStyle.Fill ? c.MinimumSize.Height : c.Height));
+            var minimo = new Size(docados.Select(c => c.MinimumSize.Width).DefaultIfEmpty().Max(), docados.Sum(c => c.Dock == DockStyle.Fill ? c.MinimumSize.Height : c.Height));
             if (AutoScroll && AutoScrollMinSize != minimo)
                 AutoScrollMinSize = minimo;
             base.OnLayout(e);
@@ -26,6 +26,16 @@ namespace WK.Windows.Forms
                     altura = painel.DisplayRectangle.Height;
                     painel.PerformLayout();
                 }
+        }
+
+        /// <summary>The height the control's own design was scaled to for the fonts (0 where it was not scaled).</summary>
+        internal int AlturaEscalada { get; private set; }
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (Parent == null)
+                AlturaEscalada = Height;
         }
 
         /// <summary>Clears the control's fields; false stops the clearing.</summary>
