@@ -131,6 +131,21 @@ namespace PNOcorrencia.Tests
         }
 
         [Fact]
+        public void BarraDeStatusDizRegistroExcluidoSoAposSim()
+        {
+            Inicia();
+            var barra = Campo<RadarStatusBar>("radarStatusBar");
+            Grid.GridControl.Rows[1].Selected = true;
+            ambiente.Resposta = DialogResult.No;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+            Assert.Equal(string.Empty, barra.TextoMensagem);
+
+            ambiente.Resposta = DialogResult.Yes;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+            Assert.Equal("Registro excluído.", barra.TextoMensagem);
+        }
+
+        [Fact]
         public void ArvoresMostramOcorrenciasDoAnoMesDiaEEmpregado()
         {
             // A viewing period that starts inside 2025: the year is cut at 01/03/2025.

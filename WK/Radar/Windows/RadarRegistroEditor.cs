@@ -10,7 +10,12 @@ namespace WK.Radar.Windows
         public RadarRegistroEditor()
         {
             RegistrosGravados += (s, e) => StatusBar?.Mensagem(e.Registros.Count == 1 ? "Registro gravado." : e.Registros.Count + " registros gravados.");
-            RegistrosExcluidos += (s, e) => StatusBar?.Mensagem(e.Registros.Count == 1 ? "Registro excluído." : e.Registros.Count + " registros excluídos.");
+        }
+
+        protected override void MostraExclusao(int excluidos)
+        {
+            if (excluidos > 0)
+                StatusBar?.Mensagem(excluidos == 1 ? "Registro excluído." : excluidos + " registros excluídos.");
         }
 
         public RadarStatusBar StatusBar { get; set; }

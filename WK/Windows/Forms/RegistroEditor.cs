@@ -163,11 +163,18 @@ namespace WK.Windows.Forms
                 return false;
             }
             RegistrosExcluidos?.Invoke(this, e);
-            // A record the handlers kept (not cleared and still listed: the user said No) stays shown.
+            // A record the handlers kept (not cleared and still listed: the user said No) stays shown and is not told as deleted.
             var lista = DataSource as IList;
-            if (Selecionados == e.Registros && !e.Registros.Any(r => r.Editado != null && lista != null && lista.Contains(r.Inicial)))
+            var mantidos = e.Registros.Count(r => r.Editado != null && lista != null && lista.Contains(r.Inicial));
+            MostraExclusao(e.Registros.Count - mantidos);
+            if (Selecionados == e.Registros && mantidos == 0)
                 OnInclusao();
             return true;
+        }
+
+        /// <summary>Tells of the records Exclui deleted; an editor without a status bar says nothing.</summary>
+        protected virtual void MostraExclusao(int excluidos)
+        {
         }
 
         /// <summary>A deep copy, so that the form's edits leave the shown record as it was.</summary>
