@@ -43,7 +43,6 @@ namespace DFEvento
             wkGrid.Editor = Editor;
             Editor.MostraRegistros += OnMostraRegistros;
             Editor.RecuperaRegistros += OnRecuperaRegistros;
-            Editor.RegistrosExcluidos += (s, e) => LimpaCampos();
             radarCommandList.Grid = wkGrid;
             radarCommandList.SetCommand(arquivoAbrirEmpresaMenuItem, radarCommandList.AbreEmpresaCommand);
             radarCommandList.SetCommand(arquivoFecharEmpresaMenuItem, radarCommandList.FechaEmpresaCommand);
@@ -51,7 +50,6 @@ namespace DFEvento
             radarCommandList.SetCommand(exibirAtualizarMenuItem, radarCommandList.AtualizarCommand);
             radarCommandList.SetCommand(acaoLabel, radarCommandList.AlteracaoConsultaCommand);
             radarCommandList.SetCommand(editarIncluirMenuItem, radarCommandList.IncluirCommand);
-            radarCommandList.SetCommand(editarExcluirMenuItem, radarCommandList.ExcluirCommand);
             radarCommandList.SetCommand(editarLimparMenuItem, radarCommandList.LimparCommand);
             radarCommandList.SetCommand(exibirBarraStatusMenuItem, radarCommandList.ExibirBarraStatusCommand);
             radarCommandList.SetCommand(exibirBarraFerramentasMenuItem, radarCommandList.ExibirBarraFerramentasCommand);

@@ -14,7 +14,6 @@ namespace DFEvento
         private System.Windows.Forms.MenuItem arquivoSairMenuItem;
         private System.Windows.Forms.MenuItem editarMenuItem;
         private System.Windows.Forms.MenuItem editarIncluirMenuItem;
-        private System.Windows.Forms.MenuItem editarExcluirMenuItem;
         private System.Windows.Forms.MenuItem editarLimparMenuItem;
         private System.Windows.Forms.MenuItem editarCopiarMenuItem;
         private System.Windows.Forms.MenuItem exibirMenuItem;
@@ -149,7 +148,6 @@ namespace DFEvento
             this.arquivoSairMenuItem = new System.Windows.Forms.MenuItem();
             this.editarMenuItem = new System.Windows.Forms.MenuItem();
             this.editarIncluirMenuItem = new System.Windows.Forms.MenuItem();
-            this.editarExcluirMenuItem = new System.Windows.Forms.MenuItem();
             this.editarLimparMenuItem = new System.Windows.Forms.MenuItem();
             this.editarCopiarMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirMenuItem = new System.Windows.Forms.MenuItem();
@@ -304,15 +302,11 @@ namespace DFEvento
             // editarMenuItem
             // 
             this.editarMenuItem.Text = "&Editar";
-            this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.editarIncluirMenuItem, this.editarExcluirMenuItem, this.editarLimparMenuItem, this.editarCopiarMenuItem });
+            this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.editarIncluirMenuItem, this.editarLimparMenuItem, this.editarCopiarMenuItem });
             // 
             // editarIncluirMenuItem
             // 
             this.editarIncluirMenuItem.Text = "&Incluir";
-            // 
-            // editarExcluirMenuItem
-            // 
-            this.editarExcluirMenuItem.Text = "&Excluir";
             // 
             // editarLimparMenuItem
             // 
@@ -372,6 +366,7 @@ namespace DFEvento
             this.radarToolBar.Buttons.Add(this.incidenciasToolBarButton);
             this.radarToolBar.Name = "radarToolBar";
             this.radarToolBar.RadarCommandList = this.radarCommandList;
+            this.radarToolBar.ExcluirToolBarButton.Visible = false;
             this.copiarEventoToolBarButton.Text = "Copiar";
             this.copiarEventoToolBarButton.ToolTipText = "Copiar rubrica";
             this.incidenciasToolBarButton.Text = "Incidências";
