@@ -62,6 +62,13 @@ namespace PNExcedente.Tests
         private void Seleciona(int linha) => Grid.GridControl.Rows[linha].Selected = true;
 
         [Fact]
+        public void ArquivoSairFechaAJanela()
+        {
+            Ambiente.Campo<MenuItem>(form, "arquivoSairMenuItem").PerformClick();
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void EmpregadoDesligaEReligaOsOutrosFiltros()
         {
             Filtro("filial").Text = "1";

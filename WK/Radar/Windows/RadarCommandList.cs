@@ -133,7 +133,10 @@ namespace WK.Radar.Windows
             editorLigado.MostraRegistros += (s, e) => AtualizaComandos();
         }
 
-        private RadarMainForm Form => ((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() as RadarMainForm;
+        private RadarMainForm Form => (((Control) Grid ?? ToolBar ?? (Control) StatusBar)?.FindForm() ?? FormDosComandos()) as RadarMainForm;
+
+        /// <summary>The form of a menu item or control bound to a command, for a list given no grid, toolbar or status bar (054's and 059's examples).</summary>
+        private Form FormDosComandos() => comandos.Keys.Select(c => c is MenuItem item ? item.GetMainMenu()?.GetForm() : (c as Control)?.FindForm()).FirstOrDefault(f => f != null);
 
         private Command Cria(string descricao, bool precisaEmpresa, EventHandler executa)
         {
