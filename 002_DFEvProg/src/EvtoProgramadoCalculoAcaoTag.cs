@@ -1,5 +1,7 @@
 namespace DFEvProg
 {
+	using System;
+	using Newtonsoft.Json;
 	using WK;
 	using WK.Radar.Objetos;
 	using WK.Windows.Forms;
@@ -8,7 +10,7 @@ namespace DFEvProg
 	/// An employee's scheduled item in the month view, with what was done to it (added, altered,
 	/// removed) and where its entry came from.
 	/// </summary>
-	public class EvtoProgramadoCalculoAcaoTag
+	public class EvtoProgramadoCalculoAcaoTag : ICloneable
 	{
 		public EvtoProgramadoCalculoAcaoTag()
 		{
@@ -26,7 +28,7 @@ namespace DFEvProg
 
 		public uint IdFuncionario { get; set; }
 
-		/// <summary>The item as it was loaded; null for one added here.</summary>
+		/// <summary>The item as it was loaded; for a copy of one added here, the item it was added with; else null.</summary>
 		public EvtoProgramadoCalculo Inicial { get; set; }
 
 		public EvtoProgramadoCalculo EvtoProgramado { get; set; }
@@ -34,5 +36,14 @@ namespace DFEvProg
 		public TipoAcaoItensEditor TipoAcao { get; set; }
 
 		public TipoOrigemRegistro TipoOrigemRegistro { get; set; }
+
+		/// <summary>The line to alter: its own item, the initial one kept (the copies of a line share it).</summary>
+		public object Clone()
+		{
+			var copia = (EvtoProgramadoCalculoAcaoTag) MemberwiseClone();
+			copia.Inicial = Inicial ?? EvtoProgramado;
+			copia.EvtoProgramado = JsonConvert.DeserializeObject<EvtoProgramadoCalculo>(JsonConvert.SerializeObject(EvtoProgramado));
+			return copia;
+		}
 	}
 }

@@ -51,18 +51,13 @@ namespace DFEvProg
 		{
 			// The items added here make one new month entry of the employee.
 			EvtosProgramados novo = null;
-			foreach (EvtoProgramadoCalculoAcaoTag tag in LancamentoUserControl.EvtosProgsFuncGravar)
+			// Each line once, as it was left last: an altered line is a copy with the same initial item.
+			foreach (var tag in LancamentoUserControl.EvtosProgsFuncGravar.GroupBy(t => t.Inicial ?? t.EvtoProgramado).Select(g => g.Last()))
 			{
 				var calculo = tag.EvtoProgramado;
-				// Alterar hands over a new tag, linked to no entry: it changes the employee's line of the item where
-				// that line is, in the new entry or else in a stored one; a later change or removal replaces it there.
-				bool alterada = tag.TipoAcao == TipoAcaoItensEditor.Alterando && calculo.IdEventosProgramados == 0;
-				EvtosProgramados registro = calculo.IdEventosProgramados != 0 ? EvtosProgramadosBiz.Le(calculo.IdEventosProgramados)
-					: alterada && novo?.Eventos.Any(x => Mesma(x, calculo)) != true ? Armazenada(calculo) : null;
+				EvtosProgramados registro = calculo.IdEventosProgramados == 0 ? null : EvtosProgramadosBiz.Le(calculo.IdEventosProgramados);
 				if (registro == null)
 				{
-					if (tag.TipoAcao != TipoAcaoItensEditor.Incluindo)
-						novo?.Eventos.RemoveAll(x => Mesma(x, calculo));
 					if (tag.TipoAcao == TipoAcaoItensEditor.Removendo)
 						continue;
 					if (novo == null)
@@ -103,13 +98,6 @@ namespace DFEvProg
 				GeraLogInclusao(novo, TipoProcessoLog.EventosProgramados);
 			}
 		}
-
-		private static bool Mesma(EvtoProgramado linha, EvtoProgramadoCalculo calculo) => linha.IdFuncionario == calculo.IdFuncionario && linha.IdEvento == calculo.IdEvento;
-
-		/// <summary>The stored entry of the month that holds the employee's line of the item, if any.</summary>
-		private EvtosProgramados Armazenada(EvtoProgramadoCalculo calculo) =>
-			EvtosProgramadosBiz.Busca(new EvtosProgramadosFiltro { IdFuncionario = calculo.IdFuncionario, IdEvento = calculo.IdEvento, CompetenciaInicial = calculo.Competencia, CompetenciaFinal = calculo.Competencia, TipoFolha = calculo.TipoFolha, Referencia = calculo.Referencia })
-				.FirstOrDefault(r => r.Eventos.Any(x => Mesma(x, calculo)));
 
 		private static EvtoProgramado Item(EvtoProgramadoCalculo calculo) => new EvtoProgramado
 		{

@@ -99,8 +99,6 @@ namespace FPDeson
                     this.Recarrega();
                     break;
                 case TipoAcaoItensEditor.Alterando:
-                    // The changed entry keeps the id of the one it replaces, so it is stored over it.
-                    desoneracao.Id = this.desoneracoes[e.ItemIndex].Id;
                     desoneracao.Editada = true;
                     this.desoneracoes[e.ItemIndex] = desoneracao;
                     this.Recarrega();

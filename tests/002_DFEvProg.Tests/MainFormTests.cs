@@ -175,6 +175,40 @@ namespace DFEvProg.Tests
             Assert.Equal(new[] { 0m, 777m }, Biz.Le(201).GetEventosProgramados().Select(x => x.ValorCalculo).OrderBy(x => x));
         }
 
+        /// <summary>"Datas..." with hours on the first two days of the month; the hours shown before.</summary>
+        private string[] Datas(DataUserControl painel, string dia1, string dia2)
+        {
+            string[] mostradas = null;
+            ambiente.Ao<LancamentoHorasExtrasForm>(f =>
+            {
+                var datas = Campo<DataGridView>(f, "datasGrid");
+                mostradas = new[] { (string) datas.Rows[0].Cells[1].Value, (string) datas.Rows[1].Cells[1].Value };
+                datas.Rows[0].Cells[1].Value = dia1;
+                datas.Rows[1].Cells[1].Value = dia2;
+                Campo<Button>(f, "okButton").PerformClick();
+            });
+            Campo<Button>(painel, "valoresDataButton").PerformClick();
+            return mostradas;
+        }
+
+        [Fact]
+        public void HorasExtrasPorDataNaCompetenciaGravadasComSuasDatas()
+        {
+            var painel = PorCompetencia("04/2027", "2");
+            Campo<EventoTextBox>(painel, "eventoTextBox").Text = "2";
+            Assert.Equal(new[] { "", "" }, Datas(painel, "2:00", "1:30"));
+            Ok();
+            painel = PorCompetencia("04/2027", "2");
+            Campo<WKGrid>(painel, "evtosProgsGrid").GridControl.Rows[0].Selected = true;
+            Assert.Equal(new[] { "2:00", "1:30" }, Datas(painel, "2:00", "3:00"));
+            Ok();
+
+            var filtro = new EvtosProgramadosFiltro { IdFuncionario = 2, CompetenciaInicial = new Competencia(4, 2027), CompetenciaFinal = new Competencia(4, 2027) };
+            var linha = Biz.Busca(filtro).SelectMany(x => x.GetEventosProgramados()).Single();
+            Assert.Equal(new[] { "01/04/2027 2,0", "02/04/2027 3,0" }, linha.Valores.Select(v => v.Data.ToString("dd/MM/yyyy") + " " + v.Valor.ToString("0.0", new System.Globalization.CultureInfo("pt-BR"))));
+            Assert.Equal(5m, linha.ValorReferencia);
+        }
+
         [Fact]
         public void IncluiRubricaParaVariosEmpregados()
         {

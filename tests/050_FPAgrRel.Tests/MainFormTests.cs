@@ -131,6 +131,32 @@ namespace FPAgrRel.Tests
         }
 
         [Fact]
+        public void DoisContratosComFiltrosECopiasProprios()
+        {
+            Inicia();
+            Cabecalho("Admissão", TipoAgrupamentoRelatorios.Admissao);
+            foreach (var (modelo, copias) in new[] { ("Contrato por Prazo Indeterminado", "2"), ("Contrato de Experiência", "1") })
+            {
+                Seleciona(Campo<ComboBox>(Uc, "tipoRelatorioAgrupamentoComboBox"), TipoRelatorioAgrupamento.Contrato);
+                Campo<TextBox>(Uc, "copiasTextBox").Text = copias;
+                ambiente.Ao<SelecaoLeiauteRelatorioContratosForm>(f =>
+                {
+                    var lista = Campo<ListBox>(f, "leiautesListBox");
+                    lista.SelectedItem = lista.Items.Cast<WK.Radar.Relatorio.Leiaute.LeiauteRelatorio>().Single(l => l.Modelo == modelo);
+                    ((Button) f.AcceptButton).PerformClick();
+                });
+                Campo<Button>(Uc, "filtroButton").PerformClick();
+                Campo<Button>(Uc, "adicionarButton").PerformClick();
+                Assert.Equal(string.Empty, Campo<TextBox>(Uc, "copiasTextBox").Text);
+            }
+            Ok();
+
+            var relatorios = Assert.Single(Gravados()).RelatoriosAgrupamento;
+            Assert.Equal(new[] { "Contrato por Prazo Indeterminado 2", "Contrato de Experiência 1" }, relatorios.Select(r => r.GetModelo() + " " + r.Copias));
+            Assert.All(relatorios, r => Assert.Equal(TipoRelatorioAgrupamento.Contrato, r.Relatorio));
+        }
+
+        [Fact]
         public void CodigoExistenteAbreRecebeNovoCodigoEExclui()
         {
             Inicia();

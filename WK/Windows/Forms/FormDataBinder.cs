@@ -53,6 +53,7 @@ namespace WK.Windows.Forms
             formatos.Remove(control);
         }
 
+        /// <summary>Writes the record into the controls; none (a blank item) clears them.</summary>
         public void Mostra(object registro)
         {
             foreach (var par in propriedades)
@@ -61,13 +62,17 @@ namespace WK.Windows.Forms
                     continue;
                 object dono;
                 var propriedade = Propriedade(registro, par.Value, out dono);
-                if (propriedade != null)
+                if (propriedade != null || registro == null)
                     Escreve(par.Key, dono == null ? null : propriedade.GetValue(dono, null));
             }
         }
 
         /// <summary>Shows the first record under edit (its edited copy); none clears nothing.</summary>
-        public void Mostra(RegistroCollection registros) => Mostra(registros.Count > 0 ? registros[0].Editado : null);
+        public void Mostra(RegistroCollection registros)
+        {
+            if (registros.Count > 0 && registros[0].Editado != null)
+                Mostra(registros[0].Editado);
+        }
 
         public void Recupera(object registro)
         {

@@ -2,14 +2,16 @@ namespace WK.Windows.Forms
 {
     using System;
     using System.ComponentModel;
-    using System.Linq;
     using System.Windows.Forms;
+    using Newtonsoft.Json;
 
     /// <summary>
-    /// Edits a list of items shown in a grid with Adicionar, Alterar and Remover buttons. Selecting a
-    /// row raises Editando; Adicionar and Alterar make a new TipoDadoEdicao object, raise
-    /// EditandoFormCarregado to fill it from the fields, then Incluindo or Alterando; Remover raises
-    /// Removendo with the selected item.
+    /// Edits a list of items shown in a grid with Adicionar, Alterar and Remover buttons. The line
+    /// being typed or changed is ObjetoEmEdicao: after OnInclusao a new TipoDadoEdicao object, after
+    /// selecting a row (which raises Editando with it) a copy of that row, so that a change refused
+    /// leaves the list as it was. Adicionar and Alterar hand that line to EditandoFormCarregado to
+    /// fill it from the fields, then to Incluindo or Alterando; Remover raises Removendo with the
+    /// selected item.
     /// </summary>
     public class ItensEditor : Component
     {
@@ -54,7 +56,7 @@ namespace WK.Windows.Forms
             set { podeRemover = value; AtualizaBotoes(); }
         }
 
-        /// <summary>The item under edit: the selected one while altering, the new one while adding.</summary>
+        /// <summary>The line under edit: a copy of the selected one while altering, the new one while adding.</summary>
         public object ObjetoEmEdicao { get; private set; }
 
         public WKGrid Grid
@@ -116,14 +118,14 @@ namespace WK.Windows.Forms
         public void OnInclusao()
         {
             ItemIndex = -1;
-            ObjetoEmEdicao = null;
+            ObjetoEmEdicao = Novo();
             grid?.Seleciona(new object[0]);
             AtualizaBotoes();
-            if (NovoItemNaInclusao)
-                Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao = Novo(), null);
-            object item = ObjetoEmEdicao ?? Novo();
-            if (item != null)
-                Mostra(item, null);
+            // No line is made of an abstract type: Editando with none shows a blank one.
+            if (NovoItemNaInclusao || TipoDadoEdicao != null && TipoDadoEdicao.IsAbstract)
+                Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao, null);
+            if (ObjetoEmEdicao != null)
+                Mostra(ObjetoEmEdicao, null);
         }
 
         public void AtualizaBotoes()
@@ -142,7 +144,7 @@ namespace WK.Windows.Forms
             if (selecionados.Length == 0)
                 return;
             ItemIndex = grid.GetIndiceSelecionado();
-            ObjetoEmEdicao = selecionados[0];
+            ObjetoEmEdicao = Copia(selecionados[0]);
             AtualizaBotoes();
             Dispara(TipoAcaoItensEditor.Editando, selecionados[0], grid);
             Mostra(selecionados[0], grid);
@@ -152,7 +154,8 @@ namespace WK.Windows.Forms
         {
             if (readOnly)
                 return;
-            object item = Novo();
+            // The line typed since OnInclusao; with a row selected, a new one.
+            object item = EmInclusao && ObjetoEmEdicao != null ? ObjetoEmEdicao : Novo();
             ObjetoEmEdicao = item;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, adicionarButton);
             Dispara(TipoAcaoItensEditor.Incluindo, item, adicionarButton);
@@ -164,8 +167,7 @@ namespace WK.Windows.Forms
         {
             if (EmInclusao || !podeAlterar || readOnly)
                 return;
-            ObjetoEmEdicao = grid?.GetSelecionados().FirstOrDefault() ?? ObjetoEmEdicao;
-            object item = Novo();
+            object item = ObjetoEmEdicao;
             Dispara(TipoAcaoItensEditor.EditandoFormCarregado, item, alterarButton);
             Dispara(TipoAcaoItensEditor.Alterando, item, alterarButton);
             Dispara(TipoAcaoItensEditor.RetornandoDado, item, alterarButton);
@@ -185,6 +187,10 @@ namespace WK.Windows.Forms
         }
 
         private object Novo() => TipoDadoEdicao == null || TipoDadoEdicao.IsAbstract ? null : Activator.CreateInstance(TipoDadoEdicao);
+
+        /// <summary>A deep copy of the line (its own Clone where it has one).</summary>
+        private static object Copia(object item) =>
+            item is ICloneable clonavel ? clonavel.Clone() : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(item), item.GetType());
 
         /// <summary>A rule that refuses the step (WKConsistenciaException) shows its message; the list stays as it was.</summary>
         private void Dispara(TipoAcaoItensEditor acao, object item, object origem)
