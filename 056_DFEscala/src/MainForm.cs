@@ -216,6 +216,7 @@ namespace DFEscala
 				return false;
 			}
 			turma.TipoTurma = (TipoTurma) turmaComboBox.SelectedItem;
+			turma.Horarios.Clear();
 			foreach (string texto in horariosTextBox.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				Horario horario = EscalaEditor.HorarioBiz.Existe(Conversao.ParaUshort(texto));

@@ -122,6 +122,19 @@ namespace DFEscala.Tests
         }
 
         [Fact]
+        public void TurmaAlteradaFicaSoComOsHorariosDigitados()
+        {
+            AbreEmpresa();
+            Grid.GridControl.Rows[0].Selected = true;
+            Campo<WKGrid>("turmasGrid").GridControl.Rows[0].Selected = true;
+            Campo<WKTextBox>("horariosTextBox").Text = "2, 3";
+            Campo<WKButton>("alterarButton").PerformClick();
+            Ok();
+
+            Assert.Equal(new[] { 5602, 5603 }, Biz.Le(1).GetTurmasEscala()[0].Horarios.Select(h => h.IdHorario));
+        }
+
+        [Fact]
         public void AlteraDescricaoAnotaDeParaSoSeMudouEExcluiDaLista()
         {
             AbreEmpresa();
