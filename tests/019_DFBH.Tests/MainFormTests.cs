@@ -163,6 +163,19 @@ namespace DFBH.Tests
         }
 
         [Fact]
+        public void AlteracaoRecusadaDeixaASituacaoComoEstava()
+        {
+            AbreEmpresa();
+            Grid.GridControl.Rows[1].Selected = true;
+            Campo<WKGrid>("situacoesGrid").GridControl.Rows[0].Selected = true;
+            Situacao("191", 60, 50, TipoOperacao.INC, TipoDiaSituacaoBancoHoras.Todos, "alterarButton");
+            Campo<Button>("okButton").PerformClick();
+
+            Assert.Equal(new[] { "Percentual de compensação e folha diurnos devem somar 100%." }, ambiente.Mensagens);
+            Assert.Equal(100m, Assert.Single(Biz.Existe(1).Situacoes).PercentualCompensacaoDiurno);
+        }
+
+        [Fact]
         public void SituacoesRecusadas()
         {
             AbreEmpresa();
