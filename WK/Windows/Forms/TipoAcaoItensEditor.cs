@@ -6,7 +6,7 @@ namespace WK.Windows.Forms
         /// <summary>An item was selected: show it in the fields.</summary>
         Editando,
 
-        /// <summary>A new item object was made: fill it from the fields.</summary>
+        /// <summary>Fill the line under edit (the new one, or a copy of the selected one) from the fields.</summary>
         EditandoFormCarregado,
 
         /// <summary>Add the filled item to the list.</summary>
