@@ -3,7 +3,6 @@ namespace WK.Windows.Forms
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Newtonsoft.Json;
 
     /// <summary>
     /// Edits a list of items shown in a grid with Adicionar, Alterar and Remover buttons. The line
@@ -144,7 +143,7 @@ namespace WK.Windows.Forms
             if (selecionados.Length == 0)
                 return;
             ItemIndex = grid.GetIndiceSelecionado();
-            ObjetoEmEdicao = Copia(selecionados[0]);
+            ObjetoEmEdicao = RegistroEditor.Copia(selecionados[0]);
             AtualizaBotoes();
             Dispara(TipoAcaoItensEditor.Editando, selecionados[0], grid);
             Mostra(selecionados[0], grid);
@@ -187,10 +186,6 @@ namespace WK.Windows.Forms
         }
 
         private object Novo() => TipoDadoEdicao == null || TipoDadoEdicao.IsAbstract ? null : Activator.CreateInstance(TipoDadoEdicao);
-
-        /// <summary>A deep copy of the line (its own Clone where it has one).</summary>
-        private static object Copia(object item) =>
-            item is ICloneable clonavel ? clonavel.Clone() : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(item), item.GetType());
 
         /// <summary>A rule that refuses the step (WKConsistenciaException) shows its message; the list stays as it was.</summary>
         private void Dispara(TipoAcaoItensEditor acao, object item, object origem)

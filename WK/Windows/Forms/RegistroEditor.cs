@@ -178,7 +178,7 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>A deep copy, so that the form's edits leave the shown record as it was.</summary>
-        protected static object Copia(object registro)
+        protected internal static object Copia(object registro)
         {
             if (registro == null)
                 return null;
