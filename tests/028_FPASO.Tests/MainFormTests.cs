@@ -244,6 +244,12 @@ namespace FPASO.Tests
             Campo<Button>("okButton").PerformClick();
             var exame = Biz.Busca().Single(x => x.IdFuncionario == 2801).Exames.Single(x => x.Id == audiometria.Id);
             Assert.Equal(new[] { new DateTime(2025, 5, 12), new DateTime(2026, 5, 12) }, new[] { exame.Data, exame.Validade });
+            // A row the program filled (the stored certificate's) takes a typed date day first too.
+            Seleciona(Biz.Busca().Single(x => x.IdFuncionario == 2801).Id);
+            DigitaData(exames, "13/05/2025");
+            Campo<Button>("okButton").PerformClick();
+            exame = Biz.Busca().Single(x => x.IdFuncionario == 2801).Exames.Single(x => x.Id == audiometria.Id);
+            Assert.Equal(new[] { new DateTime(2025, 5, 13), new DateTime(2026, 5, 13) }, new[] { exame.Data, exame.Validade });
 
             Ambiente.Campo<WK.Windows.Forms.Command>(form, "exibirASOColetivoCommand").Execute();
             Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;

@@ -22,8 +22,8 @@ namespace WK.Radar.Folha.Windows
 
         private readonly DataGridViewComboBoxColumn exameColumn = new DataGridViewComboBoxColumn { HeaderText = "Exame", ValueMember = "Id", DisplayMember = "Descricao", FillWeight = 200 };
         private readonly DataGridViewCheckBoxColumn obrigatorioColumn = new DataGridViewCheckBoxColumn { HeaderText = "Obrigatório", ReadOnly = true, FillWeight = 60 };
-        private readonly DataGridViewTextBoxColumn dataColumn = new DataGridViewTextBoxColumn { HeaderText = "Data", ValueType = typeof(DateTime) };
-        private readonly DataGridViewTextBoxColumn validadeColumn = new DataGridViewTextBoxColumn { HeaderText = "Validade", ValueType = typeof(DateTime) };
+        private readonly DataGridViewTextBoxColumn dataColumn = new DataGridViewTextBoxColumn { HeaderText = "Data", ValueType = typeof(DateTime), DefaultCellStyle = { Format = "dd/MM/yyyy" } };
+        private readonly DataGridViewTextBoxColumn validadeColumn = new DataGridViewTextBoxColumn { HeaderText = "Validade", ValueType = typeof(DateTime), DefaultCellStyle = { Format = "dd/MM/yyyy" } };
         private readonly DataGridViewTextBoxColumn procedimentoColumn = new DataGridViewTextBoxColumn { HeaderText = "Procedimento", ValueType = typeof(uint) };
 
         private static readonly CultureInfo Cultura = CultureInfo.GetCultureInfo("pt-BR");
@@ -34,6 +34,13 @@ namespace WK.Radar.Folha.Windows
             ExamesGrid.DefaultValuesNeeded += (s, e) => e.Row.Cells[dataColumn.Index].Value = DataAtestado == DateTime.MinValue ? (object) null : DataAtestado;
             ExamesGrid.CellValueChanged += OnCellValueChanged;
             ExamesGrid.DataError += (s, e) => e.ThrowException = false;
+            // Mono reads a date typed over a date in the machine's culture: the cell is edited as its text, read day first.
+            ExamesGrid.CellBeginEdit += (s, e) =>
+            {
+                var celula = ExamesGrid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                if (celula.Value is DateTime data)
+                    celula.Value = data.ToString("dd/MM/yyyy", Cultura);
+            };
             // Mono shows an exam by its Id: it shows its description, as on .NET.
             ExamesGrid.CellFormatting += (s, e) =>
             {
