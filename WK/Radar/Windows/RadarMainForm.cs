@@ -82,12 +82,7 @@ namespace WK.Radar.Windows
             foreach (var controle in Controls.OfType<DataUserControl>().Where(c => c.AutoScroll))
                 Height += System.Math.Max(0, controle.DisplayRectangle.Height - controle.ClientSize.Height);
             // A data control its host placed (anchored, not docked) lower than Mono's fonts scaled it gets that height.
-            Height += Controles(this).OfType<DataUserControl>().Where(c => c.Dock == DockStyle.None && c.Anchor.HasFlag(AnchorStyles.Bottom)).Select(c => c.AlturaEscalada - c.Height).DefaultIfEmpty().Max(d => System.Math.Max(0, d));
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controles(Control pai)
-        {
-            return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controles(c)));
+            Height += Campos(this).OfType<DataUserControl>().Where(c => c.Dock == DockStyle.None && c.Anchor.HasFlag(AnchorStyles.Bottom)).Select(c => c.AlturaEscalada - c.Height).DefaultIfEmpty().Max(d => System.Math.Max(0, d));
         }
 
         public bool AbreEmpresa(Empresa empresa)

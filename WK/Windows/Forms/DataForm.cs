@@ -53,7 +53,8 @@ namespace WK.Windows.Forms
                 SetFocusIn(primeiro);
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Campos(Control pai)
+        /// <summary>The control's controls and all theirs.</summary>
+        protected static System.Collections.Generic.IEnumerable<Control> Campos(Control pai)
         {
             foreach (Control control in pai.Controls)
             {
