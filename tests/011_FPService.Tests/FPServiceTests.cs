@@ -119,6 +119,20 @@ namespace FPService.Tests
         }
 
         [Fact]
+        public void Ltps_leva_o_S1050_no_lote_de_tabelas_e_grava_o_recibo()
+        {
+            Insere("RegistroeSocial", 1, 1103, @"{""Id"":1103,""Empresa"":1,""IdFilial"":1,""Tipo"":""S1050"",""Ambiente"":""Producao"",""Eventos"":[{""Id"":1,""IDEvento"":""ID1112223330000002024010100000000000003"",""Status"":""Validado"",""DataPrazo"":""" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + @"T00:00:00""}]}");
+            using (var servidor = new eSocial.ServidoreSocial(8781))
+            {
+                Executa("-ltps");
+
+                var lote = Repositorio.Lista<LoteEnvioeSocial>(1).Single(l => l.Grupo == TipoGrupoRegistroeSocial.Eventos_Periodicos_Tabelas);
+                Assert.Contains(lote.Eventos, e => e.Tipo == TipoRegistroeSocial.S1050);
+                Assert.StartsWith("1.1.", Repositorio.Le<RegistroeSocial>(1, 1103).Eventos.Single().NroRecibo);
+            }
+        }
+
+        [Fact]
         public void Sem_o_eSocial_as_falhas_vao_aos_logs_e_a_excecao_de_uma_empresa_ao_log_de_eventos()
         {
             // The second company gets the first one's batch setting and a table event; the first

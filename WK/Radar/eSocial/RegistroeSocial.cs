@@ -26,14 +26,14 @@ namespace WK.Radar.eSocial
 
         public EventoeSocial GetEvento(int idEvento) => Eventos.Find(e => e.Id == idEvento);
 
-        public static readonly TipoRegistroeSocial[] RegistrosTabela = { TipoRegistroeSocial.S1000, TipoRegistroeSocial.S1010 };
+        public static readonly TipoRegistroeSocial[] RegistrosTabela = { TipoRegistroeSocial.S1000, TipoRegistroeSocial.S1010, TipoRegistroeSocial.S1050, TipoRegistroeSocial.S1060 };
 
         public static readonly TipoRegistroeSocial[] RegistrosPeriodicos = { TipoRegistroeSocial.S1200 };
 
         public static readonly TipoRegistroeSocial[] RegistrosSST = { TipoRegistroeSocial.S2210, TipoRegistroeSocial.S2220, TipoRegistroeSocial.S2240 };
 
         /// <summary>The non-periodic events, health and safety ones among them.</summary>
-        public static readonly TipoRegistroeSocial[] RegistrosNaoPeriodicos = { TipoRegistroeSocial.S2200, TipoRegistroeSocial.S2230, TipoRegistroeSocial.S3000, TipoRegistroeSocial.S2210, TipoRegistroeSocial.S2220, TipoRegistroeSocial.S2240 };
+        public static readonly TipoRegistroeSocial[] RegistrosNaoPeriodicos = { TipoRegistroeSocial.S2190, TipoRegistroeSocial.S2200, TipoRegistroeSocial.S2230, TipoRegistroeSocial.S2260, TipoRegistroeSocial.S2299, TipoRegistroeSocial.S2399, TipoRegistroeSocial.S3000, TipoRegistroeSocial.S2210, TipoRegistroeSocial.S2220, TipoRegistroeSocial.S2240 };
 
         /// <summary>The group whose batches carry events of the type.</summary>
         public static TipoGrupoRegistroeSocial GetTipoGrupo(TipoRegistroeSocial tipo)
