@@ -218,6 +218,29 @@ namespace FPContab.Tests
         }
 
         [Fact]
+        public void ExcluirRespondidoNaoNadaDesfazNemDizExcluidoEFicaNaContabilizacao()
+        {
+            Abre();
+            Posta();
+            Seleciona();
+            var barra = Campo<RadarStatusBar>("radarStatusBar");
+            var mensagem = barra.TextoMensagem;
+            ambiente.Resposta = DialogResult.No;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+
+            Assert.Equal(TipoSituacaoContabilizacao.Integrado, Gravada.Situacao);
+            Assert.Equal(mensagem, barra.TextoMensagem);
+            Assert.False(form.Editor.EmInclusao);
+            Assert.Equal(901, ((Contabilizacao) form.Editor.RegistroAtual.Editado).Id);
+
+            ambiente.Resposta = DialogResult.Yes;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+            Assert.Equal(TipoSituacaoContabilizacao.NaoContabilizada, Gravada.Situacao);
+            Assert.Contains("Integração excluída com sucesso.", ambiente.Mensagens);
+            Assert.Equal(mensagem, barra.TextoMensagem);
+        }
+
+        [Fact]
         public void ItemSAPSoParaCliente35251ESimproPara50590()
         {
             Personaliza(35251);

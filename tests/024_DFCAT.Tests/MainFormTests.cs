@@ -146,6 +146,23 @@ namespace DFCAT.Tests
         }
 
         [Fact]
+        public void ExcluirCATComEventoseSocialAMarcaExcluidaEDizRegistroExcluido()
+        {
+            var cat = Grava(1, new DateTime(2024, 5, 1));
+            Chama("dataTreeView_SelecionouElementoRaiz", null, null);
+            var grid = Campo<WKGrid>("wkGrid");
+            grid.GridControl.Rows[0].Selected = true;
+            Campo<MenuItem>("gerarPendenciaeSocialMenuItem").PerformClick();
+            grid.GridControl.ClearSelection();
+            grid.GridControl.Rows[0].Selected = true;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+
+            Assert.True(Biz.Le(cat.Codigo).Excluido);
+            Assert.Equal("Registro excluído.", Campo<RadarStatusBar>("radarStatusBar").TextoMensagem);
+            Assert.True(form.Editor.EmInclusao);
+        }
+
+        [Fact]
         public void FiltroExportacaoEImportacao()
         {
             Grava(1, new DateTime(2024, 4, 1), 2403);

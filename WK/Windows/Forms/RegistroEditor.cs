@@ -153,6 +153,7 @@ namespace WK.Windows.Forms
             if (EmInclusao || Selecionados.Count == 0)
                 return false;
             var e = new RegistroEventArgs(Selecionados);
+            var mostrados = e.Registros.ToArray();
             try
             {
                 ExcluiRegistros?.Invoke(this, e);
@@ -163,9 +164,11 @@ namespace WK.Windows.Forms
                 return false;
             }
             RegistrosExcluidos?.Invoke(this, e);
-            // A record the handlers kept (not cleared and still listed: the user said No) stays shown and is not told as deleted.
+            // A record the handlers kept (its Registro the one shown, not cleared, and still listed as it was or as edited: the
+            // user said No, or 009 undid a posting) stays shown and is not told as deleted; one they cleared, handed back anew
+            // (as 024 hands back a CAT marked Excluido) or took off the list was deleted.
             var lista = DataSource as IList;
-            var mantidos = e.Registros.Count(r => r.Editado != null && lista != null && lista.Contains(r.Inicial));
+            var mantidos = e.Registros.Count(r => mostrados.Contains(r) && r.Editado != null && lista != null && (lista.Contains(r.Inicial) || lista.Contains(r.Editado)));
             MostraExclusao(e.Registros.Count - mantidos);
             if (Selecionados == e.Registros && mantidos == 0)
                 OnInclusao();
