@@ -124,6 +124,17 @@ namespace FPGRFGTS.Tests
         }
 
         [Fact]
+        public void EmpregadoDeCodigoSemRegistroNadaEGravado()
+        {
+            PreencheSolicitacao(TipoGRFGTS.ConsultarRemuneracao, 1, new uint[0]);
+            Campo<FuncionarioSelecaoTextBox>("funcionariosTextBox").Text = "999";
+            Ok();
+
+            Assert.Equal(new[] { "Campo \"Empregado\" deve ser informado." }, ambiente.Mensagens);
+            Assert.Equal(2, Biz.Busca(TipoGuiaFGTS.Solicitacao).Length);
+        }
+
+        [Fact]
         public void ExcluirGuiaRecebidaPeloESocialERecusado()
         {
             Controle.Editor.EditaRegistros(new object[] { Linhas[0] }, true);

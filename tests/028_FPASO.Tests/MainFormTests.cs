@@ -152,6 +152,22 @@ namespace FPASO.Tests
         }
 
         [Fact]
+        public void EmpregadoDeCodigoSemRegistroDeveSerInformado()
+        {
+            Inicia();
+            int gravados = Biz.Busca().Count();
+            Campo<FuncionarioTextBox>("funcionarioTextBox").Text = "999";
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2026, 7, 10);
+            Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.ExamePeriodico;
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2027, 7, 10);
+            Campo<Button>("okButton").PerformClick();
+
+            Assert.Equal(new[] { "O campo 'Empregado' deve ser informado." }, ambiente.Mensagens);
+            Assert.Equal(gravados, Biz.Busca().Count());
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
         public void AlteraEExcluiPerguntandoDuasVezesComEventosEnviados()
         {
             var atestado = Atestado(2801, new DateTime(2025, 5, 10));

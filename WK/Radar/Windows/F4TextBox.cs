@@ -63,6 +63,9 @@ namespace WK.Radar.Windows
             set { Text = value == 0 || !RadarInstance.TemEmpresaAberta ? string.Empty : Registros().FirstOrDefault(r => r.Id == value).Codigo.ToString(); }
         }
 
+        /// <summary>Whether the code typed names a record the box offers.</summary>
+        public override bool Informado => IdSelecionado != 0;
+
         /// <summary>Raises RegistroChanged.</summary>
         protected virtual void OnRegistroChanged(EventArgs e) => RegistroChanged?.Invoke(this, e);
 

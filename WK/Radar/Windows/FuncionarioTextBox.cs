@@ -67,6 +67,9 @@ namespace WK.Radar.Windows
             }
         }
 
+        /// <summary>Whether the code typed names an employee the box offers.</summary>
+        public override bool Informado => selecionado != null;
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);

@@ -52,6 +52,9 @@ namespace WK.Radar.Windows
             }
         }
 
+        /// <summary>Whether a code typed names an item the box offers.</summary>
+        public override bool Informado => ItensSelecionados.Length > 0;
+
         /// <summary>The ids of the items chosen.</summary>
         public List<TId> GetIdsSelecionados<TId>() => ItensSelecionados.Select(i => (TId) Convert.ChangeType(IdItem(i), typeof(TId))).ToList();
 

@@ -42,6 +42,6 @@ namespace WK.Windows.Forms
         }
 
         /// <summary>Whether a valid date or month is entered.</summary>
-        public bool Informado => EhMes ? MesAno != MesAno.MinValue : Data != DateTime.MinValue;
+        public override bool Informado => EhMes ? MesAno != MesAno.MinValue : Data != DateTime.MinValue;
     }
 }

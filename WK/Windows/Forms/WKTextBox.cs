@@ -7,6 +7,9 @@ namespace WK.Windows.Forms
         /// <summary>Only digits may be typed.</summary>
         public bool Numerico { get; set; }
 
+        /// <summary>Whether the box holds a value (a required field is filled): by default, any text.</summary>
+        public virtual bool Informado => Text.Trim().Length > 0;
+
         /// <summary>Puts a "..." button beside the box that runs the handler (the record's history).</summary>
         public void AtivaExibicaoHistorico(System.EventHandler exibe)
         {
