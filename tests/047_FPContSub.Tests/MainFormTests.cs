@@ -92,6 +92,22 @@ namespace FPContSub.Tests
         }
 
         [Fact]
+        public void OkRoladoAteOFimFicaOndeEstaAoSerPressionado()
+        {
+            Inicia();
+            var ok = Tela<Button>("okButton");
+            Controle.AutoScrollPosition = new System.Drawing.Point(Controle.DisplayRectangle.Width, 0);
+            var posicao = Controle.AutoScrollPosition;
+            Assert.True(Controle.ClientRectangle.Contains(Controle.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))));
+
+            // Pressed, OK takes the focus first.
+            ok.Select();
+            Assert.Equal(posicao, Controle.AutoScrollPosition);
+            ok.PerformClick();
+            Assert.Equal(new[] { "O empregado deve ser informado." }, ambiente.Mensagens);
+        }
+
+        [Fact]
         public void IncluiAlteraParaNovoMesEExcluiIndividual()
         {
             Inicia();

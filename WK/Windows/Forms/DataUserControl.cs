@@ -17,7 +17,7 @@ namespace WK.Windows.Forms
         {
             var docados = Controls.Cast<Control>().Where(c => c.Visible && (c.Dock == DockStyle.Top || c.Dock == DockStyle.Bottom || c.Dock == DockStyle.Fill));
             var minimo = new Size(docados.Select(c => c.MinimumSize.Width).DefaultIfEmpty().Max(), docados.Sum(c => c.Dock == DockStyle.Fill ? c.MinimumSize.Height : c.Height));
-            if (AutoScroll && AutoScrollMinSize != minimo)
+            if (base.AutoScroll && AutoScrollMinSize != minimo)
                 AutoScrollMinSize = minimo;
             base.OnLayout(e);
             foreach (var painel in Controls.OfType<ScrollableControl>().Where(c => c.AutoScroll))
@@ -26,6 +26,19 @@ namespace WK.Windows.Forms
                     altura = painel.DisplayRectangle.Height;
                     painel.PerformLayout();
                 }
+        }
+
+        /// <summary>
+        /// Mono scrolls the active control into view (as it takes the focus, and on each layout) by its
+        /// place in its own parent read as a place in this control: a button at the foot of a docked
+        /// panel, in view, threw the view past its end as it was pressed, and the press was lost. Mono
+        /// asks AutoScroll first; while the active control lies within a panel, the view is left as the
+        /// user scrolled it.
+        /// </summary>
+        public override bool AutoScroll
+        {
+            get { return base.AutoScroll && (ActiveControl == null || ActiveControl.Parent == this); }
+            set { base.AutoScroll = value; }
         }
 
         /// <summary>The height the control's own design was scaled to for the fonts (0 where it was not scaled).</summary>
