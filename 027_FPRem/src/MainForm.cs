@@ -47,7 +47,6 @@ namespace FPRem
 
             InitializeComponent();
             competenciasItensEditor.TipoDadoEdicao = typeof(Remuneracao);
-            competenciasItensEditor.NovoItemNaInclusao = true;
             this.WKInitializeForm();
         }
 

@@ -18,7 +18,6 @@ namespace FPDeson
         {
             this.InitializeComponent();
             this.desoneracoesItensEditor.TipoDadoEdicao = typeof(Desoneracao);
-            this.desoneracoesItensEditor.NovoItemNaInclusao = true;
             this.desoneracoesItensEditor.Acao += this.OnAcao;
         }
 

@@ -18,7 +18,6 @@ namespace FPDeson
         {
             this.InitializeComponent();
             this.desoneracoesItensEditor.TipoDadoEdicao = typeof(DesoneracaoObra);
-            this.desoneracoesItensEditor.NovoItemNaInclusao = true;
             this.desoneracoesItensEditor.Acao += this.OnAcao;
         }
 

@@ -196,9 +196,9 @@ namespace DFEscala
 
 		private void LimpaTurma()
 		{
+			turmaItensEditor.OnInclusao();
 			turmaComboBox.SelectedIndex = -1;
 			horariosTextBox.Text = string.Empty;
-			turmaItensEditor.OnInclusao();
 		}
 
 		/// <summary>The codes of the team's schedules, a day of its cycle each.</summary>

@@ -347,7 +347,10 @@ namespace DFEvProg.Tests
             Rubrica(90, "WK.Radar.Folha.Regras.RegraFaltas, WK.Radar.Folha.Regras");
             ambiente.Resposta = DialogResult.No;
             var painel = PorCompetencia("03/2025", "4");
-            Item(painel, "eventoTextBox", "90", "0,00", "35,00");
+            // The line's validators, as Adicionar runs them (the line added, the next one shows blank).
+            Campo<WKTextBox>(painel, "eventoTextBox").Text = "90";
+            Campo<ValorRegraControl>(painel, "valorReferenciaTextBox").Text = "35,00";
+            Assert.True(Campo<WK.Windows.Forms.Validators.FormValidator>(painel, "formValidator").IsValid);
 
             Assert.Contains(ambiente.Mensagens, m => m.StartsWith("O lançamento efetuado é superior aos dias da Competência escolhida."));
             Assert.Equal(31m, Campo<ValorRegraControl>(painel, "valorReferenciaTextBox").Valor);

@@ -140,6 +140,25 @@ namespace FPGrupoEvtos.Tests
         }
 
         [Fact]
+        public void RubricaDigitadaNaLinhaNovaDepoisDeClicarUmaLinha()
+        {
+            Inicia();
+            Edita(1);
+            var itens = Campo<WKGrid>("eventosGrid");
+            itens.GridControl.Rows[0].Selected = true;
+            Campo<Button>("alterarButton").PerformClick();
+            AdicionaItem("3");
+            Assert.Equal(new ushort[] { 4201, 4202, 4203 }, ItensNaTela.Select(i => i.IdEvento));
+
+            itens.GridControl.Rows[0].Selected = true;
+            Campo<MenuItem>("editarIncluirMenuItem").PerformClick();
+            Campo<WKTextBox>("nomeTextBox").Text = "Novo";
+            AdicionaItem("3");
+            Ok();
+            Assert.Equal(new ushort[] { 4203 }, Biz.Existe(5).GetItemsComposicao().Select(i => i.IdEvento));
+        }
+
+        [Fact]
         public void AlteraCodigoComLogDeParaEExcluiGrupoComum()
         {
             Inicia();

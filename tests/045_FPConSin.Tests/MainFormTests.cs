@@ -39,6 +39,9 @@ namespace FPConSin.Tests
 
         public void Dispose()
         {
+            // The control never leaves RadarInstance's company event (one form a program).
+            var campo = typeof(RadarInstance).GetField("InicializouEmpresa", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            campo.SetValue(null, ((System.Delegate) campo.GetValue(null))?.GetInvocationList().Where(h => h.Target != control).Aggregate((System.Delegate) null, System.Delegate.Combine));
             form.Dispose();
             ambiente.Dispose();
         }

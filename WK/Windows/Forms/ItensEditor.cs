@@ -6,11 +6,11 @@ namespace WK.Windows.Forms
 
     /// <summary>
     /// Edits a list of items shown in a grid with Adicionar, Alterar and Remover buttons. The line
-    /// being typed or changed is ObjetoEmEdicao: after OnInclusao a new TipoDadoEdicao object, after
-    /// selecting a row (which raises Editando with it) a copy of that row, so that a change refused
-    /// leaves the list as it was. Adicionar and Alterar hand that line to EditandoFormCarregado to
-    /// fill it from the fields, then to Incluindo or Alterando; Remover raises Removendo with the
-    /// selected item.
+    /// being typed or changed is ObjetoEmEdicao: after OnInclusao a new TipoDadoEdicao object (which
+    /// raises Editando with it), after selecting a row (which raises Editando with the row) a copy of
+    /// that row, so that a change refused leaves the list as it was. Adicionar and Alterar hand that
+    /// line to EditandoFormCarregado to fill it from the fields, then to Incluindo or Alterando;
+    /// Remover raises Removendo with the selected item.
     /// </summary>
     public class ItensEditor : Component
     {
@@ -96,9 +96,6 @@ namespace WK.Windows.Forms
                 novo.Click += clique;
         }
 
-        /// <summary>Inclusion shows a new, blank item: OnInclusao raises Editando with it.</summary>
-        public bool NovoItemNaInclusao { get; set; }
-
         /// <summary>Raises RegistroMostrando for the item, with EstaMostrandoRegistro set meanwhile.</summary>
         private void Mostra(object item, object origem)
         {
@@ -120,8 +117,8 @@ namespace WK.Windows.Forms
             ObjetoEmEdicao = Novo();
             grid?.Seleciona(new object[0]);
             AtualizaBotoes();
-            // No line is made of an abstract type: Editando with none shows a blank one.
-            if (NovoItemNaInclusao || TipoDadoEdicao != null && TipoDadoEdicao.IsAbstract)
+            // Editando shows the new line (a blank one, with none, for an abstract type).
+            if (TipoDadoEdicao != null)
                 Dispara(TipoAcaoItensEditor.Editando, ObjetoEmEdicao, null);
             if (ObjetoEmEdicao != null)
                 Mostra(ObjetoEmEdicao, null);

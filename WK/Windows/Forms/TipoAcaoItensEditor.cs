@@ -3,7 +3,7 @@ namespace WK.Windows.Forms
     /// <summary>The step of an item list's editing that the Acao event reports.</summary>
     public enum TipoAcaoItensEditor
     {
-        /// <summary>An item was selected: show it in the fields.</summary>
+        /// <summary>An item was selected, or a new line begun (OnInclusao): show it in the fields.</summary>
         Editando,
 
         /// <summary>Fill the line under edit (the new one, or a copy of the selected one) from the fields.</summary>
