@@ -46,7 +46,6 @@ namespace FPRecBruta
             // The editor needs the grid and the item type before it raises any action.
             this.receitasBrutasItensEditor.Grid = this.receitasBrutasGrid;
             this.receitasBrutasItensEditor.TipoDadoEdicao = typeof(ReceitaBruta);
-            this.receitasBrutasItensEditor.NovoItemNaInclusao = true;
             this.receitasBrutasItensEditor.Acao += this.OnAcao;
         }
 
@@ -234,7 +233,7 @@ namespace FPRecBruta
                     this.receitaBrutaFormDataBinder.Mostra(receita);
                     // Keeps the entry being entered so the Validated handler can tell whether the
                     // revenue values have changed.
-                    this.Editado = receita;
+                    this.Editado = (ReceitaBruta)this.receitasBrutasItensEditor.ObjetoEmEdicao;
                     // Focus moves to the month field only when the action came from a button.
                     if (e.ControleOrigem is Button)
                     {

@@ -148,6 +148,26 @@ namespace FPRecBruta.Tests
         }
 
         [Fact]
+        public void AlteracaoRecusadaDeixaOMesComoEstava()
+        {
+            AbreEmpresa();
+            Filial(3402);
+            Mes("06/2024", "6.000,00", "15.000,00");
+            SelecionaMes(0);
+            Uc<WKValorTextBox>("receitaBrutaTotalTextBox").Text = "20.000,00";
+            Validado(Uc<WKValorTextBox>("receitaBrutaTotalTextBox"));
+            Uc<WKValorTextBox>("fatorTextBox").Text = "0,00";
+            Uc<Button>("alterarButton").PerformClick();
+            Assert.Equal(15000m, Receitas.ReceitasBrutas[0].ReceitaBrutaTotal);
+            Ok();
+
+            Assert.Equal(new[] { "Alíquota do Imposto deve ser informada." }, ambiente.Mensagens);
+            var gravada = Assert.Single(Gravadas(3402));
+            Assert.Equal(15000m, gravada.ReceitaBrutaTotal);
+            Assert.Equal(40m, gravada.Fator);
+        }
+
+        [Fact]
         public void MesForaDoPeriodoOuBloqueadoERecusado()
         {
             AbreEmpresa();
