@@ -114,6 +114,8 @@ namespace FPReaSal
                     break;
 
                 case TipoAcaoItensEditor.Alterando:
+                    // The altered salary is a new one (the line is a copy of the row): OK gives it a readjustment.
+                    salario.CodigoReajusteSalarial = ChaveComposta.MinValue;
                     salarios[e.ItemIndex] = salario;
                     AtualizaSalarios();
                     salarioItensEditor.OnInclusao();

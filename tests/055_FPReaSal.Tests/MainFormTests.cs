@@ -112,6 +112,28 @@ namespace FPReaSal.Tests
         }
 
         [Fact]
+        public void SalarioAlteradoGravaNovoReajusteELog()
+        {
+            Seleciona(5502);
+            AdicionaSalario(4620m);
+            Ok();
+            Grid.GridControl.ClearSelection();
+            Seleciona(5502);
+            Ambiente.Campo<WKGrid>(Controle, "salariosGrid").GridControl.Rows[1].Selected = true;
+            Ambiente.Campo<WKValorTextBox>(Controle, "valorTextBox").Valor = 4700m;
+            Ambiente.Campo<WKButton>(Controle, "alterarButton").PerformClick();
+            Ok();
+
+            var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual);
+            var salario = biz.LeMovimento(biz.Le(5502u)).GetSalarios()[1];
+            var reajustes = Repositorio.Lista<ReajusteSalarial>(RadarInstance.EmpresaAtual.Id);
+            Assert.Equal(4700m, salario.Valor);
+            Assert.Equal(2, reajustes.Count);
+            Assert.Equal(reajustes.Max(r => r.Codigo), salario.CodigoReajusteSalarial);
+            Assert.Equal(4, Logs().Count);
+        }
+
+        [Fact]
         public void GravarSemAlteracaoNaoEscreveLog()
         {
             Seleciona(5502);
