@@ -92,6 +92,17 @@ namespace FPContSub.Tests
         }
 
         [Fact]
+        public void CodigoDigitadoMostraONomeDoEmpregado()
+        {
+            Inicia();
+            Tela<TextBox>("funcionarioTextBox").Text = "4";
+            var nome = Tela<Label>("labelDescricaoNome");
+            Assert.Equal("Daniel Rocha", nome.Text);
+            // Mono draws nothing in a label lower than a line of its font.
+            Assert.True(nome.Height >= TextRenderer.MeasureText(nome.Text, nome.Font).Height);
+        }
+
+        [Fact]
         public void OkRoladoAteOFimFicaOndeEstaAoSerPressionado()
         {
             Inicia();

@@ -83,6 +83,7 @@ namespace WK.Radar.Windows
                 Height += System.Math.Max(0, controle.DisplayRectangle.Height - controle.ClientSize.Height);
             // A data control its host placed (anchored, not docked) lower than Mono's fonts scaled it gets that height.
             Height += Campos(this).OfType<DataUserControl>().Where(c => c.Dock == DockStyle.None && c.Anchor.HasFlag(AnchorStyles.Bottom)).Select(c => c.AlturaEscalada - c.Height).DefaultIfEmpty().Max(d => System.Math.Max(0, d));
+            AjustaRotulos(this);
         }
 
         public bool AbreEmpresa(Empresa empresa)

@@ -53,6 +53,16 @@ namespace WK.Windows.Forms
                 SetFocusIn(primeiro);
         }
 
+        /// <summary>
+        /// Mono draws no text in a label lower than a line of its font (the designers' 13 pixels, as
+        /// beside the code boxes for the name chosen): such labels within the control are made a line high.
+        /// </summary>
+        internal static void AjustaRotulos(Control pai)
+        {
+            foreach (var rotulo in Campos(pai).OfType<Label>().Where(l => !l.AutoSize))
+                rotulo.Height = System.Math.Max(rotulo.Height, TextRenderer.MeasureText("X", rotulo.Font).Height);
+        }
+
         /// <summary>The control's controls and all theirs.</summary>
         protected static System.Collections.Generic.IEnumerable<Control> Campos(Control pai)
         {

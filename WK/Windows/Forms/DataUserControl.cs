@@ -41,6 +41,13 @@ namespace WK.Windows.Forms
             set { base.AutoScroll = value; }
         }
 
+        /// <summary>Its labels are a line high at least (DataForm.AjustaRotulos), also where it is put in a form already shown.</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            DataForm.AjustaRotulos(this);
+        }
+
         /// <summary>The height the control's own design was scaled to for the fonts (0 where it was not scaled).</summary>
         internal int AlturaEscalada { get; private set; }
 
