@@ -948,8 +948,8 @@ namespace FPAgrRel
 
         /// <summary>
         /// Bridges ItensEditor and the list. Mostrar copies the clicked item into the form and
-        /// makes it the item being edited. Recuperar writes the form fields (report type, copies)
-        /// back into that same object. Incluir and Alterar change the list only when every
+        /// makes the editor's copy of it the item being edited. Recuperar writes the form fields
+        /// (report type, copies) back into that copy. Incluir and Alterar change the list only when every
         /// validator passes, so an invalid item is neither added nor overwritten.
         /// </summary>
         private void itensEditor_Acao( object source, ItensEditorEventArgs e )
@@ -960,9 +960,9 @@ namespace FPAgrRel
                 formDataBinder.Mostra( e.ObjetoEmEdicao );
                 // The item is assigned after formDataBinder.Mostra. Showing the item sets the
                 // combo, which fires SelectedIndexChanged and creates a fresh item, and that fresh
-                // item is then replaced by the one from the grid. Reversing the two lines would
+                // item is then replaced by the copy of the grid's one. Reversing the two lines would
                 // leave an empty item in edit.
-                RelatorioAgrupamentoEmEdicao = ( RelatorioAgrupamentoBase )e.ObjetoEmEdicao;
+                RelatorioAgrupamentoEmEdicao = ( RelatorioAgrupamentoBase )itensEditor.ObjetoEmEdicao;
                 break;
             case TipoAcaoItensEditor.Recuperar:
                 formDataBinder.Recupera( RelatorioAgrupamentoEmEdicao );
@@ -979,9 +979,8 @@ namespace FPAgrRel
                 }
                 break;
             case TipoAcaoItensEditor.Remover:
-                // Removal is by the item's identity or equality, not by index. If the item in edit
-                // is not in the list, nothing is removed.
-                RelatorioAgrupamentos.Remove( RelatorioAgrupamentoEmEdicao );
+                // Removal is by identity, not by index: the selected item, which the editor hands.
+                RelatorioAgrupamentos.Remove( ( RelatorioAgrupamentoBase )e.ObjetoEmEdicao );
                 AtualizaDataSource();
                 break;
             }

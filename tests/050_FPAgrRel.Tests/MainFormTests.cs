@@ -156,6 +156,65 @@ namespace FPAgrRel.Tests
             Assert.All(relatorios, r => Assert.Equal(TipoRelatorioAgrupamento.Contrato, r.Relatorio));
         }
 
+        /// <summary>A Contrato report with that layout and copies, added.</summary>
+        private void Contrato(string modelo, string copias)
+        {
+            Seleciona(Campo<ComboBox>(Uc, "tipoRelatorioAgrupamentoComboBox"), TipoRelatorioAgrupamento.Contrato);
+            Campo<TextBox>(Uc, "copiasTextBox").Text = copias;
+            FiltroContrato(modelo);
+            Campo<Button>(Uc, "adicionarButton").PerformClick();
+        }
+
+        private void FiltroContrato(string modelo)
+        {
+            ambiente.Ao<SelecaoLeiauteRelatorioContratosForm>(f =>
+            {
+                var lista = Campo<ListBox>(f, "leiautesListBox");
+                lista.SelectedItem = lista.Items.Cast<WK.Radar.Relatorio.Leiaute.LeiauteRelatorio>().Single(l => l.Modelo == modelo);
+                ((Button) f.AcceptButton).PerformClick();
+            });
+            Campo<Button>(Uc, "filtroButton").PerformClick();
+        }
+
+        private void SelecionaLinha(int linha) => Campo<WKGrid>(Uc, "wkGrid").GridControl.Rows[linha].Selected = true;
+
+        [Fact]
+        public void AlteracaoRecusadaDeixaALinhaComoEstava()
+        {
+            Inicia();
+            Cabecalho("Admissão", TipoAgrupamentoRelatorios.Admissao);
+            Contrato("Contrato de Experiência", "2");
+            SelecionaLinha(0);
+            Campo<TextBox>(Uc, "copiasTextBox").Text = "0";
+            Campo<Button>(Uc, "alterarButton").PerformClick();
+            Seleciona(Campo<ComboBox>(Uc, "tipoRelatorioAgrupamentoComboBox"), TipoRelatorioAgrupamento.Nenhum);
+            Campo<Button>(Uc, "alterarButton").PerformClick();
+            Assert.Equal("2", Campo<WKGrid>(Uc, "wkGrid").GridControl.Rows[0].Cells[2].Value?.ToString());
+            Ok();
+
+            Assert.Equal(new[] { "O valor deve ser diferente de 0", "O campo \"Relatório\" deve ser informado" }, ambiente.Mensagens);
+            var relatorio = Assert.Single(Assert.Single(Gravados()).RelatoriosAgrupamento);
+            Assert.Equal((TipoRelatorioAgrupamento.Contrato, 2), (relatorio.Relatorio, relatorio.Copias));
+        }
+
+        [Fact]
+        public void FiltroSemAlterarNaoMudaALinhaERemoverTiraASelecionada()
+        {
+            Inicia();
+            Cabecalho("Admissão", TipoAgrupamentoRelatorios.Admissao);
+            Contrato("Contrato de Experiência", "2");
+            Contrato("Contrato de Experiência", "3");
+            SelecionaLinha(0);
+            FiltroContrato("Contrato por Prazo Indeterminado");
+            Campo<WKGrid>(Uc, "wkGrid").GridControl.ClearSelection();
+            SelecionaLinha(1);
+            Campo<Button>(Uc, "removerButton").PerformClick();
+            Ok();
+
+            var relatorio = Assert.Single(Assert.Single(Gravados()).RelatoriosAgrupamento);
+            Assert.Equal("Contrato de Experiência 2", relatorio.GetModelo() + " " + relatorio.Copias);
+        }
+
         [Fact]
         public void CodigoExistenteAbreRecebeNovoCodigoEExclui()
         {
