@@ -473,6 +473,8 @@ namespace DFEvProg
       if (!regraDescricao.ConverterReferenciaEmDias || (int) idFilial == 0 || (!this.Editor.GetFilialConsideraRefEmDias(idFilial) || (this.valorReferenciaTextBox.Valor <= new Decimal(31) || MessageBox.Show((IWin32Window) this, "O lançamento efetuado é superior aos dias da Competência escolhida.\nDeseja manter o lançamento?", "Radar Empresarial", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)))
         return;
       this.valorReferenciaTextBox.Valor = new Decimal(31);
+      // The line under edit was filled from the box before this check: it is filled again.
+      this.evtoProgItensEditor_Acao(this.evtoProgItensEditor, new ItensEditorEventArgs(TipoAcaoItensEditor.EditandoFormCarregado, this.evtoProgItensEditor.ObjetoEmEdicao, this.evtoProgItensEditor.ItemIndex, null));
     }
 
     private void valorCalculoCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e) {

@@ -745,6 +745,8 @@ namespace DFEvProg
                 if (desc != null && desc.ConverterReferenciaEmDias && idfilial != 0 && this.Editor.GetFilialConsideraRefEmDias(idfilial) && this.valorReferenciaTextBox.Valor > 31 && MessageBox.Show(this, "O lançamento efetuado é superior aos dias da Competência escolhida.\nDeseja manter o lançamento?", "Radar Empresarial", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     this.valorReferenciaTextBox.Valor = 31;
+                    // The line under edit was filled from the box before this check: it is filled again.
+                    this.evtosProgsItensEditor_Acao(this.evtosProgsItensEditor, new ItensEditorEventArgs(TipoAcaoItensEditor.EditandoFormCarregado, this.evtosProgsItensEditor.ObjetoEmEdicao, this.evtosProgsItensEditor.ItemIndex, null));
                 }
             }
         }

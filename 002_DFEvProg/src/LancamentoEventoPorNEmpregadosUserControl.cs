@@ -727,6 +727,8 @@ namespace DFEvProg
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         {
                             this.valorReferenciaTextBox.Valor = 31;
+                            // The line under edit was filled from the box before this check: it is filled again.
+                            this.evtosProgsItensEditor_Acao(this.evtosProgsItensEditor, new ItensEditorEventArgs(TipoAcaoItensEditor.EditandoFormCarregado, this.evtosProgsItensEditor.ObjetoEmEdicao, this.evtosProgsItensEditor.ItemIndex, null));
                         }
                     }
                 }

@@ -340,20 +340,34 @@ namespace DFEvProg.Tests
             Assert.Equal(3m, emAvos.ValorReferencia);
         }
 
-        [Fact]
-        public void ReferenciaAcimaDe31DiasLimitadaAoResponderNao()
+        [Theory]
+        [InlineData("editarIncluirPorCompetenciaMenuItem", DialogResult.No, 31)]
+        [InlineData("editarIncluirPorNEventosMenuItem", DialogResult.No, 31)]
+        [InlineData("editarIncluirPorNEmpregadosMenuItem", DialogResult.No, 31)]
+        [InlineData("editarIncluirPorCompetenciaMenuItem", DialogResult.Yes, 35)]
+        public void ReferenciaAcimaDe31DiasGravadaConformeAResposta(string menu, DialogResult resposta, int dias)
         {
             Repositorio.Grava(1, 1, new WK.Radar.Folha.Objetos.FilialFolha { Id = 1, InfoFP = { ConsiderarReferenciaEmDias = true } });
             Rubrica(90, "WK.Radar.Folha.Regras.RegraFaltas, WK.Radar.Folha.Regras");
-            ambiente.Resposta = DialogResult.No;
-            var painel = PorCompetencia("03/2025", "4");
-            // The line's validators, as Adicionar runs them (the line added, the next one shows blank).
-            Campo<WKTextBox>(painel, "eventoTextBox").Text = "90";
-            Campo<ValorRegraControl>(painel, "valorReferenciaTextBox").Text = "35,00";
-            Assert.True(Campo<WK.Windows.Forms.Validators.FormValidator>(painel, "formValidator").IsValid);
+            ambiente.Resposta = resposta;
+            Campo<MenuItem>(menu).PerformClick();
+            var painel = Painel;
+            if (painel is LancamentoEmpregadoPorCompetenciaUserControl competencia)
+            {
+                competencia.TipoFolhaCombobox.TipoFolhaSelecionado = TipoFolha.Mensal;
+                Campo<CompetenciaTextBox>(painel, "compInicialTextBox").Text = "03/2025";
+            }
+            else
+                Periodo(painel, "03/2025", "03/2025");
+            var porEmpregados = painel is LancamentoEventoPorNEmpregadosUserControl;
+            Campo<WKTextBox>(painel, porEmpregados ? "eventoTextBox" : "funcionarioTextBox").Text = porEmpregados ? "90" : "4";
+            Item(painel, porEmpregados ? "funcionarioTextBox" : "eventoTextBox", porEmpregados ? "4" : "90", "0,00", "35,00");
+            Ok();
 
             Assert.Contains(ambiente.Mensagens, m => m.StartsWith("O lançamento efetuado é superior aos dias da Competência escolhida."));
-            Assert.Equal(31m, Campo<ValorRegraControl>(painel, "valorReferenciaTextBox").Valor);
+            var filtro = new EvtosProgramadosFiltro { IdFuncionario = 4601, CompetenciaInicial = new Competencia(3, 2025) };
+            var linha = Biz.Busca(filtro).SelectMany(x => x.GetEventosProgramados()).Single();
+            Assert.Equal(System.Math.Round(dias * 22m / 3, 2), System.Math.Round(linha.ValorReferencia, 2));
         }
 
         [Fact]
