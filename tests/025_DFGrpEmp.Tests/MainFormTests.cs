@@ -143,6 +143,29 @@ namespace DFGrpEmp.Tests
         }
 
         [Fact]
+        public void NovoCodigoEmUsoMostraAMensagemEMantemOGrupoDigitado()
+        {
+            Repositorio.Grava(0, 2, new GrupoEmpresas { Id = 2, Codigo = 2, Descricao = "Grupo Norte", Empresas = { "1" } });
+            AbreEmpresa();
+            Seleciona(1);
+            NovoCodigo.Text = "1";
+            Descricao.Text = "Grupo Nordeste";
+            Clica("okButton");
+
+            Assert.Equal(new[] { "Já existe um grupo de empresas com o código 1." }, ambiente.Mensagens);
+            Assert.False(form.Editor.EmInclusao);
+            Assert.Equal("Grupo Nordeste", Descricao.Text);
+            Assert.Equal("1", NovoCodigo.Text);
+
+            NovoCodigo.Text = "3";
+            Clica("okButton");
+
+            Assert.Single(ambiente.Mensagens);
+            Assert.Equal(new[] { "1 Grupo Demonstração", "3 Grupo Nordeste" }, Biz.Busca().OrderBy(g => g.Id).Select(g => g.Codigo + " " + g.Descricao));
+            Assert.True(form.Editor.EmInclusao);
+        }
+
+        [Fact]
         public void ExcluiGrupo()
         {
             AbreEmpresa();

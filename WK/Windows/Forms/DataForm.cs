@@ -14,10 +14,11 @@ namespace WK.Windows.Forms
         /// <summary>The panel that holds the record's fields.</summary>
         public Control DataControlsParent { get; set; }
 
-        /// <summary>Clears the editable text boxes.</summary>
+        /// <summary>Clears the editable text boxes, unless the editor's save was just refused (RegistroEditor.GravacaoRecusada).</summary>
         public virtual void LimpaCampos()
         {
-            Limpa(this);
+            if (Editor?.GravacaoRecusada != true)
+                Limpa(this);
         }
 
         private void Limpa(Control pai)

@@ -49,10 +49,10 @@ namespace WK.Windows.Forms
 
         public Registro RegistroAtual => Selecionados.Count > 0 ? Selecionados[0] : null;
 
-        /// <summary>Shows a new, empty record.</summary>
+        /// <summary>Shows a new, empty record; not while GravacaoRecusada.</summary>
         public virtual void OnInclusao()
         {
-            if (RegistroType == null)
+            if (RegistroType == null || GravacaoRecusada)
                 return;
             object novo = Activator.CreateInstance(RegistroType);
             EmInclusao = true;
@@ -111,13 +111,13 @@ namespace WK.Windows.Forms
             RecuperaRegistros?.Invoke(this, new RegistroEventArgs(Selecionados));
         }
 
-        /// <summary>Saves the edited records; a rule that refuses them shows its message and nothing is saved.</summary>
+        /// <summary>Saves the edited records; a rule that refuses them shows its message, nothing is saved and the records stay shown as typed.</summary>
         public virtual bool Grava() => Grava(null);
 
         /// <summary>As Grava, handing tag to the handlers (RegistroEventArgs.Tag).</summary>
         public virtual bool Grava(object tag)
         {
-            GravacaoAbortada = false;
+            GravacaoAbortada = GravacaoRecusada = false;
             var e = new RegistroEventArgs(Selecionados) { Tag = tag };
             try
             {
@@ -126,6 +126,8 @@ namespace WK.Windows.Forms
             catch (WKConsistenciaException ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, WK.Windows.WinApp.Current?.Titulo ?? string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                GravacaoRecusada = true;
+                System.Windows.Forms.Application.Idle += FimRecusa;
                 return false;
             }
             // A save run on another thread tells its listeners on the thread of the editor's grid.
@@ -134,6 +136,18 @@ namespace WK.Windows.Forms
             else
                 RegistrosGravados?.Invoke(this, e);
             return true;
+        }
+
+        /// <summary>
+        /// Set by a save that a rule refused, until the program is idle again or the next save: the OnInclusao or
+        /// LimpaCampos that an OK handler calls after Grava, without looking at its result, leaves the records as typed.
+        /// </summary>
+        public bool GravacaoRecusada { get; private set; }
+
+        private void FimRecusa(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Application.Idle -= FimRecusa;
+            GravacaoRecusada = false;
         }
 
         /// <summary>Tells the listeners that these records were saved.</summary>
