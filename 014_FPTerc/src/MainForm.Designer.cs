@@ -184,11 +184,11 @@ namespace FPTerc
             this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] { this.codigoGridColumn, this.nomeGridColumn, this.classificacaoGridColumn, this.caracteristicaGridColumn });
             this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             this.horzSplitter = new System.Windows.Forms.Splitter { Dock = System.Windows.Forms.DockStyle.Top };
-            this.dataPanel = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Fill };
-            this.tabControl = new System.Windows.Forms.TabControl { Location = new System.Drawing.Point(8, 8), Size = new System.Drawing.Size(540, 300), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right };
-            this.acaoLabel = new System.Windows.Forms.Label { Location = new System.Drawing.Point(8, 316), AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left };
-            this.okButton = new WK.Windows.Forms.WKButton { Text = "OK", Location = new System.Drawing.Point(392, 312) };
-            this.cancelarButton = new WK.Windows.Forms.WKButton { Text = "Cancelar", Location = new System.Drawing.Point(472, 312) };
+            this.dataPanel = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Fill, Size = new System.Drawing.Size(560, 429) };
+            this.tabControl = new System.Windows.Forms.TabControl { Location = new System.Drawing.Point(8, 8), Size = new System.Drawing.Size(540, 320), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right };
+            this.acaoLabel = new System.Windows.Forms.Label { Location = new System.Drawing.Point(8, 336), AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left };
+            this.okButton = new WK.Windows.Forms.WKButton { Text = "OK", Location = new System.Drawing.Point(392, 332) };
+            this.cancelarButton = new WK.Windows.Forms.WKButton { Text = "Cancelar", Location = new System.Drawing.Point(472, 332) };
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             this.principalTabPage = new System.Windows.Forms.TabPage { Text = "Principal" };
             this.enderecoTabPage = new System.Windows.Forms.TabPage { Text = "Endereço" };
@@ -271,7 +271,7 @@ namespace FPTerc
             this.foneDDDTextBox = new WK.Windows.Forms.WKTextBox { Name = "foneDDDTextBox", Location = new System.Drawing.Point(110, 114), Width = 30, Numerico = true };
             this.enderecoTabPage.Controls.Add(new System.Windows.Forms.Label { Text = "Telefone:", Location = new System.Drawing.Point(10, 117), AutoSize = true });
             this.enderecoTabPage.Controls.Add(this.foneDDDTextBox);
-            this.foneFoneTextBox = new WK.Windows.Forms.WKTextBox { Name = "foneFoneTextBox", Location = new System.Drawing.Point(145, 114), Width = 100 };
+            this.foneFoneTextBox = new WK.Windows.Forms.WKTextBox { Name = "foneFoneTextBox", Location = new System.Drawing.Point(145, 114), Width = 80 };
             this.enderecoTabPage.Controls.Add(this.foneFoneTextBox);
             this.foneRamalTextBox = new WK.Windows.Forms.WKTextBox { Name = "foneRamalTextBox", Location = new System.Drawing.Point(330, 114), Width = 50, Numerico = true };
             this.enderecoTabPage.Controls.Add(new System.Windows.Forms.Label { Text = "Ramal:", Location = new System.Drawing.Point(230, 117), AutoSize = true });
@@ -279,7 +279,7 @@ namespace FPTerc
             this.faxDDDTextBox = new WK.Windows.Forms.WKTextBox { Name = "faxDDDTextBox", Location = new System.Drawing.Point(110, 140), Width = 30, Numerico = true };
             this.enderecoTabPage.Controls.Add(new System.Windows.Forms.Label { Text = "Fax:", Location = new System.Drawing.Point(10, 143), AutoSize = true });
             this.enderecoTabPage.Controls.Add(this.faxDDDTextBox);
-            this.faxFoneTextBox = new WK.Windows.Forms.WKTextBox { Name = "faxFoneTextBox", Location = new System.Drawing.Point(145, 140), Width = 100 };
+            this.faxFoneTextBox = new WK.Windows.Forms.WKTextBox { Name = "faxFoneTextBox", Location = new System.Drawing.Point(145, 140), Width = 80 };
             this.enderecoTabPage.Controls.Add(this.faxFoneTextBox);
             this.faxRamalTextBox = new WK.Windows.Forms.WKTextBox { Name = "faxRamalTextBox", Location = new System.Drawing.Point(330, 140), Width = 50, Numerico = true };
             this.enderecoTabPage.Controls.Add(new System.Windows.Forms.Label { Text = "Ramal:", Location = new System.Drawing.Point(230, 143), AutoSize = true });
@@ -287,7 +287,7 @@ namespace FPTerc
             this.emailTerceiroTextBox = new WK.Windows.Forms.WKTextBox { Name = "emailTerceiroTextBox", Location = new System.Drawing.Point(110, 166), Width = 360 };
             this.enderecoTabPage.Controls.Add(new System.Windows.Forms.Label { Text = "E-mail:", Location = new System.Drawing.Point(10, 169), AutoSize = true });
             this.enderecoTabPage.Controls.Add(this.emailTerceiroTextBox);
-            this.contatoTextBox = new WK.Windows.Forms.WKTextBox { Name = "contatoTextBox", Location = new System.Drawing.Point(110, 192), Width = 160 };
+            this.contatoTextBox = new WK.Windows.Forms.WKTextBox { Name = "contatoTextBox", Location = new System.Drawing.Point(110, 192), Width = 115 };
             this.enderecoTabPage.Controls.Add(new System.Windows.Forms.Label { Text = "Contato:", Location = new System.Drawing.Point(10, 195), AutoSize = true });
             this.enderecoTabPage.Controls.Add(this.contatoTextBox);
             this.emailContatoTextBox = new WK.Windows.Forms.WKTextBox { Name = "emailContatoTextBox", Location = new System.Drawing.Point(330, 192), Width = 140 };

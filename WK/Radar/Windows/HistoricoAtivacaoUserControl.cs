@@ -23,7 +23,9 @@ namespace WK.Radar.Windows
         {
             Height = 24;
             Controls.Add(new Label { Text = "Ativação:", Left = 3, Top = 4, AutoSize = true });
-            Controls.Add(new Label { Text = "Anteriores:", Left = 350, Top = 4, AutoSize = true });
+            var anterioresLabel = new Label { Text = "Anteriores:", Left = 350, Top = 4, AutoSize = true };
+            Controls.Add(anterioresLabel);
+            historicosComboBox.Left = anterioresLabel.Left + anterioresLabel.PreferredWidth + 6;
             Controls.AddRange(new Control[] { ativacaoDataTextBox, inativacaoLabel, inativacaoDataTextBox, historicosComboBox });
         }
 

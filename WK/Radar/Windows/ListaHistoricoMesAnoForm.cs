@@ -57,8 +57,11 @@ namespace WK.Radar.Windows
             };
             historicosGrid.SelecaoAlterada += (s, e) => Mostra(GetSelecionado());
             excluirButton.Visible = modo == ModoListaHistorico.Todos;
+            var observacaoLabel = new Label { Text = "Observação:", Location = new Point(140, 227), AutoSize = true };
+            int x = observacaoLabel.Left + observacaoLabel.PreferredWidth + 6;
+            observacaoTextBox.SetBounds(x, 224, historicosGrid.Right - x, 20);
             Controls.AddRange(new Control[] { historicosGrid, new Label { Text = "Início:", Location = new Point(12, 227), AutoSize = true }, inicioTextBox,
-                new Label { Text = "Observação:", Location = new Point(140, 227), AutoSize = true }, observacaoTextBox,
+                observacaoLabel, observacaoTextBox,
                 incluirButton, alterarButton, excluirButton, gerarPendenciaButton, okButton, cancelarButton });
             CancelButton = cancelarButton;
             incluirButton.Click += (s, e) => Inclui();

@@ -8,6 +8,7 @@ namespace WK.Windows.Filtro
     public class FiltroForm : BaseForm
     {
         private int linhas;
+        private int coluna = 110;
 
         public FiltroForm(string titulo)
         {
@@ -30,8 +31,19 @@ namespace WK.Windows.Filtro
         {
             int y = 12 + linhas++ * 28;
             Height += 28;
-            Controls.Add(new Label { Text = descricao, Location = new Point(10, y + 3), AutoSize = true });
-            int x = 110;
+            var rotulo = new Label { Text = descricao, Location = new Point(10, y + 3), AutoSize = true };
+            Controls.Add(rotulo);
+            int mais = rotulo.Left + rotulo.PreferredWidth + 8 - coluna;
+            if (mais > 0)
+            {
+                // The boxes of every row start after the widest caption; the F4 boxes' buttons follow their boxes.
+                foreach (Control controle in Controls)
+                    if (controle.Left >= coluna && !(controle is IButtonControl))
+                        controle.Left += mais;
+                coluna += mais;
+                Width += mais;
+            }
+            int x = coluna;
             for (int i = 0; i < controles.Length; i++)
             {
                 if (i > 0)

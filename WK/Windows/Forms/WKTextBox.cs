@@ -13,11 +13,11 @@ namespace WK.Windows.Forms
         /// <summary>Puts a "..." button beside the box that runs the handler (the record's history).</summary>
         public void AtivaExibicaoHistorico(System.EventHandler exibe)
         {
-            var button = new WKButton { Name = Name + "HistoricoButton", Text = "...", Size = new System.Drawing.Size(24, Height), Anchor = Anchor, TabStop = false };
+            var button = new WKButton { Name = Name + "HistoricoButton", Text = "...", Size = new System.Drawing.Size(24, Height + 2), Anchor = Anchor, TabStop = false };
             button.Click += exibe;
             System.EventHandler posiciona = (s, e) =>
             {
-                button.Location = new System.Drawing.Point(Right + 2, Top);
+                button.Location = new System.Drawing.Point(Right + 2, Top - 1);
                 if (Parent != null && button.Parent != Parent)
                     Parent.Controls.Add(button);
             };
