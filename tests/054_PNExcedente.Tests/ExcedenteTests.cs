@@ -131,12 +131,33 @@ namespace PNExcedente.Tests
         {
             Adiciona("000:00", "5401");
             Adiciona("005:00", "5402");
-            Adiciona("002:00", "9999");
+            Adiciona("002:00", "5403");
+            // A rule shown again whose band's situation is no longer there.
+            var bandas = intervalos.GetIntervalos().ToList();
+            bandas[1].IdSituacao = 9999;
+            intervalos.SetIntervalos(bandas);
 
             Assert.Equal(new[] { "De 00:00 até 02:00", "De 02:00 até 05:00", "A partir de 05:00" }, Linhas(0));
             Assert.Equal(new[] { "Horas extras 50%", "Situação não encontrada", "Horas extras 100%" }, Linhas(1));
             Assert.Equal(System.Drawing.Color.Red, Grid.GridControl.Rows[1].Cells[1].Style.ForeColor);
             Assert.Equal(TimeSpan.MaxValue, intervalos.GetIntervalos().Last().HoraFim);
+        }
+
+        [Fact]
+        public void SituacaoQueNaoExisteERecusadaAoAdicionarEAlterar()
+        {
+            Adiciona("000:00", "999");
+            Assert.Equal(new[] { "A situação deve ser informada." }, ambiente.Mensagens);
+            Assert.Equal(0, Grid.RowCount);
+
+            Adiciona("000:00", "5401");
+            Seleciona(0);
+            Banda<SituacaoTextBox>("situacaoTextBox").Text = "999";
+            Banda<WKButton>("alterarButton").PerformClick();
+
+            Assert.Equal(2, ambiente.Mensagens.Count);
+            Assert.Equal((ushort) 5401, intervalos.GetIntervalos().Single().IdSituacao);
+            Assert.Equal(new[] { "Horas extras 50%" }, Linhas(1));
         }
 
         [Fact]

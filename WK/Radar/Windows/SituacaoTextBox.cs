@@ -23,13 +23,23 @@ namespace WK.Radar.Windows
             set { Text = value == 0 ? string.Empty : value.ToString(); }
         }
 
+        /// <summary>The open company's situation of the code typed, if Filtro accepts it; null where none.</summary>
+        private Situacao Situacao
+        {
+            get
+            {
+                var situacao = IdSituacao == 0 || !RadarInstance.TemEmpresaAberta ? null : SituacaoBiz.Le(IdSituacao);
+                return situacao != null && (Filtro == null || Filtro.Aceita(situacao)) ? situacao : null;
+            }
+        }
+
+        /// <summary>Whether the code typed names a situation the box offers.</summary>
+        public override bool Informado => Situacao != null;
+
         protected override void OnTextChanged(EventArgs e)
         {
             if (DescricaoLabel != null)
-            {
-                var situacao = IdSituacao == 0 || !RadarInstance.TemEmpresaAberta ? null : SituacaoBiz.Le(IdSituacao);
-                DescricaoLabel.Text = situacao != null && (Filtro == null || Filtro.Aceita(situacao)) ? situacao.Descricao : string.Empty;
-            }
+                DescricaoLabel.Text = Situacao?.Descricao ?? string.Empty;
             base.OnTextChanged(e);
         }
     }
