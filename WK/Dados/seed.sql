@@ -82,7 +82,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Departamento', 1, 4601,
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Cargo', 1, 4601, '{"Id":4601,"Descricao":"Assistente administrativo"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 4601, '{"Id":4601,"Codigo":4,"Nome":"Daniel Rocha","IdFilial":1,"IdDepartamento":4601,"IdCargo":4601,"IdSindicato":4601,"Email":"daniel.rocha@demo.local"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('HorarioFuncionario', 1, 4601, '{"IdFuncionario":4601,"IdHorario":1301,"Inicio":"2024-01-01T00:00:00"}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('BancoDeHoras', 1, 4601, '{"Id":4601,"Descricao":"Banco mensal","Inicio":"2024-01-01T00:00:00","Meses":1}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('BancoDeHoras', 1, 4601, '{"Id":4601,"Codigo":3,"Descricao":"Banco mensal","Inicio":"2024-01-01T00:00:00","Meses":1}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SindicatoEmpregados', 1, 4601, '{"Id":4601,"Codigo":46,"Nome":"Sindicato dos Comerciários","Convencoes":[{"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"},"ClausulasBancoDeHoras":[{"IdBancoDeHoras":4601,"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"}}]}]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Excedente', 1, 4601, '{"Id":4601,"Descricao":"HE 100% campanha","IncidenciasExcedente":{"Empregados":[4601]},"TerminoVigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"' || date('now', 'localtime', '+10 days') || 'T00:00:00"}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Situacao', 1, 4601, '{"Id":4601,"Descricao":"Marcações não identificadas"}');

@@ -88,8 +88,8 @@ namespace DFBH.Tests
 
             Assert.True(RadarInstance.TemEmpresaAberta);
             Assert.Equal(3, Grid.RowCount);
-            Assert.Equal("Banco semestral", Grid.GridControl.Rows[1].Cells[1].Value);
-            Assert.Equal("3", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("Banco semestral", Grid.GridControl.Rows[0].Cells[1].Value);
+            Assert.Equal("4", Campo<WKTextBox>("codigoTextBox").Text);
         }
 
         [Fact]
@@ -108,7 +108,7 @@ namespace DFBH.Tests
             Campo<Button>("okButton").PerformClick();
 
             Assert.Empty(ambiente.Mensagens);
-            var banco = Biz.Existe(3);
+            var banco = Biz.Existe(4);
             Assert.Equal("Banco trimestral", banco.Descricao);
             Assert.Equal(new DateTime(2025, 3, 1), banco.Inicio);
             Assert.Equal(3, banco.Meses);
@@ -119,7 +119,7 @@ namespace DFBH.Tests
             Assert.Equal(40m, item.PercentualFolhaDiurno);
             Assert.Equal(new[] { "00:00 a 08:00", "08:00 em diante" }, banco.IntervalosSaldo.Select(i => i.ToString()));
             Assert.Equal(4, Grid.RowCount);
-            Assert.Equal("4", Campo<WKTextBox>("codigoTextBox").Text);
+            Assert.Equal("5", Campo<WKTextBox>("codigoTextBox").Text);
         }
 
         [Fact]
@@ -145,7 +145,7 @@ namespace DFBH.Tests
         public void SituacoesIncluiAlteraERemove()
         {
             AbreEmpresa();
-            Grid.GridControl.Rows[1].Selected = true;
+            Grid.GridControl.Rows[0].Selected = true;
             var grid = Campo<WKGrid>("situacoesGrid");
             Situacao("192", 100, 0, TipoOperacao.DEC, TipoDiaSituacaoBancoHoras.Feriado);
             Assert.Equal(2, grid.RowCount);
@@ -166,7 +166,7 @@ namespace DFBH.Tests
         public void AlteracaoRecusadaDeixaASituacaoComoEstava()
         {
             AbreEmpresa();
-            Grid.GridControl.Rows[1].Selected = true;
+            Grid.GridControl.Rows[0].Selected = true;
             Campo<WKGrid>("situacoesGrid").GridControl.Rows[0].Selected = true;
             Situacao("191", 60, 50, TipoOperacao.INC, TipoDiaSituacaoBancoHoras.Todos, "alterarButton");
             Campo<Button>("okButton").PerformClick();
@@ -211,7 +211,7 @@ namespace DFBH.Tests
             Campo<WKTextBox>("descricaoTextBox").Text = "Sem zero";
             Campo<Button>("okButton").PerformClick();
             Assert.Equal("Deve existir um intervalo iniciado com zero", ambiente.Mensagens[1]);
-            Assert.Null(Biz.Existe(3));
+            Assert.Null(Biz.Existe(4));
 
             Intervalo("000:00", "193");
             Intervalo("005:00", "194");
