@@ -71,7 +71,7 @@ namespace FPContab
             {
                 int i = filiaisGrid.Rows.Add(biz.GetIdentificacaoFiliais(new[] { c.IdFilial }),
                     c.Data == DateTime.MinValue ? string.Empty : c.Data.ToString("dd/MM/yyyy"), c.Numero == 0 ? string.Empty : c.Numero.ToString(),
-                    c.IdGradeContabil == 0 ? string.Empty : c.IdGradeContabil.ToString(), c.NaoContabiliza, c.JuntarValoresIguais, c.Situacao.GetDescricao());
+                    GetGrade(c.IdGradeContabil)?.Codigo.ToString(), c.NaoContabiliza, c.JuntarValoresIguais, c.Situacao.GetDescricao());
                 filiaisGrid.Rows[i].Tag = c;
                 filiaisGrid.Rows[i].ReadOnly = c.Situacao >= TipoSituacaoContabilizacao.NaoIntegrado;
             }
@@ -111,7 +111,7 @@ namespace FPContab
                 var c = contabilizacao.Contabilizacoes.First(x => x.IdFilial == ((Contabilizacao) row.Tag).IdFilial);
                 c.Data = Data(row);
                 c.Numero = Conversao.ParaUshort(Convert.ToString(row.Cells[2].Value));
-                c.IdGradeContabil = Conversao.ParaUshort(Convert.ToString(row.Cells[3].Value));
+                c.IdGradeContabil = new GradeContabilBiz(RadarInstance.EmpresaAtual).Busca().FirstOrDefault(g => g.Codigo == Conversao.ParaUshort(Convert.ToString(row.Cells[3].Value)))?.Id ?? 0;
                 c.NaoContabiliza = row.Cells[4].Value is bool && (bool) row.Cells[4].Value;
                 c.JuntarValoresIguais = row.Cells[5].Value is bool && (bool) row.Cells[5].Value;
             }

@@ -144,7 +144,7 @@ namespace FPContab.Tests
             foreach (DataGridViewRow row in filiais.Rows)
             {
                 row.Cells[1].Value = "15/04/2024";
-                row.Cells[3].Value = "901";
+                row.Cells[3].Value = "1";
             }
             filiais.Rows[1].Cells[2].Value = "9";
             Campo<Button>("okButton").PerformClick();
@@ -155,6 +155,10 @@ namespace FPContab.Tests
             var sul = gravada.Contabilizacoes.Single(c => c.IdFilial == 3401);
             Assert.Equal(9, sul.Numero);
             Assert.Equal(2500m, sul.Lancamentos.Single().Valor);
+            // The grade typed by its code (1) is stored by its id and shown again by its code.
+            Assert.All(gravada.Contabilizacoes, c => Assert.Equal(901, c.IdGradeContabil));
+            Seleciona();
+            Assert.All(filiais.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells[3].Value));
         }
 
         [Fact]
