@@ -106,12 +106,13 @@ namespace FPContab
         public void SetParametros(Contabilizacao contabilizacao)
         {
             filiaisGrid.EndEdit();
+            var gradesContabeis = new GradeContabilBiz(RadarInstance.EmpresaAtual).Busca();
             foreach (var row in Pendentes)
             {
                 var c = contabilizacao.Contabilizacoes.First(x => x.IdFilial == ((Contabilizacao) row.Tag).IdFilial);
                 c.Data = Data(row);
                 c.Numero = Conversao.ParaUshort(Convert.ToString(row.Cells[2].Value));
-                c.IdGradeContabil = new GradeContabilBiz(RadarInstance.EmpresaAtual).Busca().FirstOrDefault(g => g.Codigo == Conversao.ParaUshort(Convert.ToString(row.Cells[3].Value)))?.Id ?? 0;
+                c.IdGradeContabil = gradesContabeis.FirstOrDefault(g => g.Codigo == Conversao.ParaUshort(Convert.ToString(row.Cells[3].Value)))?.Id ?? 0;
                 c.NaoContabiliza = row.Cells[4].Value is bool && (bool) row.Cells[4].Value;
                 c.JuntarValoresIguais = row.Cells[5].Value is bool && (bool) row.Cells[5].Value;
             }
