@@ -27,6 +27,7 @@ namespace FPTerc
       destino.Codigo = origem.Codigo;
       destino.Id = origem.Id;
       destino.Nome = origem.Nome;
+      destino.Historicos = origem.Historicos.ConvertAll(h => new HistoricoAtivacao { Ativacao = h.Ativacao, Inativacao = h.Inativacao });
     }
 
     // preparar para gravacao, atualiza propriedades dependentes na coleção

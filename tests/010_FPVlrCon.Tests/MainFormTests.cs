@@ -149,6 +149,29 @@ namespace FPVlrCon.Tests
         }
 
         [Fact]
+        public void ReativacaoGuardaOPeriodoInativadoEAlteraOAtual()
+        {
+            AbreEmpresa();
+            var historico = Campo<HistoricoAtivacaoUserControl>("historicoAtivacaoUserControl");
+            void Datas(string ativacao, string inativacao)
+            {
+                Ambiente.Campo<DataTextBox>(historico, "ativacaoDataTextBox").Text = ativacao;
+                Ambiente.Campo<DataTextBox>(historico, "inativacaoDataTextBox").Text = inativacao;
+                Ok();
+                Seleciona(3);
+            }
+            Campo<WKTextBox>("descricaoTextBox").Text = "Encargos";
+            Datas("01/03/2025", "30/06/2026");
+            Datas("01/09/2026", "");
+            Datas("01/09/2026", "31/12/2026");
+
+            Assert.Empty(ambiente.Mensagens);
+            Assert.Equal(new[] { "2025-03-01 2026-06-30", "2026-09-01 2026-12-31" },
+                Biz.Existe(4).Historicos.Select(h => h.Ativacao.ToString("yyyy-MM-dd") + " " + h.Inativacao.ToString("yyyy-MM-dd")));
+            Assert.Equal(new object[] { "01/03/2025 a 30/06/2026" }, Ambiente.Campo<ComboBox>(historico, "historicosComboBox").Items.Cast<object>());
+        }
+
+        [Fact]
         public void FiltraPorRubricaEMostraFiltroNaBarra()
         {
             AbreEmpresa();

@@ -52,8 +52,11 @@ namespace WK.Radar.Windows
             }
         }
 
-        /// <summary>The earlier periods, as last shown (the current one is set through GetDataAtivacao and GetDataInativacao).</summary>
-        public List<HistoricoAtivacao> GetHistoricos() => historicos.Take(Math.Max(0, historicos.Count - 1)).Select(h => new HistoricoAtivacao { Ativacao = h.Ativacao, Inativacao = h.Inativacao }).ToList();
+        /// <summary>
+        /// The periods as last shown, copies, the current one last: the record's SetEstado then changes it or,
+        /// for a later activation after its inactivation, opens a new one (GetDataAtivacao, GetDataInativacao).
+        /// </summary>
+        public List<HistoricoAtivacao> GetHistoricos() => historicos.Select(h => new HistoricoAtivacao { Ativacao = h.Ativacao, Inativacao = h.Inativacao }).ToList();
 
         public DateTime GetDataAtivacao() => ativacaoDataTextBox.Data;
 
