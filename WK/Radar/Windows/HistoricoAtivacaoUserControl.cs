@@ -9,24 +9,47 @@ namespace WK.Radar.Windows
 
     /// <summary>
     /// The activation history of a record: its earlier periods listed, the current one's activation
-    /// and inactivation dates editable (a new record starts active today), in one row.
+    /// and inactivation dates editable (a new record starts active today), in one row, or in rows where the
+    /// width given is narrower (OnLayout).
     /// </summary>
     public class HistoricoAtivacaoUserControl : UserControl
     {
-        private readonly ComboBox historicosComboBox = new ComboBox { Left = 400, Top = 1, Width = 230, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox historicosComboBox = new ComboBox { Width = 230, DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly DataTextBox ativacaoDataTextBox = new DataTextBox { Left = 90, Top = 1, Width = 80 };
-        private readonly Label inativacaoLabel = new Label { Text = "Inativação:", Left = 185, Top = 4, AutoSize = true };
-        private readonly DataTextBox inativacaoDataTextBox = new DataTextBox { Left = 260, Top = 1, Width = 80 };
+        private readonly Label inativacaoLabel = new Label { Text = "Inativação:", AutoSize = true };
+        private readonly DataTextBox inativacaoDataTextBox = new DataTextBox { Width = 80 };
+        private readonly Label anterioresLabel = new Label { Text = "Anteriores:", AutoSize = true };
         private List<HistoricoAtivacao> historicos = new List<HistoricoAtivacao>();
 
         public HistoricoAtivacaoUserControl()
         {
             Height = 24;
             Controls.Add(new Label { Text = "Ativação:", Left = 3, Top = 4, AutoSize = true });
-            var anterioresLabel = new Label { Text = "Anteriores:", Left = 350, Top = 4, AutoSize = true };
-            Controls.Add(anterioresLabel);
-            historicosComboBox.Left = anterioresLabel.Left + anterioresLabel.PreferredWidth + 6;
-            Controls.AddRange(new Control[] { ativacaoDataTextBox, inativacaoLabel, inativacaoDataTextBox, historicosComboBox });
+            Controls.AddRange(new Control[] { anterioresLabel, ativacaoDataTextBox, inativacaoLabel, inativacaoDataTextBox, historicosComboBox });
+        }
+
+        /// <summary>
+        /// Inativação and Anteriores follow on the row, each box after its measured label; one that would
+        /// pass the width given goes on the next row, where the height given has room, its box under the
+        /// activation's (014's Histórico tab gives 320 x 100).
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int top = 1, direita = ativacaoDataTextBox.Right;
+            foreach (var par in new[] { new Control[] { inativacaoLabel, inativacaoDataTextBox }, new Control[] { anterioresLabel, historicosComboBox } })
+            {
+                int rotulo = direita + 15, caixa = rotulo + ((Label) par[0]).PreferredWidth + 6;
+                if (caixa + par[1].Width > Width && top + 26 + par[1].Height <= Height)
+                {
+                    top += 26;
+                    rotulo = 3;
+                    caixa = TextBoxLocation;
+                }
+                par[0].Location = new System.Drawing.Point(rotulo, top + 3);
+                par[1].Location = new System.Drawing.Point(caixa, top);
+                direita = par[1].Right;
+            }
         }
 
         public void SetHistoricos(IHistoricoAtivacao registro)
@@ -47,8 +70,7 @@ namespace WK.Radar.Windows
             set
             {
                 ativacaoDataTextBox.Left = value;
-                inativacaoLabel.Left = value + 95;
-                inativacaoDataTextBox.Left = value + 170;
+                PerformLayout();
             }
         }
 
