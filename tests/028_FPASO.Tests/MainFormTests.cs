@@ -139,6 +139,7 @@ namespace FPASO.Tests
             // The role's admission exam, mandatory from 18, is suggested, and the validity and risks with it.
             Assert.Equal(new[] { 3901 }, exames.GetExames().Select(x => x.Id).ToArray());
             Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            Campo<BaseEnumComboBox>("resultadoComboBox").SelectedEnumValue = TipoResultadoAtestadoExame.Apto;
 
             Campo<Button>("okButton").PerformClick();
             Assert.Contains("Procedimento", string.Join("|", ambiente.Mensagens));
@@ -165,6 +166,31 @@ namespace FPASO.Tests
             Assert.Equal(new[] { "O campo 'Empregado' deve ser informado." }, ambiente.Mensagens);
             Assert.Equal(gravados, Biz.Busca().Count());
             Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void TipoEResultadoNenhumDevemSerInformados()
+        {
+            Inicia();
+            var tipo = Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox");
+            var resultado = Campo<BaseEnumComboBox>("resultadoComboBox");
+            Campo<FuncionarioTextBox>("funcionarioTextBox").IdFuncionario = 4601;
+            Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
+            Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            resultado.SelectedEnumValue = TipoResultadoAtestadoExame.Apto;
+            Campo<Button>("okButton").PerformClick();
+
+            tipo.TipoAtestadoSelecionado = TipoAtestadoExame.ExamePeriodico;
+            resultado.SelectedEnumValue = TipoResultadoAtestadoExame.Nenhum;
+            Campo<Button>("okButton").PerformClick();
+            Assert.Equal(new[] { "O campo 'Tipo' deve ser informado.", "O campo 'Resultado' deve ser informado." }, ambiente.Mensagens);
+            Assert.DoesNotContain(Biz.Busca(), x => x.IdFuncionario == 4601);
+            Assert.Equal(4601u, Campo<FuncionarioTextBox>("funcionarioTextBox").IdFuncionario);
+
+            resultado.SelectedEnumValue = TipoResultadoAtestadoExame.Apto;
+            Campo<Button>("okButton").PerformClick();
+            var gravado = Biz.Busca().Single(x => x.IdFuncionario == 4601);
+            Assert.Equal(new object[] { TipoAtestadoExame.ExamePeriodico, TipoResultadoAtestadoExame.Apto }, new object[] { gravado.Tipo, gravado.Resultado });
         }
 
         [Fact]
@@ -253,6 +279,7 @@ namespace FPASO.Tests
             Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
             Campo<TipoAtestadoComboBox>("tipoAtestadoComboBox").TipoAtestadoSelecionado = TipoAtestadoExame.Admissional;
             Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            Campo<BaseEnumComboBox>("resultadoComboBox").SelectedEnumValue = TipoResultadoAtestadoExame.Apto;
             var exames = Campo<ExamesUserControl>("examesUserControl");
             Procedimento(exames, 7u);
             Escolhe(exames, 1, 2u);
@@ -336,6 +363,7 @@ namespace FPASO.Tests
 
             Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
             Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            Campo<BaseEnumComboBox>("resultadoComboBox").SelectedEnumValue = TipoResultadoAtestadoExame.Apto;
             Campo<Button>("okButton").PerformClick();
             Application.DoEvents();
             Assert.Equal(2802u, funcionario.IdFuncionario);
@@ -438,6 +466,7 @@ namespace FPASO.Tests
             Campo<DataTextBox>("dataAtestadoTextBox").Data = new DateTime(2025, 5, 10);
             tipo.TipoAtestadoSelecionado = TipoAtestadoExame.ExamePeriodico;
             Campo<DataTextBox>("validadeAtestadoTextBox").Data = new DateTime(2026, 5, 10);
+            Campo<BaseEnumComboBox>("resultadoComboBox").SelectedEnumValue = TipoResultadoAtestadoExame.Apto;
             Campo<Button>("okButton").PerformClick();
             Assert.Contains("deve possuir exame toxicológico", ambiente.Mensagens.Single());
         }

@@ -8,7 +8,7 @@ namespace WK.Radar.Objetos
     /// </summary>
     public enum TipoAtestadoExame
     {
-        [Description("Nenhum")]
+        [Description("(Nenhum)")]
         Nenhum,
         [Description("Admissional")]
         Admissional,

@@ -5,7 +5,7 @@ namespace WK.Radar.Objetos
     /// <summary>The result of a certificate.</summary>
     public enum TipoResultadoAtestadoExame
     {
-        [Description("Nenhum")]
+        [Description("(Nenhum)")]
         Nenhum,
         [Description("Apto")]
         Apto,

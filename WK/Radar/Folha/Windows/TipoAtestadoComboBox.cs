@@ -36,7 +36,7 @@ namespace WK.Radar.Folha.Windows
         {
             Items.Clear();
             foreach (var tipo in Enum.GetValues(typeof(TipoAtestadoExame)).Cast<TipoAtestadoExame>())
-                if (tipo != TipoAtestadoExame.Nenhum && !filtro.Contains(tipo.ToString()))
+                if (!filtro.Contains(tipo.ToString()))
                     Items.Add(tipo);
         }
 

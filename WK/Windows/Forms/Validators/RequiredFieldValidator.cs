@@ -2,7 +2,7 @@ namespace WK.Windows.Forms.Validators
 {
     using System.Windows.Forms;
 
-    /// <summary>The control must hold a value: text, a date or month, a non-zero amount, a chosen item, or a code that names a record.</summary>
+    /// <summary>The control must hold a value: text, a date or month, a non-zero amount, a chosen item (not a list's "(Nenhum)"), or a code that names a record.</summary>
     public class RequiredFieldValidator : BaseValidator
     {
         public override bool Valida()
@@ -15,7 +15,7 @@ namespace WK.Windows.Forms.Validators
             if (control is WK.Radar.Windows.SelecaoFuncionariosControl selecao)
                 return selecao.Selecionados.Length > 0;
             if (control is ComboBox combo)
-                return combo.SelectedIndex >= 0 || combo.Text.Trim().Length > 0;
+                return combo.SelectedItem is System.Enum item ? item.GetDescricao() != "(Nenhum)" : combo.SelectedIndex >= 0 || combo.Text.Trim().Length > 0;
             return control == null || control.Text.Trim().Length > 0;
         }
     }
