@@ -201,6 +201,22 @@ namespace DFBH.Tests
         }
 
         [Fact]
+        public void SituacaoQueNaoExisteERecusadaAoAdicionar()
+        {
+            AbreEmpresa();
+            Grid.GridControl.Rows[0].Selected = true;
+            var grid = Campo<WKGrid>("situacoesGrid");
+            Situacao("999", 100, 0, TipoOperacao.INC, TipoDiaSituacaoBancoHoras.DiaNormal);
+            Assert.Equal(new[] { "A situação deve ser informada." }, ambiente.Mensagens);
+            Assert.Equal(1, grid.RowCount);
+
+            Situacao("192", 100, 0, TipoOperacao.INC, TipoDiaSituacaoBancoHoras.DiaNormal);
+            Campo<Button>("okButton").PerformClick();
+            Assert.Single(ambiente.Mensagens);
+            Assert.Equal(new[] { 191, 192 }, Biz.Existe(1).Situacoes.Select(s => (int) s.IdSituacao));
+        }
+
+        [Fact]
         public void IntervalosEncadeiamOsTerminosERecusamInicioRepetido()
         {
             AbreEmpresa();

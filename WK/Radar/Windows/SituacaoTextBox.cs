@@ -17,9 +17,10 @@ namespace WK.Radar.Windows
 
         public SituacaoBiz SituacaoBiz => new SituacaoBiz(RadarInstance.EmpresaAtual);
 
+        /// <summary>The situation the code typed names (0 where it names none the box offers); setting it shows that code.</summary>
         public ushort IdSituacao
         {
-            get { return Text.ParaUshort(); }
+            get { return Situacao == null ? (ushort) 0 : Text.ParaUshort(); }
             set { Text = value == 0 ? string.Empty : value.ToString(); }
         }
 
@@ -28,7 +29,8 @@ namespace WK.Radar.Windows
         {
             get
             {
-                var situacao = IdSituacao == 0 || !RadarInstance.TemEmpresaAberta ? null : SituacaoBiz.Le(IdSituacao);
+                ushort id = Text.ParaUshort();
+                var situacao = id == 0 || !RadarInstance.TemEmpresaAberta ? null : SituacaoBiz.Le(id);
                 return situacao != null && (Filtro == null || Filtro.Aceita(situacao)) ? situacao : null;
             }
         }
