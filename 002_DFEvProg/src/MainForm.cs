@@ -259,6 +259,9 @@ namespace DFEvProg
 
 		private void competenciaTreeView_SelecionouCompetencia(object sender, CompetenciaTreeViewEventArgs e)
 		{
+			// The month view shown follows the month chosen (or retyped in its box): its lines are that month's.
+			if (lancamentoAtual == porCompetenciaUserControl && lancamentoAtual != null)
+				porCompetenciaUserControl.CompetenciaAtual = e.Competencia;
 			evtosProgramadosRegistroEditor.Busca(e.Competencia);
 			wkGrid.Reload();
 		}
