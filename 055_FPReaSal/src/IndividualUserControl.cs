@@ -147,7 +147,11 @@ namespace FPReaSal
                 return;
             registroEditor.Recupera();
             if (registroEditor.Grava())
+            {
                 funcionarioGrid.Reload();
+                // The employee is shown again as stored: his salaries with the readjustment codes the save gave them.
+                registroEditor.EditaRegistros(registroEditor.FuncionarioBiz.Le(((Funcionario) registroEditor.RegistroAtual.Editado).Id));
+            }
         }
 
         private void cancelarButton_Click(object sender, System.EventArgs e)

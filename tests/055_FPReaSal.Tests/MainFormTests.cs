@@ -134,6 +134,20 @@ namespace FPReaSal.Tests
         }
 
         [Fact]
+        public void SegundoOkSemAlteracaoNaoGravaOutroReajuste()
+        {
+            Seleciona(5501);
+            AdicionaSalario(3300m);
+            Ok();
+            Ok();
+
+            var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual);
+            var reajuste = Assert.Single(Repositorio.Lista<ReajusteSalarial>(RadarInstance.EmpresaAtual.Id));
+            Assert.Equal(reajuste.Codigo, biz.LeMovimento(biz.Le(5501u)).GetSalarios()[1].CodigoReajusteSalarial);
+            Assert.Equal(reajuste.Codigo.ToString(), Ambiente.Campo<WKGrid>(Controle, "salariosGrid").GridControl.Rows[1].Cells[3].Value);
+        }
+
+        [Fact]
         public void GravarSemAlteracaoNaoEscreveLog()
         {
             Seleciona(5502);
