@@ -133,6 +133,20 @@ namespace FPConSin.Tests
         }
 
         [Fact]
+        public void RegistroAbertoPeloAnoESindicatoGravadoUmaVezNaLista()
+        {
+            Cabecalho("2026", 4501);
+            Autoriza(4501, true);
+            Ok();
+            Cabecalho("2026", 4501);
+            Autoriza(4503, true);
+            Ok();
+
+            Assert.Equal(new uint[] { 4501, 4503 }, Biz.Existe(4501, 2026).IdsFuncionarios);
+            Assert.Equal(new[] { "2024", "2025", "2026" }, Anos);
+        }
+
+        [Fact]
         public void AlteraAutorizacaoERemoveEmpregado()
         {
             control.Grid.GridControl.Rows[0].Selected = true;

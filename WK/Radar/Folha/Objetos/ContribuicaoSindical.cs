@@ -26,6 +26,11 @@ namespace WK.Radar.Folha.Objetos
         /// <summary>Whether any of these employees is listed.</summary>
         public bool TemFuncionarios(uint[] ids) => Autorizacoes.Any(a => ids.Contains(a.IdFuncionario));
 
+        /// <summary>A contribution saved is equal to another copy of it (the same Id), as the one Existe reads.</summary>
+        public override bool Equals(object obj) => ReferenceEquals(this, obj) || (Id != 0 && obj is ContribuicaoSindical outra && outra.Id == Id);
+
+        public override int GetHashCode() => (int) Id;
+
         /// <summary>An employee and whether the deduction was authorised.</summary>
         public class ContribuicaoSindicalEmpregado
         {
