@@ -224,24 +224,18 @@ namespace DFResp
             PrincipaisInformacao.Remove(tipoDocumento);
         }
 
-        /// <summary>The records that lost a principal flag to this one are stored without it.</summary>
+        /// <summary>The records that lost a principal flag to this one are stored without it by the save that stores this one (not by a refused one).</summary>
         private void ProcessaPrincipaisEnvio()
         {
             foreach (var par in PrincipaisEnvio)
-            {
-                par.Value.PrincipalResponsavelEnvio &= ~par.Key;
-                ((ResponsavelRegistroEditor) Editor).Atualiza(par.Value);
-            }
+                ((ResponsavelRegistroEditor) Editor).Substitui(par.Value, r => r.PrincipalResponsavelEnvio &= ~par.Key);
             PrincipaisEnvio.Clear();
         }
 
         private void ProcessaPrincipaisInformacao()
         {
             foreach (var par in PrincipaisInformacao)
-            {
-                par.Value.PrincipalResponsavelInformacao &= ~par.Key;
-                ((ResponsavelRegistroEditor) Editor).Atualiza(par.Value);
-            }
+                ((ResponsavelRegistroEditor) Editor).Substitui(par.Value, r => r.PrincipalResponsavelInformacao &= ~par.Key);
             PrincipaisInformacao.Clear();
         }
 

@@ -39,6 +39,7 @@ namespace DFResp
                 ExcluiRegistros += OnExcluiRegistros;
                 RegistrosGravados += OnRegistrosGravados;
                 RegistrosExcluidos += OnRegistrosExcluidos;
+                MostraRegistros += (s, e) => substituidos.Clear();
             }
         }
 
@@ -78,8 +79,19 @@ namespace DFResp
             }
         }
 
+        /// <summary>Copies of records other than the one being edited, changed by Substitui, for the next save to store after that one.</summary>
+        private readonly List<Responsavel> substituidos = new List<Responsavel>();
+
+        /// <summary>Changes a copy of a record other than the one being edited; a refused save stores none, another record shown drops them.</summary>
+        internal void Substitui(Responsavel responsavel, System.Action<Responsavel> altera)
+        {
+            if (!substituidos.Contains(responsavel))
+                substituidos.Add((Responsavel) Copia(responsavel));
+            altera(substituidos[substituidos.IndexOf(responsavel)]);
+        }
+
         /// <summary>Stores a record other than the one being edited, and puts the stored copy in its place in the list.</summary>
-        internal void Atualiza(Responsavel responsavel)
+        private void Atualiza(Responsavel responsavel)
         {
             var inicial = responsavel;
             ResponsavelBiz.Grava(ref responsavel);
@@ -101,6 +113,8 @@ namespace DFResp
                 ResponsavelBiz.Grava(ref editado);
                 registros.Add(new Registro(iniciais[i], editado));
             }
+            substituidos.ForEach(Atualiza);
+            substituidos.Clear();
 
             e.Registros.Clear();
             e.Registros.AddRange(registros);

@@ -142,6 +142,26 @@ namespace DFResp.Tests
         }
 
         [Fact]
+        public void PrincipalSubstituidoSoSaiNaGravacaoQuePassa()
+        {
+            AbreEmpresa();
+            Campo<WKTextBox>("codigoTextBox").Text = "1";
+            Campo<WKTextBox>("nomeTextBox").Text = "Nova Contabilidade";
+            Campo<WKTextBox>("emailTextBox").Text = "nova@exemplo.com.br";
+            Campo<CheckBox>("respPEnvioCAGEDCheckBox").Checked = true;
+            Ok();
+
+            Assert.Equal("Já existe um responsável com o código 1.", ambiente.Mensagens.Last());
+            Assert.True(Busca(1).PrincipalResponsavelEnvio.HasFlag(TipoDocumento.CAGED));
+            Assert.Equal(2, Biz.Busca().Count);
+
+            Campo<WKTextBox>("codigoTextBox").Text = "3";
+            Ok();
+            Assert.Equal(TipoDocumento.CAGED, Busca(3).PrincipalResponsavelEnvio);
+            Assert.False(Busca(1).PrincipalResponsavelEnvio.HasFlag(TipoDocumento.CAGED));
+        }
+
+        [Fact]
         public void MostrarEDesmarcarOProprioPrincipalNaoPergunta()
         {
             AbreEmpresa();
