@@ -79,7 +79,16 @@ namespace FPContSub
 
                 RemoveEmpregadoColetivo(inicial, editado);
 
-                ContribuicaoSubstituidaBiz.Grava(ref editado);
+                try
+                {
+                    ContribuicaoSubstituidaBiz.Grava(ref editado);
+                }
+                catch (WKConsistenciaException) when (inicial.Id != 0 && editado.Id == 0)
+                {
+                    // A new start that a rule refuses stores the deleted record back as it was.
+                    ContribuicaoSubstituidaBiz.Grava(ref inicial);
+                    throw;
+                }
                 registros.Add(new Registro(iniciais[i], editado));
             }
 

@@ -143,6 +143,25 @@ namespace FPContSub.Tests
         }
 
         [Fact]
+        public void NovoInicioSobrepostoRecusadoDeixaAContribuicaoComoEstava()
+        {
+            Inicia();
+            Individual("1", "09/2024", "10/2024");
+            var segunda = Individuais.Single(c => c.InicioPeriodo == new MesAno(9, 2024));
+            Seleciona(c => c.Id == segunda.Id);
+            Individual("1", "05/2024", "10/2024");
+
+            Assert.Contains("sobrepõe", ambiente.Mensagens.Single());
+            Assert.Equal(new MesAno(9, 2024), Individuais.Single(c => c.Id == segunda.Id).InicioPeriodo);
+            Assert.Equal(4, Individuais.Length);
+            Assert.Equal(4, Controle.Grid.RowCount);
+
+            Individual("1", "08/2024", "10/2024");
+            Assert.Equal(new MesAno(8, 2024), Individuais.Single(c => c.IdFuncionario == 1 && c.FinalPeriodo == new MesAno(10, 2024)).InicioPeriodo);
+            Assert.Equal(4, Individuais.Length);
+        }
+
+        [Fact]
         public void ExcluirIndividualDeGrupoTiraDoGrupoQueSaiQuandoVazio()
         {
             Inicia();
