@@ -1210,6 +1210,11 @@ namespace FPVlrCon
                     // suggested the next code by then.
                     this.Editor.OnInclusao();
                 }
+                catch (WKConsistenciaException ex)
+                {
+                    // A refusal of Recupera (an inactivation before the activation) is shown, and the form kept.
+                    this.MessageBox(ex.Message);
+                }
                 finally
                 {
                     this.Cursor = Cursors.Arrow;

@@ -149,6 +149,23 @@ namespace FPVlrCon.Tests
         }
 
         [Fact]
+        public void InativacaoAntesDaAtivacaoMostraAMensagemEMantemOValor()
+        {
+            AbreEmpresa();
+            Campo<WKTextBox>("descricaoTextBox").Text = "Encargos";
+            AdicionaItem("1", TipoOperacao.Soma);
+            var historico = Campo<HistoricoAtivacaoUserControl>("historicoAtivacaoUserControl");
+            Ambiente.Campo<DataTextBox>(historico, "ativacaoDataTextBox").Text = "01/05/2026";
+            Ambiente.Campo<DataTextBox>(historico, "inativacaoDataTextBox").Text = "01/04/2026";
+            Ok();
+
+            Assert.Equal(new[] { "A data de inativação não pode ser anterior à data de ativação." }, ambiente.Mensagens);
+            Assert.Null(Biz.Existe(4));
+            Assert.Equal("Encargos", Campo<WKTextBox>("descricaoTextBox").Text);
+            Assert.Equal(1, ItensGrid.RowCount);
+        }
+
+        [Fact]
         public void FiltraPorRubricaEMostraFiltroNaBarra()
         {
             AbreEmpresa();
