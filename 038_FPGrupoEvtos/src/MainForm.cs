@@ -1763,6 +1763,8 @@ namespace FPGrupoEvtos
                         // Puts the hidden inactive items back so they are saved with the group.
                         listEventos.AddRange(listEventosInutilizados);
                         Editor.Recupera();
+                        // Takes them out again, so that the next OK after a refused save or a No adds them once.
+                        SeparaInutilizados();
 
                         // Pending eSocial submissions are written here, before the duplicate
                         // check. Answering No to that prompt only cancels Grava.

@@ -194,6 +194,25 @@ namespace FPGrupoEvtos.Tests
         }
 
         [Fact]
+        public void ItemInativoGravadoUmaVezDepoisDeUmaGravacaoRecusada()
+        {
+            Repositorio.Grava(1, 3802, new Evento { Id = 3802, Codigo = 382, Descricao = "Gratificação extinta", Inativo = true });
+            var grupo = Repositorio.Le<GrupoEventos>(1, 3801);
+            grupo.AdicionaItemComposicao(new ItemGrupoEventos { IdEvento = 3802, TipoValorEvento = TipoValorEvento.ValorBase });
+            Repositorio.Grava(1, 3801, grupo);
+            Inicia();
+            Edita(3);
+            Campo<WKTextBox>("novoCodigoTextBox").Text = "2";
+            Ok();
+            Assert.Equal(new[] { "Já existe um grupo de rubricas com o código 2." }, ambiente.Mensagens);
+            Assert.Equal(new ushort[] { 4203, 4201 }, ItensNaTela.Select(i => i.IdEvento));
+
+            Campo<WKTextBox>("novoCodigoTextBox").Text = "30";
+            Ok();
+            Assert.Equal(new ushort[] { 4203, 4201, 3802 }, Biz.Existe(30).GetItemsComposicao().Select(i => i.IdEvento));
+        }
+
+        [Fact]
         public void GrupoeSocialGeraPendenciasEAvisaRubricasEmOutroGrupo()
         {
             Inicia();
