@@ -178,8 +178,8 @@ namespace FPGrupoEvtos.Tests
             Assert.StartsWith("Exclusão: Cód.:  20", Log().Last());
         }
 
-        [Fact]
-        public void ItemInativoFicaOcultoEContinuaGravado()
+        /// <summary>Group 3 holds the inactive item 3802, which the screen hides, and is opened.</summary>
+        private void EditaGrupoComItemInativo()
         {
             Repositorio.Grava(1, 3802, new Evento { Id = 3802, Codigo = 382, Descricao = "Gratificação extinta", Inativo = true });
             var grupo = Repositorio.Le<GrupoEventos>(1, 3801);
@@ -187,6 +187,12 @@ namespace FPGrupoEvtos.Tests
             Repositorio.Grava(1, 3801, grupo);
             Inicia();
             Edita(3);
+        }
+
+        [Fact]
+        public void ItemInativoFicaOcultoEContinuaGravado()
+        {
+            EditaGrupoComItemInativo();
             Assert.Equal(new ushort[] { 4203, 4201 }, ItensNaTela.Select(i => i.IdEvento));
             Campo<WKTextBox>("descricaoTextBox").Text = "Outra";
             Ok();
@@ -196,12 +202,7 @@ namespace FPGrupoEvtos.Tests
         [Fact]
         public void ItemInativoGravadoUmaVezDepoisDeUmaGravacaoRecusada()
         {
-            Repositorio.Grava(1, 3802, new Evento { Id = 3802, Codigo = 382, Descricao = "Gratificação extinta", Inativo = true });
-            var grupo = Repositorio.Le<GrupoEventos>(1, 3801);
-            grupo.AdicionaItemComposicao(new ItemGrupoEventos { IdEvento = 3802, TipoValorEvento = TipoValorEvento.ValorBase });
-            Repositorio.Grava(1, 3801, grupo);
-            Inicia();
-            Edita(3);
+            EditaGrupoComItemInativo();
             Campo<WKTextBox>("novoCodigoTextBox").Text = "2";
             Ok();
             Assert.Equal(new[] { "Já existe um grupo de rubricas com o código 2." }, ambiente.Mensagens);
