@@ -27,6 +27,8 @@ namespace DFEvProg
     private WK.Windows.Forms.Validators.CustomValidator referenciaCustomValidator;
     private WK.Windows.Forms.Validators.CustomValidator eventosProgramadosCustomValidator;
     private bool editandoRegistro;
+    // The month whose lines are listed (the box's month at the last reload).
+    private Competencia competenciaListada;
     private IContainer components = (IContainer) null;
     private WK.Windows.Forms.WKToolTipLabel descEmpregadoLabel;
     private GroupBox eventosGroupBox;
@@ -379,7 +381,7 @@ namespace DFEvProg
       this.evtosProgsFunc.Clear();
       this.evtosProgsFuncGravar.Clear();
       this.evtosProgsGrid.DataSource = (object) null;
-      Competencia competencia = this.CompetenciaAtual;
+      Competencia competencia = this.competenciaListada = this.CompetenciaAtual;
       uint idFuncionario = (uint) this.FuncionarioAtual.Id;
       // Items load only when there is a period, an employee, and a payroll type. If the type is
       // salary-reference, a reference period is also required. Otherwise the list stays empty and
@@ -427,6 +429,9 @@ namespace DFEvProg
         MainForm mainForm = ((Control) this).FindForm() as MainForm;
         if (mainForm != null)
           mainForm.SelecionaNodoCompetencia(this.compInicialTextBox.Competencia);
+        // The tree reloads the lines only when it selects another node: already selected, or not in it.
+        if (this.competenciaListada != this.CompetenciaAtual)
+          this.AtualizaEventosProgramadosCalculo();
       }
       // The rubric lookup follows the period so it searches rubrics for that period.
       this.eventoTextBox.Competencia = this.compInicialTextBox.Competencia;

@@ -200,6 +200,74 @@ namespace DFEvProg.Tests
             Assert.Equal(new[] { 80m }, Valores(8));
         }
 
+        /// <summary>Retypes the month in the box and leaves it (Tab), as the tester does.</summary>
+        private static void Redigita(DataUserControl painel, string competencia)
+        {
+            var mes = Campo<CompetenciaTextBox>(painel, "compInicialTextBox");
+            mes.Text = competencia;
+            typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(mes, new object[] { System.EventArgs.Empty });
+        }
+
+        private decimal[] Valores(Competencia competencia) => Biz.Busca(new EvtosProgramadosFiltro { IdFuncionario = 2, CompetenciaInicial = competencia, CompetenciaFinal = competencia })
+            .SelectMany(x => x.GetEventosProgramados()).Select(x => x.ValorCalculo).ToArray();
+
+        [Fact]
+        public void CompetenciaRedigitadaJaSelecionadaNaArvoreMostraEAlteraSoSuasLinhas()
+        {
+            Item(PorCompetencia("07/2027", "2"), "eventoTextBox", "1", "50,00");
+            Ok();
+            var painel = PorCompetencia("08/2027", "2");
+            Item(painel, "eventoTextBox", "1", "80,00");
+            Ok();
+            Redigita(painel, "08/2027");
+            // 07/2027 chosen in the tree while Empregado por rubricas is shown, then back.
+            Novo<LancamentoEmpregadoPorNEventosUserControl>("editarIncluirPorNEventosMenuItem");
+            form.SelecionaNodoCompetencia(new Competencia(7, 2027));
+            Assert.Same(painel, Novo<LancamentoEmpregadoPorCompetenciaUserControl>("editarIncluirPorCompetenciaMenuItem"));
+            painel.FuncionarioTextBox.Text = "2";
+            Assert.Equal(new Competencia(8, 2027), painel.CompetenciaAtual);
+            var linhas = Campo<WKGrid>(painel, "evtosProgsGrid");
+            Assert.Equal(1, linhas.RowCount);
+            linhas.GridControl.Rows[0].Selected = true;
+            Assert.Equal("80,00", Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text);
+
+            Redigita(painel, "07/2027");
+            Assert.Equal(1, linhas.RowCount);
+            linhas.GridControl.Rows[0].Selected = true;
+            Assert.Equal("50,00", Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text);
+            Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text = "20,00";
+            Campo<Button>(painel, "alterarButton").PerformClick();
+            Ok();
+
+            Assert.Equal(new[] { 20m }, Valores(new Competencia(7, 2027)));
+            Assert.Equal(new[] { 80m }, Valores(new Competencia(8, 2027)));
+            Assert.Contains(Log(), l => l.Contains("Inic: 07/2027") && l.StartsWith("Alteração"));
+            Assert.DoesNotContain(Log(), l => l.Contains("Inic: 08/2027") && l.StartsWith("Alteração"));
+        }
+
+        [Fact]
+        public void CompetenciaRedigitadaForaDaArvoreNaoMostraLinhasDeOutra()
+        {
+            var painel = PorCompetencia("08/2027", "2");
+            Item(painel, "eventoTextBox", "1", "80,00");
+            Ok();
+            Redigita(painel, "08/2027");
+            var linhas = Campo<WKGrid>(painel, "evtosProgsGrid");
+            Assert.Equal(1, linhas.RowCount);
+
+            // The tree ends at 12/2030.
+            Redigita(painel, "01/2031");
+            Assert.Equal(0, linhas.RowCount);
+            Item(painel, "eventoTextBox", "1", "30,00");
+            // Leaving the box with its month unchanged keeps the line not yet saved.
+            Redigita(painel, "01/2031");
+            Assert.Equal(1, linhas.RowCount);
+            Ok();
+
+            Assert.Equal(new[] { 30m }, Valores(new Competencia(1, 2031)));
+            Assert.Equal(new[] { 80m }, Valores(new Competencia(8, 2027)));
+        }
+
         /// <summary>"Datas..." with hours on the first two days of the month; the hours shown before.</summary>
         private string[] Datas(DataUserControl painel, string dia1, string dia2)
         {
