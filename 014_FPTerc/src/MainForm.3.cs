@@ -140,12 +140,16 @@ namespace FPTerc
       this.tabPagesVisiveis.AddRange(visiveis);
       foreach (var tabPage in ordem.Where(t => !visiveis.Contains(t) && this.tabControl.TabPages.Contains(t)))
         this.tabControl.TabPages.Remove(tabPage);
-      // Mono keeps the selected index over a page inserted before it, still showing the page selected:
-      // that page is selected again, so the strip marks the page shown.
+      // Mono keeps the selected index over a page inserted before it, still showing the page selected,
+      // and over the selected page removed, showing none (selecting the index it holds does nothing):
+      // the page then selected is selected again, after no page when it is not shown, so the strip
+      // marks the page shown.
       var selecionada = this.tabControl.SelectedTab;
       for (int i = 0; i < visiveis.Count; i++)
         if (!this.tabControl.TabPages.Contains(visiveis[i]))
           this.tabControl.TabPages.Insert(i, visiveis[i]);
+      if (selecionada?.Visible == false)
+        this.tabControl.SelectedIndex = -1;
       if (selecionada != null)
         this.tabControl.SelectedTab = selecionada;
     }

@@ -60,6 +60,58 @@ namespace FPTerc.Tests
             linha.Selected = true;
         }
 
+        private TabControl Abas => Campo<TabControl>("tabControl");
+
+        /// <summary>The page the tab strip marks is the only page shown, and its control is shown.</summary>
+        private void Mostra(string pagina, string controle)
+        {
+            Assert.Same(Campo<TabPage>(pagina), Abas.SelectedTab);
+            Assert.Equal(new[] { Abas.SelectedTab }, Abas.TabPages.Cast<TabPage>().Where(p => p.Visible));
+            Assert.True(Campo<Control>(controle).Visible);
+        }
+
+        private void Escolhe(string nome)
+        {
+            Grid.GridControl.ClearSelection();
+            Seleciona(nome);
+        }
+
+        [Fact]
+        public void AbaAbertaQueSaiDaLugarAAbaMarcadaMostrada()
+        {
+            // OK on a new contribuinte individual with Contribuinte open: the new record has no Contribuinte.
+            Texto("nomeTextBox", "Maria Autônoma");
+            Caracteristica(TipoTerceiro.ContribuinteIndividual);
+            Texto("fpasTextBox", "515");
+            Abas.SelectedTab = Campo<TabPage>("contribuinteTabPage");
+            Ok();
+            Assert.IsType<ContribuinteIndividual>(Biz.Busca().Single(t => t.Nome == "Maria Autônoma"));
+            Mostra("historicoTabPage", "historicoAtivacaoUserControl");
+            Abas.SelectedIndex = 0;
+            Mostra("principalTabPage", "nomeTextBox");
+
+            Escolhe("Dra. Helena Prado (coordenadora do PCMSO)");
+            Abas.SelectedTab = Campo<TabPage>("tipoTabPage");
+            Escolhe("Viação Demonstração Ltda");
+            Mostra("historicoTabPage", "historicoAtivacaoUserControl");
+
+            Escolhe("Sítio Boa Vista");
+            Abas.SelectedTab = Campo<TabPage>("valorTabPage");
+            Escolhe("Bruno Empregado Cedido");
+            Mostra("historicoTabPage", "historicoAtivacaoUserControl");
+
+            // Where the open page stays, it stays shown.
+            Escolhe("Carlos Prestador");
+            Mostra("historicoTabPage", "historicoAtivacaoUserControl");
+            Abas.SelectedTab = Campo<TabPage>("enderecoTabPage");
+            Escolhe("Viação Demonstração Ltda");
+            Mostra("enderecoTabPage", "enderecoTextBox");
+            Escolhe("Prestadores de serviço");
+            Mostra("historicoTabPage", "historicoAtivacaoUserControl");
+            Abas.SelectedIndex = 0;
+            Mostra("principalTabPage", "nomeTextBox");
+        }
+
         [Fact]
         public void AbrirEmpresaListaTerceirosEGrupos()
         {
