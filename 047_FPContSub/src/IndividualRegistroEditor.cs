@@ -85,8 +85,10 @@ namespace FPContSub
                 }
                 catch (WKConsistenciaException) when (inicial.Id != 0 && editado.Id == 0)
                 {
-                    // A new start that a rule refuses stores the deleted record back as it was.
+                    // A new start that a rule refuses stores the deleted record back as it was, and the
+                    // form's copy keeps its position, so the next OK sees the record as stored.
                     ContribuicaoSubstituidaBiz.Grava(ref inicial);
+                    editado.Codigo.Posicao = inicial.Codigo.Posicao;
                     throw;
                 }
                 registros.Add(new Registro(iniciais[i], editado));

@@ -162,6 +162,41 @@ namespace FPContSub.Tests
         }
 
         [Fact]
+        public void InicioDevolvidoAoGravadoDepoisDaRecusaGrava()
+        {
+            Inicia();
+            Individual("1", "09/2024", "10/2024");
+            var segunda = Individuais.Single(c => c.InicioPeriodo == new MesAno(9, 2024));
+            Seleciona(c => c.Id == segunda.Id);
+            Individual("1", "05/2024", "10/2024");
+            Individual("1", "05/2024", "10/2024");
+            Assert.Equal(2, ambiente.Mensagens.Count(m => m.Contains("sobrepõe")));
+
+            // The start typed back: the period overlaps only the record itself.
+            Individual("1", "09/2024", "11/2024");
+            Assert.Equal(2, ambiente.Mensagens.Count);
+            Assert.Equal(new MesAno(11, 2024), Individuais.Single(c => c.Id == segunda.Id).FinalPeriodo);
+            Assert.Equal(4, Individuais.Length);
+            Assert.Equal(4, Controle.Grid.RowCount);
+        }
+
+        [Fact]
+        public void InicioDevolvidoNaLinhaDeMembroDoGrupoDepoisDaRecusaGrava()
+        {
+            Inicia();
+            Individual("2", "01/2025", "03/2025");
+            Seleciona(c => c.Id == 4702);
+            Individual("2", "02/2025", "");
+            Assert.Contains("sobrepõe", ambiente.Mensagens.Single());
+            Assert.Equal(new MesAno(3, 2024), Individuais.Single(c => c.Id == 4702).InicioPeriodo);
+
+            Individual("2", "03/2024", "11/2024");
+            Assert.Single(ambiente.Mensagens);
+            Assert.Equal(new MesAno(11, 2024), Individuais.Single(c => c.Id == 4702).FinalPeriodo);
+            Assert.Equal(4, Individuais.Length);
+        }
+
+        [Fact]
         public void ExcluirIndividualDeGrupoTiraDoGrupoQueSaiQuandoVazio()
         {
             Inicia();
