@@ -175,31 +175,6 @@ namespace DFEvProg.Tests
             Assert.Equal(new[] { 0m, 777m }, Biz.Le(201).GetEventosProgramados().Select(x => x.ValorCalculo).OrderBy(x => x));
         }
 
-        [Fact]
-        public void CompetenciaRedigitadaMostraEAlteraSoSuasLinhas()
-        {
-            Item(PorCompetencia("07/2027", "2"), "eventoTextBox", "1", "50,00");
-            Ok();
-            var painel = PorCompetencia("08/2027", "2");
-            Item(painel, "eventoTextBox", "1", "80,00");
-            Ok();
-            var mes = Campo<CompetenciaTextBox>(painel, "compInicialTextBox");
-            mes.Text = "07/2027";
-            // Tab leaves the box.
-            typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(mes, new object[] { System.EventArgs.Empty });
-            var linhas = Campo<WKGrid>(painel, "evtosProgsGrid");
-            Assert.Equal(1, linhas.RowCount);
-            linhas.GridControl.Rows[0].Selected = true;
-            Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text = "20,00";
-            Campo<Button>(painel, "alterarButton").PerformClick();
-            Ok();
-
-            decimal[] Valores(int mesAno) => Biz.Busca(new EvtosProgramadosFiltro { IdFuncionario = 2, CompetenciaInicial = new Competencia(mesAno, 2027), CompetenciaFinal = new Competencia(mesAno, 2027) })
-                .SelectMany(x => x.GetEventosProgramados()).Select(x => x.ValorCalculo).ToArray();
-            Assert.Equal(new[] { 20m }, Valores(7));
-            Assert.Equal(new[] { 80m }, Valores(8));
-        }
-
         /// <summary>Retypes the month in the box and leaves it (Tab), as the tester does.</summary>
         private static void Redigita(DataUserControl painel, string competencia)
         {
@@ -210,6 +185,26 @@ namespace DFEvProg.Tests
 
         private decimal[] Valores(Competencia competencia) => Biz.Busca(new EvtosProgramadosFiltro { IdFuncionario = 2, CompetenciaInicial = competencia, CompetenciaFinal = competencia })
             .SelectMany(x => x.GetEventosProgramados()).Select(x => x.ValorCalculo).ToArray();
+
+        [Fact]
+        public void CompetenciaRedigitadaMostraEAlteraSoSuasLinhas()
+        {
+            Item(PorCompetencia("07/2027", "2"), "eventoTextBox", "1", "50,00");
+            Ok();
+            var painel = PorCompetencia("08/2027", "2");
+            Item(painel, "eventoTextBox", "1", "80,00");
+            Ok();
+            Redigita(painel, "07/2027");
+            var linhas = Campo<WKGrid>(painel, "evtosProgsGrid");
+            Assert.Equal(1, linhas.RowCount);
+            linhas.GridControl.Rows[0].Selected = true;
+            Campo<ValorRegraControl>(painel, "valorCalculoTextBox").Text = "20,00";
+            Campo<Button>(painel, "alterarButton").PerformClick();
+            Ok();
+
+            Assert.Equal(new[] { 20m }, Valores(new Competencia(7, 2027)));
+            Assert.Equal(new[] { 80m }, Valores(new Competencia(8, 2027)));
+        }
 
         [Fact]
         public void CompetenciaRedigitadaJaSelecionadaNaArvoreMostraEAlteraSoSuasLinhas()
