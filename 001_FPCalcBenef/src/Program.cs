@@ -6,6 +6,7 @@ namespace FPCalcBenef
 {
     class Program
     {
+        [System.STAThread]
         static void Main(string[] args)
         {
             // Runs the shared process setup before the form is built, because the MainForm
