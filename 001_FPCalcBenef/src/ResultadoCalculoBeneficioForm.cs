@@ -141,6 +141,9 @@ namespace FPCalcBenef
 
                     foreach (ResultadoCalculoBeneficio resultadocalculo in this.Resultados)
                     {
+                        if (resultadocalculo.Calculo == null)
+                            continue;
+
                         // Values already attached to the result are used first. Only when they are
                         // absent is the calculation read from storage for that result's company.
                         IEnumerable<BeneficioCalculadoValores> collection =
@@ -301,8 +304,9 @@ namespace FPCalcBenef
             this.VisualizarMultiEmpresa = multiEmpresa;
 
             // The employee picker's reference date is the end of the first result's period. With
-            // no results it falls back to DateTime.MinValue.
-            this.funcionarioTextBox.DataBase = resultados.FirstOrDefault()?.Calculo.MesAno.DataFinal ?? DateTime.MinValue;
+            // no results, or a first result without a calculation (a company left out as locked), it
+            // falls back to DateTime.MinValue.
+            this.funcionarioTextBox.DataBase = resultados?.FirstOrDefault()?.Calculo?.MesAno.DataFinal ?? DateTime.MinValue;
 
             base.ContextHelp.HelpPath = RadarInstalacao.DiretorioAjuda;
             base.ContextHelp.ContextHelpFileName = Modulo.FolhaPagamento.ToString() + ".ContextHelp";
@@ -771,11 +775,13 @@ namespace FPCalcBenef
             if (e.Column == this.idadeDepGridColumn)
             {
                 if (beneficioFuncionarioEmpresa.IdDependente != 0)
-                    e.Style.Text =
-                        this.GetIdade(beneficioFuncionarioEmpresa,
-                                      folhaInformacaoAdicional.GetDependente(
-                                                                             beneficioFuncionarioEmpresa.IdDependente)).
-                            ToString();
+                {
+                    Dependente dependente = folhaInformacaoAdicional.GetDependente(
+                                                                             beneficioFuncionarioEmpresa.IdDependente);
+                    e.Style.Text = dependente != null
+                                       ? this.GetIdade(beneficioFuncionarioEmpresa, dependente).ToString()
+                                       : string.Empty;
+                }
                 else
                     e.Style.Text = string.Empty;
             }
