@@ -653,6 +653,8 @@ namespace DFEvProg
         // The validators are detached from the host form so it does not keep validating controls
         // that have been disposed.
         this.RemoveFormValidator();
+        RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(this.OnInicializouEmpresa);
+        RadarInstance.FechouEmpresa -= new EmpresaEventHandler(this.OnFechouEmpresa);
       }
       base.Dispose(disposing);
     }
