@@ -89,6 +89,8 @@ namespace DFEvProg
 			// Guarda funcionário atual.
 			if (evtosProgramados.IdUnicoFuncionario != 0)
 				FuncionarioAtual = this.Editor.LeFuncionarioCompleto(evtosProgramados.IdUnicoFuncionario);
+			else
+				FuncionarioAtual = null;
 
 			// Mostra valores da rubrica
 			if (evtosProgramados.ValorUnicoReferencia != 0 || evtosProgramados.ValorUnicoCalculo != 0)
@@ -559,6 +561,7 @@ namespace DFEvProg
 				mainFormValidator.Validators.Remove(eventoRequiredFieldValidator);
 				mainFormValidator.Validators.Remove(competenciaInicialCustomValidator);
 				mainFormValidator.Validators.Remove(competenciaFinalCustomValidator);
+				mainFormValidator.Validators.Remove(selecionadosFiliaisInativasCustomValidator);
 				mainFormValidator.Validators.Remove(tipoFolhaCompareValidator);
 				mainFormValidator.Validators.Remove(referenciaCustomValidator);
 				mainFormValidator.Validators.Remove(tipoRedundanciaCompareValidator);
