@@ -921,6 +921,8 @@ namespace DFEvProg
                 // Detaches the validators from the host form so that it does not validate controls
                 // that have been disposed.
                 this.RemoveFormValidator();
+                RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+                RadarInstance.FechouEmpresa -= OnFechouEmpresa;
             }
             base.Dispose(disposing);
         }
