@@ -546,12 +546,12 @@ namespace DFEvProg
             if (regraDescricao == null)
                 return;
 
-            // Both conversions can apply to the same rule, one after the other, when both rule
-            // flags and both branch flags are set.
-            if (regraDescricao.ConverterReferenciaEmDias && GetFilialConsideraRefEmDias(funcionario.IdFilial))
+            // Only one conversion applies, chosen by the reference type as in
+            // SetValoresRubricaProgramada.
+            if (regraDescricao.TipoValorReferencia != TipoValorRegra.Dias && regraDescricao.ConverterReferenciaEmDias && GetFilialConsideraRefEmDias(funcionario.IdFilial))
                 evtoProgramado.ValorReferencia *= GetHorasDia(funcionario, dataInicial);
 
-            if (regraDescricao.ConverterReferenciaEmAvos && GetFilialConsideraRefEmAvos(funcionario.IdFilial))
+            if (regraDescricao.TipoValorReferencia == TipoValorRegra.Dias && regraDescricao.ConverterReferenciaEmAvos && GetFilialConsideraRefEmAvos(funcionario.IdFilial))
                 evtoProgramado.ValorReferencia *= GetDiasAvoFerias(funcionario, dataInicial);
         }
 
