@@ -456,7 +456,8 @@ namespace FPContab
                         // OnGrava runs on a thread-pool thread through the delegate's BeginInvoke,
                         // while ShowDialog blocks this thread on the progress form, which the
                         // saving code drives through the remote handler in the tag.
-                        IAsyncResult r = new GravaContabilizacaoEventHandler(OnGrava).BeginInvoke(tag, null, null);
+                        var grava = new GravaContabilizacaoEventHandler(OnGrava);
+                        IAsyncResult r = grava.BeginInvoke(tag, null, null);
                         formBarProgress.ShowDialog(formPai);
 
                         // The cursor is set again because the progress dialog may have changed it
@@ -467,6 +468,8 @@ namespace FPContab
                         // keeps the UI alive until the save is done and the tag holds its result.
                         while (r.IsCompleted == false)
                             Application.DoEvents();
+
+                        grava.EndInvoke(r);
                     }
 
                     // A file export runs only after a save whose result reports the posting as
