@@ -174,9 +174,8 @@ namespace FPService.Servicos.Processadores
         }
 
         /// <summary>
-        /// Activation needs a communication that has both the family-allowance flag and the
-        /// vaccination option. A communication with only the school-attendance option does not
-        /// activate this processor.
+        /// Activation needs a communication that has the family-allowance flag and either the
+        /// vaccination option or the school-attendance option.
         /// </summary>
         protected override bool InternalProcessamentoAtivado()
         {
@@ -186,7 +185,8 @@ namespace FPService.Servicos.Processadores
                     this.comunicadoVencimentos.Any(
                         x =>
                         x.TipoVencimento.HasFlag(TipoVencimento.DependenteSalarioFamilia)
-                        && x.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.VacinacaoSalarioFamilia));
+                        && (x.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.VacinacaoSalarioFamilia)
+                            || x.TipoOpcaoVencimentos.HasFlag(TipoOpcaoVencimento.FrequenciaEscolarSalarioFamilia)));
             }
 
             return false;
