@@ -99,13 +99,13 @@ namespace PNPremio.Tests
         }
 
         [Fact]
-        public void SemMovimentosNoBancoNaoHaVerificacaoPorDia()
+        public void SemMovimentosNoBancoAVerificacaoPorDiaContinua()
         {
             Assert.Contains("Situação: 06/03/2024 Atraso", Calcula(1301)["Carla Mendes"]);
 
             Repositorio.Exclui<MovimentoBancoDeHoras>(empresa.Id, 1305);
 
-            Assert.Empty(Calcula(1301)["Carla Mendes"]);
+            Assert.Contains("Situação: 06/03/2024 Atraso", Calcula(1301)["Carla Mendes"]);
         }
 
         private static readonly DateTime Segunda = new DateTime(2024, 3, 4);

@@ -60,9 +60,9 @@ namespace PNPremio.Services
                 informacao.AdicionaFaltaPremio(falta);
             }
 
-            // Without bank movements no per-day checks run, so the employee gets no situation,
+            // Without computed days no per-day checks run, so the employee gets no situation,
             // absence or flexible-hour faults.
-            if (movsBancoHoras.Count > 0)
+            if (funcApurado.DiasApurados.Count > 0)
             {
                 // Recreated per employee so days from a previous employee do not mix into the
                 // weekly count.
