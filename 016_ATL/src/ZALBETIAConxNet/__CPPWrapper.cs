@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.ExceptionServices;
@@ -1187,20 +1188,19 @@ public class DotNetBasicTypesHelper
 	/// </summary>
 	public static unsafe Decimal ToDecimal(tagCY* src, Int32 decimais)
 	{
-		Int32 num1 = 10000;
 		Int32 num2 = 10;
 		Decimal num3 = Decimal.FromOACurrency(*((long*) src));
 		Decimal @decimal = num3;
 		if (decimais <= 4)
 			return num3;
-		// The position of the ',' separator depends on the current culture, and this path returns
-		// a value divided by 10000 when no comma appears.
-		Int32 count = @decimal.ToString().LastIndexOf(',');
+		// The position of the '.' separator is read in the invariant culture; a value without
+		// fractional digits uses its full length as the separator position.
+		Int32 count = @decimal.ToString(CultureInfo.InvariantCulture).LastIndexOf('.');
 		if (count == -1)
-			return @decimal / (Decimal) num1;
+			count = @decimal.ToString(CultureInfo.InvariantCulture).Length;
 
 		Int64 num4 = *((long*) src);
-		// The digit count of the raw integer minus the comma position gives the divisor count used
+		// The digit count of the raw integer minus the separator position gives the divisor count used
 		// in the loop; the loop runs only when it is below decimais.
 		Int32 num5 = num4.ToString().Length - count;
 
