@@ -488,6 +488,10 @@ namespace BrimeNo.Framework.Comunicacao
                         _cliente.NoDelay = true;	// nao fica nenhum dado aguardando para ser enviado no buffer
 
                         _qtdTentativasSocket = 0;
+                        _timerTimeoutConexao.Interval = _tempoEsperaConexao;
+                        _timerTimeoutConexao.Elapsed -= new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
+                        _timerTimeoutConexao.Elapsed += new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
+                        _timerTimeoutConexao.Start();
                         if (_tipoConexao == 2) //LNet
                         {
                             Connect(_host, _port, _cliente);
@@ -498,10 +502,6 @@ namespace BrimeNo.Framework.Comunicacao
                             Connect(remoteEP, _cliente);
                         }
 
-                        _timerTimeoutConexao.Interval = _tempoEsperaConexao;
-                        _timerTimeoutConexao.Elapsed -= new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
-                        _timerTimeoutConexao.Elapsed += new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
-                        _timerTimeoutConexao.Start();
                         Thread.Sleep(10);
                     }
                 }
@@ -523,6 +523,7 @@ namespace BrimeNo.Framework.Comunicacao
             }
             catch (SocketException e)
             {
+                _timerTimeoutConexao.Stop();
                 Console.WriteLine("Erro de conexão {0} ip {1}", e.Message, _ipAddress.ToString());
                 _conectado = false;
                 if (e.ErrorCode == 10060)
@@ -543,6 +544,7 @@ namespace BrimeNo.Framework.Comunicacao
             }
             catch (Exception)
             {
+                _timerTimeoutConexao.Stop();
                 _conectado = false;
                 ServicoEnvelope.GravarLog(string.Format("Abertura Conexão no terminal {0} deu erro  inesperado", _numTerminal));
                 throw;
@@ -798,7 +800,7 @@ namespace BrimeNo.Framework.Comunicacao
                 byteData = theSockId.dataBuffer;
 
                 aux = new byte[iRx + 1];
-                Array.Copy(byteData, 0, aux, 0, aux.Length);
+                Array.Copy(byteData, 0, aux, 0, iRx);
                 byteData = aux;
 
                 if (byteData[0] == 0 && byteData.Length == 1)
@@ -1104,14 +1106,14 @@ namespace BrimeNo.Framework.Comunicacao
 
                 if (_repPlus)
                 {
-                    posChecksum = tamanhoMsgAuth + 13;
+                    posChecksum = tamanhoMsgAuth + 33;
                 }
                 else
                 {
                     posChecksum = tamanhoMsgAuth + 15;
                 }
 
-                if (posChecksum > dadosBuffer.Length)
+                if (posChecksum >= dadosBuffer.Length)
                 {
                     envelope.ResultadoEstadoEnvelope = EnumEstadoEnvelope.bufferIncompleto;
                     _bufferIncompleto = new byte[dadosBuffer.Length];
@@ -1561,13 +1563,14 @@ namespace BrimeNo.Framework.Comunicacao
                     return dadosParaDesCriptografar;
                 }
 
-                string plaintext = "";
+                byte[] plaintext = new byte[0];
 
                 // Create a RijndaelManaged object with the specified key and IV.
                 using (RijndaelManaged aes = new RijndaelManaged())
                 {
                     aes.Key = _chaveAES;
                     aes.IV = _IV;
+                    aes.Padding = PaddingMode.Zeros;
 
                     byte[] aux = new byte[dadosParaDesCriptografar.Length- 15];
 
@@ -1579,18 +1582,24 @@ namespace BrimeNo.Framework.Comunicacao
                     {
                         using (CryptoStream cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read))
                         {
-                            using (StreamReader srDecrypt = new StreamReader(cs))
+                            using (MemoryStream msPlain = new MemoryStream())
                             {
-                                plaintext = srDecrypt.ReadToEnd();
+                                byte[] bloco = new byte[4096];
+                                int lidos;
+                                while ((lidos = cs.Read(bloco, 0, bloco.Length)) > 0)
+                                {
+                                    msPlain.Write(bloco, 0, lidos);
+                                }
+                                plaintext = msPlain.ToArray();
                             }
                         }
                     }
                 }
 
-                byte[] dadosDescript = new byte[Encoding.Default.GetBytes(plaintext).Length + 15];
+                byte[] dadosDescript = new byte[plaintext.Length + 15];
 
                 System.Array.Copy(dadosParaDesCriptografar, 0, dadosDescript, 0, 15);
-                System.Array.Copy(Encoding.Default.GetBytes(plaintext), 0, dadosDescript, 15, Encoding.Default.GetBytes(plaintext).Length);
+                System.Array.Copy(plaintext, 0, dadosDescript, 15, plaintext.Length);
                 return dadosDescript;
             }
             catch (Exception ex)
