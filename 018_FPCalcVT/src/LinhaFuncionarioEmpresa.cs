@@ -38,7 +38,7 @@ namespace FPCalcVT
             this.Empresa = src.Empresa;
             // Linha is cloned so the copy can be changed without touching the source; Empresa is
             // shared by reference.
-            this.Linha = (LinhaTransporteCalculada)((ICloneable)src.Linha).Clone();
+            this.Linha = null != src.Linha ? (LinhaTransporteCalculada)((ICloneable)src.Linha).Clone() : null;
         }
 
         public object Clone()
@@ -62,12 +62,12 @@ namespace FPCalcVT
             if (null == other)
                 return false;
             
-            // Two pairs are equal when their companies match and, if this pair has a line, the
-            // lines match too. With a null Linha only Empresa is compared, consistent with the
+            // Two pairs are equal when their companies match and their lines match too. A null
+            // Linha only equals another null Linha, consistent with the
             // hash.
             Boolean result = Empresa.Equals(other.Empresa);
-            if (result && null != Linha)
-                result = Linha.Equals(other.Linha);
+            if (result)
+                result = Object.Equals(Linha, other.Linha);
             return result;
         }
 
