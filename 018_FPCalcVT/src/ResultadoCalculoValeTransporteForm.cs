@@ -164,7 +164,7 @@ namespace FPCalcVT
                     {
                         // A collection already carried by the result is used as is. Only when
                         // there is none is it read from storage.
-                        CalculoValeTransporteFuncionarioCollection collection = resVt.VTCollection ?? GetValeTransporteCalculado(BizCalculoVTFunc, resVt.CalculoVT);
+                        CalculoValeTransporteFuncionarioCollection collection = resVt.VTCollection ?? GetValeTransporteCalculado(resVt.Empresa, resVt.CalculoVT);
 
                         if (collection != null && collection.Count > 0)
                         {
