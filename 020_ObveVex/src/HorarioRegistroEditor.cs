@@ -94,11 +94,11 @@ namespace ObveVex
 			{
 				if (HorarioComparer.GeraPendenciaIndireta(historico, horario.GetHistoricoAnterior(historico.Inicio)))
 				{
-					// Employees are matched when any history entry's IdCargo equals this schedule
-					// history Id.
+					// Employees are matched when any history entry's IdHorario equals this schedule's
+					// Id, which each of its history entries carries.
 					this.FuncionarioBiz.GeraPendenciasIndiretas(
 						this.funcionarios
-						.Where(x => x.GetHistoricos().Any(y => y.IdCargo == historico.Id))
+						.Where(x => x.GetHistoricos().Any(y => y.IdHorario == historico.Id))
 						.ToArray(),
 						historico
 					);

@@ -4,9 +4,9 @@
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Empresa', 0, 1, '{"Id":1,"Codigo":1,"Nome":"Empresa Demonstração Ltda","Cnpj":"11.222.333/0001-81","InicioMovimentacao":{"Mes":1,"Ano":2020},"TerminoMovimentacao":{"Mes":12,"Ano":2030},"BloquearAte":{"Mes":12,"Ano":2023}}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Usuario', 0, 1, '{"Id":1,"Nome":"DEMO","Empresas":[]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Filial', 1, 1, '{"Id":1,"Codigo":1,"Nome":"Matriz","Cnpj":"11.222.333/0001-81"}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 1, '{"Id":1,"Codigo":1,"Nome":"Ana Souza","Filial":1}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2, '{"Id":2,"Codigo":2,"Nome":"Bruno Lima","Filial":1}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 3, '{"Id":3,"Codigo":3,"Nome":"Carla Mendes","Filial":1}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 1, '{"Id":1,"Codigo":1,"Nome":"Ana Souza","Filial":1,"IdHorario":1301}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 2, '{"Id":2,"Codigo":2,"Nome":"Bruno Lima","Filial":1,"IdHorario":1301}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 3, '{"Id":3,"Codigo":3,"Nome":"Carla Mendes","Filial":1,"IdHorario":1301}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4801, '{"Id":4801,"Usuario":"DEMO","Nome":"PisosEstaduais_Pesquisar"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Permissao', 0, 4802, '{"Id":4802,"Usuario":"DEMO","Nome":"PisosEstaduais_Incluir"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('PisoEstadual', 1, 1, '{"Id":1,"Codigo":1,"Descricao":"Piso Estadual SP","Classes":[{"Descricao":"Trabalhadores domésticos","Cbos":"5121-05","Valores":[{"MesAno":{"Mes":1,"Ano":2024},"Valor":1550.00}]}]}');
@@ -80,7 +80,7 @@ INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Rep', 1, 4601, '{"Id":4
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('ColetaAutomatica', 1, 4601, '{"Id":4601,"IdsRep":[4601]}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Departamento', 1, 4601, '{"Id":4601,"Descricao":"Administrativo"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Cargo', 1, 4601, '{"Id":4601,"Descricao":"Assistente administrativo"}');
-INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 4601, '{"Id":4601,"Codigo":4,"Nome":"Daniel Rocha","IdFilial":1,"IdDepartamento":4601,"IdCargo":4601,"IdSindicato":4601,"Email":"daniel.rocha@demo.local"}');
+INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('Funcionario', 1, 4601, '{"Id":4601,"Codigo":4,"Nome":"Daniel Rocha","IdFilial":1,"IdDepartamento":4601,"IdCargo":4601,"IdSindicato":4601,"Email":"daniel.rocha@demo.local","IdHorario":1301}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('HorarioFuncionario', 1, 4601, '{"IdFuncionario":4601,"IdHorario":1301,"Inicio":"2024-01-01T00:00:00"}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('BancoDeHoras', 1, 4601, '{"Id":4601,"Codigo":3,"Descricao":"Banco mensal","Inicio":"2024-01-01T00:00:00","Meses":1}');
 INSERT INTO Registro (Tipo, Empresa, Id, Dados) VALUES ('SindicatoEmpregados', 1, 4601, '{"Id":4601,"Codigo":46,"Nome":"Sindicato dos Comerciários","Convencoes":[{"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"},"ClausulasBancoDeHoras":[{"IdBancoDeHoras":4601,"Vigencia":{"DataInicial":"2024-01-01T00:00:00","DataFinal":"2099-12-31T00:00:00"}}]}]}');

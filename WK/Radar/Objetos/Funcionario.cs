@@ -38,6 +38,9 @@ namespace WK.Radar.Objetos
         /// <summary>The shift rotation he works (0: none).</summary>
         public ushort IdEscala { get; set; }
 
+        /// <summary>The work schedule he follows (0: none).</summary>
+        public int IdHorario { get; set; }
+
         public DateTime? DataDemissao { get; set; }
 
         public string Email { get; set; }
@@ -108,7 +111,7 @@ namespace WK.Radar.Objetos
         public bool EhEstagiario() => CodigoCategoria == 901;
 
         /// <summary>The employee's dated entries; only the one in force since admission is kept.</summary>
-        public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo } };
+        public HistoricoFuncionario[] GetHistoricos() => new[] { new HistoricoFuncionario { Inicio = DataAdmissao, IdCargo = IdCargo, IdHorario = IdHorario } };
 
         /// <summary>The job position on the date (0: none).</summary>
         public ushort GetCargo(DateTime data) => GetHistoricos().LastOrDefault(h => h.Inicio <= data)?.IdCargo ?? 0;

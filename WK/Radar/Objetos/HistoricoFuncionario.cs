@@ -8,5 +8,7 @@ namespace WK.Radar.Objetos
         public DateTime Inicio { get; set; }
 
         public ushort IdCargo { get; set; }
+
+        public int IdHorario { get; set; }
     }
 }
