@@ -1583,6 +1583,7 @@ namespace ObveVex
 
         private void HabilitaControleTolerancia(CheckBox textBox, bool enable, Func<Horario, bool> propriedade)
         {
+            bool estavaHabilitado = textBox.Enabled;
             textBox.Enabled = enable;
             if (!enable)
             {
@@ -1590,9 +1591,13 @@ namespace ObveVex
                 return;
             }
 
-            // When enabled, the checkbox is reloaded from the record being edited instead of
-            // keeping the last state shown.
-            Horario horario = (Horario)Editor.Selecionados[0].Editado;
+            // When newly enabled, the checkbox is reloaded from the history entry being edited.
+            // If it was already enabled, the state shown is kept.
+            if (estavaHabilitado)
+            {
+                return;
+            }
+            Horario horario = HistoricoEdicao ?? (Horario)Editor.Selecionados[0].Editado;
             textBox.Checked = propriedade(horario);
         }
 
@@ -1644,6 +1649,7 @@ namespace ObveVex
 
                     MessageBox("Os códigos (251, 252, 254, 255) são reservados pelo sistema");
                     SugereCodigo();
+                    codigo = WK.Conversao.ParaUshort(this.codigoTextBox.Text);
                 }
 
                 // Typing a new code while editing an existing record starts an inclusion but keeps
