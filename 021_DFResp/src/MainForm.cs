@@ -64,6 +64,7 @@ namespace DFResp
             // Replacements queued while editing the previous record are dropped once another
             // record is shown.
             PrincipaisEnvio.Clear();
+            PrincipaisInformacao.Clear();
         }
 
         private void OnRegistrosGravados(object sender, RegistroEventArgs e)
