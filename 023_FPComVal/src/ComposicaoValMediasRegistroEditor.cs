@@ -136,6 +136,7 @@ namespace FPComVal
         void OnRegistrosGravados(object sender, RegistroEventArgs e)
         {
             ArrayList compVal = list.GetSynchronizedList();
+            ComposicoesPorDepartamento.Clear();
             foreach (Registro registro in e.Registros)
             {
                 ComposicaoValMediasRegistro inicial = (ComposicaoValMediasRegistro)(registro.Inicial);
