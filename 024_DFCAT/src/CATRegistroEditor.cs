@@ -44,8 +44,8 @@ namespace DFCAT
 
         public CATRegistroEditor()
         {
-            // These handlers are attached only here and never removed, so the static instance
-            // keeps this editor alive after Dispose.
+            // These handlers are attached here and removed in Dispose, so the static instance
+            // does not keep this editor alive after Dispose.
             RadarInstance.InicializouEmpresa += new EmpresaEventHandler(this.OnInicializouEmpresa);
             RadarInstance.FechouEmpresa += new EmpresaEventHandler(this.OnFechouEmpresa);
 
@@ -109,6 +109,9 @@ namespace DFCAT
         {
             if (disposing)
             {
+                RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(this.OnInicializouEmpresa);
+                RadarInstance.FechouEmpresa -= new EmpresaEventHandler(this.OnFechouEmpresa);
+
                 this.afastamentoBiz?.Dispose();
                 this.catBiz?.Dispose();
                 this.centroCustoBiz?.Dispose();
@@ -312,9 +315,9 @@ namespace DFCAT
                 CAT cat = (CAT)editados[i];
                 CAT catInicial = (CAT)iniciais[i];
 
-                // Exclui may decline to delete; cat.Excluido reports the result. A null edited
-                // value means the row is to be removed from the list, otherwise the returned CAT
-                // replaces it.
+                // Exclui keeps a CAT that has eSocial records, marked Excluido; that one replaces
+                // the row (shown as deleted). A null edited value removes the row of one deleted
+                // outright.
                 this.CATBiz.Exclui(ref cat);
                 if (cat.Excluido)
                 {
