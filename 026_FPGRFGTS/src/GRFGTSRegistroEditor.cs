@@ -115,14 +115,16 @@ namespace FPGRFGTS
 
         public override bool Exclui()
         {
-            // Only the first selected guide is checked for acceptance, even when several are
-            // selected.
-            GRFGTS selecionado = (GRFGTS)Selecionados[0].Editado;
+            // Every selected guide is checked for acceptance.
             string msgErro = String.Empty;
 
-            if (selecionado.RecebidoPeloeSocial())
+            foreach (Registro registro in Selecionados)
             {
-                msgErro = String.Format("Não é permitido excluir guias enviadas ao eSocial");
+                GRFGTS selecionado = (GRFGTS)registro.Editado;
+                if (selecionado.RecebidoPeloeSocial())
+                {
+                    msgErro = String.Format("Não é permitido excluir guias enviadas ao eSocial");
+                }
             }
             if (msgErro != String.Empty)
             {
