@@ -439,7 +439,7 @@ namespace FPASO {
 		}
 
 		private void gerarPendenciaeSocialCommand_CommandUpdate( object sender, CommandUpdateEventArgs e ) {
-			ASOEmpregado atestado = Editor.Selecionados[0].Editado as ASOEmpregado;
+			ASOEmpregado atestado = Editor.Selecionados[0]?.Editado as ASOEmpregado;
 			e.Enabled = DeveGerarPendencia( atestado );
 		}
 
