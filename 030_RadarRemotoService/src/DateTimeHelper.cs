@@ -194,13 +194,13 @@ namespace RadarRemotoService
         {
             try
             {
-                // Whatever separator comes first is replaced everywhere by the current culture's
+                // Whatever separator comes first is replaced everywhere by the pt-BR culture's
                 // date separator before the exact formats are tried.
                 int indexSeparadorData = dataHora.IndexOfAny(separadores); // separador de data
                 string dataHoraSub = dataHora;
                 if (indexSeparadorData != -1)
                 {
-                    char sepCorreto = CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator[0];
+                    char sepCorreto = CultureInfo.CreateSpecificCulture("pt-BR").DateTimeFormat.DateSeparator[0];
                     if (dataHora[indexSeparadorData] != sepCorreto)
                         dataHoraSub = dataHora.Replace(dataHora[indexSeparadorData], sepCorreto);
                 }
