@@ -31,8 +31,8 @@ namespace RadarRemotoService
 
         static void Main()
         {
-            // Remote callers receive full exception details instead of generic errors.
-            RemotingConfiguration.CustomErrorsMode = CustomErrorsModes.Off;
+            // Remote callers receive generic errors; full exception details stay local.
+            RemotingConfiguration.CustomErrorsMode = CustomErrorsModes.RemoteOnly;
             ServiceBase.Run(new RadarRemotoService());
         }
 
