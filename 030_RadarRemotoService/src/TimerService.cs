@@ -5,9 +5,9 @@ using WK.RadarRemotoService;
 namespace RadarRemotoService
 {
     /// <summary>
-    /// Checks every 60 s whether the configured hour and minute equal the current ones from
-    /// DateTimeHelper.Now. A skipped or delayed tick can miss that minute, and then the task does
-    /// not run that day.
+    /// Checks every 60 s whether the configured hour and minute have been reached since the
+    /// previous check, using DateTimeHelper.Now, so a skipped or delayed tick still runs the task
+    /// that day.
     /// </summary>
     public class TimerService : System.Timers.Timer
     {
@@ -17,8 +17,12 @@ namespace RadarRemotoService
 
         private readonly TipoConfiguracao tipo;
 
+        private DateTime ultimaVerificacao;
+
         public TimerService(TipoConfiguracao tipoConfig)
         {
+            DateTime inicio = DateTimeHelper.Now;
+            ultimaVerificacao = inicio.Date.AddHours(inicio.Hour).AddMinutes(inicio.Minute).AddTicks(-1);
             Interval = 60000;
             Enabled = true;
             AutoReset = true;
@@ -34,8 +38,13 @@ namespace RadarRemotoService
             DateTime horaBD = configuracoesBiz.BuscaConfiguracao(tipo);
             DateTime agora = DateTimeHelper.Now;
             // MinValue means no time is configured, so the task never runs. Only hour and minute
-            // are compared; the date is ignored, so the task runs daily.
-            if (horaBD != DateTime.MinValue && horaBD.Hour == agora.Hour && horaBD.Minute == agora.Minute)
+            // are used; the date is ignored, so the task runs daily.
+            DateTime alvo = agora.Date.AddHours(horaBD.Hour).AddMinutes(horaBD.Minute);
+            if (alvo > agora)
+                alvo = alvo.AddDays(-1);
+            DateTime anterior = ultimaVerificacao;
+            ultimaVerificacao = agora;
+            if (horaBD != DateTime.MinValue && alvo > anterior)
             {
                 // Throws NullReferenceException if no handler is attached.
                 OnExecutarService();
