@@ -402,10 +402,10 @@ internal partial class Module1
                     break;
                 }
 
-            // Code 4 uses the same operation name as code 1.
+            // Code 4 names the cancel operation.
             case 4:
                 {
-                    operacao = "ConsultarLoteRps";
+                    operacao = "CancelarNfse";
                     break;
                 }
 
