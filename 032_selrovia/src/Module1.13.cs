@@ -616,7 +616,7 @@ internal partial class Module1
 		sDadosMsg = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\"?>" + sDadosMsg;
 		// The header is sent escaped as a text node; the service reads cabecalho from inside
 		// Nfsecabecmsg, not as child XML.
-		return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:e=\"http://www.e-nfs.com.br\"><soapenv:Header/><soapenv:Body><" + text + "><e:Nfsecabecmsg>" + WebUtility.HtmlEncode("<cabecalho xmlns=\"http://www.abrasf.org.br/nfse.xsd\" versao=\"201001\"> <versaoDados>2.04</versaoDados>") + "</e:Nfsecabecmsg><e:Nfsedadosmsg>" + WebUtility.HtmlEncode(sDadosMsg) + "</e:Nfsedadosmsg></" + text + "></soapenv:Body></soapenv:Envelope>";
+		return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:e=\"http://www.e-nfs.com.br\"><soapenv:Header/><soapenv:Body><" + text + "><e:Nfsecabecmsg>" + WebUtility.HtmlEncode("<cabecalho xmlns=\"http://www.abrasf.org.br/nfse.xsd\" versao=\"201001\"> <versaoDados>2.04</versaoDados></cabecalho>") + "</e:Nfsecabecmsg><e:Nfsedadosmsg>" + WebUtility.HtmlEncode(sDadosMsg) + "</e:Nfsedadosmsg></" + text + "></soapenv:Body></soapenv:Envelope>";
 	}
 
 	internal static unsafe string NovaLima_ExtrairResposta(CConexaoNovaLima* c, string sMensagemXml)
