@@ -745,12 +745,13 @@ internal partial class Module1
 		if (ini > 0)
 		{
 			ini = sValue.Length + ini; // "tagJson": + posição inicial
-			// For an unquoted value the end is the next quote anywhere after it, and one is
-			// subtracted to drop the preceding delimiter. With ,"n":12,"m" that gives "12" only if
+			// For an unquoted value the end is the next quote anywhere after it, or the closing
+			// brace when no quote follows, and one is subtracted from a quote position to drop the
+			// preceding delimiter. With ,"n":12,"m" that gives "12" only if
 			// exactly one character sits between the value and the next quote.
 			fim = sJson.IndexOf("\"", ini); // Posição final do valor 
 			if (okAspas) // Se o valor não está entre aspas.
-				fim = fim - 1;
+				fim = fim == -1 ? sJson.IndexOf("}", ini) : fim - 1;
 			r = sJson.Substring(ini, fim - ini); // Substring com valor desejado.
 		}
 
