@@ -582,7 +582,7 @@ internal partial class Module1
     {
         XmlDocument xmlDocument = new XmlDocument();
         xmlDocument.XmlResolver = null;
-        MemoryStream inStream = new MemoryStream(new ASCIIEncoding().GetBytes(conteudoXML));
+        StringReader inStream = new StringReader(conteudoXML);
         xmlDocument.Load(inStream);
         Module1.SignXmlDocumentByTagAndId(xmlDocument, certificado, tag, tagId, bSemTagId);
         StringWriter stringWriter = new StringWriter();
@@ -683,7 +683,7 @@ internal partial class Module1
     {
         XmlDocument xmlDocument = new XmlDocument();
         xmlDocument.XmlResolver = null;
-        MemoryStream inStream = new MemoryStream(new ASCIIEncoding().GetBytes(conteudoXML));
+        StringReader inStream = new StringReader(conteudoXML);
         xmlDocument.Load(inStream);
         Module1.RemoveSignaturesFromDocument(xmlDocument);
         StringWriter stringWriter = new StringWriter();
