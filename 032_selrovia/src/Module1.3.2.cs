@@ -49,6 +49,10 @@ internal partial class Module1
         fs.Close();
         string xmrps = sArquivo;
         string controlFilenamePath = sArquivo.Replace("RPS", "CONTROL");
+        if (controlFilenamePath == sArquivo)
+        {
+            throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+        }
         if (File.Exists(controlFilenamePath))
         {
             File.Delete(sArquivo);
