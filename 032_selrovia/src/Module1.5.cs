@@ -489,7 +489,7 @@ internal unsafe partial class Module1 {
 		XmlNode nodeLote = jjb((CConexaoNFSeBase*)c, "tcLoteRps", docControle, 0, "", true);
 		XmlNode nodeExtensions = jjb((CConexaoNFSeBase*)c, "Extensions", docControle, 0, "", true);
 		if (nodeExtensions != null) {
-			nodeLote.RemoveChild(nodeExtensions);
+			nodeExtensions.ParentNode.RemoveChild(nodeExtensions);
 		}
 		return nodeLote.OuterXml;
 	}
