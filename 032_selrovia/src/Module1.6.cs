@@ -25,8 +25,8 @@ internal partial class Module1
         XmlNode nFlgEtt = jjc((CConexaoNFSeBase*)c, "tsFlgEtt", docResposta, 0, "");
         XmlNode nFlgRet = jjc((CConexaoNFSeBase*)c, "tsFlgRet", docResposta, 0, "");
         // Both flags must be present, or nothing from the response is stored. Only when neither
-        // flag is "F" is the data copied into DadosLote. Otherwise the error list element is
-        // attached, and DadosLote, though filled, is never appended.
+        // flag is "F" is the data copied into DadosLote. Otherwise the response nodes are copied
+        // into the error list element, which is attached.
         if (nFlgEtt != null && nFlgRet != null)
         {
             if (nFlgEtt.InnerText != "F" && nFlgRet.InnerText != "F")
@@ -67,7 +67,7 @@ internal partial class Module1
                 {
                     if (nFilho.LocalName != "ListaMensagemRetorno" && nFilho.LocalName != "ListaMensagemRetornoLote" && nFilho.LocalName != "MensagemRetorno" && nFilho.LocalName != "ListaNfse")
                     {
-                        eDadosLote.AppendChild(nap(nFilho, docLote));
+                        eListaErros.AppendChild(nap(nFilho, docLote));
                     }
                 }
                 nLote.AppendChild(eListaErros);
@@ -682,6 +682,9 @@ internal partial class Module1
         return 0;
     }
 
+    private static XmlSerializer xsConsultaNfseRpsHom;
+    private static XmlSerializer xsConsultaNfseRpsPro;
+
     internal static unsafe string hwp(CConexaoFisslex* c, string sURL, string sDadosMsg)
     {
         XmlRootAttribute xRoot = new XmlRootAttribute("ConsultarNfseRpsEnvio");
@@ -692,7 +695,11 @@ internal partial class Module1
             // The request string is deserialized into the typed envelope because this service
             // takes an object, not XML text. Returned messages are re-serialized under
             // ConsultarNfseRpsResposta so callers see the same shape as a normal reply.
-            selrovia.Fisslex_ConsultaNfsePorRps_Hom.ConsultarNfseRpsEnvio envioHom = (selrovia.Fisslex_ConsultaNfsePorRps_Hom.ConsultarNfseRpsEnvio)new XmlSerializer(typeof(selrovia.Fisslex_ConsultaNfsePorRps_Hom.ConsultarNfseRpsEnvio), xRoot).Deserialize(new StringReader(sDadosMsg));
+            if (xsConsultaNfseRpsHom == null)
+            {
+                xsConsultaNfseRpsHom = new XmlSerializer(typeof(selrovia.Fisslex_ConsultaNfsePorRps_Hom.ConsultarNfseRpsEnvio), xRoot);
+            }
+            selrovia.Fisslex_ConsultaNfsePorRps_Hom.ConsultarNfseRpsEnvio envioHom = (selrovia.Fisslex_ConsultaNfsePorRps_Hom.ConsultarNfseRpsEnvio)xsConsultaNfseRpsHom.Deserialize(new StringReader(sDadosMsg));
             selrovia.Fisslex_ConsultaNfsePorRps_Hom.tcMensagemRetorno[] mensagensHom = null;
             string sRespostaHom = wsHom.Execute(envioHom, out mensagensHom);
             if (mensagensHom != null && mensagensHom.Length > 0)
@@ -703,7 +710,11 @@ internal partial class Module1
         }
         selrovia.Fisslex_ConsultaNfsePorRps_Pro.WS_ConsultaNfsePorRps wsPro = new selrovia.Fisslex_ConsultaNfsePorRps_Pro.WS_ConsultaNfsePorRps();
         jiz((CConexaoNFSeBase*)c, wsPro, sURL);
-        selrovia.Fisslex_ConsultaNfsePorRps_Pro.ConsultarNfseRpsEnvio envioPro = (selrovia.Fisslex_ConsultaNfsePorRps_Pro.ConsultarNfseRpsEnvio)new XmlSerializer(typeof(selrovia.Fisslex_ConsultaNfsePorRps_Pro.ConsultarNfseRpsEnvio), xRoot).Deserialize(new StringReader(sDadosMsg));
+        if (xsConsultaNfseRpsPro == null)
+        {
+            xsConsultaNfseRpsPro = new XmlSerializer(typeof(selrovia.Fisslex_ConsultaNfsePorRps_Pro.ConsultarNfseRpsEnvio), xRoot);
+        }
+        selrovia.Fisslex_ConsultaNfsePorRps_Pro.ConsultarNfseRpsEnvio envioPro = (selrovia.Fisslex_ConsultaNfsePorRps_Pro.ConsultarNfseRpsEnvio)xsConsultaNfseRpsPro.Deserialize(new StringReader(sDadosMsg));
         selrovia.Fisslex_ConsultaNfsePorRps_Pro.tcMensagemRetorno[] mensagensPro = null;
         string sRespostaPro = wsPro.Execute(envioPro, out mensagensPro);
         if (mensagensPro != null && mensagensPro.Length > 0)
