@@ -96,9 +96,9 @@ partial class Module1
 
                 selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsResposta passou = oNC.ConsultarSituacaoLoteRps(eNFSe, c.ido());
 
-                // This root name differs from the one the production branch passes, so test and
-                // live replies come back under different element names.
-                sResp = c.iqz(passou, passou.GetType(), "ConsultaSituacaoLoRPSReaspota");
+                // This root name matches the one the production branch passes, so test and
+                // live replies come back under the same element name.
+                sResp = c.iqz(passou, passou.GetType(), "ConsultarSituacaoLoteRpsResposta");
             }
             else
             {
