@@ -672,7 +672,7 @@ internal partial class Module1
                 selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsEnvio consultarSituacaoLoteRpsEnvio = new selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsEnvio();
                 consultarSituacaoLoteRpsEnvio = (selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(((object)consultarSituacaoLoteRpsEnvio).GetType(), hdx((CConexaoNFSeBase*)c)).Deserialize(new StringReader(sDadosMsg));
                 object o = obj.ConsultarSituacaoLoteRps(consultarSituacaoLoteRpsEnvio, hfz(c));
-                return iqz((CConexaoNFSe*)c, o, o.GetType(), "ConsultaSituacaoLoRPSReaspota");
+                return iqz((CConexaoNFSe*)c, o, o.GetType(), "ConsultarSituacaoLoteRpsResposta");
             }
             selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService obj2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService();
             jiz((CConexaoNFSeBase*)c, obj2, sURL);
