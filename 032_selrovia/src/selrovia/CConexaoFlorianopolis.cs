@@ -82,7 +82,7 @@ namespace selrovia
                 // A 4xx/5xx reply still carries a body with the provider's message, so that body
                 // is returned instead of throwing. ex.Response is null when no reply arrived at
                 // all (DNS or timeout).
-                result = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+                result = ex.Response != null ? new StreamReader(ex.Response.GetResponseStream()).ReadToEnd() : ex.Message;
             }
             return result;
         }
