@@ -64,9 +64,10 @@ namespace selrovia
             long lNumeroDocumento = DateTime.Now.Ticks;
             string boundary = "----------------------------" + lNumeroDocumento.ToString("x");
 
-            // Each part is preceded by CRLF, "--", the boundary and CRLF. The body is never closed
-            // with the "--boundary--" terminator.
+            // Each part is preceded by CRLF, "--", the boundary and CRLF. The body is closed
+            // with the "--boundary--" terminator after the last file.
             byte[] boundarybytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
+            byte[] trailerbytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
 
             string formdataTemplate = "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"{0}\";\r\n\r\n{1}";
 
@@ -115,7 +116,8 @@ namespace selrovia
                     bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                 }
 
-                rs.Write(boundarybytes, 0, boundarybytes.Length);
+                byte[] closingbytes = i < files.Length - 1 ? boundarybytes : trailerbytes;
+                rs.Write(closingbytes, 0, closingbytes.Length);
 
                 fileStream.Close();
             }
@@ -201,10 +203,10 @@ namespace selrovia
                         node.RemoveChild(node.ChildNodes[i]);
                 }
             }
-            // A node counts as empty with no attributes and only whitespace text. Text nodes,
+            // A node counts as empty with no attributes, no remaining children and only whitespace text. Text nodes,
             // whose Attributes is null, qualify when blank, so whitespace-only text is removed
             // too.
-            return (node.Attributes == null || node.Attributes.Count == 0) && node.InnerText.Trim() == string.Empty;
+            return (node.Attributes == null || node.Attributes.Count == 0) && !node.HasChildNodes && node.InnerText.Trim() == string.Empty;
         }
 
         #endregion
