@@ -39,7 +39,8 @@ namespace FPPag
                 cooperativaUserControl.OnRecuperaRegistros(e);
             }
             else if ((e.Registros[0].Editado is PagtoTerceiroContribIndiv)
-                || (e.Registros[0].Editado is PagtoTerceiroOutrasEmpresas))
+                || (e.Registros[0].Editado is PagtoTerceiroOutrasEmpresas)
+                || (e.Registros[0].Editado is PagtoTerceiroEventoDesportivo))
             {
                 contribIndivUserControl.OnRecuperaRegistros(e);
             }
