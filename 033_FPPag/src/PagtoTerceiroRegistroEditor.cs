@@ -568,7 +568,8 @@ namespace FPPag
             PagtoTerceiro[] pagamentos = this.PagtoTerceiroBiz.Busca(filtro);
             // This sort uses the payments' own default comparison, not the date comparers used
             // elsewhere.
-            Array.Sort(pagamentos);
+            if (!pagamentos.IsNullOrEmpty())
+            { Array.Sort(pagamentos); }
 
             ArrayList arrLista = CollectionHelper.GetSynchronizedList(list);
 
