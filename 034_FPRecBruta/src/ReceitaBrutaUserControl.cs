@@ -124,6 +124,8 @@ namespace FPRecBruta
         public void SetReceitasBrutas()
         {
             this.ReceitasBrutas.Clear();
+            this.receitasBrutasGrid.DataSource = this.ReceitasBrutas.ToArray();
+            this.receitasBrutasGrid.Reload();
             this.receitasBrutasItensEditor.OnInclusao();
         }
 
