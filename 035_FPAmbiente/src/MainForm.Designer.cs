@@ -630,6 +630,8 @@ namespace FPAmbiente
                     return;
                 }
 
+                ambientreRegistroEditado.Endereco = NovoSeNulo(ambientreRegistroEditado.Endereco);
+                ambientreRegistroEditado.EnderecoExterior = NovoSeNulo(ambientreRegistroEditado.EnderecoExterior);
                 form.TipoInscricao = ambientreRegistroEditado.TipoInscricao;
                 form.NumeroInscricao = ambientreRegistroEditado.NumeroInscricao;
                 form.CEP = ambientreRegistroEditado.Endereco.CEP;
@@ -671,6 +673,11 @@ namespace FPAmbiente
                     AlteraTerceiroDescricaoLabel(ambientreRegistroEditado);
                 }
             }
+        }
+
+        private static T NovoSeNulo<T>(T valor) where T : class, new()
+        {
+            return valor ?? new T();
         }
 
         private void historicoButton_click(object sender, EventArgs e)
