@@ -69,7 +69,7 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
             catch(Exception ex)
             {
                 // The event source is the assembly title. This throws if the assembly has no
-                // AssemblyTitleAttribute, or if that source can't be written to.
+                // AssemblyTitleAttribute.
                 var sSource = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(
                                 Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute), false)).Title;
                 var sLog = "Local: " +
@@ -81,7 +81,14 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
                 // Event id 3 marks e-mail send failures. The PDF action uses 2.
                 var sEvent = 3; //Erro ao enviar 
 
-                EventLog.WriteEntry(sSource, sLog, EventLogEntryType.Error, sEvent);
+                try
+                {
+                    EventLog.WriteEntry(sSource, sLog, EventLogEntryType.Error, sEvent);
+                }
+                catch (Exception)
+                {
+                    Trace.TraceError(sLog);
+                }
 
                 // The exception message is shown when it has text. Otherwise a fixed fallback is
                 // shown.
@@ -126,7 +133,14 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
                 // Event id 2 marks PDF generation failures.
                 var sEvent = 2; //Erro ao gerar PDF
 
-                EventLog.WriteEntry(sSource, sLog, EventLogEntryType.Error, sEvent);
+                try
+                {
+                    EventLog.WriteEntry(sSource, sLog, EventLogEntryType.Error, sEvent);
+                }
+                catch (Exception)
+                {
+                    Trace.TraceError(sLog);
+                }
 
                 return Json(new { sucesso = false, mensagem = string.IsNullOrWhiteSpace(ex.Message) ? "Erro ao gerar recibo de pagamento. Por favor verifique as configurações de leiaute no Radar Folha." : ex.Message }, JsonRequestBehavior.AllowGet);
             }
