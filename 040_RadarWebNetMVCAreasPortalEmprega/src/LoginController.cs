@@ -83,7 +83,7 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
             }
 
             // If either lookup failed, the view is returned before the session list is set, so the
-            // POST action skips the company check.
+            // POST action sends the user back here instead of signing in.
             if (erros.Count > 0)
             {
                 foreach (var erro in erros)
@@ -156,9 +156,11 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
             usuario.Empresa = usuario.Empresa.ToUpper();
             ControleUsuarioHelper.ClearReferralUrl();
 
-            // If the session list is missing (expired, or the GET action failed), the company
-            // check is skipped and the company is opened directly.
+            // If the session list is missing (expired, or the GET action failed), the user is sent
+            // back to the GET action so the list is built before any company is opened.
             var empInstaladas = Session["EmpresasInstaladas"] as List<DadosEmpresa>;
+            if (empInstaladas == null)
+                return RedirectToAction("Index");
             if (empInstaladas != null)
             {
                 var msg = string.Empty;
