@@ -30,6 +30,7 @@ namespace RadarWebNetMVC.Areas.PortalEmpregado.Controllers
 
         #region Json
 
+        [HttpPost]
         public JsonResult Marcar()
         {
             // The punch uses the web server's local clock, not the client's.

@@ -241,7 +241,7 @@ namespace PortalEmpregado.Tests
             {
                 site.Entra();
                 Assert.Contains("Marcar", site.Texto("Marcacao"));
-                Assert.Contains("\"sucesso\":true", site.Texto("Marcacao/Marcar"));
+                Assert.Contains("\"sucesso\":true", site.Post("Marcacao/Marcar").Content.ReadAsStringAsync().Result);
                 Assert.Single(Repositorio.Lista<Marcacao>(1), m => m.IdFuncionario == 4001);
             }
         }
