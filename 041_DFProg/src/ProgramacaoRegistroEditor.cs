@@ -153,15 +153,17 @@ namespace DFProg
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
 		{
 			object[] editados = e.Registros.GetEditados();
+			object[] iniciais = e.Registros.GetIniciais();
 
 			var registrosRemovidos = new RegistroCollection();
 
-			foreach (Programacao programacao in editados)
+			for (int i = 0; i < editados.Length; i++)
 			{
+				var programacao = (Programacao)editados[i];
 				this.ProgramacaoBiz.Exclui(programacao.Id);
 				// A null edited value marks the pair as a deletion; OnRegistrosExcluidos removes
 				// by the initial object.
-				registrosRemovidos.Add(new Registro(programacao, null));
+				registrosRemovidos.Add(new Registro(iniciais[i], null));
 			}
 
 			e.Registros.Clear();
