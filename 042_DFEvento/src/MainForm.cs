@@ -242,9 +242,9 @@ namespace DFEvento
 
                 eventoDescricaoSelecionada.IdsAdicionais = new ushort[0];
             }
-            // The check is enabled only while the adicional field is visible, that is, only for
+            // The check is disabled while the adicional field is visible, that is, only for
             // the Adicional group.
-            desconsiderarEventoCheckBox.Enabled = adicionalTextBox.Visible; // para IR = Adicional, desabilito o check "Desconsiderar evento na maioria dos eSocial's de valores"
+            desconsiderarEventoCheckBox.Enabled = !adicionalTextBox.Visible; // para IR = Adicional, desabilito o check "Desconsiderar evento na maioria dos eSocial's de valores"
 
             if (tipoGrupoRegra == TipoGrupoRegra.Adicional)
                 labelMediaAdicional.Text = "Adicional:";
