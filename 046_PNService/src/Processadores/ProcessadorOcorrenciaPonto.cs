@@ -126,12 +126,10 @@ namespace PNService.Processadores
 
                             foreach (var comunicacao in comunicacoes)
                             {
-                                // The day's date is tested against a window that starts Dias days
-                                // before that same date and ends at the calculation's FinalPonto,
-                                // so it passes whenever the day does not fall after FinalPonto.
-                                // For example, a day on the 10th with FinalPonto on the 20th
-                                // passes for any Dias.
-                                if (diaApuradoComErro.Data.EstaEntre(diaApuradoComErro.Data.SubtractDays((int)comunicacao.Dias), calculo.FinalPonto))
+                                // Today's date is tested against a window that starts Dias days
+                                // before the calculation's FinalPonto and ends at FinalPonto,
+                                // so the notice is issued only within Dias days of the due date.
+                                if (DateTimeHelper.Today.EstaEntre(calculo.FinalPonto.SubtractDays((int)comunicacao.Dias), calculo.FinalPonto))
                                 {
                                     var ocorrencia = new OcorrenciaOcorrenciaPonto()
                                     {
