@@ -108,6 +108,11 @@ namespace PNOcorrencia
             {
                 ocorrenciaPontoBiz.Empresa = e.Empresa;
             }
+            if (filialBiz != null)
+            {
+                filialBiz.Dispose();
+                filialBiz = new WK.Radar.Biz.FilialBiz(e.Empresa);
+            }
             // All access to list goes through the synchronized wrapper, so readers of DataSource
             // never see a half-refilled list.
             ArrayList lista = CollectionHelper.GetSynchronizedList(list);
@@ -144,22 +149,19 @@ namespace PNOcorrencia
         }
         
         /// <summary>
-        /// Holds only the answer to the last prompt, so OnRegistrosExcluidos removes every row when
-        /// the last answer was Yes and none when it was No, whatever was answered before.
+        /// Holds only the answer to the last prompt; OnRegistrosExcluidos removes only the rows
+        /// whose Editado was cleared on deletion.
         /// </summary>
         private DialogResult dialogResultExclusao;
 
         private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)
         {
-            if (dialogResultExclusao == DialogResult.Yes)
-            {
-                var list = CollectionHelper.GetSynchronizedList(this.list);
+            var list = CollectionHelper.GetSynchronizedList(this.list);
 
-                foreach (Registro reg in e.Registros)
-                {
-                    // The row is found by the initial instance, which is the one held in list.
-                    list.Remove(reg.Inicial);
-                }
+            foreach (Registro reg in e.Registros)
+            {
+                // The row is found by the initial instance, which is the one held in list.
+                if (reg.Editado == null) list.Remove(reg.Inicial);
             }
         }
 
