@@ -230,9 +230,9 @@ public class InstalaWSHelper
         var key = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\Microsoft\Updates\.NET\");
         if (key == null) return false;
         var SubKeyNames = key.GetSubKeyNames();
-        // Presence is judged only by a subkey whose name contains "Windows Server Hosting",
-        // whatever version it is.
-        return SubKeyNames.Any(x => x.Contains("Windows Server Hosting"));
+        // Presence is judged by a subkey whose name contains both "Windows Server Hosting"
+        // and ".NET 5.".
+        return SubKeyNames.Any(x => x.Contains("Windows Server Hosting") && x.Contains(".NET 5."));
     }
 
     private static bool IsRedistInstalled()
