@@ -124,6 +124,7 @@ internal static class InstalaWS_API
                 webSiteDefault.VirtualDirectoryDefaults.UserName = sName;
                 webSiteDefault.VirtualDirectoryDefaults.Password = sPassword;
                 serverManager.CommitChanges();
+                serverManager = new ServerManager();
             }
 
             var webSite = serverManager.Sites[APIWebSite];
@@ -162,6 +163,7 @@ internal static class InstalaWS_API
                 webSite.Bindings.Add("*:443:", certificado.GetCertHash(), storeDefaultWebSite.Name);
                 serverManager.CommitChanges();
                 storeDefaultWebSite.Close();
+                serverManager = new ServerManager();
             }
 
             if (!APIApplicationEstaInstalada())
