@@ -128,6 +128,8 @@ internal static class InstalaWS_Proxy
 
                 webSite.Bindings.Add("*:443:", cert.GetCertHash(), storeDefaultWebSite.Name);
                 serverManager.CommitChanges();
+                serverManager = new ServerManager();
+                webSite = serverManager.Sites[ProxyWebSite];
                 storeDefaultWebSite.Close();
                 // The temp .pfx is deleted only after a successful commit; if an exception occurs
                 // earlier, the file stays on disk.
@@ -137,7 +139,7 @@ internal static class InstalaWS_Proxy
             if (!ProxyApplicationEstaInstalada())
             {
                 // The application is added to the same pending configuration as the pool, so this
-                // commit also saves a pool created above.
+                // commit also saves a pool created above, unless the binding commit already did.
                 var newAPIApp = webSite.Applications.Add("/RadarProxy", pathProxy);
                 newAPIApp.ApplicationPoolName = ProxyPool;
                 serverManager.CommitChanges();
