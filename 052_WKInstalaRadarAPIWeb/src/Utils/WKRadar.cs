@@ -235,7 +235,7 @@ namespace WKInstalaRadarAPIWeb.Utils
                     {
                         if (e.Data == null)
                         {
-                            outputWaitHandle.Set();
+                            try { outputWaitHandle.Set(); } catch (ObjectDisposedException) { }
                             return;
                         }
                         sbOutput.AppendLine(e.Data);
@@ -244,7 +244,7 @@ namespace WKInstalaRadarAPIWeb.Utils
                     {
                         if (e.Data == null)
                         {
-                            errorWaitHandle.Set();
+                            try { errorWaitHandle.Set(); } catch (ObjectDisposedException) { }
                             return;
                         }
                         sbError.AppendLine(e.Data);
