@@ -130,7 +130,7 @@ namespace FPDistLucros
 		{
 			get
 			{
-				return Periodos.InicioMovimentacao;
+				return Periodos.InicioVisualizacao;
 			}
 		}
 
