@@ -757,9 +757,17 @@ namespace FPDistLucros
 
         private void periodosCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
-            // This runs only after the user has entered a year; an empty year box keeps the
-            // employee box read-only, which blocks editing values.
-            ushort ano = ushort.Parse(this.anoTextBox.Text);
+            // The value fields stay editable while the year box is empty, so a missing or
+            // unreadable year is reported as a validation error.
+            ushort ano;
+
+            if (!ushort.TryParse(this.anoTextBox.Text, out ano))
+            {
+                e.IsValid = false;
+                e.ErrorMessage = "O campo 'Ano Calendário' deve ser informado.";
+
+                return;
+            }
 
             // Each month must fall in the calendar year chosen at the top, for example 03/2023 is
             // rejected when the year is 2024.
