@@ -208,11 +208,11 @@ namespace PNExcedente
         private void limiteCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             var intervaloEmEdicao = (IntervaloRegra)itensEditor.ObjetoEmEdicao;
-            // With one band or none, nothing is checked. Otherwise the limit is compared only with
-            // the highest start among the other bands, with the edited band excluded by Guid.
-            if (Intervalos.Count > 1)
+            // With no band, nothing is checked. Otherwise the limit is compared with the start of
+            // every other band, with the edited band excluded by Guid.
+            if (Intervalos.Count > 0)
                 //Chatisse essa parada de validar pois tem caso que aceita o valor diferente do último da primeira lista (Quando altera)
-                e.IsValid = !(limiteTextBox.HoraValue.ToTimeSpan() == Intervalos.Where(x => x.Guid != intervaloEmEdicao.Guid).OrderBy(x => x.HoraInicio).Last().HoraInicio);
+                e.IsValid = !Intervalos.Any(x => x.Guid != intervaloEmEdicao.Guid && x.HoraInicio == limiteTextBox.HoraValue.ToTimeSpan());
         }
 
         private void SetFiltroSituacao()

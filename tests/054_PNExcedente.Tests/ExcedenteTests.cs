@@ -179,7 +179,7 @@ namespace PNExcedente.Tests
         }
 
         [Fact]
-        public void BandaSemSituacaoOuNoInicioDaUltimaERecusada()
+        public void BandaSemSituacaoOuNoInicioDeOutraERecusada()
         {
             Adiciona("001:00", string.Empty);
             Assert.Equal(new[] { "A situação deve ser informada." }, ambiente.Mensagens);
@@ -191,9 +191,10 @@ namespace PNExcedente.Tests
             Assert.Equal("O limite informado não pode ser igual a hora início de um intervalo já existente.", ambiente.Mensagens.Last());
             Assert.Equal(2, Grid.RowCount);
 
-            // Only the latest other band's start is compared: an earlier one may repeat.
+            // An earlier band's start may not repeat either.
             Adiciona("000:00", "5403");
-            Assert.Equal(3, Grid.RowCount);
+            Assert.Equal(2, ambiente.Mensagens.Count(m => m.StartsWith("O limite informado")));
+            Assert.Equal(2, Grid.RowCount);
         }
 
         [Fact]
