@@ -118,7 +118,7 @@ namespace FPReaSal
             // change.
             bool alterados = iniciais.Length != salarios.Length; // Houve Entrada/Saída de Filiais
 
-            for (int i = 1; !alterados && (i < salarios.Length); i++)
+            for (int i = 0; !alterados && (i < salarios.Length); i++)
             {
                 // A salary counts as changed when no equal entry is among the initial ones, or
                 // when it has no adjustment code yet (ChaveComposta.MinValue).
