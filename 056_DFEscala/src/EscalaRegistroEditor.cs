@@ -156,10 +156,9 @@ namespace DFEscala
             for (int i = 0; i < lista.Length; i++)
             {
                 Escala escala = (Escala)lista[i];
-                // Uses the field, not the lazy property, so it throws if EscalaBiz was never
-                // accessed before saving. Grava may replace the object by ref, for example to
-                // assign a new Id.
-                this.escalaBiz.Grava(ref escala);
+                // Uses the lazy property, so EscalaBiz is created on first save if needed.
+                // Grava may replace the object by ref, for example to assign a new Id.
+                this.EscalaBiz.Grava(ref escala);
                 novos.Add(new Registro(lista2[i], escala));
              }
 
