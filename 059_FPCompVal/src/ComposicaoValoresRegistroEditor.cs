@@ -252,8 +252,7 @@ namespace FPCompVal
                         broadcaster = new WK.Remoting.RemoteEventBroadcaster();
                         broadcaster.RemoteEvent += cmpParam.ProgressBarHandler;
                         // In the remote branch the progress arguments are built here from scratch;
-                        // the local branch below assumes ProgressEventArgs was already supplied
-                        // whenever ProgressBarHandler is set.
+                        // the local branch below builds its own in the same way.
                         cmpParam.ProgressEventArgs = new ProgressBarEventArgs(1);
                         cmpParam.ProgressEventArgs.ParametrosProgressBar = new ParametrosProgressBar();
                         cmpParam.ProgressEventArgs.ParametrosProgressBar.ExecucaoRemota =
@@ -269,6 +268,10 @@ namespace FPCompVal
                     {
                         broadcaster = new WK.Remoting.RemoteEventBroadcaster();
                         broadcaster.RemoteEvent += cmpParam.ProgressBarHandler;
+                        cmpParam.ProgressEventArgs = new ProgressBarEventArgs(1);
+                        cmpParam.ProgressEventArgs.ParametrosProgressBar = new ParametrosProgressBar();
+                        cmpParam.ProgressEventArgs.ParametrosProgressBar.ExecucaoRemota =
+                                 InternalImportaCalculoBiz.ExecucaoRemota;
                         // Abort is allowed for local runs only; the simulated remote bar is shown
                         // with PodeAbortar false.
                         cmpParam.ProgressEventArgs.PodeAbortar = true;
