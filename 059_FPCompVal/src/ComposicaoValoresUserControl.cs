@@ -1960,11 +1960,16 @@ namespace FPCompVal
             calculoLabel.Text = string.Format("Cálculo {0} de {1}", EnumHelper.GetDescricao(calculoEditado.TipoFolha), calculoEditado.Competencia);
 			folhaFuncCollectionEditado = FolhaFuncionarioBiz.Busca(calculoEditado);
 
-			// The sheet is looked up only when an employee was chosen in the tree. It is null when
-			// that employee has no sheet in this calculation.
+			// The sheet is looked up only when an employee was chosen in the tree. When that
+			// employee has no sheet in this calculation, a new empty sheet is started.
 			if (funcionarioEditado != null && funcionarioEditado.Id != 0)
 			{
 				folhaFuncEditado = folhaFuncCollectionEditado.GetFolhaFuncionario(funcionarioEditado.Id);
+				if (folhaFuncEditado == null)
+				{
+					folhaFuncEditado = new FolhaFuncionario();
+					folhaFuncEditado.IdFuncionario = (uint)funcionarioEditado.Id;
+				}
 				Atualiza();
 			}
 			
