@@ -958,6 +958,8 @@ namespace DFEvProg
                 }
 
                 this.RemoveFormValidator();
+                RadarInstance.InicializouEmpresa -= this.OnInicializouEmpresa;
+                RadarInstance.FechouEmpresa -= this.OnFechouEmpresa;
             }
 
             base.Dispose(disposing);
