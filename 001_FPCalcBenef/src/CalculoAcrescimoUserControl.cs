@@ -480,6 +480,8 @@ namespace FPCalcBenef
             {
                 components.Dispose();
             }
+            if (disposing)
+                RadarInstance.InicializouEmpresa -= this.OnInicializouEmpresa;
             base.Dispose(disposing);
         }
         private void InitializeComponent()
