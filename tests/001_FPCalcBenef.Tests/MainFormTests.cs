@@ -156,6 +156,29 @@ namespace FPCalcBenef.Tests
         }
 
         [Fact]
+        public void ResultadoComDependenteExcluidoDepoisDoCalculoMostraAsLinhas()
+        {
+            // Helena's son gets an id of his own, is enrolled in the health plan, and is removed after the calculation.
+            var helena = Repositorio.Le<Funcionario>(1, 101);
+            helena.InformacaoAdicionalFolha.Dependentes[0].Id = 7;
+            Repositorio.Grava(1, 101, helena);
+            var plano = Repositorio.Le<BeneficioFuncionario>(1, 102);
+            plano.Dependentes = new System.Collections.Generic.List<uint> { 7 };
+            Repositorio.Grava(1, 102, plano);
+            AbreEmpresa();
+            Calcula("05/2024", 101, 102);
+            helena.InformacaoAdicionalFolha.Dependentes.Clear();
+            Repositorio.Grava(1, 101, helena);
+            Grid.GridControl.Rows[0].Selected = true;
+            int linhas = -1;
+            ambiente.Ao<ResultadoCalculoBeneficioForm>(f => { linhas = Campo<WKGrid>(f, "beneficiosGrid").RowCount; f.Close(); });
+
+            Chama(Grid, "OnKeyDown", null, new KeyEventArgs(Keys.H | Keys.Control));
+
+            Assert.Equal(4, linhas);
+        }
+
+        [Fact]
         public void ExcluirCalculoAposConfirmacao()
         {
             AbreEmpresa();
