@@ -194,6 +194,17 @@ namespace FPService.Tests
             Assert.Equal(diaUtil(prazo(15)), ocorrencias.OfType<OcorrenciaFechamentoDCTFWeb>().Single().Vencimento);
         }
 
+        [Theory]
+        [InlineData(TipoOpcaoVencimento.VacinacaoSalarioFamilia, true)]
+        [InlineData(TipoOpcaoVencimento.FrequenciaEscolarSalarioFamilia, true)]
+        [InlineData(TipoOpcaoVencimento.Nenhum, false)]
+        public void Documentos_do_salario_familia_ativam_com_a_vacinacao_ou_so_a_frequencia_escolar(TipoOpcaoVencimento opcoes, bool ativado)
+        {
+            var processador = new ProcessadorDocumentosSalarioFamilia(Empresa, Comunicacao(TipoVencimento.DependenteSalarioFamilia, 30, opcoes));
+
+            Assert.Equal(ativado, processador.ProcessamentoAtivado());
+        }
+
         private class ProcessadorLote : IProcessadorLote
         {
             public readonly List<int> Processados = new List<int>();
