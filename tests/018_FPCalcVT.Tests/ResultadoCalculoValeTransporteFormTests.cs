@@ -222,5 +222,22 @@ namespace FPCalcVT.Tests
             Assert.False(Campo<Control>("funcionarioTextBox").Enabled);
             Assert.True(Campo<ItensEditor>("itensEditor").ReadOnly);
         }
+
+        [Fact]
+        public void ResultadosDeDuasEmpresasLidosCadaUmDaSuaEmpresa()
+        {
+            var outra = new AbreEmpresaResult("2501", 0, false, false);
+            Repositorio.Grava(2501, 4601, new Funcionario { Id = 4601, Codigo = 7, Nome = "Otávio Lima", IdFilial = 1 });
+            Repositorio.Grava(2501, 1, new CalculoValeTransporte { Id = 1, MesAno = Marco, InicioEntrega = new DateTime(2024, 3, 1), TerminoEntrega = new DateTime(2024, 3, 31) });
+            Repositorio.Grava(2501, 1, new CalculoValeTransporteFuncionario
+            {
+                Id = 1, IdFuncionario = 4601, IdCalculoValeTransporte = 1, MesAno = Marco,
+                Linhas = { new LinhaTransporteCalculada { IdFuncionario = 4601, IdLinhaTransporte = 9, Inicio = new DateTime(2024, 3, 1), Termino = new DateTime(2024, 3, 31), Quantidade = 1, ValorTarifa = 3m } }
+            });
+
+            Abre(RadarInstance.EmpresaAtual, outra);
+
+            Assert.Equal(new[] { "Daniel Rocha", "Daniel Rocha", "Juliana Prado", "Helena Costa", "Otávio Lima" }, Empregados);
+        }
     }
 }
