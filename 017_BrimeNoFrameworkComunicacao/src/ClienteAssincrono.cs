@@ -424,6 +424,10 @@ namespace BrimeNo.Framework.Comunicacao
                     _cliente.NoDelay = true;	// nao fica nenhum dado aguardando para ser enviado no buffer
 
                     _qtdTentativasSocket = 0;
+                    _timerTimeoutConexao.Interval = _tempoEsperaConexao;
+                    _timerTimeoutConexao.Elapsed -= new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
+                    _timerTimeoutConexao.Elapsed += new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
+                    _timerTimeoutConexao.Start();
                     try
                     {
                         if (_tipoConexao == 2) //LNet
@@ -438,16 +442,13 @@ namespace BrimeNo.Framework.Comunicacao
                     }
                     catch
                     {
+                        _timerTimeoutConexao.Stop();
                         notificarEstadoEnvioArgs = new NotificarEnvioPingEventArgs("Falha de comunicação", EnumEstadoEnvioPing.semSucesso);
                         if (this.OnNotificarEnvioPing != null) { this.OnNotificarEnvioPing(this, notificarEstadoEnvioArgs); }
                         return;
                     }
 
 
-                    _timerTimeoutConexao.Interval = _tempoEsperaConexao;
-                    _timerTimeoutConexao.Elapsed -= new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
-                    _timerTimeoutConexao.Elapsed += new ElapsedEventHandler(_timerTimeoutConexao_Elapsed);
-                    _timerTimeoutConexao.Start();
                     Thread.Sleep(10);
                 }
                 else
