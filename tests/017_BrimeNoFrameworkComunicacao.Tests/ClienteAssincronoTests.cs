@@ -207,5 +207,44 @@ namespace BrimeNo.Framework.Comunicacao.Testes
             relogio.EnviarBytes(quadro.Skip(16).ToArray());
             Assert.Equal("envelope 01 64", Proximo());
         }
+
+        [Fact]
+        public void Quadro_maior_que_o_buffer_de_recepcao_e_juntado()
+        {
+            Conectar();
+            relogio.EnviarBytes(Resposta(1, 1500));
+            Assert.Equal("envelope 01 64", Proximo());
+            relogio.EnviarBytes(Resposta(2));
+            Assert.Equal("envelope 01 64", Proximo());
+        }
+
+        [Theory]
+        [InlineData(10)]
+        [InlineData(1)]
+        public void RepPlus_quadro_partido_dentro_do_hmac_e_juntado(int faltando)
+        {
+            relogio.RepPlus = true;
+            Conectar();
+            cliente.RepPlus = true;
+            byte[] quadro = Resposta(1);
+            relogio.EnviarBytes(quadro.Take(quadro.Length - faltando).ToArray());
+            Thread.Sleep(300);
+            relogio.EnviarBytes(quadro.Skip(quadro.Length - faltando).ToArray());
+            Assert.Equal("envelope 01 64", Proximo());
+            Assert.Equal(new[] { "ack" }, Registro(1));
+        }
+
+        [Fact]
+        public void Decifra_o_que_cifra_byte_a_byte()
+        {
+            Conectar();
+            cliente.EnviaCriptografado = true;
+            cliente.ChaveAES = Enumerable.Range(1, 16).Select(i => (byte)i).ToArray();
+            cliente.IV = Enumerable.Range(101, 16).Select(i => (byte)i).ToArray();
+            byte[] dados = Enumerable.Range(0, 16).Select(i => (byte)(0xF0 + i)).ToArray();
+            byte[] quadro = Resposta(1, 18).Take(15).Concat(cliente.CriptografaMenssagemAES(dados, true)).ToArray();
+            quadro[EnvelopeConst.PROT_BUFFER_POS_CRIPTO_LSB] = 1;
+            Assert.Equal(quadro.Take(15).Concat(dados), cliente.DesCriptografaMenssagemAES(quadro));
+        }
     }
 }
