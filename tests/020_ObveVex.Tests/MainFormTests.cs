@@ -220,6 +220,35 @@ namespace ObveVex.Tests
         }
 
         [Fact]
+        public void NovoHistoricoComOutrosTurnosGeraPendenciaDosEmpregadosDoHorario()
+        {
+            Repositorio.Exclui<Funcionalidade>(0, 3501);
+            AbreEmpresa();
+            var horario = IncluiComercial();
+            // The editor loads the employees in the background when the company opens.
+            var funcionario = new Funcionario { Codigo = 9001, Nome = "Joana Reis", IdHorario = horario.Id };
+            new FuncionarioBiz(RadarInstance.EmpresaAtual).Grava(ref funcionario);
+            RadarInstance.InicializaEmpresa();
+            var limite = DateTime.Now.AddSeconds(20);
+            while (Ambiente.Campo<List<Funcionario>>(form.Editor, "funcionarios")?.Any(f => f.Id == funcionario.Id) != true && DateTime.Now < limite)
+                System.Threading.Thread.Sleep(50);
+
+            Seleciona(4);
+            AdicionaTurno(18, 19);
+            ambiente.Resposta = DialogResult.No;
+            ambiente.Ao<ListaHistoricoHorarioForm>(f =>
+            {
+                Ambiente.Campo<DataTextBox>(f, "inicioTextBox").Data = DateTime.Today.AddMonths(1);
+                Ambiente.Campo<Button>(f, "incluirButton").PerformClick();
+                Ambiente.Campo<Button>(f, "okButton").PerformClick();
+            });
+            Ok();
+
+            Assert.Equal(2, Biz.Existe(4).Historicos.Count);
+            Assert.Single(Repositorio.Lista<PendenciaeSocial>(1), p => p.Tipo == TipoRegistroeSocial.S2200);
+        }
+
+        [Fact]
         public void ListaDeHistoricosExcluiEGeraPendenciaeSocial()
         {
             AbreEmpresa();
