@@ -162,6 +162,22 @@ namespace DFResp.Tests
         }
 
         [Fact]
+        public void SubstituicaoDePrincipalDeInformacaoSaiAoMostrarOutroRegistro()
+        {
+            AbreEmpresa();
+            Campo<TipoInscricaoComboBox>("tipoInscricaoComboBox").TipoInscricaoSelecionada = TipoInscricao.CPF;
+            Campo<CheckBox>("respPInfoDIRFCheckBox").Checked = true;
+            Assert.Contains("Maria Oliveira", Assert.Single(ambiente.Mensagens));
+
+            Seleciona(0);
+            Campo<WKTextBox>("nomeTextBox").Text = "Contabilidade Exemplo S.A.";
+            Ok();
+
+            Assert.Equal("Contabilidade Exemplo S.A.", Busca(1).Nome);
+            Assert.Equal(TipoDocumento.DIRF, Busca(2).PrincipalResponsavelInformacao);
+        }
+
+        [Fact]
         public void MostrarEDesmarcarOProprioPrincipalNaoPergunta()
         {
             AbreEmpresa();
