@@ -111,6 +111,20 @@ namespace FPComVal.Tests
         }
 
         [Fact]
+        public void GravarNumDepartamentoEVoltarAEleMostraOGravado()
+        {
+            var departamento = Campo<DepartamentoTextBox>("departamentoTextBox");
+            departamento.Text = "2303";
+            Campo<FuncionarioTextBox>("funcionarioTextBox").Text = "2303";
+            Remove(4201);
+            Campo<WKButton>("okButton").PerformClick();
+            departamento.Text = "2302";
+            departamento.Text = "2303";
+
+            Assert.Equal(new ushort[] { 4203 }, ((IEnumerable) form.Editor.DataSource).Cast<ComposicaoValMediasRegistro>().Single(r => r.Id == 2303).ComposicaoValMedias.Select(c => c.Id));
+        }
+
+        [Fact]
         public void GetExcluidosDaAsRubricasDoInicialQueFaltamNoEditado()
         {
             Func<ushort[], ComposicaoValMediasRegistro> registro = ids => new ComposicaoValMediasRegistro { ComposicaoValMedias = ids.Select(i => new ComposicaoValMedia { Id = i }).ToList() };
