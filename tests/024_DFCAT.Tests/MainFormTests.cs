@@ -163,6 +163,27 @@ namespace DFCAT.Tests
         }
 
         [Fact]
+        public void ExcluirCATSemEventoseSocialATiraDaLista()
+        {
+            Grava(1, new DateTime(2024, 5, 1));
+            Chama("dataTreeView_SelecionouElementoRaiz", null, null);
+            var grid = Campo<WKGrid>("wkGrid");
+            grid.GridControl.Rows[0].Selected = true;
+            Campo<MenuItem>("editarExcluirMenuItem").PerformClick();
+
+            Assert.Empty(Biz.Busca(new CATFiltro()));
+            Assert.Empty(grid.GridControl.Rows);
+        }
+
+        [Fact]
+        public void EditorDescartadoNaoOuveAAberturaDeEmpresa()
+        {
+            new CATRegistroEditor().Dispose();
+
+            Assert.Null(Record.Exception(() => RadarInstance.InicializaEmpresa()));
+        }
+
+        [Fact]
         public void FiltroExportacaoEImportacao()
         {
             Grava(1, new DateTime(2024, 4, 1), 2403);
