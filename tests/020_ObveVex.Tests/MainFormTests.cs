@@ -186,6 +186,20 @@ namespace ObveVex.Tests
         }
 
         [Fact]
+        public void CodigoDoSistemaDigitadoNaAlteracaoIncluiComOCodigoSugerido()
+        {
+            AbreEmpresa();
+            Seleciona(1);
+
+            Campo<TextBox>("codigoTextBox").Text = "255";
+            Chama("codigoTextBox_Validating", null, new CancelEventArgs());
+
+            Assert.Equal("Os códigos (251, 252, 254, 255) são reservados pelo sistema", ambiente.Mensagens.Single());
+            Assert.True(form.Editor.EmInclusao);
+            Assert.Equal("4", Campo<TextBox>("codigoTextBox").Text);
+        }
+
+        [Fact]
         public void AlteraHorarioComHistoricoPerguntaELogaAntesEDepois()
         {
             // With eSocial enabled (as in the seed) the question is skipped.
@@ -379,6 +393,20 @@ namespace ObveVex.Tests
             Assert.Equal(TimeSpan.Zero, fixo.HoraValue.Valor);
             Assert.True(movel.Enabled);
             Assert.Equal(TimeSpan.FromMinutes(10), movel.HoraValue.Valor);
+        }
+
+        [Fact]
+        public void TrocarEntreOsTiposMoveisMantemAEscolhaDeMover()
+        {
+            AbreEmpresa();
+            var tipo = Campo<ComboBox>("tipoMarcacaoHorarioComboBox");
+            var mover = Campo<CheckBox>("moverEntradaSomenteAposToleranciaCheckBox");
+            tipo.SelectedItem = TipoMarcacaoHorario.Movel;
+            mover.Checked = true;
+
+            tipo.SelectedItem = TipoMarcacaoHorario.MovelIntervalo;
+
+            Assert.True(mover.Checked);
         }
 
         [Fact]
