@@ -145,6 +145,31 @@ namespace FPGRFGTS.Tests
         }
 
         [Fact]
+        public void ExcluirEmissoesComARecebidaForaDaPrimeiraERecusado()
+        {
+            Executa("emissoesCommand");
+            ambiente.Ao<CriacaoEmissaoForm>(f =>
+            {
+                Ambiente.Campo<WKButton>(f, "buscarGuiasButton").PerformClick();
+                Ambiente.Campo<WKButton>(f, "criarEmissaoButton").PerformClick();
+            });
+            Executa("emitirGuiasCommand");
+            int emissoes = Biz.Busca(TipoGuiaFGTS.Emissao).Length;
+            var recebida = Biz.Busca(TipoGuiaFGTS.Emissao).Last();
+            recebida.StatusEnvio = StatusFGTSEnvio.LoteRecebido;
+            Biz.Grava(ref recebida);
+            Executa("solicitacoesCommand");
+            Executa("emissoesCommand");
+
+            Controle.Editor.EditaRegistros(Linhas, true);
+            Executa("excluirCommand");
+
+            Assert.True(emissoes > 1);
+            Assert.Contains("Não é permitido excluir guias enviadas ao eSocial", ambiente.Mensagens);
+            Assert.Equal(emissoes, Biz.Busca(TipoGuiaFGTS.Emissao).Length);
+        }
+
+        [Fact]
         public void ExcluirNaVisaoDeSolicitacoesLevaTodasAsNaoRecebidas()
         {
             PreencheSolicitacao(TipoGRFGTS.CentralizacaoFolha, 1, new uint[] { 2601, 2602 });
