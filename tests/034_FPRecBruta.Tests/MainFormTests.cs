@@ -168,6 +168,20 @@ namespace FPRecBruta.Tests
         }
 
         [Fact]
+        public void LimparAFilialLimpaTambemAGradeDosMeses()
+        {
+            AbreEmpresa();
+            Filial(3402);
+            Mes("03/2024", "2.000,00", "8.000,00");
+            Filial(0);
+            Filial(3402);
+
+            Assert.Equal(0, Uc<WKGrid>("receitasBrutasGrid").RowCount);
+            Mes("04/2024", "1.000,00", "3.000,00");
+            Assert.Equal(1, Uc<WKGrid>("receitasBrutasGrid").RowCount);
+        }
+
+        [Fact]
         public void MesForaDoPeriodoOuBloqueadoERecusado()
         {
             AbreEmpresa();
