@@ -330,9 +330,9 @@ namespace FPPag
         {
 
             PeriodoMovimentacaoBloqueio bloqueio = this.PagtoTerceiroBiz.LePeriodoMovimentacaoBloqueio();
-            // Only the first selected record is checked against the lock date; a payment issued on
-            // or before the last day of the locked month cannot be deleted.
-            if ((Selecionados[0].Editado as PagtoTerceiro).DataEmissao <= bloqueio.BloquearAte.DataFinal)
+            // Every selected record is checked against the lock date; a payment issued on or
+            // before the last day of the locked month cannot be deleted.
+            if (Selecionados.Exists(r => (r.Editado as PagtoTerceiro).DataEmissao <= bloqueio.BloquearAte.DataFinal))
             {
                 System.Windows.Forms.MessageBox.Show(string.Format("Não é permitido excluir pagamentos com data de emissão menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", bloqueio.BloquearAte.ToString()), "Radar Folha", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return false;
