@@ -39,6 +39,10 @@ internal partial class Module1
         fs.Close();
         string xmlMessagePath = sArquivo;
         string controlFilenamePath = sArquivo.Replace("RPS", "CONTROL");
+        if (controlFilenamePath == sArquivo)
+        {
+            throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+        }
         if (File.Exists(controlFilenamePath))
         {
             File.Delete(sArquivo);
