@@ -161,6 +161,10 @@ internal partial class Module1
         // Same control-file scheme as hvk, but the RPS document is placed under Lote/Rps. A
         // malformed RPS file throws before the control file is created.
         string sArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+        if (sArquivoControle == sArquivo)
+        {
+            throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+        }
         if (File.Exists(sArquivoControle))
         {
             File.Delete(sArquivo);
@@ -348,6 +352,10 @@ internal partial class Module1
         // replaces every occurrence, including any in directory names. If a control file already
         // exists, the batch was already registered, and only the RPS file is removed.
         string sArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+        if (sArquivoControle == sArquivo)
+        {
+            throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+        }
         if (File.Exists(sArquivoControle))
         {
             File.Delete(sArquivo);
