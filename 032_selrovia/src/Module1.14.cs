@@ -13,6 +13,10 @@ internal unsafe partial class Module1
         File.Open(sArquivo, FileMode.Open).Close();
         string sourcePath = sArquivo;
         string path = sArquivo.Replace("RPS", "CONTROL");
+        if (path == sArquivo)
+        {
+            throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+        }
         if (File.Exists(path))
         {
             File.Delete(sArquivo);
