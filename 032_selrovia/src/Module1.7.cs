@@ -179,6 +179,10 @@ internal static unsafe int hxp(CConexaoGiapBase* c, string sArquivo)
     // Replace swaps every occurrence of "RPS" in the full path, including directory names, not
     // only the file name.
     string text = sArquivo.Replace("RPS", "CONTROL");
+    if (text == sArquivo)
+    {
+        throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+    }
     if (File.Exists(text))
     {
         File.Delete(sArquivo);
