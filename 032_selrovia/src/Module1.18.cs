@@ -212,6 +212,10 @@ internal partial class Module1
 		XmlNode xmlNodeTcRps;
 		XmlDocument docControle = new();
 		sNomeArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sNomeArquivoControle == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		// When a control file already exists, only the RPS file is deleted, so a batch already
 		// being tracked is never restarted.
 		if (File.Exists(sNomeArquivoControle))
@@ -557,6 +561,10 @@ internal partial class Module1
 		XmlNode xmlNodeTcRps;
 		XmlDocument docControle = new();
 		sNomeArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sNomeArquivoControle == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		if (File.Exists(sNomeArquivoControle))
 		{
 			File.Delete(sArquivo);
@@ -765,6 +773,10 @@ internal partial class Module1
 		XmlNode xmlNodeTcRps;
 		XmlDocument docControle = new();
 		sNomeArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sNomeArquivoControle == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		if (File.Exists(sNomeArquivoControle))
 		{
 			File.Delete(sArquivo);
