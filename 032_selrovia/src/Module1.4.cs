@@ -171,6 +171,10 @@ internal partial class Module1
 	internal static int CriarArquivoControleCaxias(ref CConexaoCaxiasBase c, string sArquivo)
 	{
 		string controlFilePath = sArquivo.Replace("RPS", "CONTROL");
+		if (controlFilePath == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		if (File.Exists(controlFilePath))
 		{
 			File.Delete(sArquivo);
