@@ -366,6 +366,10 @@ internal partial class Module1
 		// The control file path is the RPS path with "RPS" replaced by "CONTROL"; every occurrence
 		// is replaced, including any in directory names.
 		string text2 = sArquivo.Replace("RPS", "CONTROL");
+		if (text2 == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		// If a control file already exists the RPS file is deleted and nothing is rewritten, so an
 		// existing control file's flags are kept.
 		if (File.Exists(text2))
