@@ -22,9 +22,13 @@ internal partial class Module1
     internal static unsafe int iaj (CConexaoISSONLINEBase* c, string sArquivo)
     {
         // The control file path is the batch file path with every "RPS" replaced by "CONTROL". A
-        // path that contains no "RPS" gives back the same path, so the control file would be
-        // written over the batch file itself.
+        // path that contains no "RPS" would give back the same path, so it is refused rather than
+        // having the control file written over the batch file itself.
         string sArqControle = sArquivo.Replace("RPS", "CONTROL");
+        if (sArqControle == sArquivo)
+        {
+            throw new System.ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+        }
         // If a control file already exists, this batch was converted earlier. The batch file is
         // deleted without touching the control file, so the recorded send and query state is kept.
         if (System.IO.File.Exists(sArqControle))
