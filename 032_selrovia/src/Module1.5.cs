@@ -44,6 +44,9 @@ internal unsafe partial class Module1 {
 		// Replaces every "RPS" in the path, directory names included. For example,
 		// "C:\RPS\LOTE_RPS.xml" becomes "C:\CONTROL\LOTE_CONTROL.xml".
 		string sArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sArquivoControle == sArquivo) {
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		// If a control file already exists, the batch was converted before. The new RPS file is
 		// discarded so the existing control state is kept.
 		if (File.Exists(sArquivoControle)) {
@@ -78,6 +81,9 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static int D2TIBase_CriarArquivoControle(CConexaoD2TIBase* c, string sArquivo) {
 		string sArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sArquivoControle == sArquivo) {
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		if (File.Exists(sArquivoControle)) {
 			File.Delete(sArquivo);
 			return 0;
