@@ -102,6 +102,10 @@ internal unsafe partial class Module1
             // Every "RPS" in the whole path is replaced, including any in directory names. For
             // example, "C:\lote\RPS_12.xml" becomes "C:\lote\CONTROL_12.xml".
             text1 = sArquivo.Replace("RPS", "CONTROL");
+            if (text1 == sArquivo)
+            {
+                throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+            }
             // If a control file already exists, the source RPS file is deleted and 0 is returned
             // without loading or rewriting anything.
             if (File.Exists(text1))
