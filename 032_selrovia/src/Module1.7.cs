@@ -664,10 +664,11 @@ internal static unsafe string hzz(CConexaoIPM200* c, string url, string[] files,
     // boundary; the body must never contain this string or the server will split the parts in the
     // wrong place.
     string text = "----------------------------" + ticks.ToString("x");
-    // This delimiter is written once after all form fields and once after each file, so the stream
-    // holds fields, delimiter, then each file followed by its own delimiter. No closing "--"
-    // terminator is written after the last part.
+    // This delimiter is written once after all form fields and once after each file but the last,
+    // so the stream holds fields, delimiter, then each file followed by its own delimiter. The
+    // last file is followed by the closing "--" terminator instead.
     byte[] bytes = Encoding.ASCII.GetBytes("\r\n--" + text + "\r\n");
+    byte[] bytes4 = Encoding.ASCII.GetBytes("\r\n--" + text + "--\r\n");
     // Each field part begins with its own CRLF and boundary, so fields need no separate separator
     // between them.
     string format = "\r\n--" + text + "\r\nContent-Disposition: form-data; name=\"{0}\";\r\n\r\n{1}";
@@ -729,7 +730,8 @@ internal static unsafe string hzz(CConexaoIPM200* c, string url, string[] files,
                 }
                 while (num2 != 0);
             }
-            stream.Write(bytes, 0, bytes.Length);
+            byte[] array3 = num < files.Length - 1 ? bytes : bytes4;
+            stream.Write(array3, 0, array3.Length);
             fileStream.Close();
             num++;
         }
