@@ -10,6 +10,9 @@ using System.Xml.Serialization;
 
 internal partial class Module1
 {
+private static XmlSerializer xsConsultaSituacaoLoteRpsHom;
+private static XmlSerializer xsConsultaSituacaoLoteRpsPro;
+
 /// <summary>
 /// Test mode (2) uses the Hom proxy and its own request type, because the Pro and Hom generated
 /// classes are distinct types; the XML is deserialized into whichever type matches the selected
@@ -27,14 +30,22 @@ internal static unsafe string hwr(CConexaoFisslex* c, string sURL, string sDados
         wS_ConsultarSituacaoLoteRps2 = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.WS_ConsultarSituacaoLoteRps();
         selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio consultarSituacaoLoteRpsEnvio2 = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio();
         jiz((CConexaoNFSeBase*)c, wS_ConsultarSituacaoLoteRps2, sURL);
-        consultarSituacaoLoteRpsEnvio2 = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(consultarSituacaoLoteRpsEnvio2.GetType(), xmlRootAttribute).Deserialize(new StringReader(sDadosMsg));
+        if (xsConsultaSituacaoLoteRpsHom == null)
+        {
+            xsConsultaSituacaoLoteRpsHom = new XmlSerializer(consultarSituacaoLoteRpsEnvio2.GetType(), xmlRootAttribute);
+        }
+        consultarSituacaoLoteRpsEnvio2 = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio)xsConsultaSituacaoLoteRpsHom.Deserialize(new StringReader(sDadosMsg));
         selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsResposta consultarSituacaoLoteRpsResposta2 = wS_ConsultarSituacaoLoteRps2.Execute(consultarSituacaoLoteRpsEnvio2);
         return iqz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta2, consultarSituacaoLoteRpsResposta2.GetType(), "ConsultarSituacaoLoteRpsResposta");
     }
     wS_ConsultarSituacaoLoteRps = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.WS_ConsultarSituacaoLoteRps();
     consultarSituacaoLoteRpsEnvio = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio();
     jiz((CConexaoNFSeBase*)c, wS_ConsultarSituacaoLoteRps, sURL);
-    consultarSituacaoLoteRpsEnvio = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(consultarSituacaoLoteRpsEnvio.GetType(), xmlRootAttribute).Deserialize(new StringReader(sDadosMsg));
+    if (xsConsultaSituacaoLoteRpsPro == null)
+    {
+        xsConsultaSituacaoLoteRpsPro = new XmlSerializer(consultarSituacaoLoteRpsEnvio.GetType(), xmlRootAttribute);
+    }
+    consultarSituacaoLoteRpsEnvio = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio)xsConsultaSituacaoLoteRpsPro.Deserialize(new StringReader(sDadosMsg));
     consultarSituacaoLoteRpsResposta = wS_ConsultarSituacaoLoteRps.Execute(consultarSituacaoLoteRpsEnvio);
     return iqz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta, consultarSituacaoLoteRpsResposta.GetType(), "ConsultarSituacaoLoteRpsResposta");
 }
