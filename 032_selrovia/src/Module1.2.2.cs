@@ -191,16 +191,28 @@ internal partial class Module1
         return 0;
     }
 
+    private static readonly System.Collections.Generic.Dictionary<string, XmlSerializer> xsPorRaiz = new System.Collections.Generic.Dictionary<string, XmlSerializer>();
+
     /// <summary>
     /// Serializes through a temporary file that is deleted afterwards; the root element takes
-    /// sElementName and the connection's namespace.
+    /// sElementName and the connection's namespace. One serializer is kept per type, root name
+    /// and namespace, because one built with a root override is never reused by the framework.
     /// </summary>
     internal static unsafe string iqz(CConexaoNFSe* c, object obj, Type type, string sElementName)
     {
         XmlRootAttribute xmlRootAttribute = new XmlRootAttribute(sElementName);
         xmlRootAttribute.Namespace = ijj((CConexaoNFSeBase*)c);
         string toReturn2 = iqj(c, ".xml");
-        XmlSerializer xmlSerializer = new XmlSerializer(type, xmlRootAttribute);
+        string sChave = type.AssemblyQualifiedName + "|" + sElementName + "|" + xmlRootAttribute.Namespace;
+        XmlSerializer xmlSerializer;
+        lock (xsPorRaiz)
+        {
+            if (!xsPorRaiz.TryGetValue(sChave, out xmlSerializer))
+            {
+                xmlSerializer = new XmlSerializer(type, xmlRootAttribute);
+                xsPorRaiz.Add(sChave, xmlSerializer);
+            }
+        }
         TextWriter tw = new StreamWriter(toReturn2, false);
         xmlSerializer.Serialize(tw, obj);
         tw.Close();
