@@ -121,6 +121,13 @@ namespace PortalEmpregado.Tests
                 var formulario = site.Texto("Login");
                 Assert.Contains("id=\"Empresa\" name=\"Empresa\" type=\"text\" value=\"1\"", formulario);
                 Assert.Contains("value=\"4001\"", formulario);
+
+                // With the session gone, the form's post goes back to the form, which then signs in.
+                foreach (Cookie cookie in site.Cookies.GetCookies(new Uri("http://127.0.0.1/")))
+                    cookie.Expired = true;
+                resposta = site.Post("Login", "Empresa", "1", "Codigo", "4001", "Senha", "1234", "CpfFuncionario", "False", "ContribuinteIndividual", "False");
+                Assert.Equal("/PortalEmpregado/Login", resposta.Headers.Location.OriginalString);
+                Assert.Equal("/PortalEmpregado", site.Entra().Headers.Location.OriginalString);
             }
         }
 
