@@ -150,5 +150,22 @@ namespace PNService.Tests
             Assert.Equal(0, AvisosHoraExtra(DateTime.Today.AddDays(-1)));
             Assert.Equal(0, AvisosHoraExtra(DateTime.Today.AddDays(6), DateTime.Today));
         }
+
+        private static int AvisosOcorrenciaPonto(ushort dias)
+        {
+            var calculo = Repositorio.Le<Calculo>(1, 4601);
+            calculo.FinalPonto = DateTime.Today.AddDays(10);
+            Repositorio.Grava(1, 4601, calculo);
+            var empresa = new AbreEmpresaResult(RadarInstance.GetEmpresas().First(), Modulo.Ponto);
+            var comunicacoes = new[] { new ComunicacaoVencimento { TipoVencimento = TipoVencimento.OcorrenciaPonto, Dias = dias } };
+            return new ProcessadorOcorrenciaPonto(empresa, comunicacoes).Processar(new[] { new Funcionario { Id = 4601 } }).Count();
+        }
+
+        [Fact]
+        public void AvisaDeOcorrenciaSoNosDiasAntesDoFimDoPonto()
+        {
+            Assert.Equal(1, AvisosOcorrenciaPonto(10));
+            Assert.Equal(0, AvisosOcorrenciaPonto(5));
+        }
     }
 }
