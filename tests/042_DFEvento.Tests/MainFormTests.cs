@@ -124,12 +124,14 @@ namespace DFEvento.Tests
             EscolheRegra("RegraAdicionalTempoServico");
             Assert.Equal(0, editado.IdMediaEvento);
             Assert.Equal("Anos:", Campo<Label>("labelValor").Text);
+            Assert.False(Campo<CheckBox>("desconsiderarEventoCheckBox").Enabled);
 
             editado.IdsAdicionais = new ushort[] { 4201 };
             EscolheRegra("RegraMediaHoras");
             Assert.Empty(editado.IdsAdicionais);
             Assert.True(Campo<MediaEventoTextBox>("mediaEventoTextBox").Enabled);
             Assert.Equal("Média:", Campo<Label>("labelMediaAdicional").Text);
+            Assert.True(Campo<CheckBox>("desconsiderarEventoCheckBox").Enabled);
         }
 
         [Fact]
