@@ -205,17 +205,18 @@ namespace DFAdmPre
 			RegistroCollection toSet = new RegistroCollection();
 
 			object[] iniciais = e.Registros.GetIniciais();
-			foreach (object editado in e.Registros.GetEditados())
+			object[] editados = e.Registros.GetEditados();
+			for (int i = 0; i < editados.Length; i++)
 			{
-				AdmissaoPreliminar admissaoPreliminar = (AdmissaoPreliminar)editado;
+				AdmissaoPreliminar admissaoPreliminar = (AdmissaoPreliminar)editados[i];
 				AdmissaoPreliminarBiz.Exclui(ref admissaoPreliminar);
 
 				// When the delete did not happen, the editado is set to null, and the handler
 				// below then removes the row from the list.
 				if (admissaoPreliminar.Excluido)
-					toSet.Add(new Registro(admissaoPreliminar, admissaoPreliminar));
+					toSet.Add(new Registro(iniciais[i], admissaoPreliminar));
 				else
-					toSet.Add(new Registro(admissaoPreliminar, null));
+					toSet.Add(new Registro(iniciais[i], null));
 			}
 			e.Registros.Clear();
 			e.Registros.AddRange(toSet);
