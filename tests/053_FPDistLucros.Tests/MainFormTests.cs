@@ -162,6 +162,16 @@ namespace FPDistLucros.Tests
         }
 
         [Fact]
+        public void AnoVazioERecusado()
+        {
+            Escolhe("2024", 5301);
+            Campo<WKTextBox>("anoTextBox").Text = "";
+            Informa("01/2024", "10,00", "adicionarButton");
+            Assert.Contains("O campo 'Ano Calendário' deve ser informado.", ambiente.Mensagens);
+            Assert.Empty(Linhas);
+        }
+
+        [Fact]
         public void PeriodoDeLancamentosECriticado()
         {
             System.Environment.SetEnvironmentVariable("CriticarPeriodoLancamentos", "true");
