@@ -198,6 +198,15 @@ namespace PNExcedente.Tests
         }
 
         [Fact]
+        public void BandaNoInicioDaUnicaERecusada()
+        {
+            Adiciona("000:00", "5401");
+            Adiciona("000:00", "5402");
+            Assert.Equal(new[] { "O limite informado não pode ser igual a hora início de um intervalo já existente." }, ambiente.Mensagens);
+            Assert.Equal(1, Grid.RowCount);
+        }
+
+        [Fact]
         public void AlterarABandaMaisAltaSemMudarOInicioDeixaElaMesmaDeFora()
         {
             Adiciona("000:00", "5401");
