@@ -134,6 +134,20 @@ namespace FPReaSal.Tests
         }
 
         [Fact]
+        public void PrimeiroSalarioAlteradoGravaReajuste()
+        {
+            Seleciona(5501);
+            Ambiente.Campo<WKGrid>(Controle, "salariosGrid").GridControl.Rows[0].Selected = true;
+            Ambiente.Campo<WKValorTextBox>(Controle, "valorTextBox").Valor = 3100m;
+            Ambiente.Campo<WKButton>(Controle, "alterarButton").PerformClick();
+            Ok();
+
+            var biz = new FuncionarioBiz(RadarInstance.EmpresaAtual);
+            var reajuste = Assert.Single(Repositorio.Lista<ReajusteSalarial>(RadarInstance.EmpresaAtual.Id));
+            Assert.Equal(reajuste.Codigo, biz.LeMovimento(biz.Le(5501u)).GetSalarios()[0].CodigoReajusteSalarial);
+        }
+
+        [Fact]
         public void SegundoOkSemAlteracaoNaoGravaOutroReajuste()
         {
             Seleciona(5501);
