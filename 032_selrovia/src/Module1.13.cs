@@ -366,6 +366,10 @@ internal partial class Module1
 		// The control file path is the RPS path with "RPS" replaced by "CONTROL"; every occurrence
 		// is replaced, including any in directory names.
 		string text2 = sArquivo.Replace("RPS", "CONTROL");
+		if (text2 == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		// If a control file already exists the RPS file is deleted and nothing is rewritten, so an
 		// existing control file's flags are kept.
 		if (File.Exists(text2))
@@ -616,7 +620,7 @@ internal partial class Module1
 		sDadosMsg = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\"?>" + sDadosMsg;
 		// The header is sent escaped as a text node; the service reads cabecalho from inside
 		// Nfsecabecmsg, not as child XML.
-		return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:e=\"http://www.e-nfs.com.br\"><soapenv:Header/><soapenv:Body><" + text + "><e:Nfsecabecmsg>" + WebUtility.HtmlEncode("<cabecalho xmlns=\"http://www.abrasf.org.br/nfse.xsd\" versao=\"201001\"> <versaoDados>2.04</versaoDados>") + "</e:Nfsecabecmsg><e:Nfsedadosmsg>" + WebUtility.HtmlEncode(sDadosMsg) + "</e:Nfsedadosmsg></" + text + "></soapenv:Body></soapenv:Envelope>";
+		return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:e=\"http://www.e-nfs.com.br\"><soapenv:Header/><soapenv:Body><" + text + "><e:Nfsecabecmsg>" + WebUtility.HtmlEncode("<cabecalho xmlns=\"http://www.abrasf.org.br/nfse.xsd\" versao=\"201001\"> <versaoDados>2.04</versaoDados></cabecalho>") + "</e:Nfsecabecmsg><e:Nfsedadosmsg>" + WebUtility.HtmlEncode(sDadosMsg) + "</e:Nfsedadosmsg></" + text + "></soapenv:Body></soapenv:Envelope>";
 	}
 
 	internal static unsafe string NovaLima_ExtrairResposta(CConexaoNovaLima* c, string sMensagemXml)

@@ -212,6 +212,10 @@ internal partial class Module1
 		XmlNode xmlNodeTcRps;
 		XmlDocument docControle = new();
 		sNomeArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sNomeArquivoControle == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		// When a control file already exists, only the RPS file is deleted, so a batch already
 		// being tracked is never restarted.
 		if (File.Exists(sNomeArquivoControle))
@@ -557,6 +561,10 @@ internal partial class Module1
 		XmlNode xmlNodeTcRps;
 		XmlDocument docControle = new();
 		sNomeArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sNomeArquivoControle == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		if (File.Exists(sNomeArquivoControle))
 		{
 			File.Delete(sArquivo);
@@ -745,12 +753,13 @@ internal partial class Module1
 		if (ini > 0)
 		{
 			ini = sValue.Length + ini; // "tagJson": + posição inicial
-			// For an unquoted value the end is the next quote anywhere after it, and one is
-			// subtracted to drop the preceding delimiter. With ,"n":12,"m" that gives "12" only if
+			// For an unquoted value the end is the next quote anywhere after it, or the closing
+			// brace when no quote follows, and one is subtracted from a quote position to drop the
+			// preceding delimiter. With ,"n":12,"m" that gives "12" only if
 			// exactly one character sits between the value and the next quote.
 			fim = sJson.IndexOf("\"", ini); // Posição final do valor 
 			if (okAspas) // Se o valor não está entre aspas.
-				fim = fim - 1;
+				fim = fim == -1 ? sJson.IndexOf("}", ini) : fim - 1;
 			r = sJson.Substring(ini, fim - ini); // Substring com valor desejado.
 		}
 
@@ -764,6 +773,10 @@ internal partial class Module1
 		XmlNode xmlNodeTcRps;
 		XmlDocument docControle = new();
 		sNomeArquivoControle = sArquivo.Replace("RPS", "CONTROL");
+		if (sNomeArquivoControle == sArquivo)
+		{
+			throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+		}
 		if (File.Exists(sNomeArquivoControle))
 		{
 			File.Delete(sArquivo);

@@ -10,6 +10,9 @@ using System.Xml.Serialization;
 
 internal partial class Module1
 {
+private static XmlSerializer xsConsultaSituacaoLoteRpsHom;
+private static XmlSerializer xsConsultaSituacaoLoteRpsPro;
+
 /// <summary>
 /// Test mode (2) uses the Hom proxy and its own request type, because the Pro and Hom generated
 /// classes are distinct types; the XML is deserialized into whichever type matches the selected
@@ -27,14 +30,22 @@ internal static unsafe string hwr(CConexaoFisslex* c, string sURL, string sDados
         wS_ConsultarSituacaoLoteRps2 = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.WS_ConsultarSituacaoLoteRps();
         selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio consultarSituacaoLoteRpsEnvio2 = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio();
         jiz((CConexaoNFSeBase*)c, wS_ConsultarSituacaoLoteRps2, sURL);
-        consultarSituacaoLoteRpsEnvio2 = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(consultarSituacaoLoteRpsEnvio2.GetType(), xmlRootAttribute).Deserialize(new StringReader(sDadosMsg));
+        if (xsConsultaSituacaoLoteRpsHom == null)
+        {
+            xsConsultaSituacaoLoteRpsHom = new XmlSerializer(consultarSituacaoLoteRpsEnvio2.GetType(), xmlRootAttribute);
+        }
+        consultarSituacaoLoteRpsEnvio2 = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio)xsConsultaSituacaoLoteRpsHom.Deserialize(new StringReader(sDadosMsg));
         selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsResposta consultarSituacaoLoteRpsResposta2 = wS_ConsultarSituacaoLoteRps2.Execute(consultarSituacaoLoteRpsEnvio2);
         return iqz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta2, consultarSituacaoLoteRpsResposta2.GetType(), "ConsultarSituacaoLoteRpsResposta");
     }
     wS_ConsultarSituacaoLoteRps = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.WS_ConsultarSituacaoLoteRps();
     consultarSituacaoLoteRpsEnvio = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio();
     jiz((CConexaoNFSeBase*)c, wS_ConsultarSituacaoLoteRps, sURL);
-    consultarSituacaoLoteRpsEnvio = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(consultarSituacaoLoteRpsEnvio.GetType(), xmlRootAttribute).Deserialize(new StringReader(sDadosMsg));
+    if (xsConsultaSituacaoLoteRpsPro == null)
+    {
+        xsConsultaSituacaoLoteRpsPro = new XmlSerializer(consultarSituacaoLoteRpsEnvio.GetType(), xmlRootAttribute);
+    }
+    consultarSituacaoLoteRpsEnvio = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio)xsConsultaSituacaoLoteRpsPro.Deserialize(new StringReader(sDadosMsg));
     consultarSituacaoLoteRpsResposta = wS_ConsultarSituacaoLoteRps.Execute(consultarSituacaoLoteRpsEnvio);
     return iqz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta, consultarSituacaoLoteRpsResposta.GetType(), "ConsultarSituacaoLoteRpsResposta");
 }
@@ -179,6 +190,10 @@ internal static unsafe int hxp(CConexaoGiapBase* c, string sArquivo)
     // Replace swaps every occurrence of "RPS" in the full path, including directory names, not
     // only the file name.
     string text = sArquivo.Replace("RPS", "CONTROL");
+    if (text == sArquivo)
+    {
+        throw new ArgumentException("O nome do arquivo não contém \"RPS\".", nameof(sArquivo));
+    }
     if (File.Exists(text))
     {
         File.Delete(sArquivo);
@@ -660,10 +675,11 @@ internal static unsafe string hzz(CConexaoIPM200* c, string url, string[] files,
     // boundary; the body must never contain this string or the server will split the parts in the
     // wrong place.
     string text = "----------------------------" + ticks.ToString("x");
-    // This delimiter is written once after all form fields and once after each file, so the stream
-    // holds fields, delimiter, then each file followed by its own delimiter. No closing "--"
-    // terminator is written after the last part.
+    // This delimiter is written once after all form fields and once after each file but the last,
+    // so the stream holds fields, delimiter, then each file followed by its own delimiter. The
+    // last file is followed by the closing "--" terminator instead.
     byte[] bytes = Encoding.ASCII.GetBytes("\r\n--" + text + "\r\n");
+    byte[] bytes4 = Encoding.ASCII.GetBytes("\r\n--" + text + "--\r\n");
     // Each field part begins with its own CRLF and boundary, so fields need no separate separator
     // between them.
     string format = "\r\n--" + text + "\r\nContent-Disposition: form-data; name=\"{0}\";\r\n\r\n{1}";
@@ -725,7 +741,8 @@ internal static unsafe string hzz(CConexaoIPM200* c, string url, string[] files,
                 }
                 while (num2 != 0);
             }
-            stream.Write(bytes, 0, bytes.Length);
+            byte[] array3 = num < files.Length - 1 ? bytes : bytes4;
+            stream.Write(array3, 0, array3.Length);
             fileStream.Close();
             num++;
         }

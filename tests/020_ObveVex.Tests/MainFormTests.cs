@@ -186,6 +186,20 @@ namespace ObveVex.Tests
         }
 
         [Fact]
+        public void CodigoDoSistemaDigitadoNaAlteracaoIncluiComOCodigoSugerido()
+        {
+            AbreEmpresa();
+            Seleciona(1);
+
+            Campo<TextBox>("codigoTextBox").Text = "255";
+            Chama("codigoTextBox_Validating", null, new CancelEventArgs());
+
+            Assert.Equal("Os códigos (251, 252, 254, 255) são reservados pelo sistema", ambiente.Mensagens.Single());
+            Assert.True(form.Editor.EmInclusao);
+            Assert.Equal("4", Campo<TextBox>("codigoTextBox").Text);
+        }
+
+        [Fact]
         public void AlteraHorarioComHistoricoPerguntaELogaAntesEDepois()
         {
             // With eSocial enabled (as in the seed) the question is skipped.
@@ -217,6 +231,35 @@ namespace ObveVex.Tests
             var horario = Biz.Existe(4);
             Assert.Equal(new[] { "Comercial 2", "Comercial 3" }, horario.Historicos.Select(h => h.Descricao));
             Assert.Equal(inicio, horario.UltimoHistorico);
+        }
+
+        [Fact]
+        public void NovoHistoricoComOutrosTurnosGeraPendenciaDosEmpregadosDoHorario()
+        {
+            Repositorio.Exclui<Funcionalidade>(0, 3501);
+            AbreEmpresa();
+            var horario = IncluiComercial();
+            // The editor loads the employees in the background when the company opens.
+            var funcionario = new Funcionario { Codigo = 9001, Nome = "Joana Reis", IdHorario = horario.Id };
+            new FuncionarioBiz(RadarInstance.EmpresaAtual).Grava(ref funcionario);
+            RadarInstance.InicializaEmpresa();
+            var limite = DateTime.Now.AddSeconds(20);
+            while (Ambiente.Campo<List<Funcionario>>(form.Editor, "funcionarios")?.Any(f => f.Id == funcionario.Id) != true && DateTime.Now < limite)
+                System.Threading.Thread.Sleep(50);
+
+            Seleciona(4);
+            AdicionaTurno(18, 19);
+            ambiente.Resposta = DialogResult.No;
+            ambiente.Ao<ListaHistoricoHorarioForm>(f =>
+            {
+                Ambiente.Campo<DataTextBox>(f, "inicioTextBox").Data = DateTime.Today.AddMonths(1);
+                Ambiente.Campo<Button>(f, "incluirButton").PerformClick();
+                Ambiente.Campo<Button>(f, "okButton").PerformClick();
+            });
+            Ok();
+
+            Assert.Equal(2, Biz.Existe(4).Historicos.Count);
+            Assert.Single(Repositorio.Lista<PendenciaeSocial>(1), p => p.Tipo == TipoRegistroeSocial.S2200);
         }
 
         [Fact]
@@ -350,6 +393,20 @@ namespace ObveVex.Tests
             Assert.Equal(TimeSpan.Zero, fixo.HoraValue.Valor);
             Assert.True(movel.Enabled);
             Assert.Equal(TimeSpan.FromMinutes(10), movel.HoraValue.Valor);
+        }
+
+        [Fact]
+        public void TrocarEntreOsTiposMoveisMantemAEscolhaDeMover()
+        {
+            AbreEmpresa();
+            var tipo = Campo<ComboBox>("tipoMarcacaoHorarioComboBox");
+            var mover = Campo<CheckBox>("moverEntradaSomenteAposToleranciaCheckBox");
+            tipo.SelectedItem = TipoMarcacaoHorario.Movel;
+            mover.Checked = true;
+
+            tipo.SelectedItem = TipoMarcacaoHorario.MovelIntervalo;
+
+            Assert.True(mover.Checked);
         }
 
         [Fact]
