@@ -222,7 +222,7 @@ namespace FPCalcBenef
             // Passa o comando da barra de ferramentas para ser colocado na label do controle.
             this.radarCommandList.SetCommand(control.AcaoLabel, this.radarCommandList.AlteracaoConsultaCommand);
             // Define o statusBar dentro do editor
-            ((RadarRegistroEditor)(object)Editor).StatusBar = radarStatusBar;
+            ((RadarRegistroEditor)Editor).StatusBar = radarStatusBar;
 
             this.controleAtual = control;
 
