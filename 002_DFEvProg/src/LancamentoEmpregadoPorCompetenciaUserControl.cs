@@ -173,7 +173,7 @@ namespace DFEvProg
         this.AtualizaEventosProgramadosCalculo();
         this.HabilitaSaldoRescisao();
         // A record with employee id zero leaves the items group disabled.
-        if ((int) funcionario.Id == 0)
+        if (funcionario.Id == 0)
             this.eventosGroupBox.Enabled = false;
       }
       this.editandoRegistro = false;
@@ -247,18 +247,18 @@ namespace DFEvProg
           this.eventoTextBox.IdEvento = tag.EvtoProgramado.IdEvento;
           this.centroCustoTextBox.IdCentro = tag.EvtoProgramado.IdCentroCusto;
           this.tipoTratamentoRedundanciaComboBox.TipoTratamentoRedundanciaSelecionado = tag.EvtoProgramado.TipoTratamentoRedundancia;
-          ((Control) this.tipoTratamentoRedundanciaComboBox).Enabled = (int) tag.EvtoProgramado.IdEventosProgramados == 0;
-          ((Control) this.observacoesTextBox).Text = tag.EvtoProgramado.Observacao;
+          this.tipoTratamentoRedundanciaComboBox.Enabled = tag.EvtoProgramado.IdEventosProgramados == 0;
+          this.observacoesTextBox.Text = tag.EvtoProgramado.Observacao;
           this.saldoRescisaoCheckBox.Checked = tag.EvtoProgramado.SaldoRescisao;
           this.HabilitaSaldoRescisao();
-          ((Control) this.referenciaTextBox).Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia;
+          this.referenciaTextBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia;
           this.Editor.SetValoresRubricaProgramada(tag.EvtoProgramado.IdEvento, this.valorReferenciaTextBox, this.valorCalculoTextBox, tag.EvtoProgramado, this.FuncionarioAtual, this.compInicialTextBox.Competencia.DataInicial);
           // Items created by integration lock the editor. The integration validator then fails
           // while the editor stays read-only.
           this.evtoProgItensEditor.ReadOnly = tag.TipoOrigemRegistro == TipoOrigemRegistro.EventoProgramadoIntegracao;
           if (!(e.ControleOrigem is Button))
             break;
-          ((DataForm) ((Control) this).FindForm()).SetFocusIn((Control) this.eventoTextBox);
+          ((DataForm) this.FindForm()).SetFocusIn(this.eventoTextBox);
           break;
         case TipoAcaoItensEditor.EditandoFormCarregado:
           tag.EvtoProgramado.IdEvento = this.eventoTextBox.IdEvento;
@@ -269,13 +269,13 @@ namespace DFEvProg
             tag.EvtoProgramado.ValorReferencia = this.valorReferenciaTextBox.Valor;
           tag.EvtoProgramado.ValorCalculo = this.valorCalculoTextBox.Valor;
           tag.EvtoProgramado.IdCentroCusto = this.centroCustoTextBox.IdCentro;
-          tag.EvtoProgramado.Observacao = ((Control) this.observacoesTextBox).Text;
+          tag.EvtoProgramado.Observacao = this.observacoesTextBox.Text;
           // The flag is saved only while the checkbox is enabled, so a box left ticked after the
           // rule or payroll type changed is stored as false.
           tag.EvtoProgramado.SaldoRescisao = this.saldoRescisaoCheckBox.Enabled && this.saldoRescisaoCheckBox.Checked;
           // Employee, period, payroll type and reference are stamped only on tags with no employee
           // yet, so an edited item keeps the header it was loaded with.
-          if ((int) tag.IdFuncionario == 0) {
+          if (tag.IdFuncionario == 0) {
             tag.EvtoProgramado.IdFuncionario = this.funcionarioTextBox.IdFuncionario;
             tag.EvtoProgramado.Competencia = this.compInicialTextBox.Competencia;
             tag.EvtoProgramado.TipoFolha = this.tipoFolhaComboBox.TipoFolhaSelecionado;
@@ -311,7 +311,7 @@ namespace DFEvProg
             break;
           }
           catch (WKConsistenciaException ex) {
-            ((BaseForm) ((Control) this).FindForm()).MessageBox(ex.Message);
+            ((BaseForm) this.FindForm()).MessageBox(ex.Message);
             break;
           }
         case TipoAcaoItensEditor.Removendo:
@@ -324,7 +324,7 @@ namespace DFEvProg
             break;
           }
           catch (WKConsistenciaException ex) {
-            ((BaseForm) ((Control) this).FindForm()).MessageBox(ex.Message);
+            ((BaseForm) this.FindForm()).MessageBox(ex.Message);
             break;
           }
       }
@@ -337,7 +337,7 @@ namespace DFEvProg
       this.editandoRegistro = true;
       // The grid is bound to a copy of the list, so it has to be rebound after every change to the
       // list.
-      this.evtosProgsGrid.DataSource = (object) this.evtosProgsFunc.ToArray();
+      this.evtosProgsGrid.DataSource = this.evtosProgsFunc.ToArray();
       this.evtosProgsGrid.Reload();
       if (itensEditorOnInclusao)
         this.evtoProgItensEditor.OnInclusao();
@@ -367,12 +367,12 @@ namespace DFEvProg
       // The handler is skipped while a record is being loaded or the list is being rebuilt, and
       // when no employee is chosen. That stops EditaRegistros from being called again for the same
       // load.
-      if (this.editandoRegistro || (int) this.funcionarioTextBox.IdFuncionario == 0)
+      if (this.editandoRegistro || this.funcionarioTextBox.IdFuncionario == 0)
         return;
       // The flag is not cleared here; OnMostraRegistros clears it when the load started by
       // EditaRegistros finishes.
       this.editandoRegistro = true;
-      this.Editor.EditaRegistros((object) this.funcionarioTextBox.FuncionarioSimplificadoSelecionado);
+      this.Editor.EditaRegistros(this.funcionarioTextBox.FuncionarioSimplificadoSelecionado);
     }
 
     public void AtualizaEventosProgramadosCalculo() {
@@ -380,13 +380,13 @@ namespace DFEvProg
       // payroll type or reference changes.
       this.evtosProgsFunc.Clear();
       this.evtosProgsFuncGravar.Clear();
-      this.evtosProgsGrid.DataSource = (object) null;
+      this.evtosProgsGrid.DataSource = null;
       Competencia competencia = this.competenciaListada = this.CompetenciaAtual;
       uint idFuncionario = (uint) this.FuncionarioAtual.Id;
       // Items load only when there is a period, an employee, and a payroll type. If the type is
       // salary-reference, a reference period is also required. Otherwise the list stays empty and
       // the group box keeps its current enabled state.
-      if (!(competencia == Competencia.MinValue) && (int) idFuncionario != 0 && ((this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Nenhum && this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.SalarioReferencia || this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia && this.referenciaTextBox.Competencia != Competencia.MinValue)))
+      if (!(competencia == Competencia.MinValue) && idFuncionario != 0 && ((this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Nenhum && this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.SalarioReferencia || this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia && this.referenciaTextBox.Competencia != Competencia.MinValue)))
       {
             this.eventosGroupBox.Enabled = true;
             EvtosProgramadosFiltro evtosProgFiltro = new EvtosProgramadosFiltro();
@@ -403,7 +403,7 @@ namespace DFEvProg
             {
               // For period month 13, the query result is narrowed to items whose initial or final
               // period is exactly this one. Items whose range only spans it are dropped.
-              if ((int) competencia.Mes == 13)
+              if (competencia.Mes == 13)
                 evtosProgramados = ((IEnumerable<EvtosProgramados>) evtosProgramados).Where<EvtosProgramados>((Func<EvtosProgramados, bool>) (x =>
                 {
                   if (!(x.CompetenciaInicial == competencia))
@@ -426,7 +426,7 @@ namespace DFEvProg
 
     private void compInicialTextBox_Validated(object sender, EventArgs e) {
       if (this.compInicialTextBox.Competencia != Competencia.MinValue) {
-        MainForm mainForm = ((Control) this).FindForm() as MainForm;
+        MainForm mainForm = this.FindForm() as MainForm;
         if (mainForm != null)
           mainForm.SelecionaNodoCompetencia(this.compInicialTextBox.Competencia);
         // The tree reloads the lines only when it selects another node: already selected, or not in it.
@@ -439,9 +439,9 @@ namespace DFEvProg
 
     private void tipoFolhaComboBox_SelectedIndexChanged(object sender, EventArgs e) {
       if (this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.SalarioReferencia)
-        ((Control) this.referenciaTextBox).Enabled = true;
+        this.referenciaTextBox.Enabled = true;
       else {
-        ((Control) this.referenciaTextBox).Enabled = false;
+        this.referenciaTextBox.Enabled = false;
         // Leaving salary-reference clears the reference so a stale value is not used in the filter
         // or saved on new items.
         this.referenciaTextBox.Competencia = Competencia.MinValue;
@@ -475,7 +475,7 @@ namespace DFEvProg
       // branch, that branch counts the reference in days and the value is over 31; answering No
       // caps it at 31. Example: 35 with No becomes 31, and with Yes stays 35. The field is not
       // marked invalid in either case.
-      if (!regraDescricao.ConverterReferenciaEmDias || (int) idFilial == 0 || (!this.Editor.GetFilialConsideraRefEmDias(idFilial) || (this.valorReferenciaTextBox.Valor <= new Decimal(31) || MessageBox.Show((IWin32Window) this, "O lançamento efetuado é superior aos dias da Competência escolhida.\nDeseja manter o lançamento?", "Radar Empresarial", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)))
+      if (!regraDescricao.ConverterReferenciaEmDias || idFilial == 0 || (!this.Editor.GetFilialConsideraRefEmDias(idFilial) || (this.valorReferenciaTextBox.Valor <= new Decimal(31) || MessageBox.Show(this, "O lançamento efetuado é superior aos dias da Competência escolhida.\nDeseja manter o lançamento?", "Radar Empresarial", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)))
         return;
       this.valorReferenciaTextBox.Valor = new Decimal(31);
       // The line under edit was filled from the box before this check: it is filled again.
@@ -510,35 +510,35 @@ namespace DFEvProg
       this.evtoIntegracaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
       // These validators belong to the host form and are added to it, not to this control's own
       // validator. RemoveFormValidator detaches them when the control is disposed.
-      formValidator.Validators.AddRange((BaseValidator[]) new BaseValidator[6]
+      formValidator.Validators.AddRange(new BaseValidator[6]
       {
-        (BaseValidator) this.evtoIntegracaoCustomValidator,
-        (BaseValidator) this.funcionarioRequiredFieldValidator,
-        (BaseValidator) this.competenciaRequiredFieldValidator,
-        (BaseValidator) this.tipoFolhaCompareValidator,
-        (BaseValidator) this.referenciaCustomValidator,
-        (BaseValidator) this.eventosProgramadosCustomValidator
+        this.evtoIntegracaoCustomValidator,
+        this.funcionarioRequiredFieldValidator,
+        this.competenciaRequiredFieldValidator,
+        this.tipoFolhaCompareValidator,
+        this.referenciaCustomValidator,
+        this.eventosProgramadosCustomValidator
       });
-      this.evtoIntegracaoCustomValidator.ControlToValidate = (Control) this.funcionarioTextBox;
+      this.evtoIntegracaoCustomValidator.ControlToValidate = this.funcionarioTextBox;
       this.evtoIntegracaoCustomValidator.CustomMessage = false;
       this.evtoIntegracaoCustomValidator.Enabled = true;
       this.evtoIntegracaoCustomValidator.ErrorMessage = "Não é possível efetuar a alteração de rubricas programadas geradas por integração.";
       this.evtoIntegracaoCustomValidator.CustomValidation += new CustomValidationEventHandler(this.evtoIntegracaoCustomValidator_CustomValidation);
-      this.funcionarioRequiredFieldValidator.ControlToValidate = (Control) this.funcionarioTextBox;
+      this.funcionarioRequiredFieldValidator.ControlToValidate = this.funcionarioTextBox;
       this.funcionarioRequiredFieldValidator.Enabled = true;
-      this.funcionarioRequiredFieldValidator.ErrorMessage = string.Format("Campo \"{0}\" deve ser informado.", (object) StringHelper.FirstCharToUpper(Funcionario.DescricaoTela));
-      this.competenciaRequiredFieldValidator.ControlToValidate = (Control) this.compInicialTextBox;
+      this.funcionarioRequiredFieldValidator.ErrorMessage = string.Format("Campo \"{0}\" deve ser informado.", StringHelper.FirstCharToUpper(Funcionario.DescricaoTela));
+      this.competenciaRequiredFieldValidator.ControlToValidate = this.compInicialTextBox;
       this.competenciaRequiredFieldValidator.Enabled = true;
       this.competenciaRequiredFieldValidator.ErrorMessage = "Campo \"Competência\" deve ser informado.";
-      this.tipoFolhaCompareValidator.ControlToValidate = (Control) this.tipoFolhaComboBox;
+      this.tipoFolhaCompareValidator.ControlToValidate = this.tipoFolhaComboBox;
       this.tipoFolhaCompareValidator.Enabled = true;
       this.tipoFolhaCompareValidator.ErrorMessage = "Campo \"Tipo Folha\" deve ser informado.";
       this.tipoFolhaCompareValidator.ValorComparacao = "(Nenhum)";
-      this.referenciaCustomValidator.ControlToValidate = (Control) this.referenciaTextBox;
+      this.referenciaCustomValidator.ControlToValidate = this.referenciaTextBox;
       this.referenciaCustomValidator.Enabled = true;
       this.referenciaCustomValidator.ErrorMessage = "Campo \"Referência\" deve ser informado.";
       this.referenciaCustomValidator.CustomValidation += new CustomValidationEventHandler(this.referenciaCustomValidation);
-      this.eventosProgramadosCustomValidator.ControlToValidate = (Control) this.eventoTextBox;
+      this.eventosProgramadosCustomValidator.ControlToValidate = this.eventoTextBox;
       this.eventosProgramadosCustomValidator.Enabled = true;
       this.eventosProgramadosCustomValidator.ErrorMessage = "Nenhuma rubrica programada foi incluída, alterada ou removida.";
       this.eventosProgramadosCustomValidator.CustomValidation += new CustomValidationEventHandler(this.eventosProgramadosCustomValidation);
@@ -547,12 +547,12 @@ namespace DFEvProg
     public void RemoveFormValidator() {
       if (this.mainFormValidator == null)
         return;
-      this.mainFormValidator.Validators.Remove((BaseValidator) this.funcionarioRequiredFieldValidator);
-      this.mainFormValidator.Validators.Remove((BaseValidator) this.competenciaRequiredFieldValidator);
-      this.mainFormValidator.Validators.Remove((BaseValidator) this.tipoFolhaCompareValidator);
-      this.mainFormValidator.Validators.Remove((BaseValidator) this.referenciaCustomValidator);
-      this.mainFormValidator.Validators.Remove((BaseValidator) this.eventosProgramadosCustomValidator);
-      this.mainFormValidator.Validators.Remove((BaseValidator) this.evtoIntegracaoCustomValidator);
+      this.mainFormValidator.Validators.Remove(this.funcionarioRequiredFieldValidator);
+      this.mainFormValidator.Validators.Remove(this.competenciaRequiredFieldValidator);
+      this.mainFormValidator.Validators.Remove(this.tipoFolhaCompareValidator);
+      this.mainFormValidator.Validators.Remove(this.referenciaCustomValidator);
+      this.mainFormValidator.Validators.Remove(this.eventosProgramadosCustomValidator);
+      this.mainFormValidator.Validators.Remove(this.evtoIntegracaoCustomValidator);
     }
 
     private void referenciaCustomValidation(object sender, CustomValidationEventArgs e) {
