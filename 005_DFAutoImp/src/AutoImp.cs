@@ -123,7 +123,6 @@ namespace DFAutoImp
                         else if (importacaoTipo.ToUpper() == "CopiaParaPastaModulo".ToUpper())
                         {
                             string strModulo = partesNomeArquivo[2];
-                            string[] arrayModulos = Enum.GetNames(typeof(Modulo));
                             Modulo modulo = (Modulo)Enum.Parse(typeof(Modulo), strModulo);
                             string destino = RadarInstalacao.GetDiretorioDados(modulo, empresaDir);
                             destino += partesNomeArquivo[3].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
