@@ -72,7 +72,7 @@ namespace FPService.Servicos.Processadores
                         // Today must fall between validity minus the alert days and validity
                         // itself, e.g. validity on the 30th with 10 days matches from the 20th
                         // through the 30th; expired certificates are not reported.
-                        var atestadosVencendoEm = atestados.Where(atestado => DateTimeHelper.Today.EstaEntre(atestado.Validade.SubtractDays((int)comunicado.Dias), atestado.Validade) && tiposExamesAtestados[atestado.Tipo]).ToList(); //Filtra os atestados que o vencimento for dentro da quantidade determinada dias
+                        var atestadosVencendoEm = atestados.Where(atestado => DateTimeHelper.Today.EstaEntre(atestado.Validade.SubtractDays(comunicado.Dias), atestado.Validade) && tiposExamesAtestados[atestado.Tipo]).ToList(); //Filtra os atestados que o vencimento for dentro da quantidade determinada dias
 
                         var atestadosVencendo = from atestado in atestadosVencendoEm
                             select new OcorrenciaAtestado()

@@ -56,7 +56,7 @@ namespace FPService.Servicos.Processadores
                     // matches from the 10th to the 15th.
                     var ocorrenciasAviso = avisoPrevioDataService.Busca(empresa, filtro)
                         .Where(x => x.TipoAvisoPrevio == TipoAvisoPrevio.Indenizado) //Filtra os tipos de avisos PRÉVIO INDENIZADO indenizados
-                        .Where(aviso => DateTimeHelper.Today.EstaEntre(aviso.TerminoAvisoPrevio.SubtractDays((int)comunicado.Dias), aviso.TerminoAvisoPrevio)) //Filtra os tipos de avisos que o fim do aviso  for dentro da quantidade determinada dias
+                        .Where(aviso => DateTimeHelper.Today.EstaEntre(aviso.TerminoAvisoPrevio.SubtractDays(comunicado.Dias), aviso.TerminoAvisoPrevio)) //Filtra os tipos de avisos que o fim do aviso  for dentro da quantidade determinada dias
                                            .Select(aviso => new OcorrenciaAvisoPrevio()
                                            {
                                                CodigoEmpregado = funcionario.Codigo,

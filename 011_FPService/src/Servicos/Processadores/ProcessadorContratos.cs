@@ -76,7 +76,7 @@ namespace FPService.Servicos.Processadores
                             // The window runs from Dias days before the end date up to the end
                             // date. For example, with Dias = 10 and an end date of 20 March,
                             // notices are issued from 10 March to 20 March.
-                            if (DateTimeHelper.Today.EstaEntre(dataVencimento.SubtractDays((int) comunicado.Dias), dataVencimento))
+                            if (DateTimeHelper.Today.EstaEntre(dataVencimento.SubtractDays(comunicado.Dias), dataVencimento))
                             {
                                 result.Add(new OcorrenciaContrato()
                                                {
@@ -100,7 +100,7 @@ namespace FPService.Servicos.Processadores
                             // date, and applies the same window rule.
                             var dataVencimento = infoContrato.DataTerminoProrrogacaoContrato;
 
-                            if (DateTimeHelper.Today.EstaEntre(dataVencimento.SubtractDays((int)comunicado.Dias), dataVencimento))
+                            if (DateTimeHelper.Today.EstaEntre(dataVencimento.SubtractDays(comunicado.Dias), dataVencimento))
                             {
                                 result.Add(new OcorrenciaProrrogacaoContrato()
                                                {

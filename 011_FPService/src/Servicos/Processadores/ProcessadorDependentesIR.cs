@@ -45,7 +45,7 @@ namespace FPService.Servicos.Processadores
                     var dependentesComLimiteProximo =
                         info.GetDependentes().Where(
                             dependente =>
-                            dependente.DependenteIR && DateTimeHelper.Today.EstaEntre(dependente.DataFimLimiteIR.SubtractDays((int)comunicado.Dias), dependente.DataFimLimiteIR));
+                            dependente.DependenteIR && DateTimeHelper.Today.EstaEntre(dependente.DataFimLimiteIR.SubtractDays(comunicado.Dias), dependente.DataFimLimiteIR));
 
                     var ocorrenciasEvento =
                         dependentesComLimiteProximo.Select(

@@ -49,7 +49,7 @@ namespace FPService.Servicos.Processadores
                         .Where(
                             dependente =>
                                 dependente.DependenteSalarioFamilia
-                                && DateTimeHelper.Today.EstaEntre(dependente.DataDecimoQuartoAniversario.SubtractDays((int)comunicado.Dias), dependente.DataDecimoQuartoAniversario))
+                                && DateTimeHelper.Today.EstaEntre(dependente.DataDecimoQuartoAniversario.SubtractDays(comunicado.Dias), dependente.DataDecimoQuartoAniversario))
                         .Select(
                             dependente =>
                             new OcorrenciaDependenteSalarioFamilia()

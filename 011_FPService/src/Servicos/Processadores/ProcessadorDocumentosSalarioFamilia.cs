@@ -67,7 +67,7 @@ namespace FPService.Servicos.Processadores
                                                 // trigger one.
                                                 if (dependente.DataUltimaVacinacao.Year < DateTimeHelper.Today.Year)
                                                 {
-                                                    return DateTimeHelper.Today.EstaEntre(vencimento.SubtractDays((int) comunicado.Dias), vencimento);
+                                                    return DateTimeHelper.Today.EstaEntre(vencimento.SubtractDays(comunicado.Dias), vencimento);
                                                 }
                                             }
 
@@ -102,10 +102,6 @@ namespace FPService.Servicos.Processadores
                         // dataVencimento.
                         if (this.HojeDeveVerificarVencimentoFrequenciaEscolar(comunicado.Dias, ultimoDiaMaio, ultimoDiaNovembro, out dataVencimento))
                         {
-                            // This copies the deadline into a local variable for use in the object
-                            // initializer.
-                            var vencimento = dataVencimento;
-
                             var ocorrenciasEvento =
                                 info.GetDependentes()
                                     .Where(
@@ -126,7 +122,7 @@ namespace FPService.Servicos.Processadores
                                                 CargoEmpregado = this.LeCargo(funcionario.IdCargo),
                                                 Dependente = dependente,
                                                 IdEmpregado = funcionario.Id,
-                                                Vencimento = vencimento,
+                                                Vencimento = dataVencimento,
                                                 TipoDocumentoSalarioFamilia = TipoDocumentoSalarioFamilia.RelatorioFrequenciaEscolar,
                                                 IdFilial = funcionario.IdFilial
                                             })

@@ -58,7 +58,7 @@ namespace FPService.Servicos.Processadores
                     // Vacations are queried per employee, one data service call each.
                     var ocorrenciasFerias = this.feriasDataService.Busca(this.empresa, ambiente, feriasFiltro)
                         .Where(x => feriasParaConsiderar.Contains(x.SituacaoFerias.TipoSituacaoFerias))
-                        .Where(ferias => DateTimeHelper.Today.EstaEntre((ferias.TerminoConcessao.SubtractDays((int)comunicado.Dias)), ferias.TerminoConcessao))
+                        .Where(ferias => DateTimeHelper.Today.EstaEntre((ferias.TerminoConcessao.SubtractDays(comunicado.Dias)), ferias.TerminoConcessao))
                         .Select(ferias => new OcorrenciaFerias
                         {
                             CodigoEmpregado = funcionario.Codigo,

@@ -54,7 +54,7 @@ namespace FPService.Servicos.Processadores
                     // The window is DataPagamento minus Dias up to DataPagamento. With Dias = 5
                     // and payment on the 15th, the notice shows from the 10th.
                     var ocorrenciasRescisao = avisoPrevioDataService.Busca(empresa, avisoPrevioFiltro)
-                        .Where(aviso => DateTimeHelper.Today.EstaEntre((aviso.DataPagamento.SubtractDays((int)comunicado.Dias)), aviso.DataPagamento))
+                        .Where(aviso => DateTimeHelper.Today.EstaEntre((aviso.DataPagamento.SubtractDays(comunicado.Dias)), aviso.DataPagamento))
                         .Select(aviso => new OcorrenciaPagamentoRescisao
                         {
                             CodigoEmpregado = funcionario.Codigo,

@@ -52,7 +52,7 @@ namespace FPService.Servicos.Processadores
                 // Dias = 10 and a start on the 20th, notices appear from the 10th through the
                 // 20th, assuming EstaEntre includes both ends.
                 Func<CalculoFerias, bool> filtroPorData = null;
-                filtroPorData = calculoFerias => DateTimeHelper.Today.EstaEntre((calculoFerias.MenorInicio.SubtractDays((int)comunicado.Dias)), calculoFerias.MenorInicio);
+                filtroPorData = calculoFerias => DateTimeHelper.Today.EstaEntre((calculoFerias.MenorInicio.SubtractDays(comunicado.Dias)), calculoFerias.MenorInicio);
 
                 // Only these situations count; vacations in any other situation never produce a
                 // notice.
