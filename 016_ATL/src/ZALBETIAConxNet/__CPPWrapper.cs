@@ -1188,34 +1188,32 @@ public class DotNetBasicTypesHelper
 	/// </summary>
 	public static unsafe Decimal ToDecimal(tagCY* src, Int32 decimais)
 	{
-		Int32 num2 = 10;
-		Decimal num3 = Decimal.FromOACurrency(*((long*) src));
-		Decimal @decimal = num3;
+		Decimal valor = Decimal.FromOACurrency(*((long*) src));
+		Decimal resultado = valor;
 		if (decimais <= 4)
-			return num3;
+			return valor;
 		// The position of the '.' separator is read in the invariant culture; a value without
 		// fractional digits uses its full length as the separator position.
-		Int32 count = @decimal.ToString(CultureInfo.InvariantCulture).LastIndexOf('.');
-		if (count == -1)
-			count = @decimal.ToString(CultureInfo.InvariantCulture).Length;
+		Int32 posicaoSeparador = resultado.ToString(CultureInfo.InvariantCulture).LastIndexOf('.');
+		if (posicaoSeparador == -1)
+			posicaoSeparador = resultado.ToString(CultureInfo.InvariantCulture).Length;
 
-		Int64 num4 = *((long*) src);
+		Int64 bruto = *((long*) src);
 		// The digit count of the raw integer minus the separator position gives the divisor count used
 		// in the loop; the loop runs only when it is below decimais.
-		Int32 num5 = num4.ToString().Length - count;
+		Int32 casasLidas = bruto.ToString().Length - posicaoSeparador;
 
-		if (num5 < decimais)
+		if (casasLidas < decimais)
 		{
-			Int32 i = decimais - num5;
+			Int32 i = decimais - casasLidas;
 			do
 			{
-				Decimal num6 = (Decimal) num2;
-				@decimal = @decimal / num6;
+				resultado = resultado / 10;
 				--i;
 			} while (i > 0);
 		}
 
-		return @decimal;
+		return resultado;
 	}
 
 	public static unsafe Decimal ToDecimal(tagCY* src)
