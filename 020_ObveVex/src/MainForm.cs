@@ -1617,10 +1617,10 @@ namespace ObveVex
                 {
                     // The parameter is expected as "x|code". Only the second part is read, so a
                     // value without '|' throws IndexOutOfRangeException.
-                    var codigoComboundKey = codigo.Split('|');
-                    ushort HorarioSelecionado = WK.Conversao.ParaUshort(codigoComboundKey[1]);
+                    var partesCodigo = codigo.Split('|');
+                    ushort codigoHorario = WK.Conversao.ParaUshort(partesCodigo[1]);
 
-                    Horario horario = Editor.HorarioBiz.Le(HorarioSelecionado);
+                    Horario horario = Editor.HorarioBiz.Le(codigoHorario);
                     if (horario != null)
                     {
                         Editor.EditaRegistros(new object[] { horario }, true);
