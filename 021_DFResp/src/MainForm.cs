@@ -124,16 +124,16 @@ namespace DFResp
             // records times the first free code.
             for (ushort i = 1; i < ushort.MaxValue; i++)
             {
-                bool trobou = false;
+                bool encontrou = false;
                 foreach (Responsavel item in Editor.DataSource as System.Collections.IList)
                 {
                     if (item.Codigo == i)
                     {
-                        trobou = true;
+                        encontrou = true;
                         break;
                     }
                 }
-                if (!trobou)
+                if (!encontrou)
                     return i;
             }
             // Reached only when every code from 1 to 65534 is taken.
@@ -290,7 +290,7 @@ namespace DFResp
             // Looks through every record in the data source for the first one that already holds
             // the principal sending flag for this document. This is how only one principal per
             // document is kept.
-            var responsavelExistente = ((System.Collections.IList)(object)Editor.DataSource).Cast<Responsavel>().FirstOrDefault(res => res.PrincipalResponsavelEnvio.HasFlag(tipoDocumento));
+            var responsavelExistente = ((System.Collections.IList)Editor.DataSource).Cast<Responsavel>().FirstOrDefault(res => res.PrincipalResponsavelEnvio.HasFlag(tipoDocumento));
             // The record being edited may already hold the flag itself. That is not a clash, so no
             // prompt is shown.
             if (responsavelExistente != null && !Editor.Selecionados[0].Editado.Equals(responsavelExistente))
@@ -315,7 +315,7 @@ namespace DFResp
             if (!checkBox.Checked)
                 return;
 
-            var responsavelExistente = ((System.Collections.IList)(object)Editor.DataSource).Cast<Responsavel>().FirstOrDefault(res => res.PrincipalResponsavelInformacao.HasFlag(tipoDocumento));
+            var responsavelExistente = ((System.Collections.IList)Editor.DataSource).Cast<Responsavel>().FirstOrDefault(res => res.PrincipalResponsavelInformacao.HasFlag(tipoDocumento));
             if (responsavelExistente != null && !Editor.Selecionados[0].Editado.Equals(responsavelExistente))
             {
                 if (MessageBox(string.Format("O Responsável '{0}' já é o principal de informação para o documento '{1}'. Deseja substituí-lo?", responsavelExistente.Nome, tipoDocumento.GetDescricao()), MessageBoxIcon.Asterisk, MessageBoxButtons.YesNo) == DialogResult.Yes)
