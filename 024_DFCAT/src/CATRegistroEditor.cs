@@ -266,19 +266,19 @@ namespace DFCAT
             // compares.
             Array.Sort<CAT>(cats);
 
-            var bd = CollectionHelper.GetSynchronizedList(this.list);
-            bd.Clear();
-            bd.AddRange(cats);
+            var listaCATs = CollectionHelper.GetSynchronizedList(this.list);
+            listaCATs.Clear();
+            listaCATs.AddRange(cats);
         }
 
         public void MostraCATsData(DateTime inicial, DateTime final)
         {
-            var bd = CollectionHelper.GetSynchronizedList(this.list);
-            bd.Clear();
+            var listaCATs = CollectionHelper.GetSynchronizedList(this.list);
+            listaCATs.Clear();
             CATFiltro filtro = new CATFiltro { DataInicial = inicial, DataFinal = final };
             var cats = this.CATBiz.Busca(filtro);
             Array.Sort<CAT>(cats);
-            bd.AddRange(cats);
+            listaCATs.AddRange(cats);
         }
         #endregion
 
