@@ -299,11 +299,11 @@ namespace DFGrpEmp
 
 			// Before any company is opened the office list is null and the available list stays
 			// empty.
-			var dispon = this.empresasEscritorio?.Select(x => x.Empresa);
+			var disponiveis = this.empresasEscritorio?.Select(x => x.Empresa);
 
-			if (dispon != null)
+			if (disponiveis != null)
 			{
-				foreach (var emp in dispon)
+				foreach (var emp in disponiveis)
 				{
 					// Contains compares items by value, so a company already in the group never
 					// shows on both sides.
