@@ -490,9 +490,9 @@ namespace FPRem
         {
             // The lookup receives both the competência and the first day of that month as the
             // reference date.
-            DateTime vetor = DateTimeHelper.MontaData(competencia.Ano, competencia.Mes, 1);
+            DateTime inicioCompetencia = DateTimeHelper.MontaData(competencia.Ano, competencia.Mes, 1);
 
-            INSS tabela = RemuneracaoEditor.INSSBiz.BuscaTabelaVigente(competencia, vetor);
+            INSS tabela = RemuneracaoEditor.INSSBiz.BuscaTabelaVigente(competencia, inicioCompetencia);
             // Throws rather than returning null, so the bound checks above and every Leave handler
             // that reaches them can raise this exception when a month has no table.
             if (tabela == null)
