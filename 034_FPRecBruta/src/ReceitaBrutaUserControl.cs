@@ -95,7 +95,7 @@ namespace FPRecBruta
                 {
                     using (ReceitaBrutaBiz biz = new ReceitaBrutaBiz(RadarInstance.EmpresaAtual))
                     {
-                        this.periodos = ((RadarBiz)biz).LePeriodoMovimentacaoBloqueio();
+                        this.periodos = biz.LePeriodoMovimentacaoBloqueio();
                     }
                 }
 
