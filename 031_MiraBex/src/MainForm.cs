@@ -141,19 +141,19 @@ namespace MiraBex
 
         private HistoricoSoftwareHouse RecuperaRegistro()
         {
-            var x = (SoftwareHouse)Editor.Selecionados[0].Editado;
-            var sofHouse = new HistoricoSoftwareHouse(new HistoricoSoftwareHouse(x.GetHistorico(historicoTextBox.MesAno) ?? x))
+            var softwareHouse = (SoftwareHouse)Editor.Selecionados[0].Editado;
+            var historico = new HistoricoSoftwareHouse(new HistoricoSoftwareHouse(softwareHouse.GetHistorico(historicoTextBox.MesAno) ?? softwareHouse))
             {
                 IdHistorico = HistoricoEmEdicao.IdHistorico, Inicio = HistoricoEmEdicao.Inicio, Observacao = HistoricoEmEdicao.Observacao,
                 TipoResponsavelGeracaoEvento = tipoResponsavelGeracaoEventoCheckableComboBox.ItensSelecionados,
             };
-            formDataBinder.Recupera(sofHouse);
+            formDataBinder.Recupera(historico);
             // A history read back with no eSocial operation is treated as an alteration, so every
             // recovered history carries an operation.
-            if (sofHouse.OperacaoeSocial == WK.Radar.eSocial.TipoOperacaoEvento.Nenhum) 
-                sofHouse.OperacaoeSocial = WK.Radar.eSocial.TipoOperacaoEvento.Alteracao;
+            if (historico.OperacaoeSocial == WK.Radar.eSocial.TipoOperacaoEvento.Nenhum) 
+                historico.OperacaoeSocial = WK.Radar.eSocial.TipoOperacaoEvento.Alteracao;
 
-            return sofHouse;
+            return historico;
         }
 
         public void MostraRegistro(SoftwareHouse sofHouse, HistoricoSoftwareHouse historico)
@@ -301,10 +301,10 @@ namespace MiraBex
 
         private bool HistoricoSoftwareHouseModificado(SoftwareHouse sofHouse)
         {
-            var hist1 = sofHouse.GetHistorico(historicoTextBox.MesAno);
-            var hist2 = RecuperaRegistro();
+            var historicoDoMes = sofHouse.GetHistorico(historicoTextBox.MesAno);
+            var historicoDigitado = RecuperaRegistro();
 
-            return HistoricoSoftwareHouseModificado(hist1, hist2);
+            return HistoricoSoftwareHouseModificado(historicoDoMes, historicoDigitado);
         }
 
         private bool HistoricoSoftwareHouseModificado(HistoricoSoftwareHouse historico1, HistoricoSoftwareHouse historico2)
