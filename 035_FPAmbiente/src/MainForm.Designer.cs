@@ -624,53 +624,53 @@ namespace FPAmbiente
         {
             using (InformacaoTerceiroForm form = new InformacaoTerceiroForm())
             {
-                Ambiente ambientreRegistroEditado = Editor.Selecionados[0].Editado as Ambiente;
-                if (ambientreRegistroEditado == null)
+                Ambiente ambienteRegistroEditado = Editor.Selecionados[0].Editado as Ambiente;
+                if (ambienteRegistroEditado == null)
                 {
                     return;
                 }
 
-                ambientreRegistroEditado.Endereco = NovoSeNulo(ambientreRegistroEditado.Endereco);
-                ambientreRegistroEditado.EnderecoExterior = NovoSeNulo(ambientreRegistroEditado.EnderecoExterior);
-                form.TipoInscricao = ambientreRegistroEditado.TipoInscricao;
-                form.NumeroInscricao = ambientreRegistroEditado.NumeroInscricao;
-                form.CEP = ambientreRegistroEditado.Endereco.CEP;
-                form.TipoLogradouro = ambientreRegistroEditado.Endereco.TipoLogradouro;
-                form.Logradouro = ambientreRegistroEditado.Endereco.Logradouro;
-                form.Numero = ambientreRegistroEditado.Endereco.Numero;
-                form.Complemento = ambientreRegistroEditado.Endereco.Complemento;
-                form.Bairro = ambientreRegistroEditado.Endereco.Bairro;
-                form.IdMunicipio = ambientreRegistroEditado.Endereco.IdCidade;
-                form.TipoLogradouroExt = ambientreRegistroEditado.EnderecoExterior.TipoLogradouro;
-                form.EnderecoExt = ambientreRegistroEditado.EnderecoExterior.Endereco;
-                form.NumeroExt = ambientreRegistroEditado.EnderecoExterior.Numero;
-                form.ComplementoExt = ambientreRegistroEditado.EnderecoExterior.Complemento;
-                form.BairroExt = ambientreRegistroEditado.EnderecoExterior.Bairro;
-                form.CodigoPostalExt = ambientreRegistroEditado.EnderecoExterior.CEP;
-                form.IdPais = ambientreRegistroEditado.EnderecoExterior.IdPais;
-                form.Nome = ambientreRegistroEditado.NomeTerceiro;
+                ambienteRegistroEditado.Endereco = NovoSeNulo(ambienteRegistroEditado.Endereco);
+                ambienteRegistroEditado.EnderecoExterior = NovoSeNulo(ambienteRegistroEditado.EnderecoExterior);
+                form.TipoInscricao = ambienteRegistroEditado.TipoInscricao;
+                form.NumeroInscricao = ambienteRegistroEditado.NumeroInscricao;
+                form.CEP = ambienteRegistroEditado.Endereco.CEP;
+                form.TipoLogradouro = ambienteRegistroEditado.Endereco.TipoLogradouro;
+                form.Logradouro = ambienteRegistroEditado.Endereco.Logradouro;
+                form.Numero = ambienteRegistroEditado.Endereco.Numero;
+                form.Complemento = ambienteRegistroEditado.Endereco.Complemento;
+                form.Bairro = ambienteRegistroEditado.Endereco.Bairro;
+                form.IdMunicipio = ambienteRegistroEditado.Endereco.IdCidade;
+                form.TipoLogradouroExt = ambienteRegistroEditado.EnderecoExterior.TipoLogradouro;
+                form.EnderecoExt = ambienteRegistroEditado.EnderecoExterior.Endereco;
+                form.NumeroExt = ambienteRegistroEditado.EnderecoExterior.Numero;
+                form.ComplementoExt = ambienteRegistroEditado.EnderecoExterior.Complemento;
+                form.BairroExt = ambienteRegistroEditado.EnderecoExterior.Bairro;
+                form.CodigoPostalExt = ambienteRegistroEditado.EnderecoExterior.CEP;
+                form.IdPais = ambienteRegistroEditado.EnderecoExterior.IdPais;
+                form.Nome = ambienteRegistroEditado.NomeTerceiro;
                 terceiroTextBox.ObjetosSelecionados?.Clear();
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
-                    ambientreRegistroEditado.TipoInscricao = form.TipoInscricao;
-                    ambientreRegistroEditado.NumeroInscricao = form.NumeroInscricao;
-                    ambientreRegistroEditado.Endereco.CEP = form.CEP;
-                    ambientreRegistroEditado.Endereco.TipoLogradouro = form.TipoLogradouro;
-                    ambientreRegistroEditado.Endereco.Logradouro = form.Logradouro;
-                    ambientreRegistroEditado.Endereco.Numero = form.Numero;
-                    ambientreRegistroEditado.Endereco.Complemento = form.Complemento;
-                    ambientreRegistroEditado.Endereco.Bairro = form.Bairro;
-                    ambientreRegistroEditado.Endereco.IdCidade = form.IdMunicipio;
-                    ambientreRegistroEditado.EnderecoExterior.TipoLogradouro = form.TipoLogradouroExt;
-                    ambientreRegistroEditado.EnderecoExterior.Endereco = form.EnderecoExt;
-                    ambientreRegistroEditado.EnderecoExterior.Numero = form.NumeroExt;
-                    ambientreRegistroEditado.EnderecoExterior.Complemento = form.ComplementoExt;
-                    ambientreRegistroEditado.EnderecoExterior.Bairro = form.BairroExt;
-                    ambientreRegistroEditado.EnderecoExterior.CEP = form.CodigoPostalExt;
-                    ambientreRegistroEditado.EnderecoExterior.IdPais = form.IdPais;
-                    ambientreRegistroEditado.NomeTerceiro = form.Nome;
-                    AlteraTerceiroDescricaoLabel(ambientreRegistroEditado);
+                    ambienteRegistroEditado.TipoInscricao = form.TipoInscricao;
+                    ambienteRegistroEditado.NumeroInscricao = form.NumeroInscricao;
+                    ambienteRegistroEditado.Endereco.CEP = form.CEP;
+                    ambienteRegistroEditado.Endereco.TipoLogradouro = form.TipoLogradouro;
+                    ambienteRegistroEditado.Endereco.Logradouro = form.Logradouro;
+                    ambienteRegistroEditado.Endereco.Numero = form.Numero;
+                    ambienteRegistroEditado.Endereco.Complemento = form.Complemento;
+                    ambienteRegistroEditado.Endereco.Bairro = form.Bairro;
+                    ambienteRegistroEditado.Endereco.IdCidade = form.IdMunicipio;
+                    ambienteRegistroEditado.EnderecoExterior.TipoLogradouro = form.TipoLogradouroExt;
+                    ambienteRegistroEditado.EnderecoExterior.Endereco = form.EnderecoExt;
+                    ambienteRegistroEditado.EnderecoExterior.Numero = form.NumeroExt;
+                    ambienteRegistroEditado.EnderecoExterior.Complemento = form.ComplementoExt;
+                    ambienteRegistroEditado.EnderecoExterior.Bairro = form.BairroExt;
+                    ambienteRegistroEditado.EnderecoExterior.CEP = form.CodigoPostalExt;
+                    ambienteRegistroEditado.EnderecoExterior.IdPais = form.IdPais;
+                    ambienteRegistroEditado.NomeTerceiro = form.Nome;
+                    AlteraTerceiroDescricaoLabel(ambienteRegistroEditado);
                 }
             }
         }
