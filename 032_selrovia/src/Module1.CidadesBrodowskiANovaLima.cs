@@ -301,7 +301,7 @@ internal partial class Module1
 		// The message string is deserialized into the typed request under the namespace from ijj;
 		// a root name or namespace mismatch throws before anything is sent.
 		NFSeWebService.PR.EnviarLoteRpsResposta enviarLoteRpsResposta = curitiba.RecepcionarLoteRps((NFSeWebService.PR.EnviarLoteRpsEnvio)new XmlSerializer(obj.GetType(), xmlRoot).Deserialize(new StringReader(sDadosMsg)));
-		return iqz((CConexaoNFSe*)c, enviarLoteRpsResposta, enviarLoteRpsResposta.GetType(), "EnviarLoteRpsResposta");
+		return SerializarComRaiz((CConexaoNFSe*)c, enviarLoteRpsResposta, enviarLoteRpsResposta.GetType(), "EnviarLoteRpsResposta");
 	}
 
 	internal static unsafe string Curitiba_ConsultarLote(CConexaoCuritiba* c, string sURL, string sDadosMsg)
@@ -313,7 +313,7 @@ internal partial class Module1
 		XmlRootAttribute xmlRoot = new XmlRootAttribute("ConsultarLoteRpsEnvio");
 		xmlRoot.Namespace = ijj((CConexaoNFSeBase*)c);
 		NFSeWebService.PR.ConsultarLoteRpsResposta consultarLoteRpsResposta = curitiba.ConsultarLoteRps((NFSeWebService.PR.ConsultarLoteRpsEnvio)new XmlSerializer(obj.GetType(), xmlRoot).Deserialize(new StringReader(sDadosMsg)));
-		return iqz((CConexaoNFSe*)c, consultarLoteRpsResposta, consultarLoteRpsResposta.GetType(), "ConsultarLoteRpsResposta");
+		return SerializarComRaiz((CConexaoNFSe*)c, consultarLoteRpsResposta, consultarLoteRpsResposta.GetType(), "ConsultarLoteRpsResposta");
 	}
 
 	internal static unsafe string Curitiba_CancelarNfse(CConexaoCuritiba* c, string sURL, string sDadosMsg)
@@ -325,7 +325,7 @@ internal partial class Module1
 		XmlRootAttribute xmlRoot = new XmlRootAttribute("CancelarNfseEnvio");
 		xmlRoot.Namespace = ijj((CConexaoNFSeBase*)c);
 		NFSeWebService.PR.CancelarNfseResposta cancelarNfseResposta = curitiba.CancelarNfse((NFSeWebService.PR.CancelarNfseEnvio)new XmlSerializer(obj.GetType(), xmlRoot).Deserialize(new StringReader(sDadosMsg)));
-		return iqz((CConexaoNFSe*)c, cancelarNfseResposta, cancelarNfseResposta.GetType(), "CancelarNfseResposta");
+		return SerializarComRaiz((CConexaoNFSe*)c, cancelarNfseResposta, cancelarNfseResposta.GetType(), "CancelarNfseResposta");
 	}
 
 	internal static unsafe string Curitiba_ConsultarNfsePorRps(CConexaoCuritiba* c, string sURL, string sDadosMsg)
@@ -337,7 +337,7 @@ internal partial class Module1
 		XmlRootAttribute xmlRoot = new XmlRootAttribute("ConsultarNfseRpsEnvio");
 		xmlRoot.Namespace = ijj((CConexaoNFSeBase*)c);
 		NFSeWebService.PR.ConsultarNfseRpsResposta consultarNfseRpsResposta = curitiba.ConsultarNfsePorRps((NFSeWebService.PR.ConsultarNfseRpsEnvio)new XmlSerializer(obj.GetType(), xmlRoot).Deserialize(new StringReader(sDadosMsg)));
-		return iqz((CConexaoNFSe*)c, consultarNfseRpsResposta, consultarNfseRpsResposta.GetType(), "ConsultarNfseRpsResposta");
+		return SerializarComRaiz((CConexaoNFSe*)c, consultarNfseRpsResposta, consultarNfseRpsResposta.GetType(), "ConsultarNfseRpsResposta");
 	}
 
 	internal static unsafe void DSF_AtributosCabecalho(CConexaoDSF* c, XmlElement eCabec)

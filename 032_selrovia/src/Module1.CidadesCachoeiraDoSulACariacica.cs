@@ -267,7 +267,7 @@ internal partial class Module1
         selrovia.CachoeiroItapemirim_Hom_Pro.RecepcionarLoteRpsResponse1 recepcionarLoteRpsResponse = ((selrovia.CachoeiroItapemirim_Hom_Pro.nfse)nfseClient).RecepcionarLoteRps(recepcionarLoteRpsRequest);
         // The response object is first turned into text under the given root name, then unwrapped
         // from outputXML.
-        return CachoeiroItapemirimExtrairOutputXml(c, iqz((CConexaoNFSe*)c, recepcionarLoteRpsResponse, recepcionarLoteRpsResponse.GetType(), "EnviarLoteRpsResposta"));
+        return CachoeiroItapemirimExtrairOutputXml(c, SerializarComRaiz((CConexaoNFSe*)c, recepcionarLoteRpsResponse, recepcionarLoteRpsResponse.GetType(), "EnviarLoteRpsResposta"));
     }
 
     internal static unsafe string CachoeiroItapemirimConsultarLoteRps(CConexaoCachoeiroItapemirim* c, string sURL, string sDadosMsg)
@@ -288,7 +288,7 @@ internal partial class Module1
         input.nfseDadosMsg = sDadosMsg;
         consultarLoteRpsRequest.ConsultarLoteRps.ConsultarLoteRpsRequest = input;
         selrovia.CachoeiroItapemirim_Hom_Pro.ConsultarLoteRpsResponse1 consultarLoteRpsResponse = ((selrovia.CachoeiroItapemirim_Hom_Pro.nfse)nfseClient).ConsultarLoteRps(consultarLoteRpsRequest);
-        return CachoeiroItapemirimExtrairOutputXml(c, iqz((CConexaoNFSe*)c, consultarLoteRpsResponse, consultarLoteRpsResponse.GetType(), "ConsultarLoteRpsResposta"));
+        return CachoeiroItapemirimExtrairOutputXml(c, SerializarComRaiz((CConexaoNFSe*)c, consultarLoteRpsResponse, consultarLoteRpsResponse.GetType(), "ConsultarLoteRpsResposta"));
     }
 
     internal static unsafe string CachoeiroItapemirimCancelarNfse(CConexaoCachoeiroItapemirim* c, string sURL, string sDadosMsg)
@@ -307,7 +307,7 @@ internal partial class Module1
         input.nfseDadosMsg = sDadosMsg;
         cancelarNfseRequest.CancelarNfse.CancelarNfseRequest = input;
         selrovia.CachoeiroItapemirim_Hom_Pro.CancelarNfseResponse1 cancelarNfseResponse = ((selrovia.CachoeiroItapemirim_Hom_Pro.nfse)nfseClient).CancelarNfse(cancelarNfseRequest);
-        return CachoeiroItapemirimExtrairOutputXml(c, iqz((CConexaoNFSe*)c, cancelarNfseResponse, cancelarNfseResponse.GetType(), "CancelarNfseResposta"));
+        return CachoeiroItapemirimExtrairOutputXml(c, SerializarComRaiz((CConexaoNFSe*)c, cancelarNfseResponse, cancelarNfseResponse.GetType(), "CancelarNfseResposta"));
     }
 
     internal static unsafe string CachoeiroItapemirimConsultarNfsePorRps(CConexaoCachoeiroItapemirim* c, string sURL, string sDadosMsg)
@@ -328,7 +328,7 @@ internal partial class Module1
         selrovia.CachoeiroItapemirim_Hom_Pro.ConsultarNfsePorRpsResponse1 consultarNfsePorRpsResponse = ((selrovia.CachoeiroItapemirim_Hom_Pro.nfse)nfseClient).ConsultarNfsePorRps(consultarNfsePorRpsRequest);
         // The tag name passed here is "ConsultarNfsPorRpsResposta", without the "e" that the other
         // operations' names follow.
-        return CachoeiroItapemirimExtrairOutputXml(c, iqz((CConexaoNFSe*)c, consultarNfsePorRpsResponse, consultarNfsePorRpsResponse.GetType(), "ConsultarNfsPorRpsResposta"));
+        return CachoeiroItapemirimExtrairOutputXml(c, SerializarComRaiz((CConexaoNFSe*)c, consultarNfsePorRpsResponse, consultarNfsePorRpsResponse.GetType(), "ConsultarNfsPorRpsResposta"));
     }
 
     internal static unsafe string CamacariGetCaminhoIdentificacaoRps(CConexaoCamacari* c)

@@ -712,7 +712,7 @@ internal partial class Module1
             string sRespostaHom = wsHom.Execute(envioHom, out mensagensHom);
             if (mensagensHom != null && mensagensHom.Length > 0)
             {
-                return iqz((CConexaoNFSe*)c, mensagensHom, mensagensHom.GetType(), "ConsultarNfseRpsResposta");
+                return SerializarComRaiz((CConexaoNFSe*)c, mensagensHom, mensagensHom.GetType(), "ConsultarNfseRpsResposta");
             }
             return sRespostaHom;
         }
@@ -727,7 +727,7 @@ internal partial class Module1
         string sRespostaPro = wsPro.Execute(envioPro, out mensagensPro);
         if (mensagensPro != null && mensagensPro.Length > 0)
         {
-            return iqz((CConexaoNFSe*)c, mensagensPro, mensagensPro.GetType(), "ConsultarNfseRpsResposta");
+            return SerializarComRaiz((CConexaoNFSe*)c, mensagensPro, mensagensPro.GetType(), "ConsultarNfseRpsResposta");
         }
         return sRespostaPro;
     }

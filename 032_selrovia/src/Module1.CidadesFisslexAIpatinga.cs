@@ -36,7 +36,7 @@ internal static unsafe string hwr(CConexaoFisslex* c, string sURL, string sDados
         }
         consultarSituacaoLoteRpsEnvio2 = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsEnvio)xsConsultaSituacaoLoteRpsHom.Deserialize(new StringReader(sDadosMsg));
         selrovia.Fisslex_ConsultaSituacaoLoteRps_Hom.ConsultarSituacaoLoteRpsResposta consultarSituacaoLoteRpsResposta2 = wS_ConsultarSituacaoLoteRps2.Execute(consultarSituacaoLoteRpsEnvio2);
-        return iqz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta2, consultarSituacaoLoteRpsResposta2.GetType(), "ConsultarSituacaoLoteRpsResposta");
+        return SerializarComRaiz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta2, consultarSituacaoLoteRpsResposta2.GetType(), "ConsultarSituacaoLoteRpsResposta");
     }
     wS_ConsultarSituacaoLoteRps = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.WS_ConsultarSituacaoLoteRps();
     consultarSituacaoLoteRpsEnvio = new selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio();
@@ -47,7 +47,7 @@ internal static unsafe string hwr(CConexaoFisslex* c, string sURL, string sDados
     }
     consultarSituacaoLoteRpsEnvio = (selrovia.Fisslex_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio)xsConsultaSituacaoLoteRpsPro.Deserialize(new StringReader(sDadosMsg));
     consultarSituacaoLoteRpsResposta = wS_ConsultarSituacaoLoteRps.Execute(consultarSituacaoLoteRpsEnvio);
-    return iqz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta, consultarSituacaoLoteRpsResposta.GetType(), "ConsultarSituacaoLoteRpsResposta");
+    return SerializarComRaiz((CConexaoNFSe*)c, consultarSituacaoLoteRpsResposta, consultarSituacaoLoteRpsResposta.GetType(), "ConsultarSituacaoLoteRpsResposta");
 }
 
 internal static unsafe string hws(CConexaoFisslex* c, string sURL, string sDadosMsg)
@@ -657,7 +657,7 @@ internal static unsafe string hzy(CConexaoIPM200* c, string sURL, string sDadosM
     {
         text
     };
-    string result = jfm((CConexaoIPMBase*)c, hzz(c, sURL, files, nameValueCollection));
+    string result = jfm((CConexaoIPMBase*)c, IPM200_EnviarArquivos(c, sURL, files, nameValueCollection));
     File.Delete(text);
     return result;
 }
@@ -667,7 +667,7 @@ internal static unsafe string hzy(CConexaoIPM200* c, string sURL, string sDadosM
 /// path becomes a part named "f1", and the login/senha pair is also sent as HTTP Basic credentials.
 /// The response is read as ISO-8859-1, not UTF-8.
 /// </summary>
-internal static unsafe string hzz(CConexaoIPM200* c, string url, string[] files, NameValueCollection nvc)
+internal static unsafe string IPM200_EnviarArquivos(CConexaoIPM200* c, string url, string[] files, NameValueCollection nvc)
 {
     Stream stream = new MemoryStream();
     long ticks = DateTime.Now.Ticks;

@@ -605,7 +605,7 @@ internal partial class Module1
         eCabec.SetAttribute("versao", Module1.hgn(((CConexaoNFSeBase*)(c))));
         eCabec.SetAttribute("xmlns:dsig", "http://www.w3.org/2000/09/xmldsig#");
     }
-    internal static unsafe string ibt (CConexaoItabirito* c, string sMensagemXml, int iEnum)
+    internal static unsafe string Itabirito_MontarEnvelope (CConexaoItabirito* c, string sMensagemXml, int iEnum)
     {
         string sMetodo = string.Empty;
 
@@ -638,7 +638,7 @@ internal partial class Module1
         return sMensagemXml;
     }
     
-    internal static unsafe string ibu (CConexaoItabirito* c, string sMensagemXml)
+    internal static unsafe string Itabirito_ExtrairRetorno (CConexaoItabirito* c, string sMensagemXml)
     {
         string sRetornoWS;
         System.Xml.XmlDocument XmlRetornoDoc = new System.Xml.XmlDocument();
@@ -663,12 +663,12 @@ internal partial class Module1
     internal static unsafe string ibv (CConexaoItabirito* c, string sURL, string sMensagemEnvio, int iEnum)
     {
         // Formatacao tipica do provedor
-        sMensagemEnvio = Module1.ibt(c, sMensagemEnvio, iEnum);
+        sMensagemEnvio = Module1.Itabirito_MontarEnvelope(c, sMensagemEnvio, iEnum);
         {
             // The request is posted directly by WebPostAction, not through a generated proxy, so
-            // the wrapping and unwrapping are done by ibt and ibu.
+            // the wrapping and unwrapping are done by Itabirito_MontarEnvelope and Itabirito_ExtrairRetorno.
             string sRetornoWS = WebPostAction.Post(sURL, "", sMensagemEnvio, ((CConexaoNFSeBase*)(c)), true, true, false);
-            return Module1.ibu(c, sRetornoWS);
+            return Module1.Itabirito_ExtrairRetorno(c, sRetornoWS);
         }
     }
 

@@ -46,7 +46,7 @@ partial class Module1
 
                 // Both branches pass the same root name here, so callers see one reply shape on
                 // either endpoint.
-                sResp = c.iqz(passou, passou.GetType(), "RecepcionarLoteRpsResposta");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "RecepcionarLoteRpsResposta");
             }
             else
             {
@@ -60,7 +60,7 @@ partial class Module1
 
                 selrovia.Simplissweb_JoaoMonlevade_Pro.EnviarLoteRpsResposta passou = oNC.RecepcionarLoteRps(eNFSe, c.idp());
 
-                sResp = c.iqz(passou, passou.GetType(), "RecepcionarLoteRpsResposta");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "RecepcionarLoteRpsResposta");
             }
 
             return sResp;
@@ -98,7 +98,7 @@ partial class Module1
 
                 // This root name matches the one the production branch passes, so test and
                 // live replies come back under the same element name.
-                sResp = c.iqz(passou, passou.GetType(), "ConsultarSituacaoLoteRpsResposta");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "ConsultarSituacaoLoteRpsResposta");
             }
             else
             {
@@ -112,7 +112,7 @@ partial class Module1
 
                 selrovia.Simplissweb_JoaoMonlevade_Pro.ConsultarSituacaoLoteRpsResposta passou = oNC.ConsultarSituacaoLoteRps(eNFSe, c.idp());
 
-                sResp = c.iqz(passou, passou.GetType(), "ConsultarSituacaoLoteRpsResposta");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "ConsultarSituacaoLoteRpsResposta");
             }
 
             return sResp;
@@ -156,7 +156,7 @@ partial class Module1
 
                     selrovia.Simplissweb_Homologacao.ConsultarLoteRpsResposta passou = oNC.ConsultarLoteRps(eNFSe, c.ido());
 
-                    sResp = c.iqz(passou, passou.GetType(), "ConsultarLoteRpsResposta");
+                    sResp = c.SerializarComRaiz(passou, passou.GetType(), "ConsultarLoteRpsResposta");
                 }
                 else
                 {
@@ -170,7 +170,7 @@ partial class Module1
 
                     selrovia.Simplissweb_JoaoMonlevade_Pro.ConsultarLoteRpsResposta passou = oNC.ConsultarLoteRps(eNFSe, c.idp());
 
-                    sResp = c.iqz(passou, passou.GetType(), "ConsultarLoteRpsResposta");
+                    sResp = c.SerializarComRaiz(passou, passou.GetType(), "ConsultarLoteRpsResposta");
                 }
                 return sResp;
             }
@@ -212,7 +212,7 @@ partial class Module1
                 selrovia.Simplissweb_Homologacao.ConsultarNfseRpsResposta passou = oNC.ConsultarNfsePorRps(eNFSe, c.ido());
 
                 // Both branches use the same root name, which is not the name of the reply type.
-                sResp = c.iqz(passou, passou.GetType(), "ConsultarNfseLoteRpsResposta");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "ConsultarNfseLoteRpsResposta");
             }
             else
             {
@@ -226,7 +226,7 @@ partial class Module1
 
                 selrovia.Simplissweb_JoaoMonlevade_Pro.ConsultarNfseRpsResposta passou = oNC.ConsultarNfsePorRps(eNFSe, c.idp());
 
-                sResp = c.iqz(passou, passou.GetType(), "ConsultarNfseLoteRpsResposta");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "ConsultarNfseLoteRpsResposta");
             }
 
             return sResp;
@@ -262,7 +262,7 @@ partial class Module1
 
                 // The cancel reply is written under the name "CancelarNfse", not the reply type
                 // name, on both endpoints.
-                sResp = c.iqz(passou, passou.GetType(), "CancelarNfse");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "CancelarNfse");
             }
             else
             {
@@ -276,7 +276,7 @@ partial class Module1
 
                 selrovia.Simplissweb_JoaoMonlevade_Pro.CancelarNfseResposta passou = oNC.CancelarNfse(eNFSe, c.idp());
 
-                sResp = c.iqz(passou, passou.GetType(), "CancelarNfse");
+                sResp = c.SerializarComRaiz(passou, passou.GetType(), "CancelarNfse");
             }
 
             return sResp;
@@ -780,7 +780,7 @@ partial class Module1
                 selrovia.Londrina_Hom.tcRetornoNota retornoNota = oNC.GerarNota(emissorRpss, ref taErr);
 
                 // The reply is serialised first, so it is available to the success path in igc.
-                string sResp = c.iqz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
+                string sResp = c.SerializarComRaiz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
 
                 // If the result is 0 and errors came back, only the error list is formatted. In
                 // every other case the error list is merged with the serialised reply. If the
@@ -810,7 +810,7 @@ partial class Module1
 
                 selrovia.Londrina_Pro.tcRetornoNota retornoNota = oNC.GerarNota(emissorRpss, ref taErr);
 
-                string sResp = c.iqz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
+                string sResp = c.SerializarComRaiz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
 
                 if (retornoNota.Resultado == 0 && taErr.Length != 0)
                 {
@@ -903,7 +903,7 @@ partial class Module1
                 // list is still read in the same way.
                 selrovia.Londrina_Hom.tcRetornoNota retornoNota = oNC.CancelarNota(emissorCancelamento, out taErr);
 
-                string sResp = c.iqz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
+                string sResp = c.SerializarComRaiz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
 
                 if (retornoNota.Resultado == 0 && taErr.Length != 0)
                 {
@@ -932,7 +932,7 @@ partial class Module1
 
                 selrovia.Londrina_Pro.tcRetornoNota retornoNota = oNC.CancelarNota(emissorCancelamento, out taErr);
 
-                string sResp = c.iqz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
+                string sResp = c.SerializarComRaiz(retornoNota, retornoNota.GetType(), "tcRetornoNota");
 
                 if (retornoNota.Resultado == 0 && taErr.Length != 0)
                 {

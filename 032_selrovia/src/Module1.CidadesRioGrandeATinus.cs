@@ -275,7 +275,7 @@ internal partial class Module1
         Exception e = null;
         try
         {
-            sDadosMsg = ioi(c, sDadosMsg, 0);
+            sDadosMsg = Sabara_MontarEnvelope(c, sDadosMsg, 0);
             sr = string.Empty;
             // Sabará posts with an empty SOAP action; the operation is named only inside the
             // envelope body.
@@ -296,7 +296,7 @@ internal partial class Module1
         Exception e = null;
         try
         {
-            sDadosMsg = ioi(c, sDadosMsg, 2);
+            sDadosMsg = Sabara_MontarEnvelope(c, sDadosMsg, 2);
             sr = string.Empty;
             sr = WebPostAction.Post(sURL, "", sDadosMsg, (CConexaoNFSeBase*)c, true, false, false);
             sr = ioj(c, sr);
@@ -315,7 +315,7 @@ internal partial class Module1
         Exception e = null;
         try
         {
-            sDadosMsg = ioi(c, sDadosMsg, 4);
+            sDadosMsg = Sabara_MontarEnvelope(c, sDadosMsg, 4);
             sr = string.Empty;
             sr = WebPostAction.Post(sURL, "", sDadosMsg, (CConexaoNFSeBase*)c, true, false, false);
             sr = ioj(c, sr);
@@ -334,7 +334,7 @@ internal partial class Module1
         Exception e = null;
         try
         {
-            sDadosMsg = ioi(c, sDadosMsg, 1);
+            sDadosMsg = Sabara_MontarEnvelope(c, sDadosMsg, 1);
             sr = string.Empty;
             sr = WebPostAction.Post(sURL, "", sDadosMsg, (CConexaoNFSeBase*)c, true, false, false);
             sr = ioj(c, sr);
@@ -355,7 +355,7 @@ internal partial class Module1
         {
             // Replacement runs iok on the payload before wrapping, the same transform ioc applies.
             sDadosMsg = iok(c, sDadosMsg);
-            sDadosMsg = ioi(c, sDadosMsg, 7);
+            sDadosMsg = Sabara_MontarEnvelope(c, sDadosMsg, 7);
             sr = string.Empty;
             sr = WebPostAction.Post(sURL, "", sDadosMsg, (CConexaoNFSeBase*)c, true, false, false);
             sr = ioj(c, sr);
@@ -372,7 +372,7 @@ internal partial class Module1
     /// Wraps the payload HTML-encoded inside an &lt;xml&gt; element of a SOAP envelope. The service
     /// therefore receives the inner XML as text, not as child nodes.
     /// </summary>
-    internal static unsafe string ioi(CConexaoSabara* c, string sDadosMsg, ushort iTipoRequest)
+    internal static unsafe string Sabara_MontarEnvelope(CConexaoSabara* c, string sDadosMsg, ushort iTipoRequest)
     {
         string operacao = string.Empty;
         switch (iTipoRequest)

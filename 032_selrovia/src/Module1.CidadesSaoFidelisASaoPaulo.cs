@@ -703,7 +703,7 @@ internal static unsafe string jwi(CConexaoBetha* c, string sURL, string sDadosMs
         selrovia.FlyeNota_ConsultaNfsePorRps_Hom.ConsultarNfsePorRpsEnvioResponse resp_Hom = ConsultarNfsePorRps_Hom.ConsultarNfsePorRpsEnvio(CNPREnvio_Hom);
         // The typed response is turned back into XML rooted at ConsultarNfseRpsResposta so jvy can
         // extract it by that name.
-        return iqz((CConexaoNFSe*)c, resp_Hom, resp_Hom.GetType(), "ConsultarNfseRpsResposta");
+        return SerializarComRaiz((CConexaoNFSe*)c, resp_Hom, resp_Hom.GetType(), "ConsultarNfseRpsResposta");
     }
     else
     {
@@ -714,7 +714,7 @@ internal static unsafe string jwi(CConexaoBetha* c, string sURL, string sDadosMs
         selrovia.FlyeNota_ConsultaNfsePorRps_Pro.ConsultarNfsePorRpsEnvio CNPREnvio_Pro = (selrovia.FlyeNota_ConsultaNfsePorRps_Pro.ConsultarNfsePorRpsEnvio)(serializer.Deserialize(new System.IO.StringReader(sDadosMsg)));
 
         selrovia.FlyeNota_ConsultaNfsePorRps_Pro.ConsultarNfsePorRpsEnvioResponse resp_Pro = ConsultarNfsePorRps_Pro.ConsultarNfsePorRpsEnvio(CNPREnvio_Pro);
-        return iqz((CConexaoNFSe*)c, resp_Pro, resp_Pro.GetType(), "ConsultarNfseRpsResposta");
+        return SerializarComRaiz((CConexaoNFSe*)c, resp_Pro, resp_Pro.GetType(), "ConsultarNfseRpsResposta");
     }
 }
 
@@ -746,7 +746,7 @@ internal static unsafe string jwl(CConexaoBetha* c, string sURL, string sDadosMs
 
         // The response is rewritten under ConsultarSituacaoLoteRpsResposta, the name jvy looks for
         // with iEnum 3.
-        return iqz((CConexaoNFSe*)c, resp_Hom, resp_Hom.GetType(), "ConsultarSituacaoLoteRpsResposta");
+        return SerializarComRaiz((CConexaoNFSe*)c, resp_Hom, resp_Hom.GetType(), "ConsultarSituacaoLoteRpsResposta");
 
     }
     else
@@ -764,7 +764,7 @@ internal static unsafe string jwl(CConexaoBetha* c, string sURL, string sDadosMs
         CSLREnvio_Pro = (selrovia.FlyeNota_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio)(serializer.Deserialize(rdr));
 
         selrovia.FlyeNota_ConsultaSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvioResponse resp_Pro = ConsultarSituacaoLoteRps_Pro.ConsultarSituacaoLoteRpsEnvio(CSLREnvio_Pro);
-        return iqz((CConexaoNFSe*)c, resp_Pro, resp_Pro.GetType(), "ConsultarSituacaoLoteRpsResposta");
+        return SerializarComRaiz((CConexaoNFSe*)c, resp_Pro, resp_Pro.GetType(), "ConsultarSituacaoLoteRpsResposta");
     }
 }
 

@@ -198,7 +198,7 @@ internal partial class Module1
     /// sElementName and the connection's namespace. One serializer is kept per type, root name
     /// and namespace, because one built with a root override is never reused by the framework.
     /// </summary>
-    internal static unsafe string iqz(CConexaoNFSe* c, object obj, Type type, string sElementName)
+    internal static unsafe string SerializarComRaiz(CConexaoNFSe* c, object obj, Type type, string sElementName)
     {
         XmlRootAttribute xmlRootAttribute = new XmlRootAttribute(sElementName);
         xmlRootAttribute.Namespace = ijj((CConexaoNFSeBase*)c);

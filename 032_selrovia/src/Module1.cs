@@ -646,14 +646,14 @@ internal partial class Module1
                 object o = obj.RecepcionarLoteRps(enviarLoteRpsEnvio, hfz(c));
                 // The typed response is turned back into XML text under the given root name, so
                 // callers see the same string interface that the other cities return.
-                return iqz((CConexaoNFSe*)c, o, o.GetType(), "RecepcionarLoteRpsResposta");
+                return SerializarComRaiz((CConexaoNFSe*)c, o, o.GetType(), "RecepcionarLoteRpsResposta");
             }
             selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService obj2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService();
             jiz((CConexaoNFSeBase*)c, obj2, sURL);
             selrovia.Simplissweb_BalnearioCamboriu_Pro.EnviarLoteRpsEnvio enviarLoteRpsEnvio2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.EnviarLoteRpsEnvio();
             enviarLoteRpsEnvio2 = (selrovia.Simplissweb_BalnearioCamboriu_Pro.EnviarLoteRpsEnvio)new XmlSerializer(((object)enviarLoteRpsEnvio2).GetType(), hdx((CConexaoNFSeBase*)c)).Deserialize(new StringReader(sDadosMsg));
             object o2 = obj2.RecepcionarLoteRps(enviarLoteRpsEnvio2, hga(c));
-            return iqz((CConexaoNFSe*)c, o2, o2.GetType(), "RecepcionarLoteRpsResposta");
+            return SerializarComRaiz((CConexaoNFSe*)c, o2, o2.GetType(), "RecepcionarLoteRpsResposta");
         }
         catch (Exception ex)
         {
@@ -672,14 +672,14 @@ internal partial class Module1
                 selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsEnvio consultarSituacaoLoteRpsEnvio = new selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsEnvio();
                 consultarSituacaoLoteRpsEnvio = (selrovia.Simplissweb_Homologacao.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(((object)consultarSituacaoLoteRpsEnvio).GetType(), hdx((CConexaoNFSeBase*)c)).Deserialize(new StringReader(sDadosMsg));
                 object o = obj.ConsultarSituacaoLoteRps(consultarSituacaoLoteRpsEnvio, hfz(c));
-                return iqz((CConexaoNFSe*)c, o, o.GetType(), "ConsultarSituacaoLoteRpsResposta");
+                return SerializarComRaiz((CConexaoNFSe*)c, o, o.GetType(), "ConsultarSituacaoLoteRpsResposta");
             }
             selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService obj2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService();
             jiz((CConexaoNFSeBase*)c, obj2, sURL);
             selrovia.Simplissweb_BalnearioCamboriu_Pro.ConsultarSituacaoLoteRpsEnvio consultarSituacaoLoteRpsEnvio2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.ConsultarSituacaoLoteRpsEnvio();
             consultarSituacaoLoteRpsEnvio2 = (selrovia.Simplissweb_BalnearioCamboriu_Pro.ConsultarSituacaoLoteRpsEnvio)new XmlSerializer(((object)consultarSituacaoLoteRpsEnvio2).GetType(), hdx((CConexaoNFSeBase*)c)).Deserialize(new StringReader(sDadosMsg));
             object o2 = obj2.ConsultarSituacaoLoteRps(consultarSituacaoLoteRpsEnvio2, hga(c));
-            return iqz((CConexaoNFSe*)c, o2, o2.GetType(), "ConsultarSituacaoLoteRpsResposta");
+            return SerializarComRaiz((CConexaoNFSe*)c, o2, o2.GetType(), "ConsultarSituacaoLoteRpsResposta");
         }
         catch (Exception ex)
         {
@@ -708,14 +708,14 @@ internal partial class Module1
                     selrovia.Simplissweb_Homologacao.ConsultarLoteRpsEnvio consultarLoteRpsEnvio = new selrovia.Simplissweb_Homologacao.ConsultarLoteRpsEnvio();
                     consultarLoteRpsEnvio = (selrovia.Simplissweb_Homologacao.ConsultarLoteRpsEnvio)new XmlSerializer(((object)consultarLoteRpsEnvio).GetType(), hdx((CConexaoNFSeBase*)c)).Deserialize(new StringReader(sDadosMsg));
                     object o = obj.ConsultarLoteRps(consultarLoteRpsEnvio, hfz(c));
-                    return iqz((CConexaoNFSe*)c, o, o.GetType(), "ConsultarLoteRpsResposta");
+                    return SerializarComRaiz((CConexaoNFSe*)c, o, o.GetType(), "ConsultarLoteRpsResposta");
                 }
                 selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService obj2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.NfseService();
                 jiz((CConexaoNFSeBase*)c, obj2, sURL);
                 selrovia.Simplissweb_BalnearioCamboriu_Pro.ConsultarLoteRpsEnvio consultarLoteRpsEnvio2 = new selrovia.Simplissweb_BalnearioCamboriu_Pro.ConsultarLoteRpsEnvio();
                 consultarLoteRpsEnvio2 = (selrovia.Simplissweb_BalnearioCamboriu_Pro.ConsultarLoteRpsEnvio)new XmlSerializer(((object)consultarLoteRpsEnvio2).GetType(), hdx((CConexaoNFSeBase*)c)).Deserialize(new StringReader(sDadosMsg));
                 object o2 = obj2.ConsultarLoteRps(consultarLoteRpsEnvio2, hga(c));
-                return iqz((CConexaoNFSe*)c, o2, o2.GetType(), "ConsultarLoteRpsResposta");
+                return SerializarComRaiz((CConexaoNFSe*)c, o2, o2.GetType(), "ConsultarLoteRpsResposta");
             }
             catch (Exception ex)
             {
