@@ -185,29 +185,29 @@ namespace PNOcorrencia
 
             for (Int32 i = 0; i < editados.Length; i++)
             {
-                OcorrenciaPonto ocorrenciaPonto1 = (OcorrenciaPonto)editados[i];
-                OcorrenciaPonto ocorrenciaPonto2 = (OcorrenciaPonto)iniciais[i];
+                OcorrenciaPonto ocorrenciaEditada = (OcorrenciaPonto)editados[i];
+                OcorrenciaPonto ocorrenciaInicial = (OcorrenciaPonto)iniciais[i];
                 
                 // Grava may replace the instance, for example to fill in a new Id, so the result
                 // of the call is what gets logged and stored.
-                OcorrenciaPontoBiz.Grava(ref ocorrenciaPonto1);
+                OcorrenciaPontoBiz.Grava(ref ocorrenciaEditada);
 
 
                       // An Id of 0 on the initial copy means the row was never saved: log an
                       // inclusion; otherwise log the before and after texts.
-                      if (ocorrenciaPonto2.Id == 0)
+                      if (ocorrenciaInicial.Id == 0)
                 {
-                    LogInclusao(ocorrenciaPonto1.GetHashCode(), TipoProcessoLog.PontoOcorrencia, MontaTextoLog(ocorrenciaPonto1));
+                    LogInclusao(ocorrenciaEditada.GetHashCode(), TipoProcessoLog.PontoOcorrencia, MontaTextoLog(ocorrenciaEditada));
                 }
                 else
                 {
-                    AlteracaoDe(iniciais[i].GetHashCode(), TipoProcessoLog.PontoOcorrencia, MontaTextoLog((OcorrenciaPonto)iniciais[i]));
-                    AlteracaoPara(ocorrenciaPonto1.GetHashCode(), TipoProcessoLog.PontoOcorrencia, MontaTextoLog(ocorrenciaPonto1));
+                    AlteracaoDe(iniciais[i].GetHashCode(), TipoProcessoLog.PontoOcorrencia, MontaTextoLog(ocorrenciaInicial));
+                    AlteracaoPara(ocorrenciaEditada.GetHashCode(), TipoProcessoLog.PontoOcorrencia, MontaTextoLog(ocorrenciaEditada));
                 }
 
                 // The collection is rebuilt so that OnRegistrosGravados receives the instances
                 // returned by Grava.
-                regColl.Add(new Registro(iniciais[i], ocorrenciaPonto1));
+                regColl.Add(new Registro(iniciais[i], ocorrenciaEditada));
             }
 
             e.Registros.Clear();
