@@ -239,7 +239,7 @@ namespace FPSOC
             return retorno;
         }
 
-        private void LimpaSSOCPath()
+        private void LimpaSOCPath()
         {
             var dir = new DirectoryInfo(SOCPath());
             foreach (FileInfo file in dir.GetFiles("S*.xml"))
@@ -254,7 +254,7 @@ namespace FPSOC
             // Clears old S*.xml files and SOC.zip so only this download's files are imported
             // below. Other *.xml names survive this cleanup but are still picked up by the import
             // loop.
-            LimpaSSOCPath();
+            LimpaSOCPath();
 
             try
             {
@@ -305,7 +305,7 @@ namespace FPSOC
 
                 // Files are removed once read into the helper, before the records are saved, so a
                 // failure later on leaves no files to retry.
-                LimpaSSOCPath();
+                LimpaSOCPath();
 
                 var registros = importacao.GetRegistros();
                 for (int i = 0; i < registros.Count; i++)
