@@ -151,15 +151,15 @@ namespace DFEscala
 
             // Edited and initial arrays are paired by position, so both must have the same length
             // and order.
-            Object[] lista = e.Registros.GetEditados();
-            Object[] lista2 = e.Registros.GetIniciais();
-            for (int i = 0; i < lista.Length; i++)
+            Object[] editados = e.Registros.GetEditados();
+            Object[] iniciais = e.Registros.GetIniciais();
+            for (int i = 0; i < editados.Length; i++)
             {
-                Escala escala = (Escala)lista[i];
+                Escala escala = (Escala)editados[i];
                 // Uses the lazy property, so EscalaBiz is created on first save if needed.
                 // Grava may replace the object by ref, for example to assign a new Id.
                 this.EscalaBiz.Grava(ref escala);
-                novos.Add(new Registro(lista2[i], escala));
+                novos.Add(new Registro(iniciais[i], escala));
              }
 
             // Replaces the event's records with the saved versions so RegistrosGravados sees the
