@@ -111,9 +111,9 @@ namespace FPAgrRel
 		private void OnExcluiRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			object[] selecionados = e.Registros.GetIniciais();
-			foreach (AgrupamentoRelatorios cFunc in selecionados)
+			foreach (AgrupamentoRelatorios agrupamento in selecionados)
 			{
-				AgrupamentoRelatoriosBiz.Exclui(cFunc.Id);
+				AgrupamentoRelatoriosBiz.Exclui(agrupamento.Id);
 			}
 		}
 
