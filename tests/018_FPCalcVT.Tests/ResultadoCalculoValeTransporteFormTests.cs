@@ -199,15 +199,7 @@ namespace FPCalcVT.Tests
         public void CopiaDeEscritorioListaAsEmpresasDoEscritorioEComDuasMarcadasNaoEdita()
         {
             Repositorio.Grava(1, 1, new RadarPersonalizacaoBaseInfo { Id = 1, CopiaEscritorio = true });
-            var outra = new AbreEmpresaResult("2501", 0, false, false);
-            Repositorio.Grava(2501, 4601, new Funcionario { Id = 4601, Codigo = 7, Nome = "Otávio Lima", IdFilial = 1 });
-            Repositorio.Grava(2501, 1, new CalculoValeTransporte { Id = 1, MesAno = Marco, InicioEntrega = new DateTime(2024, 3, 1), TerminoEntrega = new DateTime(2024, 3, 31) });
-            Repositorio.Grava(2501, 1, new CalculoValeTransporteFuncionario
-            {
-                Id = 1, IdFuncionario = 4601, IdCalculoValeTransporte = 1, MesAno = Marco,
-                Linhas = { new LinhaTransporteCalculada { IdFuncionario = 4601, IdLinhaTransporte = 9, Inicio = new DateTime(2024, 3, 1), Termino = new DateTime(2024, 3, 31), Quantidade = 1, ValorTarifa = 3m } }
-            });
-            Abre(RadarInstance.EmpresaAtual, outra);
+            AbreComCalculoDaOutraEmpresa();
 
             Assert.Equal(new[] { "Daniel Rocha", "Daniel Rocha", "Juliana Prado", "Helena Costa", "Otávio Lima" }, Empregados);
             // The same employee and line ids in two companies count once in each.
@@ -226,6 +218,14 @@ namespace FPCalcVT.Tests
         [Fact]
         public void ResultadosDeDuasEmpresasLidosCadaUmDaSuaEmpresa()
         {
+            AbreComCalculoDaOutraEmpresa();
+
+            Assert.Equal(new[] { "Daniel Rocha", "Daniel Rocha", "Juliana Prado", "Helena Costa", "Otávio Lima" }, Empregados);
+        }
+
+        /// <summary>Opens the window on this company's results and those of company 2501, whose calculation lists Otávio Lima.</summary>
+        private void AbreComCalculoDaOutraEmpresa()
+        {
             var outra = new AbreEmpresaResult("2501", 0, false, false);
             Repositorio.Grava(2501, 4601, new Funcionario { Id = 4601, Codigo = 7, Nome = "Otávio Lima", IdFilial = 1 });
             Repositorio.Grava(2501, 1, new CalculoValeTransporte { Id = 1, MesAno = Marco, InicioEntrega = new DateTime(2024, 3, 1), TerminoEntrega = new DateTime(2024, 3, 31) });
@@ -234,10 +234,7 @@ namespace FPCalcVT.Tests
                 Id = 1, IdFuncionario = 4601, IdCalculoValeTransporte = 1, MesAno = Marco,
                 Linhas = { new LinhaTransporteCalculada { IdFuncionario = 4601, IdLinhaTransporte = 9, Inicio = new DateTime(2024, 3, 1), Termino = new DateTime(2024, 3, 31), Quantidade = 1, ValorTarifa = 3m } }
             });
-
             Abre(RadarInstance.EmpresaAtual, outra);
-
-            Assert.Equal(new[] { "Daniel Rocha", "Daniel Rocha", "Juliana Prado", "Helena Costa", "Otávio Lima" }, Empregados);
         }
     }
 }
