@@ -1585,12 +1585,7 @@ namespace BrimeNo.Framework.Comunicacao
                         {
                             using (MemoryStream msPlain = new MemoryStream())
                             {
-                                byte[] bloco = new byte[4096];
-                                int lidos;
-                                while ((lidos = cs.Read(bloco, 0, bloco.Length)) > 0)
-                                {
-                                    msPlain.Write(bloco, 0, lidos);
-                                }
+                                cs.CopyTo(msPlain);
                                 plaintext = msPlain.ToArray();
                             }
                         }
