@@ -463,7 +463,7 @@ namespace DFEvProg
     private void valorReferenciaCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
     {
       e.IsValid = true;
-      if (this.eventoTextBox.EventoSelecionado == null) return;
+      if (!(this.eventoTextBox.EventoSelecionado is Evento)) return;
       RegraDescricao regraDescricao = this.Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
       if (regraDescricao == null) return;
       // Rules with a reference type other than undefined or hourly-rate table need a nonzero
@@ -571,7 +571,7 @@ namespace DFEvProg
       // verba-lancada rule.
       if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.FeriasSemResgate)
         return false;
-      Evento evento = (Evento) this.eventoTextBox.EventoSelecionado;
+      Evento evento = this.eventoTextBox.EventoSelecionado as Evento;
       if (evento == (Evento) null)
         return false;
       return evento.Regra.Equals("WK.Radar.Folha.Regras.RegraVerbaLancada, WK.Radar.Folha.Regras");
@@ -608,7 +608,7 @@ namespace DFEvProg
       if (tag != null && tag.TipoOrigemRegistro == TipoOrigemRegistro.EventoProgramadoIntegracao)
           return false;
 
-      Evento evento = (Evento) this.eventoTextBox.EventoSelecionado;
+      Evento evento = this.eventoTextBox.EventoSelecionado as Evento;
       if (evento == (Evento) null)
         return false;
       return evento.Regra.Contains("WK.Radar.Folha.Regras.RegraHorasExtras");

@@ -730,7 +730,7 @@ namespace DFEvProg
         private void valorReferenciaCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             e.IsValid = true;
-            if (this.eventoTextBox.EventoSelecionado != null)
+            if (this.eventoTextBox.EventoSelecionado is Evento)
             {
                 var desc = this.Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
                 // Valida a referência se for necessário, verificando se o valor den referência esta informado ou não.
@@ -758,7 +758,7 @@ namespace DFEvProg
         private void valorCalculoCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             e.IsValid = true;
-            if (this.eventoTextBox.EventoSelecionado != null)
+            if (this.eventoTextBox.EventoSelecionado is Evento)
             {
                 var desc = this.Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
                 if (desc != null && desc.TipoValorCalculado != TipoValorRegra.NaoDefinido && this.valorCalculoTextBox.Valor == decimal.Zero)
@@ -808,9 +808,8 @@ namespace DFEvProg
             }
 
             // Validar se o evento é do tipo verba lançada
-            WK.Radar.Objetos.Evento evento = (WK.Radar.Objetos.Evento)this.eventoTextBox.EventoSelecionado;
-            // Also null when the selected rubrica is not an Evento, which the cast would reject
-            // first.
+            WK.Radar.Objetos.Evento evento = this.eventoTextBox.EventoSelecionado as WK.Radar.Objetos.Evento;
+            // Also null when the selected rubrica is not an Evento.
             if (evento == null)
             {
                 return false;
@@ -888,7 +887,7 @@ namespace DFEvProg
             }
 
             // validar se o evento é de horas extras
-            WK.Radar.Objetos.Evento evento = (WK.Radar.Objetos.Evento)this.eventoTextBox.EventoSelecionado;
+            WK.Radar.Objetos.Evento evento = this.eventoTextBox.EventoSelecionado as WK.Radar.Objetos.Evento;
             if (evento == null)
             {
                 return false;

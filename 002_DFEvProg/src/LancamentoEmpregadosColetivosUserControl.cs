@@ -632,7 +632,7 @@ namespace DFEvProg
 			if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Mensal)
 				return false;
 
-			Evento evento = (Evento) this.eventoTextBox.EventoSelecionado;
+			Evento evento = this.eventoTextBox.EventoSelecionado as Evento;
 			if (evento == null)
 				return false;
 

@@ -701,7 +701,7 @@ namespace DFEvProg
         private void valorReferenciaCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             e.IsValid = true;
-            if (this.eventoTextBox.EventoSelecionado != null)
+            if (this.eventoTextBox.EventoSelecionado is Evento)
             {
                 RegraDescricao regraDescricao = Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
                 if (regraDescricao == null)
@@ -738,7 +738,7 @@ namespace DFEvProg
         private void valorCalculoCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             e.IsValid = true;
-            if (this.eventoTextBox.EventoSelecionado != null)
+            if (this.eventoTextBox.EventoSelecionado is Evento)
             {
                 RegraDescricao regraDescricao = Editor.GetRegraDescricao(((Evento)this.eventoTextBox.EventoSelecionado).Regra);
                 if (regraDescricao == null)
@@ -784,7 +784,7 @@ namespace DFEvProg
             {
                 return false;
             }
-            Evento evento = (Evento) this.eventoTextBox.EventoSelecionado;
+            Evento evento = this.eventoTextBox.EventoSelecionado as Evento;
             if (evento == null)
             {
                 return false;
@@ -853,7 +853,7 @@ namespace DFEvProg
                 return false;
             }
 
-            Evento evento = (Evento) this.eventoTextBox.EventoSelecionado;
+            Evento evento = this.eventoTextBox.EventoSelecionado as Evento;
             if (evento == null)
             {
                 return false;
