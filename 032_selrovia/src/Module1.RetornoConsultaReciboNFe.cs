@@ -49,7 +49,7 @@ internal partial class Module1
                     string t_nameSpace = "http://www.portalfiscal.inf.br/nfe";
                     xmlNode1 = nas(xmlDoc, xmlElement, "NFe", t_nameSpace, "/descendant::NFe:retConsReciNFe/NFe:nRec");
                     if (xmlNode1 is object)
-                        kit(xmlNode1.InnerText, &pReg_nfe_ret->m_verAplic);
+                        kit(xmlNode1.InnerText, &pReg_nfe_ret->m_nRec);
                     string s_nameSpace1 = "http://www.portalfiscal.inf.br/nfe";
                     xmlNode1 = nas(xmlDoc, xmlElement, "NFe", s_nameSpace1, "/descendant::NFe:retConsReciNFe/NFe:cStat");
                     if (xmlNode1 is object)
@@ -142,7 +142,7 @@ internal partial class Module1
                     string a_nameSpace = "http://www.portalfiscal.inf.br/nfe";
                     xmlNode1 = nas(xmlDoc, xmlElement, "NFe", a_nameSpace, "/descendant::NFe:retConsReciNFe/NFe:nRec");
                     if (xmlNode1 is object)
-                        kit(xmlNode1.InnerText, &pReg_nfe_ret->m_verAplic);
+                        kit(xmlNode1.InnerText, &pReg_nfe_ret->m_nRec);
                     string z_nameSpace = "http://www.portalfiscal.inf.br/nfe";
                     xmlNode1 = nas(xmlDoc, xmlElement, "NFe", z_nameSpace, "/descendant::NFe:retConsReciNFe/NFe:cStat");
                     if (xmlNode1 is object)
@@ -226,7 +226,7 @@ internal partial class Module1
                     string n_nameSpace = "http://www.portalfiscal.inf.br/nfe";
                     xmlNode1 = nas(xmlDoc, xmlElement, "NFe", n_nameSpace, "/descendant::NFe:retConsReciNFe/NFe:nRec");
                     if (xmlNode1 is object)
-                        kit(xmlNode1.InnerText, &pReg_nfe_ret->m_verAplic);
+                        kit(xmlNode1.InnerText, &pReg_nfe_ret->m_nRec);
                     string m_nameSpace = "http://www.portalfiscal.inf.br/nfe";
                     xmlNode1 = nas(xmlDoc, xmlElement, "NFe", m_nameSpace, "/descendant::NFe:retConsReciNFe/NFe:cStat");
                     if (xmlNode1 is object)
