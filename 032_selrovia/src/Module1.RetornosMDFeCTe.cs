@@ -53,7 +53,7 @@ using CrystalDecisions.CrystalReports.Engine;
                         string url4 = "http://www.portalfiscal.inf.br/mdfe";
                         sResp = nas(xmlDoc, xmlElement, "MDFe", url4, "/descendant::MDFe:retConsReciMDFe/MDFe:nRec");
                         if (sResp != (XmlNode)null)
-                            kit(sResp.InnerText, (a.fn*)((IntPtr)pReg_nfe_ret + 3360));
+                            kit(sResp.InnerText, (a.fn*)((IntPtr)pReg_nfe_ret + 5460));
 
                         string url5 = "http://www.portalfiscal.inf.br/mdfe";
                         sResp = nas(xmlDoc, xmlElement, "MDFe", url5, "/descendant::MDFe:retConsReciMDFe/MDFe:cStat");
