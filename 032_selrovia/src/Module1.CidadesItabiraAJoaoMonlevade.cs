@@ -240,13 +240,13 @@ internal partial class Module1
         System.Xml.XmlElement eRetorno = docControle.CreateElement("DadosNFSe");
         System.Xml.XmlElement eErros = docControle.CreateElement("ListaErrosConsultaLote");
 
-        eConseguiuConsultarNFSe.InnerText = "1";
-
         System.Xml.XmlDocument RetDoc = new System.Xml.XmlDocument();
         RetDoc.XmlResolver = null;
-        // LoadXml throws on a reply that is not XML. In that case the "1" set just above is saved
-        // by the caller's finally block.
+        // LoadXml throws on a reply that is not XML. The flag is set only after it, so the query
+        // stays pending and is retried.
         RetDoc.LoadXml(sRetorno);
+
+        eConseguiuConsultarNFSe.InnerText = "1";
 
         System.Xml.XmlNode eNota = Module1.jjc(((CConexaoNFSeBase*)(c)), "NOTA", RetDoc, 0, "");
         System.Xml.XmlNode eINCONSISTENCIA = Module1.jjc(((CConexaoNFSeBase*)(c)), "INCONSISTENCIA", RetDoc, 0, "");
