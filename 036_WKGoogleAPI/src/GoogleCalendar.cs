@@ -54,11 +54,11 @@ namespace WKGoogleAPI
                     return null;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any load failure reaches the caller as a FormatException carrying only the
-                // original message.
-                throw new FormatException(ex.Message);
+                // Any load failure, such as a satellite resource assembly that is not there,
+                // returns null so normal resolution failure goes on.
+                return null;
             }
         }
         #endregion

@@ -149,6 +149,12 @@ namespace WK.Testes
             Assert.True(GoogleCalendar.ChecaDisponibilidade(Usuario, pasta, Usuario, inicio.AddHours(1), inicio.AddHours(2)));
         }
 
+        [Fact]
+        public void SateliteDeSystemNetHttpAusenteSegueComoNaoEncontrado()
+        {
+            Assert.Throws<FileNotFoundException>(() => System.Reflection.Assembly.Load("System.Net.Http.resources, Version=4.0.0.0, Culture=de, PublicKeyToken=b03f5f7f11d50a3a"));
+        }
+
         [Theory]
         [InlineData(Usuario, "agenda-desconhecida", "Not Found")]
         [InlineData("", Usuario, "Login Required")]
