@@ -34,7 +34,7 @@ namespace WKGoogleAPI.Exemplo
             Console.WriteLine("AdicionaEvento (lembretes padrão): " + ok + " " + retorno);
             string idFerias = retorno;
 
-            ok = GoogleCalendar.AtualizaEvento(usuario, pasta, idEvento, idAgenda, "Exame periódico", inicio, fim, DateTime.MinValue, ref retorno);
+            ok = GoogleCalendar.AtualizaEvento(usuario, pasta, idEvento, idAgenda, "Exame periódico", inicio, fim, inicio.AddMinutes(-30), ref retorno);
             Console.WriteLine("AtualizaEvento (sem mudança): " + ok + " " + retorno);
             ok = GoogleCalendar.AtualizaEvento(usuario, pasta, idEvento, idAgenda, "Exame admissional", inicio.AddHours(1), fim.AddHours(1), inicio, ref retorno);
             Console.WriteLine("AtualizaEvento (novo assunto e horário): " + ok + " " + retorno);

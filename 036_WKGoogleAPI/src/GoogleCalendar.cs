@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.IO;
 using System.Reflection;
@@ -347,9 +348,9 @@ namespace WKGoogleAPI
                 // path as a 404 below.
                 if (eventSrc.Status.Equals("cancelled")) throw new GoogleApiException("GetRequest", "cancelled");
 
-                // Only summary and times are compared. A call that changes just the reminder
-                // returns here without updating.
-                if (EventoEhIgual(eventSrc, sAssunto, dataInicial, dataFinal))
+                // Summary, times and reminders are compared. Only a call that changes none of
+                // them returns here without updating.
+                if (EventoEhIgual(eventSrc, sAssunto, dataInicial, dataFinal, dataLembrete))
                 {
                     sRetorno = eventSrc.Id;
                     return true;
@@ -506,13 +507,20 @@ namespace WKGoogleAPI
 
         #region EventoEhIgual
         /// <summary>
-        /// Times are compared exactly, so a difference of one second counts as a change.
+        /// Times are compared exactly, so a difference of one second counts as a change. The
+        /// reminders must be the ones AdicionaLembretesEvento sets for dataLembrete.
         /// </summary>
-        private static bool EventoEhIgual(Event eventSrc, string sIDAssunto, DateTime dataInicial, DateTime dataFinal)
+        private static bool EventoEhIgual(Event eventSrc, string sIDAssunto, DateTime dataInicial, DateTime dataFinal, DateTime dataLembrete)
         {
             if ( !eventSrc.Summary.Equals(sIDAssunto) ) return false;
             if ( eventSrc.Start.DateTime != dataInicial ) return false;
             if ( eventSrc.End.DateTime != dataFinal ) return false;
+            if ( dataLembrete == DateTime.MinValue ) return eventSrc.Reminders?.UseDefault == true;
+            int iMinutos = (int)dataInicial.Subtract(dataLembrete).TotalMinutes;
+            IList<EventReminder> lembretes = eventSrc.Reminders?.Overrides;
+            if ( lembretes == null || lembretes.Count != 2 ) return false;
+            if ( !lembretes.Any(r => r.Method == "email" && r.Minutes == iMinutos) ) return false;
+            if ( !lembretes.Any(r => r.Method == "popup" && r.Minutes == iMinutos) ) return false;
 
             return true; 
         }

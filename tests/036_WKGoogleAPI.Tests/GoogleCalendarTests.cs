@@ -100,10 +100,10 @@ namespace WK.Testes
         {
             string id = Adiciona("Exame", DateTime.MinValue);
 
-            // Unchanged subject and times: the new reminder is not written.
+            // Unchanged subject and times: the new reminder alone is written.
             Assert.True(GoogleCalendar.AtualizaEvento(Usuario, pasta, id, Usuario, "Exame", inicio, inicio.AddHours(1), inicio.AddMinutes(-10), ref retorno));
             Assert.Equal(id, retorno);
-            Assert.True(Evento(id).Reminders.UseDefault);
+            Assert.Equal(new[] { "email 10", "popup 10" }, Evento(id).Reminders.Overrides.Select(r => r.Method + " " + r.Minutes));
 
             Assert.True(GoogleCalendar.AtualizaEvento(Usuario, pasta, id, Usuario, "Exame admissional", inicio.AddHours(2), inicio.AddHours(3), inicio.AddMinutes(-10), ref retorno));
             Assert.Equal(id, retorno);
