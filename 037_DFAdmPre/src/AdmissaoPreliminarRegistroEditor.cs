@@ -211,8 +211,8 @@ namespace DFAdmPre
 				AdmissaoPreliminar admissaoPreliminar = (AdmissaoPreliminar)editados[i];
 				AdmissaoPreliminarBiz.Exclui(ref admissaoPreliminar);
 
-				// When the delete did not happen, the editado is set to null, and the handler
-				// below then removes the row from the list.
+				// A record kept as Excluido (it has sent eSocial events) stays in the list; one
+				// really deleted is set to null, and the handler below removes its row.
 				if (admissaoPreliminar.Excluido)
 					toSet.Add(new Registro(iniciais[i], admissaoPreliminar));
 				else

@@ -170,7 +170,7 @@ namespace FPConSin
 				}
 				else
 				{
-					// A null edited value marks a record that Grava/Exclui did not delete.
+					// A null edited value marks a record that Exclui deleted.
 					// OnRegistrosExcluidos then removes the row, because it treats null as gone.
 					registros.Add(new Registro(iniciais[i], null));
 				}

@@ -71,8 +71,8 @@ namespace FPContSub
                     {
                         ContribuicaoSubstituidaBiz.Exclui(inicial);
                         editado.Codigo.Posicao = 0;
-                        // Employees already in the old group are dropped here, and the survivors
-                        // get Id 0 so each one is saved as a new entry under the new period.
+                        // Exclui has already emptied the old group, so no employee is dropped here;
+                        // each gets Id 0 so it is saved as a new entry under the new period.
                         editado.Funcionarios.RemoveAll(x => inicial.TemFuncionario(x));
                         foreach (var func in editado.Funcionarios)
                         {
