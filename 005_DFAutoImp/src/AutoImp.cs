@@ -122,12 +122,12 @@ namespace DFAutoImp
                         }
                         else if (importacaoTipo.ToUpper() == "CopiaParaPastaModulo".ToUpper())
                         {
-                            string strModulo = partesNomeArquivo[2];
-                            Modulo modulo = (Modulo)Enum.Parse(typeof(Modulo), strModulo);
-                            string destino = RadarInstalacao.GetDiretorioDados(modulo, empresaDir);
-                            destino += partesNomeArquivo[3].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
                             try
                             {
+                                string strModulo = partesNomeArquivo[2];
+                                Modulo modulo = (Modulo)Enum.Parse(typeof(Modulo), strModulo);
+                                string destino = RadarInstalacao.GetDiretorioDados(modulo, empresaDir);
+                                destino += partesNomeArquivo[3].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
                                 File.Copy(diretorioProcessar + arquivo, destino);
                             }
                             catch (Exception e)

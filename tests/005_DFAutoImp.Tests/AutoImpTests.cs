@@ -157,6 +157,19 @@ namespace DFAutoImp.Tests
             Assert.True(File.Exists(Path.Combine(pasta, "imp", "1", "0200.EmpregadoImp.ImportacaoEmpregado.txt")));
         }
 
+        [Theory]
+        [InlineData("0100.CopiaParaPastaModulo.DF")]
+        [InlineData("0100.CopiaParaPastaModulo.Nada.DFMUNICI;dat")]
+        public void CopiaParaPastaModuloSemArquivoOuModuloRetorna1EPara(string nome)
+        {
+            NaEmpresa(nome);
+            NaEmpresa("0200.EmpregadoImp.ImportacaoEmpregado.txt", "51;Lara\n");
+
+            Assert.Equal(1, Diretorio());
+            Assert.Null(new FuncionarioBiz(Demo).Existe(51));
+            Assert.True(File.Exists(Path.Combine(pasta, "imp", "1", nome)));
+        }
+
         [Fact]
         public void LeiautePreDefinidoSoSemNomeDeLeiaute()
         {
