@@ -293,8 +293,8 @@ namespace DFEvento
 
         /// <summary>
         /// When either side has history, each version is compared by its month key: versions only
-        /// in the old item are logged as deleted, matching ones as changes, and new ones as
-        /// inclusions.
+        /// in the old item are logged as deleted, matching ones and the starting one as changes,
+        /// and other new ones as inclusions.
         /// </summary>
         private void GeraLogAlteracao(Evento eventoDe, Evento eventoPara)
         {
@@ -310,10 +310,11 @@ namespace DFEvento
 
                 foreach (var historico in eventoPara.Historicos)
                 {
-                    // The version at the item's starting month is skipped because it is not
-                    // compared like the other versions.
+                    // The version at the item's starting month is compared with the old item's
+                    // version in force then (its own values when it had no history).
                     if (historico.Key == eventoPara.InicioHistorico)
                     {
+                        this.LogAlteracao(eventoDe.GetHistorico(historico.Key), historico.Value, historico.Key);
                         continue;
                     }
 

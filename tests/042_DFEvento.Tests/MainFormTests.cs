@@ -100,6 +100,7 @@ namespace DFEvento.Tests
             var evento = Biz.Le(4202);
             Assert.Equal("Horas extras 60%", evento.Descricao);
             Assert.Single(evento.ListaHistoricos);
+            Assert.Contains(Log(), l => l.StartsWith("Alteração (para): (4202) ") && l.Contains("Principal: 2 - Horas extras 60%"));
         }
 
         [Fact]
