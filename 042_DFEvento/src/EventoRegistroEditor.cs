@@ -609,8 +609,8 @@ namespace DFEvento
 
                     foreach (var situacaoBase in evento.GetSituacoesBase())
                     {
-                        // Assumes every base situation still exists; a null from Le throws here.
-                        nomesSituacoes.Add($"Situação: {this.SituacaoBiz.Le(situacaoBase.IdSituacao).Tipo.GetDescricao()} ({(situacaoBase.Operacao == TipoOperacao.Soma ? "+" : "-")})");
+                        // A base situation no longer found is shown as "-", like a missing item.
+                        nomesSituacoes.Add($"Situação: {this.SituacaoBiz.Le(situacaoBase.IdSituacao)?.Tipo.GetDescricao() ?? "-"} ({(situacaoBase.Operacao == TipoOperacao.Soma ? "+" : "-")})");
                     }
 
                     // With no base situations this returns an empty string, not "(Nenhum)".
